@@ -1,0 +1,10 @@
+using DalleRio.Identity.Components.Account;
+using Microsoft.AspNetCore.Components;
+using DalleRio.Web.Components.Store.Account;
+
+namespace DalleRio.Web.Client.Pages.Account
+{
+	public partial class EditMyAccount : EditMyAccountBase
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using DalleRio.SSC;
+using DalleRio.Web.Client.Application.Feature.Customer.Helpers;
+using DalleRio.Web.Domain.Commands.Customer;
+using DalleRio.Web.Domain.Models.Localization;
+using DalleRio.Web.Domain.Models.Views;
+using Microsoft.AspNetCore.Authorization;
+using Microsoft.AspNetCore.Components;
+using Microsoft.Extensions.Localization;
+using MudBlazor;
+
+namespace DalleRio.Web.Client.Pages.Customer
+{
+    public partial class Customer
+    {
+    }
+}

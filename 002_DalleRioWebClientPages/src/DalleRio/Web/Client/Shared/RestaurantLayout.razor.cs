@@ -1,0 +1,5 @@
+namespace DalleRio.Web.Client.Shared;
+
+public partial class RestaurantLayout : RestaurantLayoutBase
+{
+}

@@ -1,0 +1,5 @@
+namespace DalleRio.Web.Client.Pages.Employees;
+
+public partial class Employee
+{
+}

@@ -1,0 +1,13 @@
+namespace DalleRio.Web.Client.Pages.Order.Model
+{
+    /// <summary>
+    /// Computed order totals: the subtotal, discount, VAT and the final amount to pay.
+    /// </summary>
+    public class CalculateOrderAmountModel
+    {
+        public decimal SubAmount { get; set; }
+        public decimal DiscountAmount { get; set; }
+        public decimal VatAmount { get; set; }
+        public decimal AmountToBePaid { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using DalleRio.Web.Components.Pages.Order.OrderDetail;
+
+namespace DalleRio.Web.Client.Pages.Order.OrderDetail;
+
+public partial class OrderDetail : OrderDetailBase
+{
+    /// <summary>
+    /// Empty constructor; all page behaviour comes from OrderDetailBase.
+    /// </summary>
+    public OrderDetail()
+    {
+
+    }
+
+}

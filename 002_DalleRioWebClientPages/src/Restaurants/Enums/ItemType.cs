@@ -1,0 +1,11 @@
+namespace DalleRio.Web.Client.Pages.Restaurants.Enums
+{
+    /// <summary>
+    /// Table shapes the floor designer can place; the values are fixed numbers.
+    /// </summary>
+    public enum ItemType
+    {
+        FlatTable = 0,
+        RoundTable = 1
+    }
+}

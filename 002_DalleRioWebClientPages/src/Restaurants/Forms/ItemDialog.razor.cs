@@ -1,0 +1,5 @@
+namespace DalleRio.Web.Client.Pages.Restaurants.Forms;
+
+public partial class ItemDialog : ItemDialogBase
+{
+}

@@ -1,0 +1,5 @@
+namespace DalleRio.Web.Client.Pages.ScheduledTasks;
+
+public partial class ScheduledTaskDetails : ScheduledTaskDetailsBase
+{
+}

@@ -1,0 +1,8 @@
+using Microsoft.AspNetCore.Components;
+
+namespace DalleRio.Web.Components.Store.KPIs.ManagementReport.KPIManagementViewPages
+{
+    public partial class RevenuePerSource
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace DalleRio.Web.Components.Store.Setting.CustomerScreen;
+
+public partial class CustomerScreenPreview : CustomerScreenPreviewBase
+{
+
+}

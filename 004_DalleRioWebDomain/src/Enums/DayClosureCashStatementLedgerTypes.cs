@@ -1,0 +1,20 @@
+namespace DalleRio.Web.Domain.Enums;
+
+/// <summary>
+/// Implicit values run 0 to 11. Reordering shifts every later number.
+/// </summary>
+public enum DayClosureCashStatementLedgerTypes
+{
+    CalculatedRevenue,
+    Bonus,
+    Fuel,
+    Cash,
+    ExpensesUntaxed,
+    OtherSellingExpenses,
+    TripFeeKmCompensation,
+    DepositBank,
+    StartingAmount,
+    Difference,
+    RemainingCashInRegister,
+    DepositSafe
+}

@@ -1,0 +1,10 @@
+namespace DalleRio.Web.Domain.Enums.OptimizedContentGeneration;
+
+/// <summary>
+/// No explicit numbers, so reordering members changes stored values.
+/// </summary>
+public enum CommunicationTargetAudience
+{
+    RegularCustomers,
+    NewCustomers
+}

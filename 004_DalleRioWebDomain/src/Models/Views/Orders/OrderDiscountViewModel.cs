@@ -1,0 +1,23 @@
+using DalleRio.Web.Domain.Models.Resources.Order;
+using FluentValidation;
+
+namespace DalleRio.Web.Domain.Models.Views.Orders
+{
+    /// <summary>
+    /// Adds only the nested validator to the base discount.
+    /// </summary>
+    public class OrderDiscountViewModel : OrderDiscount
+    {
+        /// <summary>
+        /// Validator
+        /// </summary>
+        public class ViewModelValidator : AbstractValidator<OrderDiscountViewModel>
+        {
+            public ViewModelValidator()
+            {
+                // Applies the base OrderDiscount rules, so both types keep the same checks.
+                this.RuleFor(i => i).NotNull().SetValidator(new Validator());
+            }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using DalleRio.Web.Domain.Models.Resources.Restaurants;
+
+namespace DalleRio.Web.Domain.Models.Views.Restaurants;
+
+/// <summary>
+/// Table status shape reused as a view model with no extra members.
+/// </summary>
+public class RestaurantTableStatusModel : RestaurantTableStatus
+{
+}

@@ -1,0 +1,11 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
+{
+    /// <inheritdoc />
+    public partial class initaladdedcustomerremarks : Migration
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using DalleRio.Web.Persistence;
+
+#nullable disable
+
+namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
+{
+    public partial class initiagiftcardproduct : Migration
+    {
+    }
+}

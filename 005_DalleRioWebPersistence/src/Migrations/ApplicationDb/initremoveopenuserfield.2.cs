@@ -1,0 +1,9 @@
+#nullable disable
+
+namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
+{
+    /// <inheritdoc />
+    public partial class initremoveopenuserfield : Microsoft.EntityFrameworkCore.Migrations.Migration
+    {
+    }
+}

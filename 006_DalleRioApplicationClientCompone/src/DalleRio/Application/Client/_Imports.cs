@@ -1,0 +1,5 @@
+namespace DalleRio.Application.Client;
+
+public class _Imports : Microsoft.AspNetCore.Components.ComponentBase
+{
+}

@@ -1,0 +1,5 @@
+namespace DalleRio.Application.Client.Components.Tables
+{
+    public partial class BasicDataTableTemplate<TItems> : BasicDataTableTemplateBase<TItems>
+    { }
+}

@@ -1,0 +1,5 @@
+namespace DalleRio.Application.Client.Components.TimeRows
+{
+    public partial class TimeRow : TimeRowBase
+    { }
+}
