@@ -9,8 +9,6 @@ namespace DalleRio.Application.Localization.LanguageResources {
     // class via a tool like ResGen or Visual Studio.
     // To add or remove a member, edit your .ResX file then rerun ResGen
     // with the /str option, or rebuild your VS project.
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public partial class Global {
         
         public static string DalleRio_Web_Client_Pages_Order_Payment_NewOrderPayment_ManualGiftCard {

@@ -1,0 +1,1 @@
+// JS functions the components call through IJSRuntime
