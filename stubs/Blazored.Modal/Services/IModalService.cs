@@ -1,0 +1,7 @@
+// Stands in for Blazored.Modal (not served): opens a component as a modal.
+namespace Blazored.Modal.Services;
+
+public interface IModalService
+{
+    void Show<TComponent>(string title, ModalParameters parameters, ModalOptions options) where TComponent : Microsoft.AspNetCore.Components.IComponent;
+}
