@@ -1,0 +1,8 @@
+namespace DalleRio.Application.Persistence;
+
+/// <summary>
+/// Settings of the database a context is created for.
+/// </summary>
+public class DatabaseOptions
+{
+}
