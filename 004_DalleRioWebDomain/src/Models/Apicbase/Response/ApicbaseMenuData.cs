@@ -1,0 +1,7 @@
+namespace DalleRio.Web.Domain.Models.Apicbase.Response;
+
+public class ApicbaseMenuData
+{
+    public string Name { get; set; }
+    public string Url { get; set; }
+}

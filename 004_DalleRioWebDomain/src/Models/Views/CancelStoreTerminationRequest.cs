@@ -1,0 +1,3 @@
+namespace DalleRio.Web.Domain.Models.Views;
+
+public record CancelStoreTerminationRequest;
