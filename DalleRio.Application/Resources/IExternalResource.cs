@@ -1,0 +1,8 @@
+namespace DalleRio.Application.Resources;
+
+/// <summary>
+/// Marks a resource that is kept by an outside system.
+/// </summary>
+public interface IExternalResource
+{
+}

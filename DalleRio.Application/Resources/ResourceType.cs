@@ -1,0 +1,8 @@
+namespace DalleRio.Application.Resources;
+
+public enum ResourceType
+{
+    CouponTransaction,
+    LoyaltyCustomer,
+    LoyaltyLedger
+}
