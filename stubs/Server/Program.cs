@@ -1,0 +1,132 @@
+// Stand-in for the organisation's Web API (/api/...), its sign-in and the SignalR hub: an in-memory store, no database.
+using System.Collections.Concurrent;
+using System.Text.Json;
+using System.Text.Json.Nodes;
+using Microsoft.AspNetCore.SignalR;
+using DalleRio.Stubs.Server;
+
+var builder = WebApplication.CreateBuilder(args);
+builder.WebHost.UseUrls(builder.Configuration["urls"] ?? "http://127.0.0.1:5081");
+builder.Services.AddCors(o => o.AddDefaultPolicy(p => p.SetIsOriginAllowed(_ => true).AllowAnyHeader().AllowAnyMethod().AllowCredentials()));
+builder.Services.AddSignalR();
+builder.Services.AddSingleton<ResourceStore>();
+
+var app = builder.Build();
+app.UseCors();
+app.MapHub<NotificationHub>("/hubs/notifications");
+
+// The licence server refuses every ping.
+app.MapPost("/api/stores/{storeId}/licenses/{clientId}", () => Results.Json(new { message = "No licence for this client." }, statusCode: StatusCodes.Status403Forbidden));
+
+// Sign-in: a user stored under /api/users whose email and password match.
+app.MapPost("/api/account/login", async (HttpRequest request, ResourceStore store) =>
+{
+    var login = await JsonNode.ParseAsync(request.Body) as JsonObject;
+    var user = store.List("users").OfType<JsonObject>().FirstOrDefault(u =>
+        string.Equals((string)u["email"], (string)login?["email"], StringComparison.OrdinalIgnoreCase) && (string)u["password"] == (string)login?["password"]);
+    return user is null
+        ? Results.Json(new { message = "Email or password is wrong." }, statusCode: StatusCodes.Status401Unauthorized)
+        : Results.Json(new JsonObject { ["token"] = Guid.NewGuid().ToString(), ["user"] = user.DeepClone() });
+});
+
+app.MapGet("/api/{**path}", (string path, ResourceStore store) => store.Get(path) is { } node ? Results.Json(node) : Results.NotFound());
+app.MapPost("/api/{**path}", async (string path, HttpRequest request, ResourceStore store) => Results.Json(store.Add(path, await ReadAsync(request))));
+app.MapPut("/api/{**path}", async (string path, HttpRequest request, ResourceStore store) => Results.Json(store.Put(path, await ReadAsync(request))));
+app.MapPatch("/api/{**path}", async (string path, HttpRequest request, ResourceStore store) => Results.Json(store.Put(path, await ReadAsync(request))));
+app.MapDelete("/api/{**path}", (string path, ResourceStore store) => store.Delete(path) ? Results.NoContent() : Results.NotFound());
+
+app.Run();
+
+static async Task<JsonNode> ReadAsync(HttpRequest request)
+{
+    using var reader = new StreamReader(request.Body);
+    var body = await reader.ReadToEndAsync();
+    return string.IsNullOrWhiteSpace(body) ? new JsonObject() : JsonNode.Parse(body);
+}
+
+namespace DalleRio.Stubs.Server
+{
+    /// <summary>
+    /// Resources by path: a collection path holds its items by id, and any other path holds the one
+    /// document last put there.
+    /// </summary>
+    public class ResourceStore
+    {
+        private readonly ConcurrentDictionary<string, ConcurrentDictionary<string, JsonNode>> _collections = new(StringComparer.OrdinalIgnoreCase);
+        private readonly ConcurrentDictionary<string, JsonNode> _documents = new(StringComparer.OrdinalIgnoreCase);
+
+        public IEnumerable<JsonNode> List(string path) => _collections.TryGetValue(Trim(path), out var items) ? items.Values : [];
+
+        public JsonNode Get(string path)
+        {
+            path = Trim(path);
+            if (_documents.TryGetValue(path, out var document)) return document;
+            if (_collections.TryGetValue(path, out var items)) return new JsonArray(items.Values.Select(i => i.DeepClone()).ToArray());
+            var (parent, id) = Split(path);
+            return parent is not null && _collections.TryGetValue(parent, out var siblings) && siblings.TryGetValue(id, out var item) ? item : null;
+        }
+
+        public JsonNode Add(string path, JsonNode node)
+        {
+            if (node is JsonObject item)
+            {
+                var id = IdOf(item) ?? Guid.NewGuid().ToString();
+                item["id"] = id;
+                _collections.GetOrAdd(Trim(path), _ => new(StringComparer.OrdinalIgnoreCase))[id] = item;
+            }
+            return node;
+        }
+
+        public JsonNode Put(string path, JsonNode node)
+        {
+            path = Trim(path);
+            var (parent, id) = Split(path);
+            if (parent is not null && _collections.TryGetValue(parent, out var items) && (items.ContainsKey(id) || IdOf(node as JsonObject) == id))
+            {
+                return items[id] = node;
+            }
+            if (_collections.TryGetValue(path, out var collection) && IdOf(node as JsonObject) is { } itemId)
+            {
+                return collection[itemId] = node;
+            }
+            return _documents[path] = node;
+        }
+
+        public bool Delete(string path)
+        {
+            path = Trim(path);
+            var (parent, id) = Split(path);
+            return _documents.TryRemove(path, out _) | _collections.TryRemove(path, out _)
+                | (parent is not null && _collections.TryGetValue(parent, out var items) && items.TryRemove(id, out _));
+        }
+
+        private static string IdOf(JsonObject item) => item?["id"]?.ToString() ?? item?["Id"]?.ToString();
+
+        private static string Trim(string path) => path.Split('?')[0].Trim('/');
+
+        private static (string Parent, string Id) Split(string path)
+        {
+            var index = path.LastIndexOf('/');
+            return index < 0 ? (null, path) : (path[..index], path[(index + 1)..]);
+        }
+    }
+
+    /// <summary>
+    /// Clients join groups and publish messages to a group; the hub hands each message on to the group.
+    /// </summary>
+    public class NotificationHub : Microsoft.AspNetCore.SignalR.Hub
+    {
+        public async Task SubscribeToGroups(List<string> groups)
+        {
+            foreach (var group in groups) await Groups.AddToGroupAsync(Context.ConnectionId, group);
+        }
+
+        public async Task UnsubscribeFromGroups(List<string> groups)
+        {
+            foreach (var group in groups) await Groups.RemoveFromGroupAsync(Context.ConnectionId, group);
+        }
+
+        public Task Publish(string group, JsonElement message) =>
+            (group == "all" ? Clients.All : Clients.Group(group)).SendAsync("Receive", message);
+    }
+}
