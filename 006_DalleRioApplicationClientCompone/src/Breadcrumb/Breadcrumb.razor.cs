@@ -1,4 +1,3 @@
-using DalleRio.Application.DataModels.Identity;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.Extensions.Localization;

@@ -1,5 +1,4 @@
 using DalleRio.Application.Client.Components.Buttons;
-using DalleRio.Application.Client.Wrappers;
 using DalleRio.Application.Resources;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;

@@ -7,7 +7,7 @@ namespace DalleRio.Application.Client.Components.Buttons;
 /// <summary>
 /// Mud-styled button that disables itself while OnClick runs.
 /// </summary>
-public class OneClickButtonBase : MudComponentBase
+public class OneClickButtonBase : Mud.MudComponentBase
 {
     [Parameter]
     public EventCallback OnClick { get; set; }

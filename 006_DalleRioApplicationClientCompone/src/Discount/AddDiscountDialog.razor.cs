@@ -1,7 +1,6 @@
 using DalleRio.Application.Client.Components.Discount.Models;
 using DalleRio.Application.Client.Components.Mud;
 using DalleRio.Application.Client.Components.Mud.Numpads;
-using DalleRio.Application.Client.Resources.Shared;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;

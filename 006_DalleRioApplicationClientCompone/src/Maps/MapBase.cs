@@ -3,7 +3,6 @@ using Blazored.Toast.Services;
 using DalleRio.Application.Client;
 using DalleRio.Application.Client.Components.Maps;
 using DalleRio.Application.Client.Components.Maps.GoogleMapService;
-using DalleRio.Application.Core;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 

@@ -1,6 +1,5 @@
 using DalleRio.Application.Client.Components.Mud.Cards;
 using DalleRio.Application.Client.Components.Mud.Flex;
-using DalleRio.Application.Client.Components.Pages.DalleRio;
 using DalleRio.Application.Client.Options;
 using DalleRio.Application.Localization;
 using DalleRio.Application.Menu;
@@ -10,7 +9,7 @@ using MudBlazor;
 using System.Linq;
 using DalleRio.Application.Client.Components.Menus.Model;
 using Color = MudBlazor.Color;
-using Icon = DalleRio.Application.Client.Options.Icon;
+using Icon = DalleRio.Application.Client.Icon;
 
 namespace DalleRio.Application.Client.Components.Menus
 {

@@ -1,5 +1,4 @@
 using Microsoft.AspNetCore.Components;
-using DalleRio.Application.Clients.SignalR;
 using DalleRio.Application.Client.Components.Utilities;
 using System.Linq;
 using DalleRio.Application.Client.Components.Notification.View;

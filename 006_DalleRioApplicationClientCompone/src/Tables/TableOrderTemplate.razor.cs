@@ -5,18 +5,12 @@ using Microsoft.AspNetCore.Components.Rendering;
 using FluentValidation;
 using System.ComponentModel.DataAnnotations;
 using Microsoft.JSInterop;
-using Microsoft.AspNetCore.WebUtilities;
 using DalleRio.Application.Client.Authorization;
 using DalleRio.Application.Clients;
 using DalleRio.Application.Menu;
 using DalleRio.Application.Menu.Enums;
 using DalleRio.Application.Menu.Models;
-using DalleRio.Application.Logging.Clients;
-using DalleRio.Application.Identity.Generators;
-using DalleRio.Application.Clients.SignalR;
-using DalleRio.Application.Events.Event;
 using DalleRio.Application.Options;
-using DalleRio.Application.Utilities;
 using MudBlazor;
 
 // ReSharper disable HeuristicUnreachableCode

@@ -7,19 +7,12 @@ using DalleRio.Application.Menu;
 using DalleRio.Application.Menu.Enums;
 using DalleRio.Application.Menu.Models;
 using DalleRio.Application.Client.Warmup;
-using DalleRio.Application.Logging.Clients;
-using DalleRio.Application.Identity.Generators;
-using DalleRio.Application.Clients.SignalR;
-using DalleRio.Application.Events.Event;
-using DalleRio.Application.Utilities;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using MudBlazor;
 using DalleRio.Application.Options;
 using FluentValidation;
-using Microsoft.AspNetCore.WebUtilities;
 using Microsoft.JSInterop;
-using DalleRio.Application.Events.Event.Payloads;
 
 namespace DalleRio.Application.Client.Components.Tables
 {

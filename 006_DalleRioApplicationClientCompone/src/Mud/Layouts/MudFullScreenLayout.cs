@@ -1,6 +1,5 @@
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
-using MudExtensions;
 
 namespace DalleRio.Application.Client.Components.Mud.Layouts
 {

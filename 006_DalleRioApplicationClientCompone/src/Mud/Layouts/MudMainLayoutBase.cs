@@ -6,8 +6,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.Localization;
 using Microsoft.JSInterop;
 using MudBlazor;
-using MudExtensions;
-using MudExtensions.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -24,7 +22,7 @@ namespace DalleRio.Application.Client.Components.Mud.Layouts
         [Parameter] public EventCallback OnOpenDebugDialog { get; set; }
         [Parameter] public EventCallback<bool> OnDarkModeChanged { get; set; }
         [Parameter] public EventCallback<SupportedLanguages> OnLanguageChanged { get; set; }
-        [Inject] protected IStringLocalizer<LanguageResources.Global> L { get; set; }
+        [Inject] protected IStringLocalizer<DalleRio.Application.Localization.LanguageResources.Global> L { get; set; }
         [Inject] protected ICurrentClaimsPrincipal Principal { get; set; }
         [Inject] protected NavigationManager NavigationManager { get; set; }
         [Inject] public IJSRuntime JSRuntime { get; set; }

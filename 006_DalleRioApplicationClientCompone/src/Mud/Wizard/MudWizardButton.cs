@@ -1,5 +1,4 @@
 using DalleRio.Application.Client.Mud.Wizard;
-using DalleRio.Application.Client.Mud.Wizard.Step;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;

@@ -1,0 +1,6 @@
+namespace DalleRio.Application.Client.Components.Buttons.Enums;
+
+public enum ButtonIcons
+{
+    None
+}

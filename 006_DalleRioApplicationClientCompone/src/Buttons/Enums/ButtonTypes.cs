@@ -1,0 +1,8 @@
+namespace DalleRio.Application.Client.Components.Buttons.Enums;
+
+public enum ButtonTypes
+{
+    Button,
+    Submit,
+    Reset
+}

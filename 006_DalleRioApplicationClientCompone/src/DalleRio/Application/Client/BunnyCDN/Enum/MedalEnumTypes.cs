@@ -1,0 +1,8 @@
+namespace DalleRio.Application.Client.BunnyCDN.Enum;
+
+public enum MedalEnumTypes
+{
+    GoldMedal,
+    SilverMedal,
+    BronzeMedal
+}

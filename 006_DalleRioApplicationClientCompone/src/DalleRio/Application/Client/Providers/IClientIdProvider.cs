@@ -1,0 +1,6 @@
+namespace DalleRio.Application.Client.Providers;
+
+public interface IClientIdProvider
+{
+    Task<string> GetClientIdAsync();
+}

@@ -1,0 +1,7 @@
+namespace DalleRio.Application.Client.Components.Mud.Notifications.Enums;
+
+public enum ActionTypes
+{
+    MarkAllAsRead,
+    ArchiveAll
+}

@@ -1,0 +1,12 @@
+namespace DalleRio.Application.Client.Components.Mud.Notifications.Enums;
+
+public enum NotificationFilterTypes
+{
+    All,
+    Archived,
+    Blog,
+    Export,
+    Info,
+    NewFunction,
+    Other
+}
