@@ -70,7 +70,7 @@ namespace DalleRio.Web.Components.Store.Reports.RevenueReport.ProductGroup
             }
         }
 
-        private ChartValueType _selectedChartValueType = ChartValueType.Amount;
+        private ChartValueType _selectedChartValueType = ChartValueType.Revenue;
 
         /// <summary>
         /// The chart models carry the chosen value kind, so they are rebuilt from ProductGroups

@@ -1,0 +1,7 @@
+namespace DalleRio.Web.Components.Store.Reports.RevenueReport;
+
+public enum ChartValueType
+{
+    Revenue,
+    OrderCount
+}
