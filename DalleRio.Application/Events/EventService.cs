@@ -6,6 +6,7 @@ namespace DalleRio.Application.Events;
 /// The program's own events: each published event goes to every handler whose pattern matches its
 /// routing key, the registered handlers and those that components add.
 /// </summary>
+[Binding(typeof(IEventService), Lifetime = ServiceLifetime.Scoped)]
 public class EventService : IEventService
 {
     private const int HistorySize = 100;

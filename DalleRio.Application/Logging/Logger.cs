@@ -1,4 +1,5 @@
 using System.Reflection;
+using Microsoft.Extensions.DependencyInjection;
 using Serilog.Events;
 
 namespace DalleRio.Application.Logging;
@@ -6,6 +7,7 @@ namespace DalleRio.Application.Logging;
 /// <summary>
 /// Writes through Serilog's global logger, with the source context and log category of T.
 /// </summary>
+[Binding(typeof(ILogger<>), Lifetime = ServiceLifetime.Singleton)]
 public class Logger<T> : ILogger<T>
 {
     private readonly Serilog.ILogger _logger;

@@ -1,5 +1,6 @@
 using DalleRio.Application.Events;
 using DalleRio.Application.SignalR.Message;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace DalleRio.Application.SignalR.Router;
 
@@ -7,6 +8,7 @@ namespace DalleRio.Application.SignalR.Router;
 /// Hands each message that comes in from the hub to every handler whose pattern matches its routing
 /// key, the registered handlers and those that components add.
 /// </summary>
+[Binding(typeof(ISignalRRouter), Lifetime = ServiceLifetime.Scoped)]
 public class SignalRRouter : ISignalRRouter
 {
     private const int HistorySize = 100;

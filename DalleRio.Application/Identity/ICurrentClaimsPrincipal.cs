@@ -1,0 +1,6 @@
+namespace DalleRio.Application.Identity;
+
+public interface ICurrentClaimsPrincipal
+{
+    ApplicationClaimsPrincipal ClaimsPrincipal { get; }
+}
