@@ -1,0 +1,5 @@
+namespace DalleRio.Web.Domain.Models.AddressFinder.Response;
+
+public class AddressFinderServiceResponse
+{
+}

@@ -1,0 +1,5 @@
+namespace DalleRio.Web.Domain.Models.Views.DataWarehouse;
+
+public class FirewallRule
+{
+}
