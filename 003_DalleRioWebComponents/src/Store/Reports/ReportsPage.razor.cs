@@ -254,7 +254,7 @@ public class ReportsPage : ReportsPageBase
 		// and GenerateReportAsync later calls into it.
 		switch (ReportType)
 		{
-			case ReportTypes.FinancialReport:
+			case ReportTypes.TotalOverview:
 				builder.OpenComponent<FinancialReport.Financial>(134);
 				builder.AddAttribute(135, "StoreId", SelectedStore.Id);
 				builder.AddAttribute(136, "OrganisationId", OrganisationId);
@@ -270,7 +270,7 @@ public class ReportsPage : ReportsPageBase
 				builder.AddComponentReferenceCapture(142, component => RefFinancial = (FinancialReport.Financial)component);
 				builder.CloseComponent();
 				return;
-			case ReportTypes.PaymentsReport:
+			case ReportTypes.PaymentsOverview:
 				builder.OpenComponent<PaymentsReport.Payments>(143);
 				builder.AddAttribute(144, "StoreId", SelectedStore.Id);
 				builder.AddAttribute(145, "OrganisationId", OrganisationId);
@@ -282,7 +282,7 @@ public class ReportsPage : ReportsPageBase
 				builder.AddComponentReferenceCapture(151, component => RefPayments = (PaymentsReport.Payments)component);
 				builder.CloseComponent();
 				return;
-			case ReportTypes.SalesReport:
+			case ReportTypes.RevenuePerWeekday:
 				builder.OpenComponent<RevenueReport.PerWeekday>(152);
 				builder.AddAttribute(153, "StoreId", SelectedStore.Id);
 				builder.AddAttribute(154, "OrganisationId", OrganisationId);
@@ -293,7 +293,7 @@ public class ReportsPage : ReportsPageBase
 				builder.AddComponentReferenceCapture(159, component => RefPerWeekday = (RevenueReport.PerWeekday)component);
 				builder.CloseComponent();
 				return;
-			case ReportTypes.PerHour:
+			case ReportTypes.RevenuePerHour:
 				builder.OpenComponent<RevenueReport.PerHour>(160);
 				builder.AddAttribute(161, "StoreId", SelectedStore.Id);
 				builder.AddAttribute(162, "OrganisationId", OrganisationId);
@@ -304,7 +304,7 @@ public class ReportsPage : ReportsPageBase
 				builder.AddComponentReferenceCapture(167, component => RefPerHour = (RevenueReport.PerHour)component);
 				builder.CloseComponent();
 				return;
-			case ReportTypes.PerProductGroup:
+			case ReportTypes.RevenuePerProductGroup:
 				builder.OpenComponent<RevenueReport.ProductGroup.PerProductGroup>(168);
 				builder.AddAttribute(169, "StoreId", SelectedStore.Id);
 				builder.AddAttribute(170, "OrganisationId", OrganisationId);
@@ -315,7 +315,7 @@ public class ReportsPage : ReportsPageBase
 				builder.AddComponentReferenceCapture(175, component => RefPerProductGroup = (RevenueReport.ProductGroup.PerProductGroup)component);
 				builder.CloseComponent();
 				return;
-			case ReportTypes.RevenuePerProviderReport:
+			case ReportTypes.RevenuePerProvider:
 				builder.OpenComponent<RevenuePerProviderReport.RevenuePerProvider>(176);
 				builder.AddAttribute(177, "StoreId", SelectedStore.Id);
 				builder.AddAttribute(178, "OrganisationId", OrganisationId);
@@ -364,7 +364,7 @@ public class ReportsPage : ReportsPageBase
 				builder.AddComponentReferenceCapture(208, component => RefEmployeeWorkedHour = (EmployeeWorkedHoursReport.EmployeeWorkedHours)component);
 				builder.CloseComponent();
 				return;
-			case ReportTypes.TaxRevenueOverviewReport:
+			case ReportTypes.TaxRevenueOverview:
 				builder.OpenComponent<TaxRevenueOverviewReport.TaxRevenueOverview>(209);
 				builder.AddAttribute(210, "StoreId", SelectedStore.Id);
 				builder.AddAttribute(211, "OrganisationId", OrganisationId);

@@ -150,25 +150,25 @@ namespace DalleRio.Web.Components.Store.Reports
             // flag.
             switch (ReportType)
             {
-                case ReportTypes.Financial:
+                case ReportTypes.TotalOverview:
                     await RefFinancial.InitializeAsync(SelectedStore.Id, StartDate, endDate, SelectedMenu.Id);
                     break;
-                case ReportTypes.Payments:
+                case ReportTypes.PaymentsOverview:
                     await RefPayments.InitializeAsync(SelectedStore.Id, StartDate, endDate, SelectedMenu.Id);
                     break;
-                case ReportTypes.PerWeekday:
+                case ReportTypes.RevenuePerWeekday:
                     await RefPerWeekday.InitializeAsync(SelectedStore.Id, StartDate, endDate, SelectedMenu.Id);
                     break;
-                case ReportTypes.PerHour:
+                case ReportTypes.RevenuePerHour:
                     await RefPerHour.InitializeAsync(SelectedStore.Id, StartDate, endDate, SelectedMenu.Id);
                     break;
-                case ReportTypes.PerProductGroup:
+                case ReportTypes.RevenuePerProductGroup:
                     await RefPerProductGroup.InitializeAsync(SelectedStore.Id, StartDate, endDate, SelectedMenu.Id);
                     break;
                 case ReportTypes.RevenuePerProvider:
                     await RefRevenuePerProvider.GetProviderDataAsync(SelectedStore.Id, StartDate, endDate, SelectedMenu.Id);
                     break;
-                case ReportTypes.PerZipcode:
+                case ReportTypes.RevenuePerZipcode:
                     await RefPerZipcode.InitializeAsync(SelectedStore.Id, StartDate, endDate, SelectedMenu.Id, SelectedZipcode);
                     break;
                 case  ReportTypes.RevenuePerProduct:
@@ -177,7 +177,7 @@ namespace DalleRio.Web.Components.Store.Reports
                 case ReportTypes.EmployeeWorkedHours:
                     await RefEmployeeWorkedHour.InitializeAsync(SelectedStore.Id, StartDate, endDate);
                     break;
-                case ReportTypes.TaxRevenueOverView:
+                case ReportTypes.TaxRevenueOverview:
                     await RefTaxRevenueOverview.InitializeAsync(SelectedStore.Id, StartDate, endDate, SelectedMenu.Id);
                     break;
                 case ReportTypes.OrderPaidByInvoice:

@@ -74,7 +74,7 @@ namespace DalleRio.Web.Components.Services.KPIService.Production
             }
                
             if(percent >= _kpiSettings.KitchenWorkloadThresholdValueSuccessStartLimit &&
-               percent <= _kpiSettings.KitchenWorkloadThresholdValueSuccessStartLimit)
+               percent <= _kpiSettings.KitchenWorkloadThresholdValueSuccessEndLimit)
             {
                 return Color.Success;
             }
@@ -106,7 +106,7 @@ namespace DalleRio.Web.Components.Services.KPIService.Production
             }
             
             if(percent >= _kpiSettings.DeliveryWorkloadThresholdValueSuccessStartLimit &&
-               percent <= _kpiSettings.DeliveryWorkloadThresholdValueSuccessStartLimit)
+               percent <= _kpiSettings.DeliveryWorkloadThresholdValueSuccessEndLimit)
             {
                 return Color.Success;
             }
