@@ -1,6 +1,7 @@
 using Microsoft.AspNetCore.Components;
 using DalleRio.Application.Client.Components.Mud;
 using MudBlazor;
+using MudComponentBase = DalleRio.Application.Client.Components.Mud.MudComponentBase;
 
 namespace DalleRio.Web.Components.Store.Setting.Conneqtech
 {
