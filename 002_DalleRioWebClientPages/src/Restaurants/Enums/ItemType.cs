@@ -5,7 +5,7 @@ namespace DalleRio.Web.Client.Pages.Restaurants.Enums
     /// </summary>
     public enum ItemType
     {
-        FlatTable = 0,
+        Table = 0,
         RoundTable = 1
     }
 }
