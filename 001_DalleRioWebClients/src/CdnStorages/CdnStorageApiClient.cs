@@ -37,7 +37,7 @@ namespace DalleRio.Web.Clients.CdnStorages
         {
             var queryString = $"/api/cdn-storages?folderPath={folderPath}&fileName={fileName ?? string.Empty}&fileExtension={fileExtension}&storageAccessType={storageAccessType}";
 
-            return await DeleteAsync(queryString);
+            return await base.DeleteAsync(queryString);
         }
 
         public async Task<ApiClientResponse<string>> GetBaseUrlAsync(StorageAccessTypes storageAccessType)
