@@ -154,6 +154,14 @@ public class ApplicationDbContext : AuditableDbContext<ApplicationDbContext>, IA
     }
     
     /// <summary>
+    /// Migrations such as Initial and FixSalesChannels take this context in their constructor.
+    /// </summary>
+    protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
+    {
+        optionsBuilder.ReplaceService<Microsoft.EntityFrameworkCore.Migrations.IMigrationsAssembly, ApplicationMigrationsAssembly>();
+    }
+
+    /// <summary>
     /// The base call comes first so the auditing model set up by the base context is in place
     /// before the configurations here add to it.
     /// </summary>

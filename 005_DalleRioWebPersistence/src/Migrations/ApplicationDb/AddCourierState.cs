@@ -13,5 +13,13 @@ namespace DalleRio.Web.Persistence.Migrations.ApplicationDb;
 [Migration("20240302152500_AddCourierState")]
 public partial class AddCourierState : Migration
 {
-    
+    protected override void Up(MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.AddColumn<int>(
+            name: "State",
+            table: "Employees",
+            type: "int",
+            nullable: false,
+            defaultValue: 0);
+    }
 }

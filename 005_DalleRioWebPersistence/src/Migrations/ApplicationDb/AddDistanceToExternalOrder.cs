@@ -10,5 +10,13 @@ namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
     [Migration("20240425151840_AddDistanceToExternalOrder")]
     public partial class AddDistanceToExternalOrder : Migration
     {
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<decimal>(
+                name: "Distance",
+                table: "Orders.External",
+                type: "decimal(9,3)",
+                nullable: true);
+        }
     }
 }

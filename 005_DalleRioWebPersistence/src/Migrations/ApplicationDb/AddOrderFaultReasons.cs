@@ -14,5 +14,14 @@ namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
     [Migration("20241211074458_AddOrderFaultReasons")]
     public partial class AddOrderFaultReasons : Migration
     {
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<int>(
+                name: "FaultReasons",
+                table: "Orders",
+                type: "int",
+                nullable: false,
+                defaultValue: 0);
+        }
     }
 }

@@ -8,5 +8,14 @@ namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
 {
     public partial class EmployeeDeviceToken : Migration
     {
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<string>(
+                name: "DeviceToken",
+                table: "Employees",
+                type: "nvarchar(255)",
+                maxLength: 255,
+                nullable: true);
+        }
     }
 }

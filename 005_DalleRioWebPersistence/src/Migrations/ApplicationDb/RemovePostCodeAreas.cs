@@ -11,5 +11,10 @@ namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
     [Migration("20230906091202_RemovePostCodeAreas")]
     public partial class RemovePostCodeAreas : Microsoft.EntityFrameworkCore.Migrations.Migration
     {
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropTable(
+                name: "PostCodeAreas");
+        }
     }
 }
