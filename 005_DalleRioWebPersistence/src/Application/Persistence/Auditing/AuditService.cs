@@ -1,4 +1,5 @@
 using Microsoft.EntityFrameworkCore;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace DalleRio.Application.Persistence.Auditing;
 
@@ -6,6 +7,7 @@ namespace DalleRio.Application.Persistence.Auditing;
 /// Runs every audit rule of the context over the entries added, modified or deleted since the
 /// last save.
 /// </summary>
+[Binding(typeof(IAuditService<>), Lifetime = ServiceLifetime.Scoped)]
 public class AuditService<TContext> : IAuditService<TContext>
     where TContext : AuditableDbContext<TContext>
 {
