@@ -11,6 +11,7 @@ using DalleRio.SSC.Clients;
 using DalleRio.Web.Components.Store.Setting.WebSite.Models;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
+using MudComponentBase = DalleRio.Application.Client.Components.Mud.MudComponentBase;
 using DalleRio.SSC.Domain;
 
 namespace DalleRio.Web.Components.Store.Setting.WebSite;
@@ -84,8 +85,8 @@ public class WebSitesSettingBase : MudComponentBase
             StoreId = s.StoreId,
             StoreName = s.StoreName,
             Status = s.Closed || s.TempClosed 
-                ? WebSiteStatus.NotWorking
-                : WebSiteStatus.Working,
+                ? WebSiteStatus.Close
+                : WebSiteStatus.Open,
             DeliveryActive = s.DeliveryActive,
             TakeOutActive = s.TakeOutActive
         }).ToList();
@@ -103,7 +104,7 @@ public class WebSitesSettingBase : MudComponentBase
 
     protected async Task CloseMenu()
     {
-        Menu.CloseMenu();
+        await Menu.CloseMenuAsync();
         IsMenuDisabled = false;
         await StateHasChangedAsync();
     }
