@@ -1,6 +1,5 @@
 using DalleRio.Web.Domain.Enums;
 using DalleRio.Web.Domain.Enums.KPIs;
-using DependencyInjection;
 
 namespace DalleRio.Web.Domain.Settings
 {

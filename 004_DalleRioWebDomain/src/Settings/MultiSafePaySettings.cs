@@ -1,4 +1,3 @@
-using DependencyInjection;
 
 namespace DalleRio.Web.Domain.Settings
 {

@@ -1,6 +1,5 @@
 using DalleRio.Web.Domain.Enums;
 using DalleRio.Web.Domain.Models.Sms;
-using DependencyInjection;
 using System.Collections.Generic;
 
 namespace DalleRio.Web.Domain.Settings

@@ -1,5 +1,4 @@
 using DalleRio.Web.Domain.Models.Settings;
-using DependencyInjection;
 using System;
 using System.Collections.Generic;
 

@@ -1,5 +1,4 @@
 using DalleRio.Web.Domain.Enums;
-using DependencyInjection;
 using System;
 
 namespace DalleRio.Web.Domain.Settings

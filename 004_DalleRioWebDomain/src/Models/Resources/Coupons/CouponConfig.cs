@@ -19,8 +19,8 @@ public class CouponConfig
     /// <returns>This instance</returns>
     public CouponConfig Clean()
     {
-        Rules.ForEachProperty<IEnumerable<ICouponRule>>(SetToNullWhenEmpty, true);
-        Exceptions.ForEachProperty<IEnumerable<ICouponException>>(SetToNullWhenEmpty, true);
+        this.ForEachProperty<IEnumerable<ICouponRule>>(SetToNullWhenEmpty, true);
+        this.ForEachProperty<IEnumerable<ICouponException>>(SetToNullWhenEmpty, true);
 
         return this;
     }

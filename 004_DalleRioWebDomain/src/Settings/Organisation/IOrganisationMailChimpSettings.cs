@@ -1,0 +1,8 @@
+using DalleRio.Web.Domain.Settings.Shared;
+
+namespace DalleRio.Web.Domain.Settings.Organisation;
+
+public interface IOrganisationMailChimpSettings : ISettingsBase
+{
+    string ApiKey { get; set; }
+}

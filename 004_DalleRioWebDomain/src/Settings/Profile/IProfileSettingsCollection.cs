@@ -1,0 +1,7 @@
+namespace DalleRio.Web.Domain.Settings.Profile;
+
+public interface IProfileSettingsCollection
+{
+    IProfileIdentitySettings ProfileIdentitySettings { get; }
+    IProfilePrinterSettings PrinterSettings { get; }
+}

@@ -1,0 +1,8 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace DalleRio.Web.Domain.Settings.Store;
+
+public interface IRestaurantDetailsSettings : ISettingsBase
+{
+
+}

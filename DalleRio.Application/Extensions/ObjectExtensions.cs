@@ -1,0 +1,8 @@
+namespace DalleRio;
+
+public static class ObjectExtensions
+{
+    public static bool IsNull<T>(this T value) => value is null;
+
+    public static bool IsNotNull<T>(this T value) => value is not null;
+}

@@ -1,0 +1,10 @@
+namespace DalleRio;
+
+public static class StringExtensions
+{
+    public static bool IsNullOrEmpty(this string value) => string.IsNullOrEmpty(value);
+
+    public static bool IsNotNullOrEmpty(this string value) => !string.IsNullOrEmpty(value);
+
+    public static bool IsNullOrWhiteSpace(this string value) => string.IsNullOrWhiteSpace(value);
+}
