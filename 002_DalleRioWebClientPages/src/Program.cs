@@ -1,4 +1,6 @@
+using System.Reflection;
 using Blazored.LocalStorage;
+using DalleRio;
 using DalleRio.Web.Client;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.AspNetCore.Components.WebAssembly.Hosting;
@@ -12,5 +14,11 @@ builder.Services.AddScoped(_ => new HttpClient { BaseAddress = new Uri(builder.H
 builder.Services.AddMudServices();
 builder.Services.AddBlazoredLocalStorage();
 builder.Services.AddLocalization();
+// Every [Binding] service of every part.
+builder.Services.AddBindings(new[]
+{
+    "DalleRio.Application", "DalleRio.Application.Localization", "DalleRio.Stubs", "DalleRio.Web.Domain",
+    "DalleRio.Web.Clients", "DalleRio.Application.Client.Components", "DalleRio.Web.Components", "DalleRio.Web.Client"
+}.Select(Assembly.Load).ToArray());
 
 await builder.Build().RunAsync();

@@ -9,11 +9,17 @@ var builder = WebApplication.CreateBuilder(args);
 builder.WebHost.UseUrls(builder.Configuration["urls"] ?? "http://127.0.0.1:5081");
 builder.Services.AddCors(o => o.AddDefaultPolicy(p => p.SetIsOriginAllowed(_ => true).AllowAnyHeader().AllowAnyMethod().AllowCredentials()));
 builder.Services.AddSignalR();
-builder.Services.AddSingleton<ResourceStore>();
+builder.Services.AddSingleton(_ => ResourceStore.Load(Path.Combine(AppContext.BaseDirectory, "seed.json")));
 
 var app = builder.Build();
 app.UseCors();
 app.MapHub<NotificationHub>("/hubs/notifications");
+
+// The organisation's remote options: the sections of this server's appsettings.json.
+app.MapGet("/.configuration/{position}", (string position, IConfiguration configuration) =>
+    configuration.GetSection(position) is { } section && section.Exists()
+        ? Results.Json(section.GetChildren().ToDictionary(c => c.Key, c => c.Value))
+        : Results.NotFound());
 
 // The licence server refuses every ping.
 app.MapPost("/api/stores/{storeId}/licenses/{clientId}", () => Results.Json(new { message = "No licence for this client." }, statusCode: StatusCodes.Status403Forbidden));
@@ -26,7 +32,7 @@ app.MapPost("/api/account/login", async (HttpRequest request, ResourceStore stor
         string.Equals((string)u["email"], (string)login?["email"], StringComparison.OrdinalIgnoreCase) && (string)u["password"] == (string)login?["password"]);
     return user is null
         ? Results.Json(new { message = "Email or password is wrong." }, statusCode: StatusCodes.Status401Unauthorized)
-        : Results.Json(new JsonObject { ["token"] = Guid.NewGuid().ToString(), ["user"] = user.DeepClone() });
+        : Results.Json(new JsonObject { ["token"] = Guid.NewGuid().ToString(), ["user"] = WithoutPassword(user) });
 });
 
 app.MapGet("/api/{**path}", (string path, ResourceStore store) => store.Get(path) is { } node ? Results.Json(node) : Results.NotFound());
@@ -36,6 +42,13 @@ app.MapPatch("/api/{**path}", async (string path, HttpRequest request, ResourceS
 app.MapDelete("/api/{**path}", (string path, ResourceStore store) => store.Delete(path) ? Results.NoContent() : Results.NotFound());
 
 app.Run();
+
+static JsonObject WithoutPassword(JsonObject user)
+{
+    var copy = user.DeepClone().AsObject();
+    copy.Remove("password");
+    return copy;
+}
 
 static async Task<JsonNode> ReadAsync(HttpRequest request)
 {
@@ -54,6 +67,25 @@ namespace DalleRio.Stubs.Server
     {
         private readonly ConcurrentDictionary<string, ConcurrentDictionary<string, JsonNode>> _collections = new(StringComparer.OrdinalIgnoreCase);
         private readonly ConcurrentDictionary<string, JsonNode> _documents = new(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>
+        /// The seed file maps collection paths to their first items.
+        /// </summary>
+        public static ResourceStore Load(string seedFile)
+        {
+            var store = new ResourceStore();
+            if (File.Exists(seedFile) && JsonNode.Parse(File.ReadAllText(seedFile)) is JsonObject seed)
+            {
+                foreach (var (path, items) in seed)
+                {
+                    foreach (var item in items!.AsArray())
+                    {
+                        store.Add(path, item!.DeepClone());
+                    }
+                }
+            }
+            return store;
+        }
 
         public IEnumerable<JsonNode> List(string path) => _collections.TryGetValue(Trim(path), out var items) ? items.Values : [];
 
