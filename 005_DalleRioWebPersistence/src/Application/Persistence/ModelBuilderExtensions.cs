@@ -8,6 +8,42 @@ namespace DalleRio.Application.Persistence;
 public static class ModelBuilderExtensions
 {
     /// <summary>
+    /// Values that entities hold without a key of their own, single or in collections, are kept
+    /// as JSON in their owner's column instead of becoming tables.
+    /// </summary>
+    public static ModelBuilder ApplyGenericConfigurations(this ModelBuilder builder)
+    {
+        var valueTypes = builder.Model.GetEntityTypes()
+            .Where(i => !i.IsOwned() && !i.IsKeyless && i.FindPrimaryKey() is null && !i.HasSharedClrType)
+            .ToList();
+
+        var valueProperties = valueTypes
+            .SelectMany(i => i.GetReferencingForeignKeys())
+            .SelectMany(i => new[] { i.DependentToPrincipal, i.PrincipalToDependent })
+            .Concat(builder.Model.GetEntityTypes().SelectMany(i => i.GetNavigations()).Where(i => valueTypes.Contains(i.TargetEntityType)))
+            .Where(i => i?.PropertyInfo is not null && !valueTypes.Contains(i.DeclaringEntityType))
+            .Select(i => (Owner: i!.DeclaringEntityType.ClrType, Property: i.PropertyInfo!))
+            .Distinct()
+            .ToList();
+
+        foreach (var valueType in valueTypes)
+        {
+            builder.Ignore(valueType.ClrType);
+        }
+
+        foreach (var (owner, property) in valueProperties)
+        {
+            var converter = typeof(JsonValueConverter<>).MakeGenericType(property.PropertyType);
+
+            builder.Entity(owner)
+                .Property(property.PropertyType, property.Name)
+                .HasConversion((Microsoft.EntityFrameworkCore.Storage.ValueConversion.ValueConverter)Activator.CreateInstance(converter)!);
+        }
+
+        return builder;
+    }
+
+    /// <summary>
     /// Maps the audits to one table. An audit rule's audits carry the metadata classes declared
     /// inside the rule, each stored as JSON in the Metadata column.
     /// </summary>

@@ -1,0 +1,6 @@
+namespace DalleRio.Application.Menu;
+
+public interface IMenuMetadataManager
+{
+    Task CreateMenuApicbaseMetadataAsync(Guid menuId, string apicbaseMenuId, List<string> recipeIds, CancellationToken cancellationToken = default);
+}
