@@ -1,9 +1,6 @@
 using DalleRio.Application.Authorization.Claims;
 using DalleRio.Application.Authorization.Policies;
 using DalleRio.Application.Client.Providers;
-using DalleRio.Web.Client.Application.Attributes;
-using DalleRio.Web.Client.Application.Routing;
-using DalleRio.Web.Client.Settings;
 using DalleRio.Web.Clients;
 using DalleRio.Web.Clients.Services.Licences;
 using DalleRio.Web.Domain.Models.Views;

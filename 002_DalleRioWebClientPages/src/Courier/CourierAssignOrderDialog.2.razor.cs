@@ -1,4 +1,3 @@
-using DalleRio.Web.Client.Pages.Courier.Store;
 using MudBlazor;
 
 namespace DalleRio.Web.Client.Pages.Courier

@@ -1,7 +1,5 @@
 using DalleRio.Application;
 using DalleRio.Application.Clients;
-using DalleRio.Web.Application.Client.Web.Clients;
-using DalleRio.Web.Client.Pages.Courier.CommonService;
 using DalleRio.Web.Domain.Models.Views;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;

@@ -1,4 +1,3 @@
-using DalleRio.Web.Application.Client.Pages.Payments.CommonService;
 using DalleRio.Web.Client.Pages.Order.CommonService;
 using DalleRio.Web.Client.Pages.Order.Model;
 using DalleRio.Web.Domain.Models.Resources.Order;

@@ -1,5 +1,4 @@
 using DalleRio.SSC;
-using DalleRio.Web.Client.Application.Feature.Customer.Helpers;
 using DalleRio.Web.Domain.Commands.Customer;
 using DalleRio.Web.Domain.Models.Localization;
 using DalleRio.Web.Domain.Models.Views;

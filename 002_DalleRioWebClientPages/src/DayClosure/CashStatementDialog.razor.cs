@@ -8,7 +8,6 @@ using Microsoft.AspNetCore.Components;
 using MudBlazor;
 using DalleRio.Application.Client.Components.Modals;
 using DalleRio.Application.Client.Localization;
-using DalleRio.Web.Client.Components.CashStatements;
 
 namespace DalleRio.Web.Client.Pages.DayClosure;
 

@@ -3,7 +3,6 @@ using DalleRio.Application.Client.Authorization;
 using DalleRio.Application.Events;
 using DalleRio.Application.Utilities;
 using DalleRio.Application.Utilities.Common;
-using DalleRio.Web.Client.Common;
 using DalleRio.Web.Client.Pages.Order.CommonService;
 using DalleRio.Web.Domain;
 using DalleRio.Web.Domain.Enums;

@@ -21,7 +21,6 @@ using DalleRio.Application.Client.Components.Buttons;
 #nullable disable
 #nullable restore
 #line 3 "C:\Source\TELVOTOR\DalleRio\DalleRio.Web.Client\Pages\DayClosure\SetupDayClosureDialog.razor"
-using DalleRio.Web.Client.Extensions;
 
 #line default
 #line hidden

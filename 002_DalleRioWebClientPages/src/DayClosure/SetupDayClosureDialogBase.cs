@@ -1,5 +1,4 @@
 using DalleRio.Application.Client.Components.Mud.Inputs;
-using DalleRio.Web.Client.Common;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 

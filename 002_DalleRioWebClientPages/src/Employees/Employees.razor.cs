@@ -15,7 +15,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
-using DalleRio.Web.Client.Pages.Employees.Setting;
 using DalleRio.Web.Components;
 using DalleRio.Application.Client.Components.Buttons;
 using DalleRio.Application.Client.Components.Buttons.OneClick;

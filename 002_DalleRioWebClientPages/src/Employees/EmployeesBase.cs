@@ -15,8 +15,6 @@ using DalleRio.Web.Domain.Extensions;
 using DalleRio.Web.Domain.Models.Resources;
 using DalleRio.Web.Domain.Models.Views;
 using DalleRio.Web.Domain.Settings;
-using DalleRio.Web.MudBlazor.Components.Extensions;
-using DalleRio.Web.MudBlazor.Components.Modals;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.AspNetCore.Components.Forms;

@@ -6,7 +6,6 @@ using DalleRio.Application.Client.Validations;
 using DalleRio.Application.Menu;
 using DalleRio.Application.Menu.Composition;
 using DalleRio.Application.SignalR.Client;
-using DalleRio.Web.Client.Services.Authentication;
 using DalleRio.Web.Domain;
 using DalleRio.Web.Domain.Camt.Camt053_001_02;
 using DalleRio.Web.Domain.Enums;

@@ -1,6 +1,5 @@
 using System.Timers;
 using DalleRio.Application.SignalR.Message;
-using DalleRio.Web.Client.Application.Client.Actions;
 using JetBrains.Annotations;
 using Microsoft.AspNetCore.Components;
 using DalleRio.Web.Client.Pages.Order.CommonService;

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DalleRio.Application.Client;
-using DalleRio.Web.Client.Components;
-using DalleRio.Web.Client.Services;
 using DalleRio.Web.Domain.Enums;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;

@@ -12,8 +12,6 @@ using DalleRio.Domain.Enums;
 using DalleRio.SSC;
 using DalleRio.Utils;
 using DalleRio.Web.Client.Pages.Order.NewOrder;
-using DalleRio.Web.Client.Pages.Printing;
-using DalleRio.Web.Client.Shared.Dialogs;
 using DalleRio.Web.Domain.Enums;
 using DalleRio.Web.Domain.Models;
 using DalleRio.Web.Domain.Models.Resources;

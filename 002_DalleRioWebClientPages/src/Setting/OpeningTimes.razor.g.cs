@@ -28,7 +28,6 @@ namespace DalleRio.Web.Client.Pages.Setting
     using DalleRio.Payments.Domain.Models.Resources.PaymentMethodAdjustments;
     using DalleRio.Payments.Domain.Models.Resources.Sales;
     using DalleRio.Application.Client;
-    using DalleRio.Web.Client.Application.Data;
     using DalleRio.Web.Client.Shared;
     using DalleRio.Web.Client.Application;
     using System.Collections.Immutable;

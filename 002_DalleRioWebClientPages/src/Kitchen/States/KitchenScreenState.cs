@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using DalleRio.Application.Client.States;
 using DalleRio.Application.Logging;
-using DalleRio.Web.Client.Services;
 using DalleRio.Web.Domain.Enums;
 using Microsoft.Extensions.DependencyInjection;
 

@@ -1,7 +1,4 @@
 using DalleRio.Application.Client;
-using DalleRio.Web.Client.Application.Orders;
-using DalleRio.Web.Client.Models.Orders.NewOrder;
-using DalleRio.Web.Client.SignalR;
 using DalleRio.Web.Components.Steps.Interfaces;
 using DalleRio.Web.Components.Steps;
 using DalleRio.Web.Domain.Models.Invoices.Flat;

@@ -8,8 +8,6 @@ using DalleRio.Application.ExtensionMethods;
 using DalleRio.Application.Localization;
 using DalleRio.Application.Menu.Engine;
 using DalleRio.Application.Menu.Flat;
-using DalleRio.Web.Client.Application.ExtensionMethods;
-using DalleRio.Web.Client.Helpers;
 using DalleRio.Web.Client.Pages.Customer;
 using DalleRio.Web.Client.Pages.Order.Model;
 using DalleRio.Web.Client.Pages.Order.Payment;

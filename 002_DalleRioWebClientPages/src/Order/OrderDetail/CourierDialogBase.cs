@@ -1,4 +1,3 @@
-using DalleRio.Web.Client.Base;
 using DalleRio.Web.Domain.Models.Views;
 using MudBlazor;
 using Microsoft.AspNetCore.Components;

@@ -1,6 +1,5 @@
 using DalleRio.Application.Clients;
 using DalleRio.Application.Client.Components.Inputs;
-using DalleRio.Web.Client.Base;
 using DalleRio.Web.Domain.Models.Views.GiftCards;
 using DalleRio.Web.Domain.Models.Resources.GiftCards;
 using MudBlazor;

@@ -1,6 +1,5 @@
 using DalleRio.Web.Domain.Models.Views;
 using MudBlazor;
-using DalleRio.Web.Client.Base;
 using Microsoft.AspNetCore.Components;
 
 namespace DalleRio.Web.Client.Pages.Order.OrderDetail;

@@ -40,16 +40,6 @@ namespace DalleRio.Web.Client.Pages.Order.OrderDetail
     using DalleRio.Identity.Authentication;
     using DalleRio.Identity.Authorization;
     using DalleRio.Web.Client;
-    using DalleRio.Web.Client.Authentication;
-    using DalleRio.Web.Client.Authorization;
-    using DalleRio.Web.Client.Configuration;
-    using DalleRio.Web.Client.I18n;
-    using DalleRio.Web.Client.Menu;
-    using DalleRio.Web.Client.Validation;
-    using DalleRio.Web.Client.Validation.SchemaValidation;
-    using DalleRio.Web.Client.Validation.Service;
-    using DalleRio.Web.Client.Validation.Service.Abstraction;
-    using DalleRio.Web.Client.Validation.Validators;
     using DalleRio.Web.Domain;
     using DalleRio.Web.Domain.Exceptions;
     using DalleRio.Web.Domain.Models.Assignee;

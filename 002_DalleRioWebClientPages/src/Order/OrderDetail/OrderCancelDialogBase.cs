@@ -1,5 +1,4 @@
 using DalleRio.Application.Client.Components.Inputs;
-using DalleRio.Web.Client.Base;
 using MudBlazor;
 using DalleRio.Web.Domain.Models.Views.Orders;
 using Microsoft.AspNetCore.Components;

@@ -25,7 +25,6 @@ using DalleRio.Web.Domain.Enums;
 using DalleRio.Web.Domain.Enums.GiftCards;
 using DalleRio.Web.Domain.Settings;
 using DalleRio.Web.Domain.Settings.Models;
-using DalleRio.Web.Client.Pages.Order.Delivery;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 using System;

@@ -1,9 +1,4 @@
-using DalleRio.Web.Client.Module;
 using DalleRio.Web.Client.Pages.Restaurants.Models;
-using DalleRio.Web.Client.Pages.Restaurants.Ordering.Models.Ordering;
-using DalleRio.Web.Client.Pages.Restaurants.Ordering.Tables;
-using DalleRio.Web.Client.Pages.Restaurants.Ordering.Tables.Dialog;
-using DalleRio.Web.Client.Pages.Restaurants.Ordering.Tables.Selected;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;

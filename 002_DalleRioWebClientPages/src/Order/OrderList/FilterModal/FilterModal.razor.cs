@@ -1,5 +1,3 @@
-using DalleRio.Web.Client.Components.Base;
-using DalleRio.Web.Client.Pages.Store;
 using DalleRio.Web.Domain.Models.Resources.Filters.AdvanceFilter;
 using DalleRio.Web.Domain.Models.Resources.StoreFilters;
 using Microsoft.AspNetCore.Components;

@@ -1,7 +1,3 @@
-using DalleRio.Web.Client.Application.Services.LocalDb;
-using DalleRio.Web.Client.Application.Services.StoreFilter;
-using DalleRio.Web.Client.Application.Services.Intefaces;
-using DalleRio.Web.Client.ApplicationClient.Events;
 using DalleRio.Web.Domain.Models.Resources.StoreFilters;
 using DalleRio.Web.Domain.Models.Resources.StoreFilters.Helpers;
 using DalleRio.Web.Domain.Models.Resources.StoreFilters.Options;

@@ -1,6 +1,5 @@
 using DalleRio.Application.Clients;
 using DalleRio.Application.SignalR.Message;
-using DalleRio.Web.Client.Application.Pages;
 using DalleRio.Web.Client.Application.Services;
 using DalleRio.Web.Client.Pages.Order.CommonService;
 using DalleRio.Web.Domain.Enums;
