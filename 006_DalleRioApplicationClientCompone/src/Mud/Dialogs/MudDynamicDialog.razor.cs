@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DalleRio.Application.Common.Exceptions;
-using DalleRio.Application.Common.Extensions;
-using DalleRio.Application.Common.Extensions.Primitive;
 using DalleRio.Application.Localization;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components;

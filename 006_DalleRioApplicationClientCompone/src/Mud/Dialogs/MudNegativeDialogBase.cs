@@ -1,6 +1,4 @@
 using DalleRio.Application.Common.Exceptions;
-using DalleRio.Application.Common.Extensions;
-using DalleRio.Application.Common.Extensions.Primitive;
 using DalleRio.Application.Localization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.Localization;

@@ -1,7 +1,5 @@
 using DalleRio.Application.Client.Components.Mud.Dialogs.Views;
 using DalleRio.Application.Common.Exceptions;
-using DalleRio.Application.Common.Extensions;
-using DalleRio.Application.Common.Extensions.Primitive;
 using DalleRio.Application.Localization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.Localization;

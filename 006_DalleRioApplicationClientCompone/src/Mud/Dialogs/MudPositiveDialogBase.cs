@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using DalleRio.Application.Client.Components.Mud.Dialogs.Views;
 using DalleRio.Application.Common.Exceptions;
-using DalleRio.Application.Common.Extensions;
-using DalleRio.Application.Common.Extensions.Primitive;
 using DalleRio.Application.Localization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.Localization;

@@ -2,7 +2,6 @@ using System.Linq;
 using Microsoft.AspNetCore.Components.Rendering;
 using MudBlazor;
 using DalleRio.Application.Common.Exceptions;
-using DalleRio.Application.Common.Extensions;
 using DalleRio.Application.Logging;
 using Microsoft.AspNetCore.Components;
 

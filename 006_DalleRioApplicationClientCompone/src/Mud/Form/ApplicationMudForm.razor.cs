@@ -1,4 +1,3 @@
-using DalleRio.Application.Common.Extensions.Primitive;
 using DalleRio.Application.Localization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;

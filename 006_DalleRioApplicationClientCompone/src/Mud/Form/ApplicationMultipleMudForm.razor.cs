@@ -3,7 +3,6 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components;
 using DalleRio.Application.Client.Components.Buttons;
 using DalleRio.Application.Client.Components.Utilities;
-using DalleRio.Application.Common.Extensions.Primitive;
 using DalleRio.Application.Localization;
 using Microsoft.JSInterop;
 using Task = System.Threading.Tasks.Task;

@@ -2,7 +2,6 @@
 using DalleRio.Application.Client.Components.Mud.Errors;
 using DalleRio.Application.Client.Components.Mud.Services;
 using DalleRio.Application.Client.Extensions;
-using DalleRio.Application.Extensions;
 using DalleRio.Application.Localization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;

@@ -1,0 +1,14 @@
+namespace DalleRio.Application.Common.Enums;
+
+public enum NotificationType
+{
+    Other,
+    Info,
+    Blog,
+    Export,
+    NewFunction,
+    CashRegister,
+    ExportData,
+    ImportData,
+    Invoice
+}
