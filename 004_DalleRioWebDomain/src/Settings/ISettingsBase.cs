@@ -1,8 +1,4 @@
-using DalleRio.Harmony.Domain.Models.Settings;
-using DalleRio.Harmony.Domain.Services;
-using DalleRio.Harmony.Domain.Services.SettingsManager;
 using DalleRio.Web.Domain.Options;
-using DalleRio.Web.Domain.Services.SettingsManager;
 using System;
 using System.Threading.Tasks;
 
