@@ -1,4 +1,3 @@
-using DalleRio.Web.Persistence.DbContexts;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 

@@ -1,5 +1,4 @@
 using DalleRio.Harmony.Domain.Enums;
-using DalleRio.Web.Persistence.Data;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;

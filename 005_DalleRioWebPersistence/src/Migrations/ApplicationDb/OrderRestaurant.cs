@@ -1,10 +1,6 @@
 namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
 {
     using System.Linq.Expressions;
-    using DalleRio.Web.Domain.Aggregates.Order;
-    using DalleRio.Web.Persistence.Contexts;
-    using Harmony.Domain.Attributes;
-    using Harmony.Domain.Enums;
     using Microsoft.EntityFrameworkCore;
     using Microsoft.EntityFrameworkCore.Infrastructure;
     using Microsoft.EntityFrameworkCore.Migrations;

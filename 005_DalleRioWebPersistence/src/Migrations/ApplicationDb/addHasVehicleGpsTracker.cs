@@ -1,4 +1,3 @@
-using DalleRio.Web.Persistence.Contexts;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 

@@ -1,30 +1,5 @@
 using System;
-using DalleRio.Web.Domain.Entities.PurchaseOrders.ManualOrders;
-using DalleRio.Web.Domain.Entities.PurchaseOrders.External;
-using DalleRio.Web.Domain.Entities.PurchaseOrders.External.Automation;
-using DalleRio.Web.Domain.Entities.PurchaseOrders.External.Marketplace;
-using DalleRio.Web.Domain.Entities.PurchaseOrders.Virtual;
-using DalleRio.Web.Domain.Entities.Products.Packages;
-using DalleRio.Web.Domain.Entities.Products.Packages.Unitary;
-using DalleRio.Web.Domain.Entities.Products.Packages.Wholesale;
-using DalleRio.Web.Domain.Entities.Products.Prices;
-using DalleRio.Web.Domain.Entities.Users.Contractors;
-using DalleRio.Web.Domain.Entities.Users.Contractors.Suppliers;
-using DalleRio.Web.Domain.Entities.Users.Points;
-using DalleRio.Web.Domain.Entities.Users.Accounts;
-using DalleRio.Web.Domain.Entities.Users.Statistics;
 using DalleRio.Web.Persistence;
-
-using DalleRio.Web.Domain.Entities.CashAndPostal;
-using DalleRio.Web.Domain.Entities.CashAndPostal.OperationalTransactions;
-using DalleRio.Web.Domain.Entities.Products;
-using DalleRio.Web.Domain.Entities.Products.Reviews;
-using DalleRio.Web.Domain.Entities.PurchaseOrders;
-using DalleRio.Web.Domain.Entities.PurchaseOrders.InternetStore;
-using DalleRio.Web.Domain.Entities.Exchanging;
-using DalleRio.Web.Domain.Entities.Users;
-
-
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore;
