@@ -10,6 +10,7 @@ using DalleRio.Web.Domain.Enums;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using MudBlazor;
+using MudComponentBase = DalleRio.Application.Client.Components.Mud.MudComponentBase;
 
 namespace DalleRio.Web.Client.Pages.Restaurants.Forms;
 

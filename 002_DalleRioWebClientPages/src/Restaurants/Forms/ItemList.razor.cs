@@ -1,6 +1,5 @@
 using DalleRio.Web.Client.Pages.Restaurants.Models;
 using DalleRio.Web.Client.Pages.Restaurants.Services;
-using DalleRio.Web.Domain.Models.Config;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
