@@ -1,0 +1,11 @@
+namespace DalleRio.Web.Domain.Models.Settings;
+
+/// <summary>
+/// One keyed setting of a product line of a store.
+/// </summary>
+public class StoreProductLineSetting : DynamicColumnValuesEntityBase
+{
+    public Guid Id { get; set; }
+
+    public Guid ProductLineId { get; set; }
+}

@@ -1,0 +1,8 @@
+namespace DalleRio.Application.Menu.Flat;
+
+/// <summary>
+/// A menu laid out flat for one product line, sales channel and sales area.
+/// </summary>
+public class FlatMenu
+{
+}
