@@ -1,13 +1,6 @@
-using System.Globalization;
 using DalleRio.Application.Client.Components.Mud;
-using DalleRio.Identity.Clients;
-using DalleRio.Identity.Registry;
 using DalleRio.Web.Client.Application.Services;
-using DalleRio.Web.Clients;
-using DalleRio.Web.Domain.Models.Resources;
-using DalleRio.Web.Domain.Models;
 using DalleRio.Web.Domain.Options;
-using DalleRio.Web.Domain.Settings;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 
@@ -19,46 +12,11 @@ namespace DalleRio.Web.Client;
 /// </summary>
 public class WebPageComponentBase : MudComponentBase
 {
-    [Inject] protected IWebApiClient WebApiClient { get; set; }
-    [Inject] protected IIdentityApiClient IdentityApiClient { get; set; }
     [Inject] protected ICurrentStoreProvider CurrentStoreProvider { get; set; }
-    [Inject] protected IStoreSettingsCollection StoreSettingsCollection { get; set; }
-    [Inject] protected IOrganisationEnvironmentRegistry OrganisationEnvironmentRegistry { get; set; }
     [Inject] protected RemoteOrganisationOptions OrganisationOptions { get; set; }
     [Inject] protected IJSRuntime JSRuntime { get; set; }
 
     protected Guid OrganisationId => OrganisationOptions.OrganisationId;
 
-    protected CultureInfo StoreCultureInfo => StoreSettingsCollection.StoreSettings.CurrentCultureInfo;
-
-    protected TimeZoneInfo StoreTimeZone => StoreSettingsCollection.StoreSettings.CurrentTimeZoneInfo;
-
     protected Task<Guid?> GetStoreIdAsync() => CurrentStoreProvider.GetStoreIdAsync();
-
-    protected Task<OrganisationEnvironment> GetOrganisationEnvironmentAsync() =>
-        OrganisationEnvironmentRegistry.GetOrganisationEnvironmentAsync(OrganisationId);
-
-    /// <summary>
-    /// The same rule as the layout's: the current store is Terminated and its termination started
-    /// before now (UTC).
-    /// </summary>
-    protected async Task<bool> IsStoreOnTerminating()
-    {
-        var storeId = await GetStoreIdAsync();
-        if (!storeId.HasValue)
-        {
-            return false;
-        }
-
-        var storeApiResponse = await WebApiClient.Stores.GetAsync(storeId.Value);
-        if (!storeApiResponse.Success || storeApiResponse.Content.OperationState != OperationState.Terminated)
-        {
-            return false;
-        }
-
-        var metaData = storeApiResponse.Content.OperationStateMetaData.IsNotNullOrEmpty()
-            ? storeApiResponse.Content.OperationStateMetaData.FromJson<OperationStateMetaData>()
-            : null;
-        return metaData?.TerminationStartDate < DateTime.UtcNow;
-    }
 }
