@@ -3,7 +3,6 @@ using DalleRio.Application.Client.Components.Mud;
 using DalleRio.Web.Components.Store.Setting.Model;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
-using MudComponentBase = DalleRio.Application.Client.Components.Mud.MudComponentBase;
 
 namespace DalleRio.Web.Components.Store.Setting
 {

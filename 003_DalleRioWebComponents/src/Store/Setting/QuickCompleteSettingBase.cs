@@ -1,7 +1,6 @@
 using DalleRio.Application.Client.Components.Mud;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
-using MudComponentBase = DalleRio.Application.Client.Components.Mud.MudComponentBase;
 
 namespace DalleRio.Web.Components.Store.Setting;
 

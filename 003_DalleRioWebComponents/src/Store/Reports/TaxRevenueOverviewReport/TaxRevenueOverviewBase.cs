@@ -13,7 +13,6 @@ using DalleRio.Web.Domain.Models.Views.Reports.Revenue.Tax;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 using MudBlazor;
-using MudComponentBase = DalleRio.Application.Client.Components.Mud.MudComponentBase;
 
 namespace DalleRio.Web.Components.Store.Reports.TaxRevenueOverviewReport;
 

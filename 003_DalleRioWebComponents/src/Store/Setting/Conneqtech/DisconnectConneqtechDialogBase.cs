@@ -1,7 +1,6 @@
 using Microsoft.AspNetCore.Components;
 using DalleRio.Application.Client.Components.Mud;
 using MudBlazor;
-using MudComponentBase = DalleRio.Application.Client.Components.Mud.MudComponentBase;
 
 namespace DalleRio.Web.Components.Store.Setting.Conneqtech
 {

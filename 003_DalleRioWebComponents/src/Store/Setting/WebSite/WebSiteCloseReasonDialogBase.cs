@@ -1,6 +1,5 @@
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
-using MudComponentBase = DalleRio.Application.Client.Components.Mud.MudComponentBase;
 using DalleRio.Application.Client.Components.Mud;
 
 

@@ -11,7 +11,6 @@ using DalleRio.SSC.Clients;
 using DalleRio.Web.Components.Store.Setting.WebSite.Models;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
-using MudComponentBase = DalleRio.Application.Client.Components.Mud.MudComponentBase;
 using DalleRio.SSC.Domain;
 
 namespace DalleRio.Web.Components.Store.Setting.WebSite;
