@@ -1,4 +1,3 @@
-using DalleRio.Application.Utils;
 using System.Text.Json;
 
 namespace DalleRio.Web.Domain.Models;

@@ -1,4 +1,3 @@
-using DalleRio.Application.Settings;
 
 namespace DalleRio.Web.Domain.Settings.Apicbase;
 

@@ -1,5 +1,4 @@
 using DalleRio.Application;
-using DalleRio.Web.Domain.Settings.Shared;
 
 namespace DalleRio.Web.Domain.Settings.Organisation;
 

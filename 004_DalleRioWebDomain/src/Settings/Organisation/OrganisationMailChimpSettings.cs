@@ -1,4 +1,3 @@
-using DalleRio.Web.Domain.Settings.Shared;
 
 namespace DalleRio.Web.Domain.Settings.Organisation
 {

@@ -1,4 +1,3 @@
-using DalleRio.Application.Settings;
 using DalleRio.Web.Domain.Enums.Prinora;
 
 namespace DalleRio.Web.Domain.Settings.Prinora;

@@ -1,5 +1,4 @@
 using DalleRio.Web.Domain.Settings.Organisation;
-using DalleRio.Web.Domain.Settings.Shared;
 
 namespace DalleRio.Web.Domain.Settings.ProductLine
 {

@@ -1,4 +1,3 @@
-using DalleRio.Application.GenericExtensions;
 
 namespace DalleRio.Web.Domain.Models.Resources.Menu;
 

@@ -1,6 +1,4 @@
-using DalleRio.Application.Utils;
 using DalleRio.Web.Domain.Enums;
-using DalleRio.Web.Domain.Extensions;
 using FluentValidation;
 
 namespace DalleRio.Web.Domain.Settings.Loyalty.Models;

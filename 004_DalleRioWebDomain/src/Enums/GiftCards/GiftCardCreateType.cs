@@ -1,0 +1,7 @@
+namespace DalleRio.Web.Domain.Enums.GiftCards;
+
+public enum GiftCardCreateType
+{
+    Single,
+    Bulk
+}

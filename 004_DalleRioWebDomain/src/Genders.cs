@@ -1,0 +1,10 @@
+namespace DalleRio.Web.Domain;
+
+public enum Genders
+{
+    Male,
+    Female,
+    Other,
+    Neutral,
+    Diverse
+}

@@ -1,0 +1,5 @@
+namespace DalleRio.Web.Domain.Models.Resources.Order;
+
+public enum ErrorTypes
+{
+}

@@ -1,0 +1,5 @@
+namespace DalleRio.Web.Domain.Models.Resources;
+
+public enum ScheduledTaskTypes
+{
+}

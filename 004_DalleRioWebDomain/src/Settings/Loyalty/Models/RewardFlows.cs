@@ -1,0 +1,7 @@
+namespace DalleRio.Web.Domain.Settings.Loyalty.Models;
+
+public enum RewardFlows
+{
+    Coupon,
+    Flexible
+}

@@ -1,0 +1,5 @@
+namespace DalleRio.Web.Domain.Settings.Loyalty.Models;
+
+public enum RoundingStrategies
+{
+}

@@ -1,0 +1,6 @@
+namespace DalleRio.Web.Domain.Settings.Loyalty.Models;
+
+public enum RuleTypes
+{
+    OrderAmount
+}

@@ -1,0 +1,10 @@
+namespace DalleRio.Application.Common;
+
+public enum LogoTypes
+{
+    AllPurpose,
+    Product,
+    Provider,
+    ProviderIcon,
+    Receipt
+}

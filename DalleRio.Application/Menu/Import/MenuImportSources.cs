@@ -1,0 +1,6 @@
+namespace DalleRio.Application.Menu.Import;
+
+public enum MenuImportSources
+{
+    ApicbaseMenuIntegration
+}
