@@ -55,6 +55,7 @@ public static class ModelBuilderExtensions
             audit.HasKey(i => i.Id);
             audit.Property(i => i.Id).ValueGeneratedOnAdd();
             audit.HasIndex(i => new { i.AuditType, i.ResourceId, i.ScopeId, i.CreatedAt });
+            audit.Property<string>("Discriminator").HasMaxLength(200);
         });
 
         var metadataTypes = assembly.GetTypes()
@@ -62,10 +63,16 @@ public static class ModelBuilderExtensions
             .SelectMany(i => i.GetNestedTypes())
             .Where(i => i.IsClass && !i.IsAbstract && !i.IsGenericTypeDefinition && !typeof(AuditEntity).IsAssignableFrom(i));
 
+        var discriminator = builder.Entity<AuditEntity>().HasDiscriminator<string>("Discriminator")
+            .HasValue<AuditEntity>(nameof(AuditEntity));
+
         foreach (var metadataType in metadataTypes)
         {
             var auditType = typeof(AuditEntity<>).MakeGenericType(metadataType);
             var converter = typeof(JsonValueConverter<>).MakeGenericType(metadataType);
+
+            // The rules' metadata classes share their name, so the rule's name tells them apart.
+            discriminator.HasValue(auditType, $"{metadataType.DeclaringType!.Name}.{metadataType.Name}");
 
             builder.Entity(auditType)
                 .Property(nameof(AuditEntity<object>.Metadata))
