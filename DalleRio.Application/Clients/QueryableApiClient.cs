@@ -1,7 +1,3 @@
-using System.Text;
-using System.Text.Json;
-using System.Text.Json.Nodes;
-
 namespace DalleRio.Application.Clients;
 
 /// <summary>
@@ -14,30 +10,26 @@ public class QueryableApiClient : ApiClient
     }
 
     /// <summary>
-    /// Where the route answers with a JSON list, each of its elements is read as a TElement, the
-    /// query runs over them, and the answer keeps the elements the query returns, in its order,
-    /// before it is read into T. Any other answer, and a null query, is read as it comes.
+    /// Where the route answers with a list of TElement, the query runs over its elements and the
+    /// content holds what the query returns, in its order. Where the answer is another type (a
+    /// view or a file built from TElement rows), or the query is null, it is read as it comes.
     /// </summary>
     protected async Task<ApiClientResponse<T>> GetAsync<T, TElement>(string route,
         Func<IQueryable<TElement>, IQueryable<TElement>> query)
     {
-        var httpResponseMessage = await SendRequestAsync(HttpMethod.Get, route, null);
-        if (query is not null && httpResponseMessage.IsSuccessStatusCode &&
-            (httpResponseMessage.Content.Headers.ContentType?.MediaType?.Contains("json") ?? false) &&
-            JsonNode.Parse(await httpResponseMessage.Content.ReadAsStringAsync()) is JsonArray elements)
+        if (query is null || !typeof(T).IsAssignableFrom(typeof(List<TElement>)))
         {
-            var read = elements.Select(node => node.Deserialize<TElement>(JsonSerializerOptions)).ToList();
-            var nodes = read.Select((element, index) => (element, node: elements[index]))
-                .ToDictionary(i => (object)i.element, i => i.node, ReferenceEqualityComparer.Instance);
-            var queried = new JsonArray(query(read.AsQueryable())
-                .AsEnumerable()
-                .Select(element => nodes.TryGetValue(element, out var node)
-                    ? node.DeepClone()
-                    : JsonSerializer.SerializeToNode(element, JsonSerializerOptions))
-                .ToArray());
-            httpResponseMessage.Content = new StringContent(queried.ToJsonString(), Encoding.UTF8, "application/json");
+            return await GetAsync<T>(route);
         }
 
-        return await HandleResponseMessage<T>(httpResponseMessage);
+        var response = await GetAsync<List<TElement>>(route);
+        return new ApiClientResponse<T>
+        {
+            Success = response.Success,
+            StatusCode = response.StatusCode,
+            Error = response.Error,
+            HttpResponseMessage = response.HttpResponseMessage,
+            Content = response.Content is null ? default : (T)(object)query(response.Content.AsQueryable()).ToList()
+        };
     }
 }
