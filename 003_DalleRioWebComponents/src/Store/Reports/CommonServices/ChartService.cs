@@ -1,4 +1,3 @@
-using DalleRio.Application.Model;
 using DalleRio.Web.Domain.Models.Views.Reports.ProductReport;
 using DalleRio.Web.Domain.Models.Views.Reports.ProviderReport;
 using DalleRio.Web.Domain.Models.Views.Reports.Revenue;
