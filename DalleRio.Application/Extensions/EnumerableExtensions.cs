@@ -9,4 +9,9 @@ public static class EnumerableExtensions
     public static bool IsNullOrEmpty<T>(this IEnumerable<T> source) => source is null || !source.Any();
 
     public static bool IsNotNullOrEmpty<T>(this IEnumerable<T> source) => source is not null && source.Any();
+
+    public static IEnumerable<T> NullAsEnumerable<T>(this IEnumerable<T> source) => source ?? Enumerable.Empty<T>();
+
+    public static IEnumerable<T> WhereIf<T>(this IEnumerable<T> source, bool condition, Func<T, bool> predicate) =>
+        condition ? source.Where(predicate) : source;
 }

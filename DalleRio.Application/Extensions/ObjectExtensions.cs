@@ -5,4 +5,6 @@ public static class ObjectExtensions
     public static bool IsNull<T>(this T value) => value is null;
 
     public static bool IsNotNull<T>(this T value) => value is not null;
+
+    public static List<T> AsList<T>(this T value) => new() { value };
 }

@@ -7,4 +7,15 @@ public static class StringExtensions
     public static bool IsNotNullOrEmpty(this string value) => !string.IsNullOrEmpty(value);
 
     public static bool IsNullOrWhiteSpace(this string value) => string.IsNullOrWhiteSpace(value);
+
+    public static bool IsNotNullOrWhiteSpace(this string value) => !string.IsNullOrWhiteSpace(value);
+
+    /// <summary>
+    /// Puts start before a non-empty value that lacks it: "csv" gives ".csv", "" stays "".
+    /// </summary>
+    public static string AddStartWithCharIfDoesNotExist(this string value, string start) =>
+        value.IsNullOrEmpty() || value.StartsWith(start) ? value : start + value;
+
+    public static string AddEndWithCharIfDoesNotExist(this string value, string end) =>
+        value.IsNullOrEmpty() || value.EndsWith(end) ? value : value + end;
 }

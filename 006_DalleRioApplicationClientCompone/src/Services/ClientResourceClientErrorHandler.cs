@@ -69,7 +69,7 @@ namespace DalleRio.Application.Client.Components.Services
         
         public void ShowErrorToast(string title, string message)
         {
-            _toastService.ShowError(message, title, null);
+            _toastService.ShowError($"{title} {message}");
         }
     }
 }

@@ -8,8 +8,6 @@ using Microsoft.JSInterop;
 using DalleRio.Application.Client.Authorization;
 using DalleRio.Application.Clients;
 using DalleRio.Application.Menu;
-using DalleRio.Application.Menu.Enums;
-using DalleRio.Application.Menu.Models;
 using DalleRio.Application.Options;
 using MudBlazor;
 

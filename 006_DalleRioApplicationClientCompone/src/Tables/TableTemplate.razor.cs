@@ -4,8 +4,6 @@ using DalleRio.Application.Client.Authorization;
 using DalleRio.Application.Client.Components.Utilities;
 using DalleRio.Application.Clients;
 using DalleRio.Application.Menu;
-using DalleRio.Application.Menu.Enums;
-using DalleRio.Application.Menu.Models;
 using DalleRio.Application.Client.Warmup;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;

@@ -48,7 +48,7 @@ public class MudWizard : MudWizardBase
                                 __builder5.OpenComponent<MudText>(15);
                                 __builder5.AddAttribute(16, "ChildContent", (RenderFragment)delegate(RenderTreeBuilder __builder6)
                                 {
-                                    __builder6.OpenComponent<MudChip>(17);
+                                    __builder6.OpenComponent<MudChip<string>>(17);
                                     __builder6.AddAttribute(18, "Color", step.NavigationColor);
                                     __builder6.AddAttribute(19, "ChildContent", (RenderFragment)delegate(RenderTreeBuilder __builder7)
                                     {

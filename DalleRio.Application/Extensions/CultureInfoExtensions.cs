@@ -1,0 +1,17 @@
+using System.Globalization;
+
+namespace DalleRio;
+
+public static class CultureInfoExtensions
+{
+    /// <summary>
+    /// The amount with the culture's currency decimals and separator, without symbol or group
+    /// separators: 1234.5 in nl-NL gives "1234,50".
+    /// </summary>
+    public static string CurrencyWithoutSymbol(this decimal value, CultureInfo culture)
+    {
+        var numberFormat = (NumberFormatInfo)culture.NumberFormat.Clone();
+        numberFormat.NumberDecimalSeparator = numberFormat.CurrencyDecimalSeparator;
+        return value.ToString("F" + numberFormat.CurrencyDecimalDigits, numberFormat);
+    }
+}
