@@ -35,7 +35,7 @@ namespace DalleRio.Web.Components.Services.KPIService.Production
                 // The decimal cast makes the division fractional. For example, foresight 60,
                 // timeline block 15 and average 200 gives 60 / 15 * 200 = 800. With foresight 45
                 // and block 30 it gives 1.5 times the average, not 1.
-                return (decimal)_kpiSettings.ForeSightTimeBlockSizeInMinutes / _organisationPerformanceKPISettings.TimeLineBlockSizeInMinutes * _kpiSettings.AverageRevenuePerKitchenEmployeePerTimeBlock!.Value;
+                return (decimal)_kpiSettings.ForeSightTimeBlockSizeInMinutes / _organisationPerformanceKPISettings.TimeLineBlockSizeInMinutes * _kpiSettings.AverageRevenuePerKitchenEmployeePerTimeBlock;
             }
         }
         
@@ -50,7 +50,7 @@ namespace DalleRio.Web.Components.Services.KPIService.Production
                 }
                 
                 // Same scaling as the kitchen figure, applied to the per-courier order average.
-                return (decimal)_kpiSettings.ForeSightTimeBlockSizeInMinutes / _organisationPerformanceKPISettings.TimeLineBlockSizeInMinutes * _kpiSettings.AverageNumberOfOrdersPerCourierPerTimeBlock!.Value;
+                return (decimal)_kpiSettings.ForeSightTimeBlockSizeInMinutes / _organisationPerformanceKPISettings.TimeLineBlockSizeInMinutes * _kpiSettings.AverageNumberOfOrdersPerCourierPerTimeBlock;
             }
         }
 
@@ -133,8 +133,8 @@ namespace DalleRio.Web.Components.Services.KPIService.Production
             // Orders are compared on the raw value.
             var color = kpiMetricBadge.Type switch
             {
-                KPIMetricTypes.Deliverymen => SetColorForDeliveryWorkload(Convert.ToInt32(kpiMetricBadge.Value)),
-                KPIMetricTypes.Kitchen => SetColorForKitchenWorkload(Convert.ToInt32(kpiMetricBadge.Value)),
+                KPIMetricTypes.DriverProduction => SetColorForDeliveryWorkload(Convert.ToInt32(kpiMetricBadge.Value)),
+                KPIMetricTypes.KitchenProduction => SetColorForKitchenWorkload(Convert.ToInt32(kpiMetricBadge.Value)),
                 KPIMetricTypes.Orders when kpiMetricBadge.Value < 40 => Color.Success,
                 KPIMetricTypes.Orders when kpiMetricBadge.Value is >= 40 and < 80 => Color.Warning,
                 KPIMetricTypes.Orders when kpiMetricBadge.Value is >= 80 and <= 100 => Color.Error,
