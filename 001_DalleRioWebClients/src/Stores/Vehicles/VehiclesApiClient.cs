@@ -1,7 +1,6 @@
 using System.Linq.Expressions;
 using System.Net.Http.Headers;
 using DalleRio.Application.Clients;
-using DalleRio.Application.Helpers;
 using DalleRio.Web.Domain.Models.Resources;
 using DalleRio.Web.Domain.Models.Views;
 
