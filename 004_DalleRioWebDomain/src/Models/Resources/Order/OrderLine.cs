@@ -1,3 +1,4 @@
+using DalleRio.Web.Domain.Enums;
 using DalleRio.Application.Resources;
 using FluentValidation;
 using System;

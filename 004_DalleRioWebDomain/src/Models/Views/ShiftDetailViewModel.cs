@@ -1,0 +1,14 @@
+namespace DalleRio.Web.Domain.Models.Views;
+
+/// <summary>
+/// One shift of an employee as the employee lists show it.
+/// </summary>
+public class ShiftDetailViewModel
+{
+    public Guid Id { get; set; }
+    public DateTime ShiftStart { get; set; }
+    public DateTime? ShiftEnd { get; set; }
+    public string Remark { get; set; }
+    public Guid? VehicleId { get; set; }
+    public string VehicleName { get; set; }
+}
