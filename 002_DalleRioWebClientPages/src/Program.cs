@@ -1,24 +1,19 @@
-using System.Reflection;
-using Blazored.LocalStorage;
-using DalleRio;
+using DalleRio.Application.Client.Options;
 using DalleRio.Web.Client;
+using DalleRio.Web.Domain.Options;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.AspNetCore.Components.WebAssembly.Hosting;
-using MudBlazor.Services;
+using Microsoft.Extensions.DependencyInjection;
 
 var builder = WebAssemblyHostBuilder.CreateDefault(args);
 builder.RootComponents.Add<App>("#app");
 builder.RootComponents.Add<HeadOutlet>("head::after");
+// As in production, a service is built when a page first asks for it, not all at the start.
+builder.ConfigureContainer(new DefaultServiceProviderFactory(new ServiceProviderOptions { ValidateOnBuild = false }));
 
 builder.Services.AddScoped(_ => new HttpClient { BaseAddress = new Uri(builder.HostEnvironment.BaseAddress) });
-builder.Services.AddMudServices();
-builder.Services.AddBlazoredLocalStorage();
-builder.Services.AddLocalization();
-// Every [Binding] service of every part.
-builder.Services.AddBindings(new[]
-{
-    "DalleRio.Application", "DalleRio.Application.Localization", "DalleRio.Stubs", "DalleRio.Web.Domain",
-    "DalleRio.Web.Clients", "DalleRio.Application.Client.Components", "DalleRio.Web.Components", "DalleRio.Web.Client"
-}.Select(Assembly.Load).ToArray());
+builder.Services.AddWebClient();
+// The organisation's options come from its Web API.
+await builder.Services.AddRemoteOptionsAsync<RemoteOrganisationOptions>(new Uri(builder.Configuration["WebApiUrl"]));
 
 await builder.Build().RunAsync();
