@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
-using DalleRio.Web.Components.Common.Dialogs;
-using DalleRio.Web.Components.Store.Account.Common;
 using DalleRio.Web.Domain;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;

@@ -13,8 +13,6 @@ using DalleRio.Application.ExportData.Excel;
 using DalleRio.Application.Team;
 using DalleRio.Web.Client.Pages.Employees.Shifts;
 using DalleRio.Web.Common;
-using DalleRio.Web.Components.Dialog.Prompt;
-using DalleRio.Web.Components.Icons;
 using DalleRio.Web.Components.Store.Shifts.Model;
 using DalleRio.Web.Domain.Models.Resources.Order;
 using DalleRio.Web.Domain.Models.Views;

@@ -13,7 +13,6 @@ using DalleRio.Application.Reporting.Enums;
 using DalleRio.Application.Reporting.Models.Excel;
 using DalleRio.Application.StoreManagement.RequestErrorFramework;
 using DalleRio.Web.Clients;
-using DalleRio.Web.Components.Components.Store.Account.Models;
 using DalleRio.Web.Components.Store.Account;
 using DalleRio.Web.Components.Store.Shifts.Model;
 using DalleRio.Web.Domain;

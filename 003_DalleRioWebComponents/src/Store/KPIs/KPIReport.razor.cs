@@ -1,8 +1,5 @@
 using System.Linq.Expressions;
 using DalleRio.Application.Menu.Queries.GetMenuItem;
-using DalleRio.Application.Reporting.KPIs.Courier.GenerateKPICourierReportStream;
-using DalleRio.Application.Reporting.KPIs.Management.GenerateKPIManagementReportStream;
-using DalleRio.Application.Reporting.KPIs.Production.GenerateKPIProductionReportStream;
 using DalleRio.Web.Components.Store.KPIs.CourierReport;
 using DalleRio.Web.Components.Store.KPIs.ManagementReport;
 using DalleRio.Web.Components.Store.KPIs.ProductionReport;

@@ -56,9 +56,7 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Threading.Tasks;
-using DalleRio.Web.Components.Store.Customers.Tags;
 using DalleRio.Application.Client.Components.Mud.Form;
-using DalleRio.Web.Components.Store.Setting.Integrations;
 using DalleRio.SSC.Domain.Models.WinningPot;
 using DalleRio.Web.Domain.Resources.SmsService.Dto;
 using DalleRio.ProviderConnector.Domain.Models.Insite;
@@ -84,7 +82,6 @@ using ApplicationSettings = DalleRio.Web.Domain.Models.Settings.ApplicationSetti
 using Microsoft.AspNetCore.Components.Authorization;
 using DalleRio.Web.Domain.UserManagement.Store;
 using DalleRio.Web.Domain.Models.Resources.Menu;
-using DalleRio.Web.Components.Store.Setting.Model.Jet;
 using LanguageSupports = DalleRio.Application.Menu.Composition.LanguageSupports;
 using DalleRio.Web.Domain.Models;
 

@@ -10,7 +10,6 @@ using DalleRio.Payments.Domain.Models;
 using DalleRio.Payments.Domain.Models.CM;
 using DalleRio.Payments.Domain.Models.MultiSafePay;
 using DalleRio.Web.Clients;
-using DalleRio.Web.Components.Store.CustomerScreenDisplay;
 using DalleRio.Web.Components.Store.Payments;
 using DalleRio.Web.Components.Store.Setting.CustomerScreen;
 using DalleRio.Web.Components.Store.Setting.CustomerWaitingScreen;

@@ -13,7 +13,6 @@ using DalleRio.Application.Localization;
 using DalleRio.Identity.Clients;
 using DalleRio.Identity.Domain.Views.SystemInfos;
 using DalleRio.Web.Clients;
-using DalleRio.Web.Components.Authorization;
 using DalleRio.Web.Components.Settings;
 using DalleRio.Web.Components.Store.Setting;
 using DalleRio.Web.Components.Store.Setting.Model;

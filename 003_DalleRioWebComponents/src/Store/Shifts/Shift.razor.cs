@@ -1,13 +1,11 @@
 using DalleRio.Application.Client.Extensions;
 using DalleRio.Application.Common;
-using DalleRio.Web.Components.Base;
 using DalleRio.Web.Components.Store.Shifts.Model;
 using DalleRio.Web.Domain.Models.Views;
 using DalleRio.Web.Identity.Claims;
 using Microsoft.AspNetCore.Components;
 using DalleRio.Application.Client.Components.Buttons;
 using DalleRio.Application.Client;
-using DalleRio.Web.Components.Store.Shifts.Filter;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,6 @@
 using System;
 using System.Linq.Expressions;
 using DalleRio.Application.Client;
-using DalleRio.Web.Components.Service;
 using DalleRio.Web.Domain.Enums;
 using DalleRio.Web.Domain.ViewModels.Vehicle;
 using Microsoft.AspNetCore.Components;

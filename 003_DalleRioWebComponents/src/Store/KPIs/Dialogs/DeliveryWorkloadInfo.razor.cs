@@ -4,7 +4,6 @@ namespace DalleRio.Web.Components.Store.KPIs.Dialogs
 {
     using System;
     using DalleRio.Application.Helpers;
-    using DalleRio.Web.Components.Code;
     using Microsoft.AspNetCore.Components;
     using Microsoft.AspNetCore.Components.Rendering;
     using Microsoft.AspNetCore.Components.Web;

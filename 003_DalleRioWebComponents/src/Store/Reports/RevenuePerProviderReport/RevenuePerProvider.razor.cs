@@ -5,7 +5,6 @@ using DalleRio.Application.Client.Components;
 using DalleRio.Application.Client.Components.Buttons;
 using DalleRio.Reporting.Domain.Constants;
 using DalleRio.Web.Components.Store.Reports.CommonServices;
-using DalleRio.Web.Components.Store.Reports.MUD;
 using DalleRio.Web.Domain.Models.Views.Reports.ProviderReport;
 using MudBlazor;
 

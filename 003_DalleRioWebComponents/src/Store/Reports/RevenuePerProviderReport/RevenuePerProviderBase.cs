@@ -4,7 +4,6 @@ using DalleRio.Application.Localization.Extensions;
 using DalleRio.Application.Reporting;
 using DalleRio.Application.Reporting.Enums;
 using DalleRio.Application.Reporting.Models.Excel;
-using DalleRio.Application.Reporting.Models.Pdf;
 using DalleRio.Web.Components.Store.Reports.ChartDialog;
 using DalleRio.Web.Components.Store.Reports.CommonServices;
 using DalleRio.Web.Domain.Models.Views.Reports.ProviderReport;

@@ -3,7 +3,6 @@ using DalleRio.Application.Client.Components.Mud;
 using DalleRio.Application.Clients;
 using DalleRio.Web.Client.Components.Conneqtech;
 using DalleRio.Web.Clients;
-using DalleRio.Web.Components.Dialogs.ConfigureTrackersDialog;
 using DalleRio.Web.Domain.Models.Conneqtech;
 using DalleRio.Web.Domain.Models.Conneqtech.Responses;
 using DalleRio.Web.Domain.Models.Resources;
