@@ -1,4 +1,5 @@
 using DalleRio.Web.Domain.Models.Conneqtech;
+using DalleRio.Web.Domain.Models.Settings;
 using System.Collections.Generic;
 
 namespace DalleRio.Web.Domain.Settings;

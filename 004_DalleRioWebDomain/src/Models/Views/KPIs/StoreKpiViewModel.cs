@@ -1,7 +1,6 @@
 using DalleRio.Application.Menu.Composition;
 using DalleRio.Web.Domain.Models.Resources;
 using DalleRio.Web.Domain.Models.Resources.Order;
-using DalleRio.Web.Domain.Models.Resources.Payment;
 using System;
 using System.Collections.Generic;
 

@@ -1,5 +1,4 @@
 using DalleRio.Web.Domain.Models.Resources.Order;
-using DalleRio.Web.Domain.Models.Resources.Payment;
 
 namespace DalleRio.Web.Domain.Models.Views.Reports.FinancialReport
 {

@@ -1,4 +1,3 @@
-using DalleRio.Web.Domain.Models.Resources.Payment;
 
 namespace DalleRio.Web.Domain.Models.Views.Reports.PaymentTypeReport
 {

@@ -1,0 +1,8 @@
+namespace DalleRio.Web.Domain.Models.Resources;
+
+/// <summary>
+/// A postcode area that a delivery block range may be chosen from.
+/// </summary>
+public class PostCodeArea
+{
+}
