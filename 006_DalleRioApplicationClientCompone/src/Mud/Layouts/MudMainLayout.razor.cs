@@ -189,7 +189,7 @@ namespace DalleRio.Application.Client.Components.Mud.Layouts
             builder.CloseComponent();
         }
 
-        private static void RenderLanguageItem(RenderTreeBuilder builder, SupportedLanguages supportedLanguage)
+        private void RenderLanguageItem(RenderTreeBuilder builder, SupportedLanguages supportedLanguage)
         {
             builder.OpenComponent<MudStack>(51);
             builder.AddAttribute(52, "Row", true);
