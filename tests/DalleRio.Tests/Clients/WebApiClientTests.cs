@@ -1,0 +1,121 @@
+using System.Net;
+using System.Text;
+using DalleRio.Application.Clients;
+using DalleRio.Application.Common.Exceptions;
+using DalleRio.Web.Clients;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace DalleRio.Tests.Clients;
+
+public class WebApiClientTests
+{
+    private readonly Exchange _exchange = new();
+
+    /// <summary>
+    /// The client set as the program builds it: the factory, its named HttpClient with the message
+    /// handler, here one that answers in place of the Web API.
+    /// </summary>
+    private IWebApiClient CreateClient()
+    {
+        var services = new ServiceCollection();
+        services.AddSingleton(_exchange);
+        services.AddTransient<AnsweringHandler>();
+        services.AddSingleton<IResourceApiClientErrorHandler>(_exchange);
+        services.AddWebApiClientFactory<AnsweringHandler>();
+        return services.BuildServiceProvider().GetRequiredService<IWebApiClientFactory>()
+            .GetWebApiClient(new Uri("http://api.test"));
+    }
+
+    [Fact]
+    public async Task A_call_sends_its_verb_and_body_to_its_route_and_reads_the_answer()
+    {
+        _exchange.Answer(HttpStatusCode.OK, "\"A margherita\"");
+
+        var response = await CreateClient().OpenAi.Suggest("pizza");
+
+        Assert.Equal(HttpMethod.Post, _exchange.Method);
+        Assert.Equal("http://api.test/api/open-ai/suggest", _exchange.Uri);
+        Assert.Equal("\"pizza\"", _exchange.Body);
+        Assert.True(response.Success);
+        Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+        Assert.Equal("A margherita", response.Content);
+    }
+
+    [Fact]
+    public async Task A_query_is_applied_to_the_elements_the_route_returns()
+    {
+        _exchange.Answer(HttpStatusCode.OK,
+            """[{"isPaused":false,"hasRun":true},{"isPaused":true,"hasRun":false},{"isPaused":false,"hasRun":false}]""");
+
+        var response = await CreateClient().ScheduledTasks.GetAsync(q => q.Where(i => !i.HasRun).OrderBy(i => i.IsPaused));
+
+        Assert.Equal(HttpMethod.Get, _exchange.Method);
+        Assert.Equal("http://api.test/api/scheduled-tasks", _exchange.Uri);
+        Assert.Equal(new[] { false, true }, response.Content.Select(i => i.IsPaused));
+    }
+
+    [Fact]
+    public async Task A_bad_request_raises_the_validation_error_with_its_failures()
+    {
+        _exchange.Answer(HttpStatusCode.BadRequest, """{"Name":["Name is required."]}""");
+
+        var exception = await Assert.ThrowsAsync<ValidationException>(() => CreateClient().Menus.GetAsync());
+
+        Assert.Equal(new[] { "Name is required." }, exception.Failures["Name"]);
+        Assert.Null(_exchange.Unsuccessful);
+    }
+
+    [Fact]
+    public async Task Any_other_failure_goes_to_the_error_handler_and_is_read_as_unsuccessful()
+    {
+        _exchange.Answer(HttpStatusCode.NotFound, "no menu");
+
+        var response = await CreateClient().Menus.GetAsync(Guid.NewGuid());
+
+        Assert.Equal(HttpStatusCode.NotFound, _exchange.Unsuccessful?.StatusCode);
+        Assert.False(response.Success);
+        Assert.Equal(HttpStatusCode.NotFound, response.StatusCode);
+        Assert.Equal("no menu", response.Error);
+        Assert.Null(response.Content);
+    }
+
+    /// <summary>
+    /// Records the request the client sent, gives the answer set for it and records what reached
+    /// the error handler.
+    /// </summary>
+    private class Exchange : IResourceApiClientErrorHandler
+    {
+        private HttpStatusCode _statusCode;
+        private string _content;
+
+        public HttpMethod Method { get; private set; }
+        public string Uri { get; private set; }
+        public string Body { get; private set; }
+        public HttpResponseMessage Unsuccessful { get; private set; }
+
+        public void Answer(HttpStatusCode statusCode, string content) => (_statusCode, _content) = (statusCode, content);
+
+        public async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request)
+        {
+            (Method, Uri) = (request.Method, request.RequestUri!.ToString());
+            Body = request.Content is null ? null : await request.Content.ReadAsStringAsync();
+            return new HttpResponseMessage(_statusCode)
+            {
+                Content = new StringContent(_content, Encoding.UTF8,
+                    _content.StartsWith('{') || _content.StartsWith('[') || _content.StartsWith('"') ? "application/json" : "text/plain")
+            };
+        }
+
+        public Task OnUnsuccessResponseAsync(HttpResponseMessage httpResponseMessage)
+        {
+            Unsuccessful = httpResponseMessage;
+            return Task.CompletedTask;
+        }
+    }
+
+    private class AnsweringHandler(Exchange exchange) : DelegatingHandler
+    {
+        protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request,
+            CancellationToken cancellationToken) => exchange.SendAsync(request);
+    }
+}

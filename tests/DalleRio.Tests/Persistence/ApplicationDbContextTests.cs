@@ -1,0 +1,104 @@
+using AutoMapper;
+using DalleRio.Application.Identity;
+using DalleRio.Application.Menu;
+using DalleRio.Application.Persistence;
+using DalleRio.Application.Persistence.Auditing;
+using DalleRio.Web.Domain.Models.Resources.Loyalty;
+using DalleRio.Web.Domain.Models.Resources.Menu;
+using DalleRio.Web.Persistence;
+using DalleRio.Web.Persistence.Entities.Loyalty;
+using DalleRio.Web.Persistence.Entities.Menus;
+using DalleRio.Web.Persistence.Entities.Orders;
+using DalleRio.Web.Persistence.Entities.Stores;
+using DalleRio.Web.Persistence.Managers;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace DalleRio.Tests.Persistence;
+
+public class ApplicationDbContextTests
+{
+    /// <summary>
+    /// Registers the data layer as a host does: the context, its options and every [Binding] of
+    /// the part (audit service, audit rules, save handlers, managers).
+    /// </summary>
+    private static ServiceProvider CreateServices(Action<DbContextOptionsBuilder> configure)
+    {
+        var services = new ServiceCollection();
+        services.AddDbContext<ApplicationDbContext>(configure);
+        services.AddSingleton(new DatabaseOptions());
+        services.AddScoped<IApplicationDbContext>(provider => provider.GetRequiredService<ApplicationDbContext>());
+        services.AddSingleton<ICurrentClaimsPrincipal, NoClaimsPrincipal>();
+        services.AddSingleton<IMapper>(new MapperConfiguration(c => c.AddProfile(new DalleRio.Application.Mapping.MappingProfile(typeof(ApplicationDbContext).Assembly)), new Microsoft.Extensions.Logging.Abstractions.NullLoggerFactory()).CreateMapper());
+        services.AddBindings(typeof(ApplicationDbContext).Assembly);
+        return services.BuildServiceProvider();
+    }
+
+    private static ServiceProvider CreateInMemoryServices()
+        => CreateServices(o => o.UseInMemoryDatabase(Guid.NewGuid().ToString()));
+
+    [Fact]
+    public void Model_builds_on_sql_server_and_the_migrations_script_it()
+    {
+        using var services = CreateServices(o => o.UseSqlServer("Server=localhost;Database=DalleRio", x => x.UseNetTopologySuite()));
+        using var scope = services.CreateScope();
+        var dbContext = scope.ServiceProvider.GetRequiredService<ApplicationDbContext>();
+
+        var deliveryBlock = dbContext.GetService<IDesignTimeModel>().Model.FindEntityType(typeof(DeliveryBlockEntity))!;
+        Assert.Equal("geography", deliveryBlock.FindProperty(nameof(DeliveryBlockEntity.DeliveryPolygonArea))!.GetColumnType());
+
+        // FixSalesChannels moves data through the context while it runs, so the script is made
+        // on both sides of it.
+        var migrator = dbContext.GetService<IMigrator>();
+        var script = migrator.GenerateScript(toMigration: "20230927091306__init-Kitchen-Sequence")
+                     + migrator.GenerateScript(fromMigration: "20231025154514_FixSalesChannels");
+
+        Assert.Contains("CREATE TABLE [Order.Security.TSE.BusinessCases]", script);
+        Assert.Contains("ADD [DeliveryPolygonArea] geography NULL", script);
+        Assert.Contains("20240805090328_AddStoreIdPromisedAtIndex", script);
+    }
+
+    [Fact]
+    public async Task SaveChangesAsync_runs_the_save_handlers_and_the_audit_rules()
+    {
+        using var services = CreateInMemoryServices();
+        using var scope = services.CreateScope();
+        var dbContext = scope.ServiceProvider.GetRequiredService<ApplicationDbContext>();
+        var customer = new CustomerEntity { Id = Guid.NewGuid(), StoreId = Guid.NewGuid(), Name = "Jan", Phone = "0612345678" };
+        var ledger = new LoyaltyLedgerEntity { Id = Guid.NewGuid(), StoreId = Guid.NewGuid(), LoyaltyCustomerId = Guid.NewGuid(), Type = LoyaltyLedgerTypes.Manual, Status = LoyaltyLedgerStates.Settled, Points = 10, CreatedAt = DateTime.UtcNow };
+        dbContext.Customers.Add(customer);
+        dbContext.LoyaltyLedgers.Add(ledger);
+
+        await dbContext.SaveChangesAsync();
+
+        Assert.Equal(customer.CalculateHash(), customer.Hash);
+        var audit = Assert.Single(dbContext.Audits.Where(i => i.AuditType == AuditType.ManualLoyaltyPoint));
+        Assert.Equal(ledger.Id, audit.ResourceId);
+        Assert.Equal(ledger.StoreId, audit.ScopeId);
+    }
+
+    [Fact]
+    public async Task MenuMetadataManager_stores_the_apicbase_details_of_a_menu()
+    {
+        using var services = CreateInMemoryServices();
+        using var scope = services.CreateScope();
+        var manager = scope.ServiceProvider.GetRequiredService<IMenuMetadataManager>();
+        var menuId = Guid.NewGuid();
+
+        await manager.CreateMenuApicbaseMetadataAsync(menuId, "apicbase-menu", new List<string> { "recipe-1" });
+
+        var metadata = Assert.Single(scope.ServiceProvider.GetRequiredService<ApplicationDbContext>().MenuMetadata);
+        Assert.Equal(menuId, metadata.MenuId);
+        var details = Assert.Single(metadata.GetValue<MenuApicbaseMetadata>().ApicbaseDetails);
+        Assert.Equal("apicbase-menu", details.ApicbaseMenuId);
+        Assert.Equal(new[] { "recipe-1" }, details.RecipeIds);
+    }
+
+    private class NoClaimsPrincipal : ICurrentClaimsPrincipal
+    {
+        public ApplicationClaimsPrincipal ClaimsPrincipal => null;
+    }
+}
