@@ -13,6 +13,9 @@ public static class DateTimeExtensions
     public static string ShortTime(this DateTime value, CultureInfo culture, TimeZoneInfo timeZone) =>
         ToTimeZone(value, timeZone).ToString("t", culture);
 
+    public static string ShortDateTime(this DateTime value, CultureInfo culture, TimeZoneInfo timeZone) =>
+        ToTimeZone(value, timeZone).ToString("g", culture);
+
     private static DateTime ToTimeZone(DateTime value, TimeZoneInfo timeZone) =>
         timeZone is null ? value : TimeZoneInfo.ConvertTimeFromUtc(DateTime.SpecifyKind(value, DateTimeKind.Utc), timeZone);
 }

@@ -18,4 +18,26 @@ public static class StringExtensions
 
     public static string AddEndWithCharIfDoesNotExist(this string value, string end) =>
         value.IsNullOrEmpty() || value.EndsWith(end) ? value : value + end;
+
+    public static string NullOrEmptyAs(this string value, string fallback) => value.IsNullOrEmpty() ? fallback : value;
+
+    public static string NullOrWhitespaceAs(this string value, string fallback) =>
+        value.IsNullOrWhiteSpace() ? fallback : value;
+
+    /// <summary>
+    /// A hash of the characters (FNV-1a) that, unlike string.GetHashCode, is the same in every run.
+    /// </summary>
+    public static int GetDeterministicHashCode(this string value)
+    {
+        unchecked
+        {
+            var hash = (int)2166136261;
+            foreach (var c in value)
+            {
+                hash = (hash ^ c) * 16777619;
+            }
+
+            return hash;
+        }
+    }
 }

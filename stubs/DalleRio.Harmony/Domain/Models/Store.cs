@@ -4,6 +4,9 @@ namespace DalleRio.Harmony.Domain.Models;
 public class Store
 {
     public string Name { get; set; }
+    public string Serial { get; set; }
+    public string StoreCode { get; set; }
+    public bool IsActive { get; set; }
     public string Street { get; set; }
     public string HouseNumber { get; set; }
     public string ZipCode { get; set; }
