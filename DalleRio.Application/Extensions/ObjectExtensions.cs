@@ -6,6 +6,20 @@ public static class ObjectExtensions
 
     public static bool IsNotNull<T>(this T value) => value is not null;
 
+    /// <summary>
+    /// Hands out what the selector takes from the value and goes on with the value itself.
+    /// </summary>
+    public static T Out<T, TResult>(this T value, Func<T, TResult> selector, out TResult result)
+    {
+        result = selector(value);
+        return value;
+    }
+
+    /// <summary>
+    /// True when the value is true; else the other condition, which is asked only then.
+    /// </summary>
+    public static bool Or(this bool value, Func<bool> other) => value || other();
+
     public static bool IsAnyOf<T>(this T value, params T[] values) => values.Contains(value);
 
     public static List<T> AsList<T>(this T value) => new() { value };
