@@ -16,23 +16,23 @@ public class DayClosureSettings : SettingsBase, IDayClosureSettings
 
     /// <summary>
     /// Enums are stored as integers, so renumbering DayClosureOptionTypes changes the meaning of
-    /// saved values; each step defaults to Optional.
+    /// saved values; each step defaults to Warn.
     /// </summary>
     public DayClosureOptionTypes OrderCompletion
     {
-        get => (DayClosureOptionTypes)GetStoreSetting((int)DayClosureOptionTypes.Optional);
+        get => (DayClosureOptionTypes)GetStoreSetting((int)DayClosureOptionTypes.Warn);
         set => SetStoreSetting((int)value);
     }
 
     public DayClosureOptionTypes ClockingOutEmployees
     {
-        get => (DayClosureOptionTypes)GetStoreSetting((int)DayClosureOptionTypes.Optional);
+        get => (DayClosureOptionTypes)GetStoreSetting((int)DayClosureOptionTypes.Warn);
         set => SetStoreSetting((int)value);
     }
 
     public DayClosureOptionTypes UseCashStatement
     {
-        get => (DayClosureOptionTypes)GetStoreSetting((int)DayClosureOptionTypes.Optional);
+        get => (DayClosureOptionTypes)GetStoreSetting((int)DayClosureOptionTypes.Warn);
         set => SetStoreSetting((int)value);
     }
 

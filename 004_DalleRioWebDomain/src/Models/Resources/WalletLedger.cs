@@ -20,10 +20,10 @@ public class WalletLedger : IResource
     public string ExtraInfo { get; set; } = null!;
 
     /// <summary>
-    /// Amount is never negative by the validator, so the sign comes only from the type: Incoming
+    /// Amount is never negative by the validator, so the sign comes only from the type: Deposit
     /// and PayOrder add, every other type subtracts, e.g. Amount 12.50 as a payout gives -12.50.
     /// </summary>
-    public decimal Value =>TransactionType is TransactionTypes.Incoming or TransactionTypes.PayOrder ? Amount : -Amount;
+    public decimal Value =>TransactionType is TransactionTypes.Deposit or TransactionTypes.PayOrder ? Amount : -Amount;
 
     public class Validator : AbstractValidator<WalletLedger>
     {

@@ -163,7 +163,7 @@ public class KPICourierViewModel
 
     public int TotalWorkingMins => Shifts.Sum(x =>
     {
-        if (x.ShiftType == ShiftTypes.OnDuty)
+        if (x.ShiftType == ShiftTypes.Work)
         {
             var timeDiff = (int)((x.ShiftEnd ?? DateTime.UtcNow) - x.ShiftStart).TotalMinutes;
             if (timeDiff > 0)
