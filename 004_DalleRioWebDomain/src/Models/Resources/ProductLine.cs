@@ -18,7 +18,7 @@ public class ProductLine : IOwnedResource, IMapFrom<ProductLine>
     public bool SendStatusUpdates { get; set; }
     public DateTime CreatedAt { get; set; }
 
-    public void MapFrom(Profile profile)
+    public void MapFrom(AutoMapper.Profile profile)
     {
         // PublicConnectionId fills both Serial and StoreCode, so the target record gets the same
         // value in each.

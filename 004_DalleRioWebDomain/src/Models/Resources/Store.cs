@@ -26,7 +26,7 @@ public class Store : IOwnedResource, IMap<Store>, IMapFrom<Store>
     public string OperationStateMetaData { get; set; }
 
 
-    public void MapFrom(Profile profile)
+    public void MapFrom(AutoMapper.Profile profile)
     {
         // Only the members listed below are written; the address comes from Location, using empty
         // strings when Location is null.
