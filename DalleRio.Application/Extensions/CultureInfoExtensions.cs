@@ -5,6 +5,11 @@ namespace DalleRio;
 public static class CultureInfoExtensions
 {
     /// <summary>
+    /// The amount in the culture's currency format, with its symbol.
+    /// </summary>
+    public static string Currency(this decimal value, CultureInfo culture) => value.ToString("C", culture);
+
+    /// <summary>
     /// The amount with the culture's currency decimals and separator, without symbol or group
     /// separators: 1234.5 in nl-NL gives "1234,50".
     /// </summary>

@@ -1,6 +1,7 @@
 using DalleRio.Application.Client.Components.Discount.Models;
 using DalleRio.Application.Client.Components.Mud;
 using DalleRio.Application.Client.Components.Mud.Numpads;
+using DalleRio.Domain.TransactionItems;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
