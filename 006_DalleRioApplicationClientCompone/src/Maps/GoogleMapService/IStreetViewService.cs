@@ -3,7 +3,7 @@ namespace DalleRio.Application.Client.Components.Maps.GoogleMapService;
 public interface IStreetViewService
 {
     /// <summary>
-    /// The street view image at a location, looking along the heading, of the given width.
+    /// The street view image at a location, of the given height and width.
     /// </summary>
-    Task<Stream> GetStreetViewImageAsync(float latitude, float longitude, int heading, int width);
+    Task<Stream> GetStreetViewImageAsync(float latitude, float longitude, int height, int width);
 }

@@ -59,7 +59,7 @@ internal class ApplicationJSRuntime : IApplicationJSRuntime
     {
         if (_jsModule.IsNull())
         {
-            _jsModule = await _jSRuntime.InvokeAsync<IJSObjectReference>("import", "./_content/DalleRio.Application.Client/js/application-components-module.js");
+            _jsModule = await _jSRuntime.InvokeAsync<IJSObjectReference>("import", "./_content/DalleRio.Application.Client.Components/js/application-components-module.js");
         }
         return _jsModule;
     }
