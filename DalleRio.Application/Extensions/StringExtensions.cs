@@ -19,6 +19,12 @@ public static class StringExtensions
     public static string AddEndWithCharIfDoesNotExist(this string value, string end) =>
         value.IsNullOrEmpty() || value.EndsWith(end) ? value : value + end;
 
+    /// <summary>
+    /// The value cut to maxLength characters, with the suffix behind it when cut: ("Margherita", 5, "...") gives "Margh...".
+    /// </summary>
+    public static string Truncate(this string value, int maxLength, string suffix = "") =>
+        value is null || value.Length <= maxLength ? value : value[..maxLength] + suffix;
+
     public static string NullOrEmptyAs(this string value, string fallback) => value.IsNullOrEmpty() ? fallback : value;
 
     public static string NullOrWhitespaceAs(this string value, string fallback) =>

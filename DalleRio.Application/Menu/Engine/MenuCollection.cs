@@ -1,8 +1,9 @@
 namespace DalleRio.Application.Menu.Engine;
 
 /// <summary>
-/// A menu a store offers, as its models give it.
+/// A menu a store offers on one of its product lines.
 /// </summary>
-public class MenuCollection
+public class MenuCollection : Menu
 {
+    public Guid ProductLineId { get; set; }
 }

@@ -5,4 +5,5 @@ namespace DalleRio.Application.Menu.Flat;
 /// </summary>
 public class FlatMenu
 {
+    public List<FlatProductGroup> ProductGroups { get; set; } = new();
 }

@@ -1,0 +1,8 @@
+namespace DalleRio.Application.Client.Components.Menus.Model;
+
+public enum ButtonSizeTypes
+{
+    Small,
+    Medium,
+    Large
+}

@@ -1,0 +1,8 @@
+namespace DalleRio.Application.Components.Menus.Model;
+
+public enum MenuFilterTypes
+{
+    Allergens,
+    Labels,
+    Search
+}
