@@ -19,9 +19,4 @@ public static class CultureInfoExtensions
         numberFormat.NumberDecimalSeparator = numberFormat.CurrencyDecimalSeparator;
         return value.ToString("F" + numberFormat.CurrencyDecimalDigits, numberFormat);
     }
-
-    /// <summary>
-    /// The amount as the culture writes money: 1234.5 in nl-NL gives "€ 1.234,50".
-    /// </summary>
-    public static string Currency(this decimal value, CultureInfo culture) => value.ToString("C", culture);
 }

@@ -10,6 +10,12 @@ public static class EnumerableExtensions
 
     public static bool IsNotNullOrEmpty<T>(this IEnumerable<T> source) => source is not null && source.Any();
 
+    public static void ForEach<T>(this IEnumerable<T> source, Action<T> action)
+    {
+        foreach (var item in source)
+            action(item);
+    }
+
     public static IEnumerable<T> NullAsEnumerable<T>(this IEnumerable<T> source) => source ?? Enumerable.Empty<T>();
 
     public static IEnumerable<T> WhereIf<T>(this IEnumerable<T> source, bool condition, Func<T, bool> predicate) =>

@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Reflection;
 using System.Text.Json;
+using DalleRio.Application.Menu.Serializers;
 
 namespace DalleRio.Application.Menu.Composition;
 
@@ -12,7 +13,7 @@ namespace DalleRio.Application.Menu.Composition;
 /// </summary>
 internal static class MenuComposition
 {
-    private static readonly JsonSerializerOptions CompareOptions = new();
+    private static readonly JsonSerializerOptions CompareOptions = new() { Converters = { new ComponentConverterDiscriminator() } };
 
     /// <summary>
     /// Puts the layer over the target: each element of the layer replaces the target's element with its
