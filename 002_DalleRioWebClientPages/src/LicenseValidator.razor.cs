@@ -1,8 +1,6 @@
 using DalleRio.Application.Authorization.Claims;
-using DalleRio.Application.Authorization.Policies;
 using DalleRio.Application.Client.Providers;
 using DalleRio.Web.Clients;
-using DalleRio.Web.Clients.Services.Licences;
 using DalleRio.Web.Domain.Models.Views;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Components;

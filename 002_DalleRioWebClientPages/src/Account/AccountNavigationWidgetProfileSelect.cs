@@ -15,12 +15,10 @@ using System.Threading.Tasks;
 using Blazored.LocalStorage;
 using DalleRio.Application.Events;
 using DalleRio.Application.Menu;
-using DalleRio.Application.SignalR.Client;
 using DalleRio.Web.Client.Pages.Account;
 using DalleRio.Web.Client.Shared;
 using DalleRio.Web.Clients;
 using DalleRio.Web.Clients.Stores.Profiles;
-using DalleRio.Web.Components.Forms.Buttons;
 using DalleRio.Web.Domain.Models.Resources;
 using Microsoft.Extensions.Options;
 

@@ -1,5 +1,3 @@
-using DalleRio.Identity.Domain.Models.Stores;
-using DalleRio.Identity.Domain.Services;
 using DalleRio.Web.Domain;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;

@@ -1,6 +1,5 @@
 using Blazored.Modal.Services;
 using DalleRio.Application.Events;
-using DalleRio.SSC.Components;
 using MudBlazor;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using DalleRio.Identity.Components.Account;
 using Microsoft.AspNetCore.Components;
 using DalleRio.Web.Components.Store.Account;
 

@@ -3,10 +3,7 @@ using System;
 using System.Threading.Tasks;
 using DalleRio.Application.Client.Authorization;
 using DalleRio.Application.Events;
-using DalleRio.Application.SignalR.Client;
 using DalleRio.Identity.Domain;
-using DalleRio.Identity.Domain.Models;
-using DalleRio.SSC.Components;
 using MudBlazor;
 using ArgumentException = System.ArgumentException;
 

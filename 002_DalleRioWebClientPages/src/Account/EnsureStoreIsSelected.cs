@@ -11,7 +11,6 @@ using DalleRio.Application.Authorization;
 using DalleRio.Application.Events;
 using DalleRio.Application.Extensions;
 using DalleRio.Application.Menu;
-using DalleRio.Application.SignalR.Client;
 using DalleRio.Web.Client.Pages.Account;
 using DalleRio.Web.Clients;
 using DalleRio.Web.Domain.Models.Resources;

@@ -2,7 +2,6 @@ using Blazored.LocalStorage;
 using DalleRio.Application;
 using DalleRio.Application.Authorization;
 using DalleRio.Application.Events;
-using DalleRio.Application.SignalR.Client;
 using DalleRio.Web.Client.Pages.Account;
 using DalleRio.Web.Clients;
 using Microsoft.AspNetCore.Components;

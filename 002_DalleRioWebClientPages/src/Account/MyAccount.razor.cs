@@ -1,6 +1,6 @@
-using DalleRio.Web.Components.Store.Account;
 using Microsoft.AspNetCore.Components;
 
+using DalleRio.Web.Components.Store.Account;
 namespace DalleRio.Web.Client.Pages.Account
 {
     public partial class MyAccount : MyAccountBase

@@ -1,12 +1,9 @@
 using DalleRio.Application.Events;
 using DalleRio.Application.Menu;
-using DalleRio.Application.SignalR.Client;
-using DalleRio.Payments;
 using Microsoft.Extensions.Options;
 using MudBlazor;
 using System.Threading.Tasks;
 using DalleRio.Identity.Domain;
-using DalleRio.SSC.Components;
 
 namespace DalleRio.Web.Client.Pages.Account
 {

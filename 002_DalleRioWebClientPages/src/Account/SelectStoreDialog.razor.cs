@@ -1,4 +1,3 @@
-using DalleRio.Identity.Domain.Models.Stores;
 using MudBlazor;
 
 namespace DalleRio.Web.Client.Pages.Account

@@ -6,7 +6,6 @@ using DalleRio.Application.Events;
 using DalleRio.Application.Menu.Composition;
 using DalleRio.Web.Clients.Stores;
 using DalleRio.Web.Client.Pages.Employees.Wallet;
-using DalleRio.Web.Client.Pages.Order.CommonService;
 using DalleRio.Web.Domain;
 using DalleRio.Web.Domain.Enums;
 using DalleRio.Web.Domain.Models.Resources;
@@ -15,7 +14,8 @@ using DalleRio.Web.Domain.Models.Views;
 using DalleRio.Web.Domain.Settings;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
-using IDialogService = DalleRio.Application.Client.Components.Modals.IDialogService;
+using DalleRio.Web.Domain.Settings.Store;
+using DalleRio.Web.Client.Pages.Order.CommonService;
 
 namespace DalleRio.Web.Client.Pages.Courier;
 
@@ -253,8 +253,8 @@ public partial class CourierBase : WebPageComponentBase
             return default;
         }
 
-        var openBalance = response.Content.Where(x => new TransactionTypes[] { TransactionTypes.Sales, TransactionTypes.Cash }.Contains(x.TransactionType)).Sum(x => x.Amount);
-        var withdraw = response.Content.Where(x => new TransactionTypes[] { TransactionTypes.Withdraw, TransactionTypes.Refund }.Contains(x.TransactionType)).Sum(x => x.Amount);
+        var openBalance = response.Content.Where(x => new TransactionTypes[] { TransactionTypes.PayOrder, TransactionTypes.Deposit }.Contains(x.TransactionType)).Sum(x => x.Amount);
+        var withdraw = response.Content.Where(x => new TransactionTypes[] { TransactionTypes.Withdraw, TransactionTypes.CancelPaidOrder }.Contains(x.TransactionType)).Sum(x => x.Amount);
 
         return openBalance - withdraw;
     }

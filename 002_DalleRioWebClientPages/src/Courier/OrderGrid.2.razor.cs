@@ -4,11 +4,8 @@ namespace DalleRio.Web.Client.Pages.Courier;
 
 using DalleRio.Application.Client;
 using DalleRio.Application.Client.Services;
-using DalleRio.Web.Components.Common;
-using DalleRio.Web.Components.Icons;
 using DalleRio.Web.Domain;
 using DalleRio.Web.Domain.Models.Resources.Order;
-using DalleRio.Web.Domain.Requests;
 using DalleRio.Web.Domain.Models.Views;
 
 using Blazored.Modal.Services;

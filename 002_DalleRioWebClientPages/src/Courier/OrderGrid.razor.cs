@@ -1,10 +1,11 @@
-using DalleRio.Web.Client.Pages.Order.CommonService;
 using DalleRio.Web.Client.Pages.Order.Model;
 using DalleRio.Web.Domain.Models.Resources.Order;
 using DalleRio.Web.Domain.Models.Views;
 using DalleRio.Web.Domain.Settings;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
+using DalleRio.Web.Domain.Settings.Store;
+using DalleRio.Web.Client.Pages.Order.CommonService;
 
 namespace DalleRio.Web.Client.Pages.Courier;
 

@@ -1,6 +1,4 @@
 using DalleRio.SSC;
-using DalleRio.Web.Domain.Commands.Customer;
-using DalleRio.Web.Domain.Models.Localization;
 using DalleRio.Web.Domain.Models.Views;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Components;

@@ -1,13 +1,8 @@
-using DalleRio.Application.Authorization.Components;
 using DalleRio.Application.Events;
 using DalleRio.Application.Options;
 using DalleRio.Application.Localization;
 using DalleRio.Application.SignalR;
-using DalleRio.Application.SignalR.Client;
 using DalleRio.Web.Components;
-using DalleRio.Web.Domain.Models.Events.Order;
-using DalleRio.Web.Domain.Models.Events.Resource.Customer;
-using DalleRio.Web.Domain.Models.Events.StoreSetting;
 using DalleRio.Web.Domain.Models.Resources.Order;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;

@@ -2,7 +2,6 @@ using DalleRio.Application.Client.Components.Loading;
 using DalleRio.Application.Client.Components.Loading.Models;
 using DalleRio.Application.Events;
 using DalleRio.Application.Extensions;
-using DalleRio.Application.Options.Models.UrlBuilders;
 using DalleRio.Web.Clients;
 using DalleRio.Web.Client.Pages.Order;
 using DalleRio.Web.Domain.Models.Resources;

@@ -2,10 +2,7 @@ using System.Timers;
 using DalleRio.Application.Client.Extensions;
 using DalleRio.Application.SignalR;
 using DalleRio.Application.SignalR.Message;
-using DalleRio.Payments.Domain.Models.Abstractions;
-using DalleRio.Web.Domain.Models.Enums;
 using DalleRio.Web.Domain.Settings;
-using DalleRio.Web.Domain.SignalR;
 using Microsoft.AspNetCore.Components;
 using Newtonsoft.Json;
 

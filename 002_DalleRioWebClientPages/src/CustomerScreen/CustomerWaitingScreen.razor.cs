@@ -1,4 +1,3 @@
-using DalleRio.Application.Clients.Dto;
 using DalleRio.Application.Client.Components.Mud.Layouts;
 using DalleRio.Web.Domain.Models.Views;
 using Microsoft.AspNetCore.Components;

@@ -9,7 +9,6 @@ using DalleRio.Web.Domain.Models.Settings;
 using DalleRio.Web.Domain.Models.Views;
 using DalleRio.Web.Domain.Options;
 using DalleRio.Web.Domain.Settings;
-using DalleRio.Web.Domain.SignalR;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Routing;
 using Microsoft.Extensions.Localization;

@@ -7,7 +7,6 @@ using DalleRio.Web.Domain.Settings;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 using DalleRio.Application.Client.Components.Modals;
-using DalleRio.Application.Client.Localization;
 
 namespace DalleRio.Web.Client.Pages.DayClosure;
 

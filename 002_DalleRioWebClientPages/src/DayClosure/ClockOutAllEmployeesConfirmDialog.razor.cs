@@ -1,6 +1,5 @@
 using DalleRio.Application.Clients;
 using DalleRio.Application.Client.Components.Modals;
-using DalleRio.Web.Client.Pages.Order.CommonService;
 using DalleRio.Web.Domain.Models.Resources;
 using DalleRio.Web.Domain.Models.Views;
 using DalleRio.Web.Domain.Models.Views.DayClosureCompleteEmployeeShifts;
@@ -9,6 +8,7 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using MudBlazor;
 using Severity = MudBlazor.Severity;
+using DalleRio.Web.Client.Pages.Order.CommonService;
 
 namespace DalleRio.Web.Client.Pages.DayClosure;
 

@@ -12,6 +12,7 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using MudBlazor;
 using Severity = MudBlazor.Severity;
+using DalleRio.Web.Components.Services.LindService;
 
 namespace DalleRio.Web.Client.Pages.DayClosure
 {

@@ -2,9 +2,7 @@ using System.Linq;
 
 using DalleRio.Application.Client;
 using DalleRio.Application.Client.Components.Buttons;
-using DalleRio.Web.Components.Icons;
 using DalleRio.Web.Domain;
-using DalleRio.Web.Domain.Extensions;
 using DalleRio.Web.Domain.Models.Resources.Order;
 using DalleRio.Web.Domain.Models.Views;
 

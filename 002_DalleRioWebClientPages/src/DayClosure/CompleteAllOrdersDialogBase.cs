@@ -1,8 +1,5 @@
-using DalleRio.Web.Client.Pages.Order.CommonService;
 using DalleRio.Web.Client.Pages.Order.Model;
 using DalleRio.Web.Domain;
-using DalleRio.Web.Domain.Helpers;
-using DalleRio.Web.Domain.Models.Content;
 using DalleRio.Web.Domain.Models.Resources;
 using DalleRio.Web.Domain.Models.Resources.Order;
 using DalleRio.Web.Domain.Models.Views;
@@ -11,6 +8,7 @@ using FluentValidation;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 using Newtonsoft.Json;
+using DalleRio.Web.Client.Pages.Order.CommonService;
 
 namespace DalleRio.Web.Client.Pages.DayClosure;
 

@@ -170,7 +170,7 @@ namespace DalleRio.Web.Client.Pages.DayClosure
                     actions.AddAttribute(27, "Justify", "Justify.FlexEnd");
                     // The button is disabled when the step is turned off in the store's
                     // day-closure settings, or when it is already complete.
-                    actions.AddAttribute(28, "Disabled", StoreSettingsCollection.DayClosureSettings.OrderCompletion == DayClosureOptionTypes.Disabled || OrderCompletionCompleted());
+                    actions.AddAttribute(28, "Disabled", StoreSettingsCollection.DayClosureSettings.OrderCompletion == DayClosureOptionTypes.None || OrderCompletionCompleted());
                     actions.AddAttribute(29, "Variant", Variant.Filled);
                     actions.AddAttribute(30, "Color", Color.Primary);
                     // The mouse event arguments are ignored, and the returned task is handed to
@@ -243,7 +243,7 @@ namespace DalleRio.Web.Client.Pages.DayClosure
                     actions.OpenComponent<MudButton>(25);
                     // The button is disabled when clocking out is turned off in the settings, or
                     // when it is already complete.
-                    actions.AddAttribute(26, "Disabled", StoreSettingsCollection.DayClosureSettings.ClockingOutEmployees == DayClosureOptionTypes.Disabled || ClockingOutEmployeesCompleted());
+                    actions.AddAttribute(26, "Disabled", StoreSettingsCollection.DayClosureSettings.ClockingOutEmployees == DayClosureOptionTypes.None || ClockingOutEmployeesCompleted());
                     actions.AddAttribute(27, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, _ => ClockOutAllEmployeesDialogAsync()));
                     actions.AddAttribute(28, "Variant", Variant.Filled);
                     actions.AddAttribute(29, "Color", Color.Primary);
@@ -323,7 +323,7 @@ namespace DalleRio.Web.Client.Pages.DayClosure
                         stack.OpenComponent<MudButton>(36);
                         // The start button is disabled when the cash statement step is turned off,
                         // or when it is already complete.
-                        stack.AddAttribute(37, "Disabled", StoreSettingsCollection.DayClosureSettings.UseCashStatement == DayClosureOptionTypes.Disabled || UseCashStatementCompleted());
+                        stack.AddAttribute(37, "Disabled", StoreSettingsCollection.DayClosureSettings.UseCashStatement == DayClosureOptionTypes.None || UseCashStatementCompleted());
                         stack.AddAttribute(38, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, _ => DisplayCashStatementDialog()));
                         stack.AddAttribute(39, "Variant", Variant.Filled);
                         stack.AddAttribute(40, "Color", Color.Primary);

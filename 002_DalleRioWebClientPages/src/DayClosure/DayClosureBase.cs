@@ -1,22 +1,16 @@
 using DalleRio.Application.Authorization.Claims;
 using DalleRio.Application.Client.Authorization;
 using DalleRio.Application.Events;
-using DalleRio.Application.Utilities;
-using DalleRio.Application.Utilities.Common;
-using DalleRio.Web.Client.Pages.Order.CommonService;
 using DalleRio.Web.Domain;
 using DalleRio.Web.Domain.Enums;
-using DalleRio.Web.Domain.Identity.Dtos;
-using DalleRio.Web.Domain.Models.Persistence;
 using DalleRio.Web.Domain.Models.Resources;
-using DalleRio.Web.Domain.Models.Resources.Events;
 using DalleRio.Web.Domain.Models.Resources.Order;
 using DalleRio.Web.Domain.Models.Views;
-using DalleRio.Web.Domain.Models.Views.Filter;
-using DalleRio.Web.Domain.Payment.Dtos;
 using DalleRio.Web.Domain.Settings;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
+using DalleRio.Web.Domain.Settings.Store;
+using DalleRio.Web.Client.Pages.Order.CommonService;
 
 namespace DalleRio.Web.Client.Pages.DayClosure
 {
@@ -322,8 +316,8 @@ namespace DalleRio.Web.Client.Pages.DayClosure
 
         protected string GetAllOrdersColor()
         {
-            // Any option other than Disable shows orange, and Disable shows red.
-            if (StoreSettingsCollection.DayClosureSettings.OrderCompletion != DayClosureOptionTypes.Disable)
+            // Any option other than None shows orange, and None shows red.
+            if (StoreSettingsCollection.DayClosureSettings.OrderCompletion != DayClosureOptionTypes.None)
             {
                 return "darkorange";
             }
@@ -333,7 +327,7 @@ namespace DalleRio.Web.Client.Pages.DayClosure
 
         protected string GetClockingOutEmployeesColor()
         {
-            if (StoreSettingsCollection.DayClosureSettings.ClockingOutEmployees != DayClosureOptionTypes.Disable)
+            if (StoreSettingsCollection.DayClosureSettings.ClockingOutEmployees != DayClosureOptionTypes.None)
             {
                 return "darkorange";
             }
@@ -343,7 +337,7 @@ namespace DalleRio.Web.Client.Pages.DayClosure
 
         protected string GetUseCashStatementColor()
         {
-            if (StoreSettingsCollection.DayClosureSettings.UseCashStatement != DayClosureOptionTypes.Disable)
+            if (StoreSettingsCollection.DayClosureSettings.UseCashStatement != DayClosureOptionTypes.None)
             {
                 return "darkorange";
             }
@@ -504,21 +498,21 @@ namespace DalleRio.Web.Client.Pages.DayClosure
             var rule1 = DayClosureOrders.NullAsEnumerable().Any();
             if (rule1)
             {
-                // Optional and Enforce both pass without the check. Only other values, such as
-                // Disable, need the order check to be done.
-                rule1 = StoreSettingsCollection.DayClosureSettings.OrderCompletion is DayClosureOptionTypes.Optional or DayClosureOptionTypes.Enforce || OrderCompletionCompleted();
+                // Warn and Strict both pass without the check. Only other values, such as
+                // None, need the order check to be done.
+                rule1 = StoreSettingsCollection.DayClosureSettings.OrderCompletion is DayClosureOptionTypes.Warn or DayClosureOptionTypes.Strict || OrderCompletionCompleted();
             }
 
             var rule2 = rule1;
             if (rule2)
             {
-                rule2 = StoreSettingsCollection.DayClosureSettings.ClockingOutEmployees is DayClosureOptionTypes.Optional or DayClosureOptionTypes.Enforce || ClockingOutEmployeesCompleted();
+                rule2 = StoreSettingsCollection.DayClosureSettings.ClockingOutEmployees is DayClosureOptionTypes.Warn or DayClosureOptionTypes.Strict || ClockingOutEmployeesCompleted();
             }
 
             var rule3 = rule2;
             if (rule3)
             {
-                rule3 = StoreSettingsCollection.DayClosureSettings.UseCashStatement is DayClosureOptionTypes.Optional or DayClosureOptionTypes.Enforce || UseCashStatementCompleted();
+                rule3 = StoreSettingsCollection.DayClosureSettings.UseCashStatement is DayClosureOptionTypes.Warn or DayClosureOptionTypes.Strict || UseCashStatementCompleted();
             }
 
             return rule3;

@@ -3,7 +3,6 @@ using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.AspNetCore.Components;
 using DalleRio.Web;
 using Blazored.LocalStorage;
-using DalleRio.Identity.Components;
 using System;
 using DalleRio.Web.Components.Store.DayClosures;
 using System.Net.Http;

@@ -3,7 +3,6 @@ using DalleRio.Web.Client.Pages.DayClosure;
 using DalleRio.Web.Domain.Models.Resources;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
-using Enums.NET;
 
 namespace DalleRio.Web.Client.Pages.DayClosure
 {

@@ -1,5 +1,4 @@
 using DalleRio.Application.Localization;
-using DalleRio.Web.Components.Extensions;
 using DalleRio.Web.Domain.Models.Resources;
 using DalleRio.Web.Domain.Settings;
 using MudBlazor;

@@ -1,6 +1,5 @@
 using DalleRio.Application.Client;
 using DalleRio.Application.Menu.Composition;
-using DalleRio.Web.Components.Extensions;
 using DalleRio.Web.Domain.Enums;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;

@@ -1,13 +1,6 @@
 using DalleRio.Application.Client;
-using DalleRio.Application.Client.Flow;
-using DalleRio.Application.Client.Http;
 using DalleRio.Application.Localization;
 using DalleRio.Application.Logging;
-using DalleRio.ProviderConnector.Domain.Models.Views;
-using DalleRio.Web.Components.Dialogs.AddEmployee;
-using DalleRio.Web.Components.Dialogs.ViewEmployee;
-using DalleRio.Web.Domain.Models.Commands;
-using DalleRio.Web.Domain.Models.Results;
 using MudBlazor;
 using DalleRio.Application.Authorization.Roles;
 using DalleRio.Web.Domain.Models.Views;
@@ -17,9 +10,6 @@ using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
 using DalleRio.Web.Components;
 using DalleRio.Application.Client.Components.Buttons;
-using DalleRio.Application.Client.Components.Buttons.OneClick;
-using DalleRio.Web.Domain.Filters;
-using DalleRio.Application.Options.Menu.Buttons;
 using DalleRio.Application.Options;
 using DalleRio.Application.Authorization.Claims;
 

@@ -5,13 +5,9 @@ using System.Threading.Tasks;
 using DalleRio.Application.Authorization.Claims;
 using DalleRio.Application.Authorization.Roles;
 using DalleRio.Application.Client.Components.Modals;
-using DalleRio.Application.Clients.Sales.Orders;
 using DalleRio.Application.Events;
-using DalleRio.Constants;
-using DalleRio.Extensions.Lib;
 using DalleRio.Web.Components.Store.Vehicle;
 using DalleRio.Web.Domain;
-using DalleRio.Web.Domain.Extensions;
 using DalleRio.Web.Domain.Models.Resources;
 using DalleRio.Web.Domain.Models.Views;
 using DalleRio.Web.Domain.Settings;
@@ -20,7 +16,8 @@ using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.Extensions.Localization;
 using MudBlazor;
-using ObjectExtensions = DalleRio.Extensions.Lib.ObjectExtensions;
+using DalleRio.Web.Components.Services.LindService;
+using DalleRio.Web.Domain.Settings.Store;
 
 namespace DalleRio.Web.Client.Pages.Employees;
 
@@ -269,7 +266,7 @@ public class EmployeesBase : WebPageComponentBase
                         StoreId = StoreId.Value,
                         Amount = balance,
                         ShiftId = employee.CurrentShift.Id,
-                        TransactionType = TransactionTypes.CashOut,
+                        TransactionType = TransactionTypes.Withdraw,
                         ExtraInfo = "Withdraw"
                     };
                     await WebApiClient.Employees.WalletLedger.CreateAsync(StoreId.Value, employee.Id, walletLedger);

@@ -1,12 +1,8 @@
 using DalleRio.Application.Authorization.Roles;
-using DalleRio.Application.Authorization.Users;
 using DalleRio.Application.Client;
 using DalleRio.Application.Client.Authorization;
-using DalleRio.Application.Localization.Culture;
 using DalleRio.Application.Menu;
-using DalleRio.Application.Options.SSC;
 using DalleRio.Web.Domain;
-using Enums.NET;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 using System.ComponentModel.DataAnnotations;

@@ -1,16 +1,11 @@
 using System.Drawing;
 using System.Linq.Expressions;
 using DalleRio.Application.Authorization.Roles;
-using DalleRio.Identity.Domain.Models.Users;
 using DalleRio.Web.Domain.Enums.Prinora;
-using DalleRio.Payments.Domain.Models.PaymentAccounts;
-using DalleRio.Web.Domain.Column;
 using DalleRio.Web.Domain.Settings.Prinora;
-using Enums.NET;
 using MudBlazor;
 using DalleRio.Application.Client.Components.Mud.Errors;
 using DalleRio.Application.Client.Components.Modals;
-using DalleRio.Application.Clients.WebApi.Stores;
 using DalleRio.Web.Domain.Models.Resources;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;

@@ -1,6 +1,5 @@
 using DalleRio.Application.Client;
 using DalleRio.Application.Menu.Composition;
-using DalleRio.Application.Menu.Queries.GetAll;
 using DalleRio.Web.Domain.Models.Views;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Routing;

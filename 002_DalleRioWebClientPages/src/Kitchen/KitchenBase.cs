@@ -1,13 +1,10 @@
 using DalleRio.Application.Clients;
 using DalleRio.Application.Events;
-using DalleRio.Application.Menu.Components;
 using DalleRio.Application.Menu.Composition;
 using DalleRio.Application.Menu.Engine;
-using DalleRio.Application.Menu.Extensions;
 using DalleRio.Application.SignalR;
 using DalleRio.Application.SignalR.Message;
 using DalleRio.Web.Client.Application.Services;
-using DalleRio.Web.Client.Pages.Order.CommonService;
 using DalleRio.Web.Domain;
 using DalleRio.Web.Domain.Models.Resources.Menu;
 using DalleRio.Web.Domain.Models.Resources.Order;
@@ -22,6 +19,7 @@ using MudBlazor;
 using Newtonsoft.Json;
 using System.Collections.Immutable;
 using DalleRio.Application.Authorization.Claims;
+using DalleRio.Web.Client.Pages.Order.CommonService;
 // ReSharper disable InconsistentNaming
 
 namespace DalleRio.Web.Client.Pages.Kitchen

@@ -1,13 +1,9 @@
 using DalleRio.Application.Client;
 using DalleRio.Application.Client.Components;
-using DalleRio.Application.Client.Constants;
 using DalleRio.Application.Client.Services;
-using DalleRio.Application.Client.Validations;
 using DalleRio.Application.Menu;
 using DalleRio.Application.Menu.Composition;
-using DalleRio.Application.SignalR.Client;
 using DalleRio.Web.Domain;
-using DalleRio.Web.Domain.Camt.Camt053_001_02;
 using DalleRio.Web.Domain.Enums;
 using DalleRio.Web.Domain.Settings;
 using Microsoft.Extensions.Localization;

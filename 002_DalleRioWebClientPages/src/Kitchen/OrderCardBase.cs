@@ -2,14 +2,14 @@ using System.Timers;
 using DalleRio.Application.SignalR.Message;
 using JetBrains.Annotations;
 using Microsoft.AspNetCore.Components;
-using DalleRio.Web.Client.Pages.Order.CommonService;
 using DalleRio.Web.Domain;
-using DalleRio.Web.Domain.Auth;
 using DalleRio.Web.Domain.Enums;
 using DalleRio.Web.Domain.Models.Settings;
 using DalleRio.Web.Domain.Models.Views;
 using DalleRio.Web.Domain.Settings;
 using Timer = System.Timers.Timer;
+using MudBlazor;
+using DalleRio.Web.Client.Pages.Order.CommonService;
 
 namespace DalleRio.Web.Client.Pages.Kitchen;
 

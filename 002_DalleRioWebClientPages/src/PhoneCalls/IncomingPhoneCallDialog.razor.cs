@@ -1,6 +1,4 @@
-using DalleRio.Application.Culture;
 using DalleRio.Application.Events;
-using DalleRio.Application.Resources.PhoneCalls.Queries;
 using DalleRio.Web.Client.Pages.Order;
 using DalleRio.Web.Domain.Models.Resources;
 using Microsoft.AspNetCore.Components;

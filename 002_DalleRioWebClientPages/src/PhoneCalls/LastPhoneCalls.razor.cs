@@ -1,5 +1,3 @@
-using DalleRio.Application.Culture;
-using DalleRio.Application.Resources.PhoneCalls.Queries;
 using DalleRio.Web.Client.Pages.Order;
 using DalleRio.Web.Client.Shared;
 using DalleRio.Web.Domain.Models.Resources;

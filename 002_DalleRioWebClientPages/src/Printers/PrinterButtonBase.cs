@@ -1,6 +1,7 @@
 using DalleRio.Application.Client.Components.Modals;
 using DalleRio.Web.Domain.Settings;
 using MudComponentBase = DalleRio.Application.Client.Components.Mud.MudComponentBase;
+using Microsoft.AspNetCore.Components;
 
 namespace DalleRio.Web.Client.Pages.Printers;
 

@@ -1,4 +1,6 @@
 using DalleRio.Web.Client.Application.Services;
+using Microsoft.AspNetCore.Components;
+using MudBlazor;
 
 namespace DalleRio.Web.Client.Pages.Printers;
 

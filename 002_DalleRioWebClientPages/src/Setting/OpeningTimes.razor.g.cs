@@ -6,35 +6,15 @@ namespace DalleRio.Web.Client.Pages.Setting
     using System.Linq;
     using Microsoft.AspNetCore.Components;
     using Microsoft.JSInterop;
-    using DalleRio.Application.Client.Enums;
     using DalleRio.Application.Client.Components.Mud.Layouts;
-    using DalleRio.Application.Client.Components.Mud.Setting;
     using DalleRio.Web.Client.Pages.Setting;
-    using DalleRio.Web.Domain.Models.Results;
-    using DalleRio.Web.Domain.Models.Actions;
     using DalleRio.Web.Domain.Models.Views;
-    using DalleRio.Web.Domain.Models.Resources.Options;
-    using DalleRio.Web.Domain.Models.Resources.Banners;
-    using DalleRio.Web.Domain.Models.Resources.Sections;
-    using DalleRio.Web.Domain.Models.Resources.Identity;
-    using DalleRio.Web.Domain.Models.Resources.Carts;
-    using DalleRio.Web.Domain.Models.Resources.Information;
-    using DalleRio.Web.Domain.Models.Resources.Stores;
-    using DalleRio.Web.Domain.Models.Resources.Products;
-    using DalleRio.Web.Domain.Models.Resources.Orders;
     using DalleRio.Web.Domain.Models.Resources.Time;
-    using DalleRio.Payments.Domain.Models.Resources.PaymentMethods;
-    using DalleRio.Payments.Domain.Models.Resources.CashRegisters;
-    using DalleRio.Payments.Domain.Models.Resources.PaymentMethodAdjustments;
-    using DalleRio.Payments.Domain.Models.Resources.Sales;
     using DalleRio.Application.Client;
     using DalleRio.Web.Client.Shared;
     using DalleRio.Web.Client.Application;
     using System.Collections.Immutable;
-    using DalleRio.Web.Domain.Models.Views.Menu;
-    using DalleRio.Application.Authorization.RequestResources.Contexts.Admin;
     using MudBlazor;
-    using DalleRio.SSC.Enums;
 
     public class OpeningTimes : OpeningTimesBase
     {

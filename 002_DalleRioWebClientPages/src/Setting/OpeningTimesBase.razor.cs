@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using DalleRio.Application.Clients;
 using DalleRio.Application.Common;
-using DalleRio.Application.Common.Options;
 using DalleRio.Web.Domain;
 using DalleRio.Web.Domain.Models.Resources.Time;
 using DalleRio.Web.Domain.Models.Views;

@@ -5,10 +5,10 @@ using DalleRio.Web.Client.Shared;
 using DalleRio.Web.Components.Settings;
 using DalleRio.Web.Domain.Models.Settings;
 using DalleRio.Web.Domain.Settings;
-using DalleRio.Web.Domain.SignalR;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 using ISettingsManager = DalleRio.Web.Domain.Settings.ISettingsManager;
+using DalleRio.Web.Domain.Settings.Store;
 
 namespace DalleRio.Web.Client.Pages.Setting
 {

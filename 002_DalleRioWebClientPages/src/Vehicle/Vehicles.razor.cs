@@ -1,6 +1,4 @@
-using DalleRio.Web.Components.Options;
 using DalleRio.Web.Components.Store.Vehicle;
-using DalleRio.Web.Components.User;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 

@@ -1,4 +1,5 @@
 using DalleRio.Web.Domain.Models.Views;
+using Microsoft.AspNetCore.Components;
 
 namespace DalleRio.Web.Client.Pages.Employees.Shifts;
 

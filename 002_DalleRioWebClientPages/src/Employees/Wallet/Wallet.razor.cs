@@ -1,15 +1,10 @@
 using DalleRio.Application.Authorization.Roles;
-using DalleRio.Application.Authorization.Store;
-using DalleRio.Application.Authorization.User;
 using DalleRio.Application.Client.Components.Mud.Errors;
 using DalleRio.Application.Client.Components.Mud.Inputs;
 using DalleRio.Application.Clients;
 using DalleRio.Application.Extensions;
-using DalleRio.Application.Localization.Extensions;
-using DalleRio.Payments.Extensions;
 using DalleRio.Web.Client.Pages.Employees.Wallet.WalletNumpad;
 using DalleRio.Web.Domain;
-using DalleRio.Web.Domain.Extensions;
 using DalleRio.Web.Domain.Models.Resources;
 using DalleRio.Web.Domain.Models.Views;
 using DalleRio.Web.Domain.Settings;
@@ -20,6 +15,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
+using DalleRio.Web.Domain.Settings.Store;
 
 namespace DalleRio.Web.Client.Pages.Employees.Wallet
 {
@@ -247,13 +243,13 @@ namespace DalleRio.Web.Client.Pages.Employees.Wallet
         }
 
         /// <summary>
-        /// Counts only cash in the balance: Deposit and ReverseWithdraw add, every other cash type
+        /// Counts only cash in the balance: Deposit and PayOrder add, every other cash type
         /// subtracts. Example: deposits 50 and 20, withdraw 30 gives a balance of 40 over 3
         /// entries.
         /// </summary>
         public async Task CalculateCashBalanceAsync(List<WalletDetailViewModel> wallets)
         {
-            TransactionTypes[] depositTypes = new TransactionTypes[] { TransactionTypes.Deposit, TransactionTypes.ReverseWithdraw };
+            TransactionTypes[] depositTypes = new TransactionTypes[] { TransactionTypes.Deposit, TransactionTypes.PayOrder };
             var cashDeposits = wallets.Where(x => x.PaymentType == PaymentTypes.Cash && depositTypes.Contains(x.TransactionType));
             var cashWithdraws = wallets.Where(x => x.PaymentType == PaymentTypes.Cash && !depositTypes.Contains(x.TransactionType));
             CashBalanceValue = cashDeposits.Sum(x => x.Amount) - cashWithdraws.Sum(x => x.Amount);

@@ -1,8 +1,8 @@
 using DalleRio.Web.Client.Pages.Restaurants.Models;
 using DalleRio.Web.Client.Pages.Restaurants.Services;
-using DalleRio.Web.Client.Shared;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
+using DalleRio.Web.Client.Shared;
 
 namespace DalleRio.Web.Client.Pages.Restaurants.Forms
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using DalleRio.Web.Client.Pages.Restaurants.Models;
 using DalleRio.Web.Components;
-using DalleRio.Web.Components.Models;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;

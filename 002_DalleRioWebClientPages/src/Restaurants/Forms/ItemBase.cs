@@ -146,13 +146,13 @@ public class ItemBase : MudComponentBase
                 if (viewModel.Status is {} status) {
                     return status switch
                     {
-                        RestaurantTableStatusTypes.Free => "background-color:#F5F5F5; color:#696969",
+                        RestaurantTableStatusTypes.None => "background-color:#F5F5F5; color:#696969",
                         RestaurantTableStatusTypes.Occupied => "background-color:#81D4FA; color:#0277BD",
                         RestaurantTableStatusTypes.Reserved => "background-color:#A5D6A7; color:#2E7D32",
-                        RestaurantTableStatusTypes.WaitingForAssembly => "background-color:#FFCC80; color:#E65100",
-                        RestaurantTableStatusTypes.WaitingForPayment => "background-color:#FFF59D; color:#FBC02D",
-                        RestaurantTableStatusTypes.TemporaryClosed => "background-color:#FFAB91; color:#C62828",
-                        RestaurantTableStatusTypes.Closed => "background-color:#B0BEC5; color:#37474F",
+                        RestaurantTableStatusTypes.NeedsAttention => "background-color:#FFCC80; color:#E65100",
+                        RestaurantTableStatusTypes.CheckAsked => "background-color:#FFF59D; color:#FBC02D",
+                        RestaurantTableStatusTypes.Dirty => "background-color:#FFAB91; color:#C62828",
+                        RestaurantTableStatusTypes.NotUsable => "background-color:#B0BEC5; color:#37474F",
                         _ => item.BackgroundColor.IsNotNullOrWhiteSpace() ? $"background-color:{item.BackgroundColor};" : string.Empty,
                     };
                 }

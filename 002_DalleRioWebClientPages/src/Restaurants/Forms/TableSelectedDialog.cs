@@ -3,7 +3,6 @@ using DalleRio.Application.Client;
 using DalleRio.Web.Components;
 using DalleRio.Web.Domain;
 using DalleRio.Web.Domain.Enums;
-using DalleRio.Web.Domain.Models.Restaurants;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.Extensions.Localization;
 using MudBlazor;
@@ -313,9 +312,8 @@ public class TableSelectedDialog : TableSelectedDialogBase
 					__builder4.OpenComponent<global::MudBlazor.MudButton>(162);
 					__builder4.AddAttribute(163, "Variant", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<global::MudBlazor.Variant>(global::MudBlazor.Variant.Filled));
 					__builder4.AddAttribute(164, "Style", (object?)"background-color:#B0BEC5; color:#37474F");
-					// The enum member is spelled NotUseable, and the resource key matches that
-					// spelling. Changing one spelling alone breaks the link between them.
-					__builder4.AddAttribute(165, "OnClick", global::Microsoft.AspNetCore.Components.EventCallback.Factory.Create<global::Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, () => ChangeTableStatus(global::DalleRio.Web.Domain.Enums.RestaurantTableStatusTypes.NotUseable)));
+					// The enum member is spelled NotUsable; the resource key keeps NotUseable.
+					__builder4.AddAttribute(165, "OnClick", global::Microsoft.AspNetCore.Components.EventCallback.Factory.Create<global::Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, () => ChangeTableStatus(global::DalleRio.Web.Domain.Enums.RestaurantTableStatusTypes.NotUsable)));
 					__builder4.AddAttribute(166, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder5) => {
 						__builder5.OpenComponent<global::MudBlazor.MudStack>(167);
 						__builder5.AddAttribute(168, "Spacing", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<int>(1));

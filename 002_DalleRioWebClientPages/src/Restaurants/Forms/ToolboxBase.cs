@@ -9,7 +9,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Collections.Generic;
 using System.IO;
-using DalleRio.Web.Domain.Dtos.Restaurant;
 
 namespace DalleRio.Web.Client.Pages.Restaurants.Forms
 {

@@ -1,7 +1,7 @@
-using DalleRio.Web.Client.Shared;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using MudBlazor;
+using DalleRio.Web.Client.Shared;
 
 namespace DalleRio.Web.Client.Pages.Restaurants.Forms;
 

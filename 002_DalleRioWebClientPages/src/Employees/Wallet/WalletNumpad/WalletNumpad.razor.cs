@@ -1,6 +1,7 @@
 using DalleRio.Web.Domain;
 using DalleRio.Web.Domain.Models.Views;
 using MudBlazor;
+using Microsoft.AspNetCore.Components;
 
 namespace DalleRio.Web.Client.Pages.Employees.Wallet.WalletNumpad;
 
