@@ -185,7 +185,7 @@ namespace DalleRio.Application.Client.Components.Menus
                                                             // badge.
                                                             __builder9.AddAttribute(68, "Text", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(string.Join(", ", flags.Select(i => L[i.GetFullyQualifiedName()]))));
                                                             __builder9.AddAttribute(69, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder10) => {
-                                                                __builder10.OpenComponent<global::MudBlazor.MudChip>(70);
+                                                                __builder10.OpenComponent<global::MudBlazor.MudChip<string>>(70);
                                                                 __builder10.AddAttribute(71, "Color", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Color>(MudBlazor.Color.Info));
                                                                 __builder10.AddAttribute(72, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder11) => {
                                                                     // When a choice has more than three flags, only two
@@ -232,7 +232,7 @@ namespace DalleRio.Application.Client.Components.Menus
                                                             __builder9.OpenComponent<global::MudBlazor.MudTooltip>(83);
                                                             __builder9.AddAttribute(84, "Text", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(string.Join(", ", flags.Select(i => L[i.GetFullyQualifiedName()]))));
                                                             __builder9.AddAttribute(85, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder10) => {
-                                                                __builder10.OpenComponent<global::MudBlazor.MudChip>(86);
+                                                                __builder10.OpenComponent<global::MudBlazor.MudChip<string>>(86);
                                                                 __builder10.AddAttribute(87, "Color", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Color>(MudBlazor.Color.Info));
                                                                 __builder10.AddAttribute(88, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder11) => {
                                                                     // This uses the same two-or-three rule as the

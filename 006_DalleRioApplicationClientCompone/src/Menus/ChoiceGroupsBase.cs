@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using DalleRio.Application.Authorization.Roles;
 using DalleRio.Application.Client.Components.Discount;
 using DalleRio.Application.Client.Components.Discount.Models;
+using DalleRio.Domain.TransactionItems;
 using DalleRio.Application.Menu.Flat;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;

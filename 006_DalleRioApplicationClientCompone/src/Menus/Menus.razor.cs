@@ -331,7 +331,7 @@ public class Menus : MenusBase
             // list.
             if (ProductGroupModels.IsNullOrEmpty() && !IsFilterLoading)
             {
-                __builder2.OpenComponent<MudListItem>(158);
+                __builder2.OpenComponent<MudListItem<ProductGroupModel>>(158);
                 __builder2.AddAttribute(159, "Disabled", true);
                 __builder2.AddAttribute(160, "ChildContent", (RenderFragment)(__builder3 =>
                 {
@@ -363,7 +363,7 @@ public class Menus : MenusBase
                 __builder3.AddAttribute(170, "Class", "pt-0 " + ((Menus?.Count() > 1) ? "multiple-menu-true" : "multiple-menu-false"));
                 __builder3.AddAttribute(171, "ChildContent", (RenderFragment)(__builder4 =>
                 {
-                    __builder4.OpenComponent<MudList>(172);
+                    __builder4.OpenComponent<MudList<ProductGroupModel>>(172);
                     __builder4.AddAttribute(173, "Clickable", true);
                     __builder4.AddAttribute(174, "Class", "menu-product-group-button");
                     __builder4.AddAttribute(175, "ChildContent", (RenderFragment)(__builder5 =>
@@ -375,7 +375,7 @@ public class Menus : MenusBase
                         {
                             if (productGroup.Products.IsNotNullOrEmpty())
                             {
-                                __builder6.OpenComponent<MudListItem>(179);
+                                __builder6.OpenComponent<MudListItem<ProductGroupModel>>(179);
                                 __builder6.AddAttribute(180, "DisableRipple", true);
                                 __builder6.AddAttribute(181, "Dense", true);
                                 __builder6.AddAttribute(182, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, () => SelectProductGroupAsync(productGroup)));
@@ -735,7 +735,7 @@ public class Menus : MenusBase
                                                                                 }
                                                                                 if (product.AllergenFlags.Count() > numberOfTheIcon)
                                                                                 {
-                                                                                    __builder14.OpenComponent<MudChip>(345);
+                                                                                    __builder14.OpenComponent<MudChip<string>>(345);
                                                                                     __builder14.AddAttribute(346, "Style", "padding: 0;width: 40px;");
                                                                                     __builder14.AddAttribute(347, "Color", Color.Info);
                                                                                     __builder14.AddAttribute(348, "ChildContent", (RenderFragment)(__builder15 =>
@@ -772,7 +772,7 @@ public class Menus : MenusBase
                                                                                 }
                                                                                 if (product.LabelFlags.Count() > numberOfTheIcon)
                                                                                 {
-                                                                                    __builder14.OpenComponent<MudChip>(361);
+                                                                                    __builder14.OpenComponent<MudChip<string>>(361);
                                                                                     __builder14.AddAttribute(362, "Style", "padding: 0;width: 40px;");
                                                                                     __builder14.AddAttribute(363, "Color", Color.Info);
                                                                                     __builder14.AddAttribute(364, "ChildContent", (RenderFragment)(__builder15 =>
