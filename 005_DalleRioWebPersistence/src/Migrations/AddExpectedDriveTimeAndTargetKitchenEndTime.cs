@@ -19,8 +19,7 @@ namespace DalleRio.Web.Persistence.Migrations
             // the NOT NULL rule.
             migrationBuilder.AddColumn<decimal>(
                 name: "ExpectedDriveTime",
-                schema: "Orders",
-                table: "External",
+                table: "Orders.External",
                 type: "decimal(9,3)",
                 nullable: false,
                 defaultValue: 0.0m);
@@ -29,8 +28,7 @@ namespace DalleRio.Web.Persistence.Migrations
             // cannot), so pre-migration orders carry 0001-01-01 as their target.
             migrationBuilder.AddColumn<DateTime>(
                 name: "TargetKitchenEndTime",
-                schema: "Orders",
-                table: "External",
+                table: "Orders.External",
                 type: "datetime2",
                 nullable: false,
                 defaultValue: new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified));
@@ -42,13 +40,11 @@ namespace DalleRio.Web.Persistence.Migrations
             // Dropping discards the stored values; reapplying Up restores only the defaults.
             migrationBuilder.DropColumn(
                 name: "ExpectedDriveTime",
-                schema: "Orders",
-                table: "External");
+                table: "Orders.External");
 
             migrationBuilder.DropColumn(
                 name: "TargetKitchenEndTime",
-                schema: "Orders",
-                table: "External");
+                table: "Orders.External");
         }
     }
 }

@@ -12,6 +12,8 @@ using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 
 namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
 {
+    [DbContext(typeof(ApplicationDbContext))]
+    [Migration("20241120122912_AddCampaignsMassMails")]
     public partial class AddCampaignsMassMails : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)

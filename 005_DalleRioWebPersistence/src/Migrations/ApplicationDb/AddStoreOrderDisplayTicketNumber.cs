@@ -7,6 +7,8 @@ using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 
 namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
 {
+    [DbContext(typeof(ApplicationDbContext))]
+    [Migration("20220104093645_AddStoreOrderDisplayTicketNumber")]
     public partial class AddStoreOrderDisplayTicketNumber : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)

@@ -9,6 +9,8 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
 {
+    [DbContext(typeof(ApplicationDbContext))]
+    [Migration("20230803210701_Loyalty")]
     public partial class Loyalty : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)

@@ -1,4 +1,5 @@
 using System;
+using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 
 #nullable disable
@@ -6,6 +7,8 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
 {
     /// <inheritdoc />
+    [DbContext(typeof(ApplicationDbContext))]
+    [Migration("20220104093648_initaladdedcustomerremarks")]
     public partial class initaladdedcustomerremarks : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)
