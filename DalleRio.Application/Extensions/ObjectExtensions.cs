@@ -23,4 +23,6 @@ public static class ObjectExtensions
     public static bool IsAnyOf<T>(this T value, params T[] values) => values.Contains(value);
 
     public static List<T> AsList<T>(this T value) => new() { value };
+
+    public static bool NullAsFalse(this bool? value) => value ?? false;
 }
