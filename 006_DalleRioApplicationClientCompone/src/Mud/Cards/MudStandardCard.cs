@@ -21,7 +21,7 @@ public class MudStandardCard : MudStandardCardBase
         if (IsExpansible)
         {
             __builder.OpenComponent<MudExpansionPanel>(0);
-            __builder.AddAttribute(1, "IsExpanded", IsExpanded);
+            __builder.AddAttribute(1, "Expanded", IsExpanded);
             __builder.AddAttribute(2, "Text", Title);
             __builder.AddAttribute(3, "Style", Style);
             // Class is appended after the fixed class, so a null Class still yields the base class
@@ -30,7 +30,7 @@ public class MudStandardCard : MudStandardCardBase
 
             // IsExpandedChanged is wrapped in a callback bound to this component, so the card
             // re-renders after the panel toggles.
-            __builder.AddAttribute(5, "IsExpandedChanged", EventCallback.Factory.Create<bool>(this, IsExpandedChanged));
+            __builder.AddAttribute(5, "ExpandedChanged", EventCallback.Factory.Create<bool>(this, IsExpandedChanged));
 
             __builder.AddAttribute(6, "TitleContent", (RenderFragment)(__builder2 =>
             {

@@ -455,7 +455,7 @@ namespace DalleRio.Application.Client.Components.Mud.Layouts
                 tooltip.OpenComponent<MudButton>(128);
                 tooltip.AddAttribute(129, "Disabled", !IsAllowMyAccountPage);
                 tooltip.AddAttribute(130, "Variant", Variant.Filled);
-                tooltip.AddAttribute(131, "Link", "/account");
+                tooltip.AddAttribute(131, "Href", "/account");
                 tooltip.AddAttribute(132, "ChildContent", IconLabel(Icon.UserCircle.Solid, myAccountLabel, "mr-2 ", "  ", myAccountLabel));
                 tooltip.CloseComponent();
             }));
