@@ -37,7 +37,7 @@ public class CustomerWaitingScreenBase : LayoutComponentBase
     protected ICustomerWaitingScreenSettings Settings { get; set; }
 
     [Inject]
-    protected IStringLocalizer<Application.Localization.LanguageResources.Global> L { get; set; }
+    protected IStringLocalizer<global::DalleRio.Application.Localization.LanguageResources.Global> L { get; set; }
 
     #region Injected
     

@@ -101,7 +101,7 @@ namespace DalleRio.Web.Client.Pages.DayClosure
             EmailAddress = String.Empty;
         }
 
-        protected void DeleteEmail(MudChip chip)
+        protected void DeleteEmail(MudChip<string> chip)
         {
             // Removes every entry whose text equals the chip's text, so duplicates would all go at
             // once.

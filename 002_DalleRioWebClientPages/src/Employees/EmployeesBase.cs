@@ -196,7 +196,7 @@ public class EmployeesBase : WebPageComponentBase
                 // VehicleId.
                 if (!dialogResuilt.Canceled)
                 {
-                    _selectedVehicle = (Vehicle)dialogResuilt.Data;
+                    _selectedVehicle = (Domain.Models.Resources.Vehicle)dialogResuilt.Data;
                     clockInModel = new ClockInViewModel
                     {
                         StoreId = StoreId.Value,
@@ -683,7 +683,7 @@ public class EmployeesBase : WebPageComponentBase
         IsShowFilter = !IsShowFilter;
     }
 
-    private Vehicle _selectedVehicle { get; set; }
+    private Domain.Models.Resources.Vehicle _selectedVehicle { get; set; }
 
     public override void Dispose()
     {

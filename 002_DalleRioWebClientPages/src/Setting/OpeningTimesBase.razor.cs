@@ -4,6 +4,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using DalleRio.Application.Clients;
 using DalleRio.Application.Common;
+using DalleRio.Application.Common.Options;
+using DalleRio.Application.Menu;
 using DalleRio.Web.Domain;
 using DalleRio.Web.Domain.Models.Resources.Time;
 using DalleRio.Web.Domain.Models.Views;
@@ -124,15 +126,15 @@ namespace DalleRio.Web.Client.Pages.Setting
         /// <summary>
         /// Maps the framework enum to the bit flag enum used by time blocks.
         /// </summary>
-        private static DaysOfWeek GetDaysOfWeek(DayOfWeek nowDayOfWeek) => nowDayOfWeek switch
+        private static Weekdays GetDaysOfWeek(DayOfWeek nowDayOfWeek) => nowDayOfWeek switch
         {
-            DayOfWeek.Sunday => DaysOfWeek.Sunday,
-            DayOfWeek.Monday => DaysOfWeek.Monday,
-            DayOfWeek.Tuesday => DaysOfWeek.Tuesday,
-            DayOfWeek.Wednesday => DaysOfWeek.Wednesday,
-            DayOfWeek.Thursday => DaysOfWeek.Thursday,
-            DayOfWeek.Friday => DaysOfWeek.Friday,
-            DayOfWeek.Saturday => DaysOfWeek.Saturday,
+            DayOfWeek.Sunday => Weekdays.Sunday,
+            DayOfWeek.Monday => Weekdays.Monday,
+            DayOfWeek.Tuesday => Weekdays.Tuesday,
+            DayOfWeek.Wednesday => Weekdays.Wednesday,
+            DayOfWeek.Thursday => Weekdays.Thursday,
+            DayOfWeek.Friday => Weekdays.Friday,
+            DayOfWeek.Saturday => Weekdays.Saturday,
             _ => throw new ArgumentOutOfRangeException(nameof(nowDayOfWeek), nowDayOfWeek, null)
         };
     }
