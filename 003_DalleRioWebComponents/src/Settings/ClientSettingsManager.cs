@@ -1,12 +1,10 @@
 using DalleRio.Application.Clients;
-using DalleRio.Application.DependencyInjection.Attributes;
 using DalleRio.Application.Logging;
 using DalleRio.Application.SignalR.Message;
 using DalleRio.Application.SignalR.Router;
 using DalleRio.Web.Clients;
 using DalleRio.Web.Domain.Models.Settings;
 using DalleRio.Web.Domain.Settings;
-using DalleRio.Web.Domain.SignalR;
 using Microsoft.Extensions.DependencyInjection;
 using MudBlazor;
 

@@ -102,6 +102,51 @@ public class DynamicColumnValuesEntityBase
     }
 
     /// <summary>
+    /// Stores the value in the column GetValue reads for its type, the other columns emptied: enums by
+    /// name and other classes as JSON in String, null empties all. The setting reports a change when a
+    /// column's content changed.
+    /// </summary>
+    public void SetValue(object value)
+    {
+        var before = (Int, String, Guid, Decimal, Bool, DateTime);
+        (Int, String, Guid, Decimal, Bool, DateTime) = ((int?)null, (string)null, (Guid?)null, (decimal?)null, (bool?)null, (DateTime?)null);
+
+        switch (value)
+        {
+            case null:
+                break;
+            case bool boolValue:
+                Bool = boolValue;
+                break;
+            case string stringValue:
+                String = stringValue;
+                break;
+            case Guid guidValue:
+                Guid = guidValue;
+                break;
+            case DateTime dateTimeValue:
+                DateTime = dateTimeValue;
+                break;
+            case int intValue:
+                Int = intValue;
+                break;
+            case decimal decimalValue:
+                Decimal = decimalValue;
+                break;
+            case Enum enumValue:
+                String = enumValue.ToString();
+                break;
+            case var other when other.GetType().IsClass:
+                String = JsonSerializer.Serialize(other, other.GetType());
+                break;
+            default:
+                throw new NotSupportedException($"Type '{value.GetType()}' is not a supported");
+        }
+
+        _hasChanged |= before != (Int, String, Guid, Decimal, Bool, DateTime);
+    }
+
+    /// <summary>
     /// Returns the first non-null column in a fixed order, so if several are set, Bool wins over
     /// String and String over Guid; all null gives null.
     /// </summary>
