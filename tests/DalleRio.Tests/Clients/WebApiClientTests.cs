@@ -1,4 +1,5 @@
 using System.Net;
+using System.Net.Http.Headers;
 using System.Text;
 using DalleRio.Application.Clients;
 using DalleRio.Application.Common.Exceptions;
@@ -12,16 +13,22 @@ public class WebApiClientTests
     private readonly Exchange _exchange = new();
 
     /// <summary>
-    /// The client set as the program builds it: the factory, its named HttpClient with the message
-    /// handler, here one that answers in place of the Web API.
+    /// The client set as the program builds it: the factory, its named HttpClient with the default
+    /// header handler, then one that answers in place of the Web API.
     /// </summary>
-    private IWebApiClient CreateClient()
+    private IWebApiClient CreateClient(params IDefaultHeaderProvider[] defaultHeaderProviders)
     {
         var services = new ServiceCollection();
         services.AddSingleton(_exchange);
         services.AddTransient<AnsweringHandler>();
+        services.AddTransient<DefaultHeaderHandler>();
         services.AddSingleton<IResourceApiClientErrorHandler>(_exchange);
-        services.AddWebApiClientFactory<AnsweringHandler>();
+        foreach (var defaultHeaderProvider in defaultHeaderProviders)
+        {
+            services.AddSingleton(defaultHeaderProvider);
+        }
+        services.AddWebApiClientFactory<DefaultHeaderHandler>();
+        services.AddHttpClient("WebApiClient").AddHttpMessageHandler<AnsweringHandler>();
         return services.BuildServiceProvider().GetRequiredService<IWebApiClientFactory>()
             .GetWebApiClient(new Uri("http://api.test"));
     }
@@ -79,6 +86,27 @@ public class WebApiClientTests
         Assert.Null(response.Content);
     }
 
+    [Fact]
+    public async Task The_default_header_providers_write_on_every_request_lowest_priority_first()
+    {
+        _exchange.Answer(HttpStatusCode.OK, "[]");
+
+        await CreateClient(new HeaderProvider(1, "second"), new HeaderProvider(0, "first")).Menus.GetAsync();
+
+        Assert.Equal(new[] { "first", "second" }, _exchange.Headers.GetValues("x-order"));
+    }
+
+    private class HeaderProvider(int priority, string value) : IDefaultHeaderProvider
+    {
+        public int Priority => priority;
+
+        public Task<HttpRequestMessage> WriteAsync(HttpRequestMessage httpRequestMessage)
+        {
+            httpRequestMessage.Headers.Add("x-order", value);
+            return Task.FromResult(httpRequestMessage);
+        }
+    }
+
     /// <summary>
     /// Records the request the client sent, gives the answer set for it and records what reached
     /// the error handler.
@@ -91,13 +119,14 @@ public class WebApiClientTests
         public HttpMethod Method { get; private set; }
         public string Uri { get; private set; }
         public string Body { get; private set; }
+        public HttpRequestHeaders Headers { get; private set; }
         public HttpResponseMessage Unsuccessful { get; private set; }
 
         public void Answer(HttpStatusCode statusCode, string content) => (_statusCode, _content) = (statusCode, content);
 
         public async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request)
         {
-            (Method, Uri) = (request.Method, request.RequestUri!.ToString());
+            (Method, Uri, Headers) = (request.Method, request.RequestUri!.ToString(), request.Headers);
             Body = request.Content is null ? null : await request.Content.ReadAsStringAsync();
             return new HttpResponseMessage(_statusCode)
             {
