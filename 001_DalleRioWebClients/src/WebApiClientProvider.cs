@@ -25,7 +25,7 @@ public class WebApiClientProvider : IWebApiClientProvider
     /// </summary>
     public async Task<IWebApiClient> GetWebApiClientAsync(Guid organisationId)
     {
-        var organisation = await _organisationEnvironmentRegistry.GetOrganisationAsync(organisationId);
+        var organisation = await _organisationEnvironmentRegistry.GetOrganisationEnvironmentAsync(organisationId);
         if (organisation.IsNull())
         {
             return default;

@@ -1,5 +1,8 @@
 using System.Reflection;
 using Blazored.LocalStorage;
+using DalleRio.Identity.Clients;
+using DalleRio.Identity.Registry;
+using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using MudBlazor.Services;
 
@@ -22,6 +25,10 @@ public static class WebClientServiceCollectionExtensions
         services.AddMudServices();
         services.AddBlazoredLocalStorage();
         services.AddLocalization();
+        // The sign-in and organisation registry: the identity server at the setting "IdentityUrl".
+        services.AddScoped<IOrganisationEnvironmentRegistry, OrganisationEnvironmentRegistry>();
+        services.AddHttpClient<IIdentityApiClient, IdentityApiClient>((provider, httpClient) =>
+            httpClient.BaseAddress = new Uri(provider.GetRequiredService<IConfiguration>()["IdentityUrl"]));
         return services.AddBindings(PartAssemblies.Select(Assembly.Load).ToArray());
     }
 }

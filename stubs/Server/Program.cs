@@ -35,6 +35,10 @@ app.MapPost("/api/account/login", async (HttpRequest request, ResourceStore stor
         : Results.Json(new JsonObject { ["token"] = Guid.NewGuid().ToString(), ["user"] = WithoutPassword(user) });
 });
 
+// The identity server's system infos: this machine's time zones and cultures.
+app.MapGet("/api/systeminfos/timeinfos", () => TimeZoneInfo.GetSystemTimeZones().Select(t => new { t.Id, t.DisplayName }));
+app.MapGet("/api/systeminfos/cultureinfos", () => System.Globalization.CultureInfo.GetCultures(System.Globalization.CultureTypes.SpecificCultures).Select(c => new { c.Name, c.DisplayName }));
+
 app.MapGet("/api/{**path}", (string path, ResourceStore store) => store.Get(path) is { } node ? Results.Json(node) : Results.NotFound());
 app.MapPost("/api/{**path}", async (string path, HttpRequest request, ResourceStore store) => Results.Json(store.Add(path, await ReadAsync(request))));
 app.MapPut("/api/{**path}", async (string path, HttpRequest request, ResourceStore store) => Results.Json(store.Put(path, await ReadAsync(request))));

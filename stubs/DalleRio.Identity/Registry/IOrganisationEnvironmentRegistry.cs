@@ -6,5 +6,5 @@ public interface IOrganisationEnvironmentRegistry
     /// <summary>
     /// Null when the organisation is unknown.
     /// </summary>
-    Task<OrganisationEnvironment> GetOrganisationAsync(Guid organisationId);
+    Task<OrganisationEnvironment> GetOrganisationEnvironmentAsync(Guid organisationId);
 }
