@@ -2,6 +2,7 @@ using System.Reflection;
 using Blazored.LocalStorage;
 using DalleRio.Identity.Clients;
 using DalleRio.Identity.Registry;
+using DalleRio.Web.Clients;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using MudBlazor.Services;
@@ -26,9 +27,12 @@ public static class WebClientServiceCollectionExtensions
         services.AddBlazoredLocalStorage();
         services.AddLocalization();
         // The sign-in and organisation registry: the identity server at the setting "IdentityUrl".
-        services.AddScoped<IOrganisationEnvironmentRegistry, OrganisationEnvironmentRegistry>();
+        services.AddHttpClient<IOrganisationEnvironmentRegistry, OrganisationEnvironmentRegistry>();
         services.AddHttpClient<IIdentityApiClient, IdentityApiClient>((provider, httpClient) =>
-            httpClient.BaseAddress = new Uri(provider.GetRequiredService<IConfiguration>()["IdentityUrl"]));
+            httpClient.BaseAddress = provider.GetService<IConfiguration>()?["IdentityUrl"] is { } identityUrl ? new Uri(identityUrl) : null);
+        // The organisation's Web API at the setting "WebApiUrl"; its requests carry the default headers.
+        services.AddScoped(provider => provider.GetRequiredService<IWebApiClientFactory>()
+            .GetWebApiClient(new Uri(provider.GetRequiredService<IConfiguration>()["WebApiUrl"])));
         return services.AddBindings(PartAssemblies.Select(Assembly.Load).ToArray());
     }
 }

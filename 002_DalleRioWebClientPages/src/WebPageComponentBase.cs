@@ -3,9 +3,13 @@ using DalleRio.Application.Client.Components.Mud;
 using DalleRio.Identity.Clients;
 using DalleRio.Identity.Registry;
 using DalleRio.Web.Client.Application.Services;
+using DalleRio.Web.Clients;
+using DalleRio.Web.Domain.Models;
+using DalleRio.Web.Domain.Models.Resources;
 using DalleRio.Web.Domain.Options;
 using DalleRio.Web.Domain.Settings.Store;
 using Microsoft.AspNetCore.Components;
+using Microsoft.Extensions.DependencyInjection;
 using Microsoft.JSInterop;
 
 namespace DalleRio.Web.Client;
@@ -18,10 +22,17 @@ public class WebPageComponentBase : MudComponentBase
 {
     [Inject] protected IIdentityApiClient IdentityApiClient { get; set; }
     [Inject] protected ICurrentStoreProvider CurrentStoreProvider { get; set; }
-    [Inject] protected IStoreSettingsCollection StoreSettingsCollection { get; set; }
-    [Inject] protected IOrganisationEnvironmentRegistry OrganisationEnvironmentRegistry { get; set; }
     [Inject] protected RemoteOrganisationOptions OrganisationOptions { get; set; }
     [Inject] protected IJSRuntime JSRuntime { get; set; }
+    [Inject] protected IServiceProvider ServiceProvider { get; set; }
+
+    /// <summary>
+    /// Built when a page first calls the Web API or reads a setting, as the program builds its
+    /// services on first use.
+    /// </summary>
+    protected IWebApiClient WebApiClient => ServiceProvider.GetRequiredService<IWebApiClient>();
+
+    protected IStoreSettingsCollection StoreSettingsCollection => ServiceProvider.GetRequiredService<IStoreSettingsCollection>();
 
     protected Guid OrganisationId => OrganisationOptions.OrganisationId;
 
@@ -32,5 +43,29 @@ public class WebPageComponentBase : MudComponentBase
     protected Task<Guid?> GetStoreIdAsync() => CurrentStoreProvider.GetStoreIdAsync();
 
     protected Task<OrganisationEnvironment> GetOrganisationEnvironmentAsync() =>
-        OrganisationEnvironmentRegistry.GetOrganisationEnvironmentAsync(OrganisationId);
+        ServiceProvider.GetRequiredService<IOrganisationEnvironmentRegistry>().GetOrganisationEnvironmentAsync(OrganisationId);
+
+    /// <summary>
+    /// The same rule as the layout's: the current store is Terminated and its termination started
+    /// before now (UTC).
+    /// </summary>
+    protected async Task<bool> IsStoreOnTerminating()
+    {
+        var storeId = await GetStoreIdAsync();
+        if (!storeId.HasValue)
+        {
+            return false;
+        }
+
+        var storeApiResponse = await WebApiClient.Stores.GetAsync(storeId.Value);
+        if (!storeApiResponse.Success || storeApiResponse.Content.OperationState != OperationState.Terminated)
+        {
+            return false;
+        }
+
+        var metaData = storeApiResponse.Content.OperationStateMetaData.IsNotNullOrEmpty()
+            ? storeApiResponse.Content.OperationStateMetaData.FromJson<OperationStateMetaData>()
+            : null;
+        return metaData?.TerminationStartDate < DateTime.UtcNow;
+    }
 }
