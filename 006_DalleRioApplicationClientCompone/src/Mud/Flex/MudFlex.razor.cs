@@ -21,9 +21,9 @@ namespace DalleRio.Application.Client.Components.Mud.Flex
     #pragma warning disable BL0006
     #pragma warning disable S927
     /// <summary>
-    /// Parameters describing a flex box; null flags are left to the rendered markup to skip.
+    /// A flex box: a div with the flex classes of the parameters set; null flags add no class.
     /// </summary>
-    public class MudFlex : MudComponentBase
+    public class MudFlex : MudBlazor.MudComponentBase
     {
         [Parameter] public Justify? Justify { get; set; }
         [Parameter] public AlignItems? AlignItems { get; set; }
@@ -53,6 +53,32 @@ namespace DalleRio.Application.Client.Components.Mud.Flex
            // element.
            Ref = capturedRef;
            await RefChanged.InvokeAsync(Ref.Value);
+        }
+
+        protected string Classname => new MudBlazor.Utilities.CssBuilder(Inline ? "d-inline-flex" : "d-flex")
+            .AddClass(ReverseDirection == true ? "flex-row-reverse" : "flex-row", Row == true)
+            .AddClass(ReverseDirection == true ? "flex-column-reverse" : "flex-column", Column == true)
+            .AddClass("flex-wrap", Wrap == true)
+            .AddClass("flex-wrap-reverse", ReverseWrap == true)
+            .AddClass("flex-nowrap", NoWrap == true)
+            .AddClass($"justify-{Justify?.ToDescriptionString()}", Justify.HasValue)
+            .AddClass($"align-{AlignItems?.ToDescriptionString()}", AlignItems.HasValue)
+            .AddClass($"align-content-{System.Text.RegularExpressions.Regex.Replace(AlignContent.ToString(), "(?<!^)([A-Z])", "-$1").ToLowerInvariant()}", AlignContent.HasValue)
+            .AddClass($"gap-{Gap}", Gap.HasValue)
+            .AddClass($"gap-x-{ColumnGap}", ColumnGap.HasValue)
+            .AddClass($"gap-y-{RowGap}", RowGap.HasValue)
+            .AddClass(Class)
+            .Build();
+
+        protected override void BuildRenderTree(RenderTreeBuilder builder)
+        {
+            builder.OpenElement(0, "div");
+            builder.AddMultipleAttributes(1, UserAttributes);
+            builder.AddAttribute(2, "class", Classname);
+            builder.AddAttribute(3, "style", Style);
+            builder.AddElementReferenceCapture(4, st);
+            builder.AddContent(5, ChildContent);
+            builder.CloseElement();
         }
 
 }
