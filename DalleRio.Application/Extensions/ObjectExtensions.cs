@@ -7,6 +7,11 @@ public static class ObjectExtensions
     public static bool IsNotNull<T>(this T value) => value is not null;
 
     /// <summary>
+    /// The value, or the replacement when the value is null.
+    /// </summary>
+    public static T NullAs<T>(this T value, T replacement) => value ?? replacement;
+
+    /// <summary>
     /// Hands out what the selector takes from the value and goes on with the value itself.
     /// </summary>
     public static T Out<T, TResult>(this T value, Func<T, TResult> selector, out TResult result)

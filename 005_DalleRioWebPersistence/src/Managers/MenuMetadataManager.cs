@@ -1,6 +1,6 @@
 using DalleRio.Application.Menu;
+using DalleRio.Application.Persistence;
 using DalleRio.Web.Domain.Models.Resources.Menu;
-using DalleRio.Web.Persistence.Entities.Interfaces;
 using DalleRio.Web.Persistence.Entities.Menus;
 using JetBrains.Annotations;
 using Microsoft.EntityFrameworkCore;

@@ -3,9 +3,7 @@ using DalleRio.Application.Common.Exceptions;
 using DalleRio.Application.Identity;
 using DalleRio.Application.Menu.Composition;
 using DalleRio.Application.Persistence;
-using DalleRio.Harmony.Attributes;
 using DalleRio.Web.Domain.Models.Resources.Menu;
-using DalleRio.Web.Persistence.Entities.Common;
 using DalleRio.Web.Persistence.Entities.Menus;
 using Microsoft.EntityFrameworkCore;
 

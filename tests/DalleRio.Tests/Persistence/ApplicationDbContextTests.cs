@@ -32,7 +32,7 @@ public class ApplicationDbContextTests
         services.AddSingleton(new DatabaseOptions());
         services.AddScoped<IApplicationDbContext>(provider => provider.GetRequiredService<ApplicationDbContext>());
         services.AddSingleton<ICurrentClaimsPrincipal, NoClaimsPrincipal>();
-        services.AddSingleton<IMapper>(new MapperConfiguration(c => c.AddProfile(new DalleRio.Application.Mapping.MappingProfile(typeof(ApplicationDbContext).Assembly)), new Microsoft.Extensions.Logging.Abstractions.NullLoggerFactory()).CreateMapper());
+        services.AddSingleton<IMapper>(new MapperConfiguration(c => c.AddProfile(new DalleRio.Application.Mapping.MappingProfile(typeof(ApplicationDbContext).Assembly))).CreateMapper());
         services.AddBindings(typeof(ApplicationDbContext).Assembly);
         return services.BuildServiceProvider();
     }
@@ -67,8 +67,8 @@ public class ApplicationDbContextTests
         using var services = CreateInMemoryServices();
         using var scope = services.CreateScope();
         var dbContext = scope.ServiceProvider.GetRequiredService<ApplicationDbContext>();
-        var customer = new CustomerEntity { Id = Guid.NewGuid(), StoreId = Guid.NewGuid(), Name = "Jan", Phone = "0612345678" };
-        var ledger = new LoyaltyLedgerEntity { Id = Guid.NewGuid(), StoreId = Guid.NewGuid(), LoyaltyCustomerId = Guid.NewGuid(), Type = LoyaltyLedgerTypes.Manual, Status = LoyaltyLedgerStates.Settled, Points = 10, CreatedAt = DateTime.UtcNow };
+        var customer = new CustomerEntity { Id = Guid.NewGuid(), StoreId = Guid.NewGuid(), Name = "Jan", PhoneNumber = "0612345678", EmailAddress = "jan@example.com" };
+        var ledger = new LoyaltyLedgerEntity { Id = Guid.NewGuid(), StoreId = Guid.NewGuid(), LoyaltyCustomerId = Guid.NewGuid(), Type = LoyaltyLedgerTypes.AdministrativeAccretion, Status = LoyaltyLedgerStates.Acknowledged, Points = 10, CreatedAt = DateTime.UtcNow };
         dbContext.Customers.Add(customer);
         dbContext.LoyaltyLedgers.Add(ledger);
 

@@ -6,6 +6,12 @@ namespace DalleRio.Web.Domain.Models.Views;
 public class ShiftDetailViewModel
 {
     public Guid Id { get; set; }
+    public Guid EmployeeId { get; set; }
+    public Guid StoreId { get; set; }
+    public bool IsModified { get; set; }
+    public bool IsDeleted { get; set; }
+    public Guid? ParentId { get; set; }
+    public decimal BrutoWage { get; set; }
     public DateTime ShiftStart { get; set; }
     public DateTime? ShiftEnd { get; set; }
     public string Remark { get; set; }

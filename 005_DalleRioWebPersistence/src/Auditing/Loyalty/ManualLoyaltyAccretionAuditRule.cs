@@ -26,7 +26,7 @@ namespace DalleRio.Web.Persistence.Auditing.Loyalty
         /// </summary>
         public override Task HandleAsync(ApplicationDbContext dbContext, EntityEntry<LoyaltyLedgerEntity> entityEntry)
         {
-            if (entityEntry.State == EntityState.Added && entityEntry.Entity.Type == LoyaltyLedgerTypes.Manual && entityEntry.Entity.Status == LoyaltyLedgerStates.Settled)
+            if (entityEntry.State == EntityState.Added && entityEntry.Entity.Type == LoyaltyLedgerTypes.AdministrativeAccretion && entityEntry.Entity.Status == LoyaltyLedgerStates.Acknowledged)
             {
                 // The audit is keyed by the ledger entry id and scoped to its store.
                 dbContext.Audits.Add(CreateAudit(AuditType.ManualLoyaltyPoint, entityEntry, entityEntry.Entity.Id, entityEntry.Entity.StoreId));

@@ -29,7 +29,7 @@ namespace DalleRio.Web.Persistence.Auditing.Loyalty
         /// </summary>
         public override async Task HandleAsync(ApplicationDbContext dbContext, EntityEntry<LoyaltyLedgerEntity> entityEntry)
         {
-            if (entityEntry.Entity.Type == LoyaltyLedgerTypes.Points && entityEntry.Entity.Status == LoyaltyLedgerStates.Settled)
+            if (entityEntry.Entity.Type == LoyaltyLedgerTypes.Accretion && entityEntry.Entity.Status == LoyaltyLedgerStates.Acknowledged)
             {
                 var thresholdStart = entityEntry.Entity.CreatedAt.Date;
                 // For 2024-03-05 14:30 the window is 03-05 00:00 up to, but excluding, 03-06
@@ -38,8 +38,8 @@ namespace DalleRio.Web.Persistence.Auditing.Loyalty
 
                 var daylies = await dbContext.LoyaltyLedgers
                                                     .Where(i => i.LoyaltyCustomerId == entityEntry.Entity.LoyaltyCustomerId &&
-                                                                i.Type == LoyaltyLedgerTypes.Points &&
-                                                                i.Status == LoyaltyLedgerStates.Settled &&
+                                                                i.Type == LoyaltyLedgerTypes.Accretion &&
+                                                                i.Status == LoyaltyLedgerStates.Acknowledged &&
                                                                 i.CreatedAt >= thresholdStart &&
                                                                 i.CreatedAt < thresholdEnd)
                                                     .ToListAsync();

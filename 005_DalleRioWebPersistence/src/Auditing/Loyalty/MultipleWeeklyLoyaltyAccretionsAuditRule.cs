@@ -33,7 +33,7 @@ namespace DalleRio.Web.Persistence.Auditing.Loyalty
         /// </summary>
         public override async Task HandleAsync(ApplicationDbContext dbContext, EntityEntry<LoyaltyLedgerEntity> entityEntry)
         {
-            if (entityEntry.Entity.Type == LoyaltyLedgerTypes.Points && entityEntry.Entity.Status == LoyaltyLedgerStates.Settled)
+            if (entityEntry.Entity.Type == LoyaltyLedgerTypes.Accretion && entityEntry.Entity.Status == LoyaltyLedgerStates.Acknowledged)
             {
                 var thresholdStart = entityEntry.Entity.CreatedAt.Date;
                 // DayOfWeek counts Sunday as 0, so this steps back to Sunday; a Wednesday (3) goes
@@ -44,8 +44,8 @@ namespace DalleRio.Web.Persistence.Auditing.Loyalty
 
                 var daylies = await dbContext.LoyaltyLedgers
                                                     .Where(i => i.LoyaltyCustomerId == entityEntry.Entity.LoyaltyCustomerId &&
-                                                                i.Type == LoyaltyLedgerTypes.Points &&
-                                                                i.Status == LoyaltyLedgerStates.Settled &&
+                                                                i.Type == LoyaltyLedgerTypes.Accretion &&
+                                                                i.Status == LoyaltyLedgerStates.Acknowledged &&
                                                                 i.CreatedAt >= thresholdStart &&
                                                                 i.CreatedAt < thresholdEnd)
                                                     .ToListAsync();

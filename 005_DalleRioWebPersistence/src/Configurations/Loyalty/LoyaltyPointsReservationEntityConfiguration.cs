@@ -4,7 +4,7 @@ using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
 namespace DalleRio.Web.Persistence.Configurations.Loyalty;
 
-internal class LoyaltyPointsReservationEntityConfiguration
+internal class LoyaltyPointsReservationEntityConfiguration : IEntityTypeConfiguration<LoyaltyPointsReservationEntity>
 {
     public void Configure(
         EntityTypeBuilder<LoyaltyPointsReservationEntity> builder)

@@ -93,7 +93,7 @@ internal class StoreEntityConfiguration : IEntityTypeConfiguration<StoreEntity>
         builder
             .Property(i => i.OperationState)
             .IsRequired()
-            .HasDefaultValue(OperationState.Active);
+            .HasDefaultValue(OperationState.Normal);
 
         builder
             .Property(i => i.OperationStateMetaData)

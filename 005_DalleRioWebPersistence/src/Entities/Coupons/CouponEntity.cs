@@ -38,8 +38,8 @@ namespace DalleRio.Web.Persistence.Entities.Coupons
                 .ForMember(m => m.ExpirationDate, opt => opt.MapFrom(i => i.ExpirationDate))
                 .ForMember(m => m.NumberOfRedemptionsLeft, opt => opt.MapFrom(i => i.NumberOfRedemptionsLeft))
                 .ForMember(m => m.NumberOfRedemptionsUsed,
-                    opt => opt.MapFrom(i => i.Transactions.Count(t => t.TransactionType == CouponTransactionType.Redeemption) -
-                                            i.Transactions.Count(t => t.TransactionType == CouponTransactionType.Released)))
+                    opt => opt.MapFrom(i => i.Transactions.Count(t => t.TransactionType == CouponTransactionTypes.Redemption) -
+                                            i.Transactions.Count(t => t.TransactionType == CouponTransactionTypes.RedemptionCancellation)))
                 .ForMember(m => m.ExcludedStoreIds, opt => opt.MapFrom(i => i.ExcludedStoreIds))
                 .ForMember(m => m.StartDate, opt => opt.MapFrom(i => i.StartDate));
         }

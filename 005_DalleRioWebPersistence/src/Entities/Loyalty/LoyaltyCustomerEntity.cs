@@ -14,4 +14,5 @@ public class LoyaltyCustomerEntity : LoyaltyCustomer, IMap<LoyaltyCustomer>, IMa
     /// Points ledger entries belonging to this customer.
     /// </summary>
     public virtual ICollection<LoyaltyLedgerEntity> LoyaltyLedgers { get; set; }
+    public virtual ICollection<LoyaltyPointsReservationEntity> LoyaltyPointsReservations { get; set; }
 }

@@ -20,4 +20,5 @@ public class LoyaltyLedgerEntity : LoyaltyLedger, IMap<LoyaltyLedger>
     /// </summary>
     public LoyaltyLedgerEntity Parent { get; set; }
     public virtual ICollection<LoyaltyLedgerEntity> LoyaltyLedgers { get; set; }
+    public virtual ICollection<LoyaltyPointsReservationEntity> LoyaltyPointsReservations { get; set; }
 }

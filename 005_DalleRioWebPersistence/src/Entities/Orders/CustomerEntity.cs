@@ -17,7 +17,7 @@ namespace DalleRio.Web.Persistence.Entities.Orders
             .AfterMap<CustomerPhoneNumberMappingAction>();
 
         void IMapTo<CustomerMarketingAudienceTargetingModel>.MapTo(Profile profile) => profile.CreateMap<CustomerEntity, CustomerMarketingAudienceTargetingModel>()
-            .ForMember(m => m.AverageOrderValue, i => i.MapFrom(o => o.SellingPricePaid == 0 ? decimal.Zero : o.SellingPricePaid / o.NumberOfCompleteOrders))
+            .ForMember(m => m.AverageOrderValue, i => i.MapFrom(o => o.SellingPricePaid == 0 ? decimal.Zero : o.SellingPricePaid / o.OrderCount))
             .ForMember(m => m.TotalOrderValue, i => i.MapFrom(o => o.SellingPricePaid));
 
         public StoreEntity Store { get; set; }
@@ -27,6 +27,11 @@ namespace DalleRio.Web.Persistence.Entities.Orders
         public ICollection<ExternalOrderEntity> ExternalOrders { get; set; }
 
         public ICollection<InternalRemarkEntity> InternalRemarks { get; set; }
+
+        /// <summary>
+        /// What the customer has paid for all of its orders.
+        /// </summary>
+        public decimal SellingPricePaid => ExternalOrders.NullAsEnumerable().Sum(i => i.Order?.Amount ?? 0);
     }
 
     /// <summary>

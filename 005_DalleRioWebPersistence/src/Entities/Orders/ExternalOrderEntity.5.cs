@@ -1,5 +1,4 @@
 using AutoMapper;
-using DalleRio.Application.Enums;
 using DalleRio.Application.Mapping;
 using DalleRio.Web.Domain.Models.Messages;
 using DalleRio.Web.Domain.Models.Resources.Order;

@@ -4,7 +4,6 @@ using DalleRio.Web.Domain;
 using DalleRio.Web.Domain.Enums;
 using DalleRio.Web.Domain.Models.Messages;
 using DalleRio.Web.Domain.Models.Resources.Order;
-using DalleRio.Web.Domain.Models.Resources.Stores;
 using DalleRio.Web.Domain.Models.Views;
 using DalleRio.Web.Domain.Models.Views.Reports.FinancialReport;
 using DalleRio.Web.Domain.Models.Views.Reports.OrganisationsProviderReport;

@@ -22,7 +22,7 @@ using Customer = DalleRio.Harmony.Domain.Models.Orders.Customer;
 
 namespace DalleRio.Web.Persistence.Entities.Orders;
 
-public class ExternalOrderEntity : ExternalOrder,
+public partial class ExternalOrderEntity : ExternalOrder,
     IMap<ExternalOrder>,
     IMapTo<ExternalOrderListViewModel>,
     IMap<ExternalOrderEntity, OrderMessageContainer>,
@@ -41,12 +41,6 @@ public class ExternalOrderEntity : ExternalOrder,
     IMapTo<HarmonyOrder>,
     IMap<ExternalOrderEntity, OrderDetailViewModel>
 {
-    public OrderEntity Order { get; set; }
-    public CustomerEntity Customer { get; set; }
-    public StoreEntity Store { get; set; }
-
-    public ProfileEntity Profile { get; set; }
-
     void IMap<ExternalOrderEntity, OrderDetailViewModel>.Map(Profile profile)
     {
         profile.CreateMap<ExternalOrderEntity, OrderDetailViewModel>()
@@ -219,7 +213,7 @@ public class ExternalOrderEntity : ExternalOrder,
     public IEnumerable<TaxValue> GetDeliveryTaxValues(IStoreSettings storeSettings)
     {
         // Any mode other than BasedOnDeliveryRatio falls back to the fixed store rate and name.
-        return storeSettings.SelectedDeliveryTaxModes == DeliveryTaxModes.BasedOnDeliveryRatio
+        return storeSettings.SelectedDeliveryTaxModes == DeliveryTaxModes.Ratio
             ? GetDeliveryFeeTaxesByRatio()
             : GetDeliveryFeeTaxValues(storeSettings.DeliveryFeeTaxPercentage, storeSettings.DeliveryFeeTaxName);
     }

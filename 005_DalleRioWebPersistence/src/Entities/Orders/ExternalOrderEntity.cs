@@ -2,24 +2,14 @@ using AutoMapper;
 using DalleRio.Application.Mapping;
 using DalleRio.Harmony.Domain.Models.Orders;
 using DalleRio.Web.Domain;
-using DalleRio.Web.Domain.Models.Localization;
 using DalleRio.Web.Domain.Models.Messages;
 using DalleRio.Web.Domain.Models.Resources.Order;
-using DalleRio.Web.Domain.Models.Resources.Routes;
 using DalleRio.Web.Domain.Models.Views;
 using DalleRio.Web.Domain.Models.Views.Reports.FinancialReport;
 using DalleRio.Web.Domain.Models.Views.Reports.OrganisationsProviderReport;
 using DalleRio.Web.Domain.Models.Views.Reports.ProviderReport;
-using DalleRio.Web.Persistence.Entities.Employees;
 using DalleRio.Web.Persistence.Entities.Stores;
 using System.Collections.Generic;
-using DalleRio.Web.Persistence.Converters;
-using DalleRio.Web.Domain.Models.Actions;
-using DalleRio.Web.Persistence.Entities.Admins;
-using DalleRio.Web.Persistence.Entities.Checkout;
-using DalleRio.Web.Domain.Models.Localization.Harmony;
-using DalleRio.Web.Domain.Models.Resources.Organisation;
-using DalleRio.Web.Domain.Models.Core;
 using DalleRio.Harmony.Domain.Models;
 
 namespace DalleRio.Web.Persistence.Entities.Orders

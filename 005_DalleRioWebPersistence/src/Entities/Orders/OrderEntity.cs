@@ -2,7 +2,6 @@ using DalleRio.Application;
 using DalleRio.Application.Common.Enums;
 using DalleRio.Application.Mapping;
 using DalleRio.Web.Domain;
-using DalleRio.Web.Domain.Models.Resources.Jobs;
 using DalleRio.Web.Domain.Models.Resources.Order;
 using DalleRio.Web.Persistence.Entities.Loyalty;
 using DalleRio.Web.Persistence.Entities.Orders.Restaurant;
@@ -101,8 +100,8 @@ namespace DalleRio.Web.Persistence.Entities.Orders
         {
             // Cash and cash-exchange payments are summed apart from all other payment types,
             // though the result adds both together.
-            var payments = Payments.Where(x => x.Type == PaymentTypes.Cash).Sum(x => x.Value) + Payments.Where(x => x.Type == PaymentTypes.CashExchange).Sum(x => x.Value);
-            var giftcardRedeems = Payments.Where(x => x.Type != PaymentTypes.Cash && x.Type != PaymentTypes.CashExchange).Sum(x => x.Value);
+            var payments = Payments.Where(x => x.Type == PaymentTypes.Cash).Sum(x => x.Value) + Payments.Where(x => x.Type == PaymentTypes.Return).Sum(x => x.Value);
+            var giftcardRedeems = Payments.Where(x => x.Type != PaymentTypes.Cash && x.Type != PaymentTypes.Return).Sum(x => x.Value);
 
             // Overpayment also counts as paid, since any result at or below zero is accepted.
             return Amount - (payments + giftcardRedeems) <= 0;
@@ -122,8 +121,8 @@ namespace DalleRio.Web.Persistence.Entities.Orders
         /// </summary>
         public decimal GetRemainingAmount(ExternalOrderEntity externalOrder)
         {
-            var payments = Payments.Where(x => x.Type == PaymentTypes.Cash).Sum(x => x.Value) + Payments.Where(x => x.Type == PaymentTypes.CashExchange).Sum(x => x.Value);
-            var giftcardRedeems = Payments.Where(x => x.Type != PaymentTypes.Cash && x.Type != PaymentTypes.CashExchange).Sum(x => x.Value);
+            var payments = Payments.Where(x => x.Type == PaymentTypes.Cash).Sum(x => x.Value) + Payments.Where(x => x.Type == PaymentTypes.Return).Sum(x => x.Value);
+            var giftcardRedeems = Payments.Where(x => x.Type != PaymentTypes.Cash && x.Type != PaymentTypes.Return).Sum(x => x.Value);
 
             return Amount - (payments + giftcardRedeems);
         }

@@ -23,6 +23,7 @@ namespace DalleRio.Web.Persistence.Entities.Stores
         public virtual List<PrinterEntity> Printers { get; set; }
         public virtual ICollection<StoreEmployeeEntity> StoreEmployees { get; set; }
         public virtual ICollection<LoyaltyLedgerEntity> LoyaltyLedgers { get; set; }
+        public virtual ICollection<LoyaltyPointsReservationEntity> LoyaltyPointsReservations { get; set; }
         public virtual ICollection<CustomerEntity> Customers { get; set; }
         public virtual ICollection<OrderEntity> Orders { get; set; }
         public virtual ICollection<OrderRestaurantEntity> Restaurants { get; set; }

@@ -1,7 +1,6 @@
 using DalleRio.Application.Mapping;
 using DalleRio.Web.Domain.Models.Resources.Time;
 using DalleRio.Web.Domain.Models.Views;
-using DalleRio.Web.Persistence.Enums;
 using AutoMapper;
 
 namespace DalleRio.Web.Persistence.Entities.Stores

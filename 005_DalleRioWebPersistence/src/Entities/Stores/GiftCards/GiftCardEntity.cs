@@ -1,3 +1,4 @@
+using DalleRio.Web.Domain.Enums.GiftCards;
 using DalleRio.Web.Domain.Models.Resources.GiftCards;
 using DalleRio.Web.Domain.Models.Views.GiftCards;
 using AutoMapper;
@@ -33,18 +34,18 @@ public class GiftCardEntity : GiftCard, IMap<GiftCard>, IMapTo<GiftCardListViewM
             .ForMember(m => m.InitialAmount, opt => opt.MapFrom(i => i.InitialAmount))
             .ForMember(m => m.SpentAmount,
                 opt => opt.MapFrom(i => i.Transactions.Any()
-                    ? Math.Abs(i.Transactions.Where(x => x.TransactionType == GiftCardTransaction.PaymentTransactionType)
+                    ? Math.Abs(i.Transactions.Where(x => x.TransactionType == GiftCardTransactionTypes.Deducting)
                         .Sum(x => x.Amount))
                     : 0m))
             .ForMember(m => m.RemainingAmount,
                 opt => opt.MapFrom(i =>
                     i.Transactions.Any()
-                        ? i.Transactions.Where(x => x.TransactionType == GiftCardTransaction.CheckGiftingType)
+                        ? i.Transactions.Where(x => x.TransactionType == GiftCardTransactionTypes.Activation)
                               .Sum(x => x.Amount)
                           - Math.Abs(i.Transactions.Where(x =>
-                                  x.TransactionType == GiftCardTransaction.PaymentTransactionType)
+                                  x.TransactionType == GiftCardTransactionTypes.Deducting)
                               .Sum(x => x.Amount))
-                          + i.Transactions.Where(x => x.TransactionType == GiftCardTransaction.Reimbursement)
+                          + i.Transactions.Where(x => x.TransactionType == GiftCardTransactionTypes.Recharging)
                               .Sum(x => x.Amount)
                         : i.InitialAmount))
             .ForMember(m => m.ActivationAt, opt => opt.MapFrom(i => i.ActivationAt))

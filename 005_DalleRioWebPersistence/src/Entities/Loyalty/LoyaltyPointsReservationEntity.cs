@@ -1,11 +1,12 @@
 using DalleRio.Application.Resources;
+using DalleRio.Web.Persistence.Entities.Stores;
 
 namespace DalleRio.Web.Persistence.Entities.Loyalty;
 
 /// <summary>
 /// Holds points for a customer until the reservation expires or its status changes.
 /// </summary>
-public class LoyaltyPointsReservation : IOwnedResource
+public class LoyaltyPointsReservationEntity : IOwnedResource
 {
     public Guid Id { get; set; }
     public Guid StoreId { get; set; }
@@ -23,4 +24,8 @@ public class LoyaltyPointsReservation : IOwnedResource
     public int ReservedPoints { get; set; }
     public string Reward { get; set; }
     public PointsReservationStatus Status { get; set; }
+
+    public StoreEntity Store { get; set; }
+    public LoyaltyCustomerEntity LoyaltyCustomer { get; set; }
+    public LoyaltyLedgerEntity LoyaltyLedger { get; set; }
 }

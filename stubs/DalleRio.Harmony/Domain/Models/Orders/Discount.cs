@@ -1,0 +1,6 @@
+// Stand-in for DalleRio.Harmony's order discount.
+namespace DalleRio.Harmony.Domain.Models.Orders;
+
+public class Discount
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for DalleRio.Harmony's order product.
+namespace DalleRio.Harmony.Domain.Models.Orders;
+
+public class Product
+{
+}
