@@ -4,6 +4,7 @@ using DalleRio.Application.Localization.LanguageResources;
 
 namespace DalleRio.Application.Client.MudBlazorLocalizer;
 
+[Binding(typeof(MudLocalizer))]
 public class ResXMudLocalizer : MudLocalizer
 {
     private IStringLocalizer _localization;
