@@ -87,7 +87,7 @@ public class CashStatementDialog : CashStatementDialogBase
             builder3.CloseComponent();
             // The step branches are exclusive. A CurrentStep without a branch here renders only
             // the header and the footer actions.
-            if (CurrentStep == CashStatementSteps.CountedCash)
+            if (CurrentStep == CashStatementSteps.CountCash)
             {
                 builder3.OpenComponent<MudStack>(25);
                 builder3.AddAttribute(26, "ChildContent", (RenderFragment)((builder5) =>
@@ -320,7 +320,7 @@ public class CashStatementDialog : CashStatementDialogBase
                                 // Rows of these two ledger types cannot be edited or deleted from
                                 // the table. Edit and Delete test the same condition, so a row is
                                 // either fully actionable or fully locked.
-                                builder10.AddAttribute(140, "Disabled", context.LedgerType is DayClosureCashStatementLedgerTypes.CashInRegisterAtBeginning or DayClosureCashStatementLedgerTypes.CashCount);
+                                builder10.AddAttribute(140, "Disabled", context.LedgerType is DayClosureCashStatementLedgerTypes.StartingAmount or DayClosureCashStatementLedgerTypes.CalculatedRevenue);
                                 builder10.AddAttribute(141, "ChildContent", (RenderFragment)((builder12) =>
                                 {
                                     builder12.AddContent(142, L["Edit"]);
@@ -336,7 +336,7 @@ public class CashStatementDialog : CashStatementDialogBase
                                 }));
                                 // Must match the Edit button's condition above so both actions
                                 // lock and unlock together.
-                                builder10.AddAttribute(148, "Disabled", context.LedgerType is DayClosureCashStatementLedgerTypes.CashInRegisterAtBeginning or DayClosureCashStatementLedgerTypes.CashCount);
+                                builder10.AddAttribute(148, "Disabled", context.LedgerType is DayClosureCashStatementLedgerTypes.StartingAmount or DayClosureCashStatementLedgerTypes.CalculatedRevenue);
                                 builder10.AddAttribute(149, "ChildContent", (RenderFragment)((builder12) =>
                                 {
                                     builder12.AddContent(150, L["Delete"]);

@@ -35,12 +35,12 @@ public class CashStatementDialogBase : WebPageComponentBase
     /// <summary>
     /// Previous days' balance is shown separately as the starting amount.
     /// </summary>
-    protected decimal StartingAmount => CashStatements.Where(x => x.Type == DayClosureCashStatementTypes.Income && x.LedgerType == DayClosureCashStatementLedgerTypes.PreviousDaysBalance).Sum(x => x.AmountIncTax);
+    protected decimal StartingAmount => CashStatements.Where(x => x.Type == DayClosureCashStatementTypes.Income && x.LedgerType == DayClosureCashStatementLedgerTypes.StartingAmount).Sum(x => x.AmountIncTax);
     /// <summary>
     /// Excludes the calculated cash and the previous days' balance, which are shown on their own
     /// lines.
     /// </summary>
-    protected decimal TotalIncomes => CashStatements.Where(x => x.Type == DayClosureCashStatementTypes.Income && x.LedgerType != DayClosureCashStatementLedgerTypes.CalculatedCashAmount && x.LedgerType != DayClosureCashStatementLedgerTypes.PreviousDaysBalance).Sum(x => x.AmountIncTax);
+    protected decimal TotalIncomes => CashStatements.Where(x => x.Type == DayClosureCashStatementTypes.Income && x.LedgerType != DayClosureCashStatementLedgerTypes.CalculatedRevenue && x.LedgerType != DayClosureCashStatementLedgerTypes.StartingAmount).Sum(x => x.AmountIncTax);
     protected decimal TotalExpenses => CashStatements.Where(x => x.Type == DayClosureCashStatementTypes.Expense).Sum(x => x.AmountIncTax);
     /// <summary>
     /// Sums every open statement, so expenses must carry negative amounts to be netted out, as the
@@ -94,7 +94,7 @@ public class CashStatementDialogBase : WebPageComponentBase
 
             // A stored calculated amount that no longer matches the orders cash is replaced. If
             // the delete fails, the old one is kept and no second one is created.
-            var calculatedCashAmountStatement = CashStatements.FirstOrDefault(x => x.LedgerType == DayClosureCashStatementLedgerTypes.CalculatedCashAmount);
+            var calculatedCashAmountStatement = CashStatements.FirstOrDefault(x => x.LedgerType == DayClosureCashStatementLedgerTypes.CalculatedRevenue);
             if (calculatedCashAmountStatement.IsNotNull() && calculatedCashAmountStatement.AmountIncTax != OrdersCashAmount)
             {
                 var calculatedCashAmountDeleteResponse = await WebApiClient.Stores.DayClosures.CashStatements.DeleteAsync(StoreId!.Value, calculatedCashAmountStatement.Id);
@@ -111,11 +111,11 @@ public class CashStatementDialogBase : WebPageComponentBase
                 {
                     StoreId = StoreId!.Value,
                     Type = DayClosureCashStatementTypes.Income,
-                    LedgerType = DayClosureCashStatementLedgerTypes.CalculatedCashAmount,
+                    LedgerType = DayClosureCashStatementLedgerTypes.CalculatedRevenue,
                     AmountExTax = decimal.Zero,
                     AmountIncTax = OrdersCashAmount,
                     ReceiptDateTime = DateTime.UtcNow,
-                    Description = L[DayClosureCashStatementLedgerTypes.CalculatedCashAmount.GetFullyQualifiedName()]
+                    Description = L[DayClosureCashStatementLedgerTypes.CalculatedRevenue.GetFullyQualifiedName()]
                 };
                 var calculatedCashAmountResponse = await WebApiClient.Stores.DayClosures.CashStatements.CreateAsync(calculatedCashAmountCreateRequest);
                 if (calculatedCashAmountResponse.Success)
@@ -240,7 +240,7 @@ public class CashStatementDialogBase : WebPageComponentBase
         {
             Id = Guid.Empty,
             StoreId = StoreId!.Value,
-            LedgerType = DayClosureCashStatementLedgerTypes.Unknown, // Default to Unknown
+            LedgerType = DayClosureCashStatementLedgerTypes.None, // Default to None
             ReceiptDateTime = DateTime.UtcNow
         });
         if (dialogResult.IsNull())
@@ -329,7 +329,7 @@ public class CashStatementDialogBase : WebPageComponentBase
                 Type = Difference is decimal.Zero or > decimal.Zero
                     ? DayClosureCashStatementTypes.Income
                     : DayClosureCashStatementTypes.Expense,
-                LedgerType = DayClosureCashStatementLedgerTypes.CashDifference,
+                LedgerType = DayClosureCashStatementLedgerTypes.Difference,
                 AmountExTax = Difference,
                 AmountIncTax = Difference,
                 ReceiptDateTime = DateTime.UtcNow,
@@ -373,7 +373,7 @@ public class CashStatementDialogBase : WebPageComponentBase
         // current statements. Example: counted 1180, calculated 1150 records 30 (total 1180), then
         // −980 leaves 200. In the reverse order the total would be 170 and the difference 1010.
         await AddDifferenceCashStatement();
-        await AddTakeOutCashStatement(DayClosureCashStatementLedgerTypes.TakenOutToSafe, title);
+        await AddTakeOutCashStatement(DayClosureCashStatementLedgerTypes.DepositSafe, title);
         await NextStep();
     }
 
@@ -382,7 +382,7 @@ public class CashStatementDialogBase : WebPageComponentBase
         var title = L["DalleRio.Web.Client.DayClosure.CashStatementDialog.TakeOutToBank"];
         await DisplayTakeOutPrompt(title);
         await AddDifferenceCashStatement();
-        await AddTakeOutCashStatement(DayClosureCashStatementLedgerTypes.TakenOutToBank, title);
+        await AddTakeOutCashStatement(DayClosureCashStatementLedgerTypes.DepositBank, title);
         await NextStep();
     }
 

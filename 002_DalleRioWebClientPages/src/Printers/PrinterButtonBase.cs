@@ -2,6 +2,7 @@ using DalleRio.Application.Client.Components.Modals;
 using DalleRio.Web.Domain.Settings;
 using MudComponentBase = DalleRio.Application.Client.Components.Mud.MudComponentBase;
 using Microsoft.AspNetCore.Components;
+using MudBlazor;
 
 namespace DalleRio.Web.Client.Pages.Printers;
 

@@ -57,9 +57,9 @@ namespace DalleRio.Web.Client.Pages.Setting
             Openingtimes = [.. response.Content];
             Openingtimes.ForEach(x =>
             {
-                // Missing take-away or delivery shift blocks yield zero start and close times,
+                // Missing opening or delivery shift blocks yield zero start and close times,
                 // i.e. midnight, not an absent value.
-                var openingTimeShiftBlock = x.TimeShiftBlocks?.FirstOrDefault(t => t.Type == TimeShiftBlockType.TakeAway);
+                var openingTimeShiftBlock = x.TimeShiftBlocks?.FirstOrDefault(t => t.Type == TimeShiftBlockType.Opening);
                 // Start and close are stored as minutes from midnight, e.g. 630 becomes 10:30.
                 x.OpeningStartTime = TimeSpan.FromMinutes(openingTimeShiftBlock?.StartTime ?? 0);
                 x.OpeningCloseTime = TimeSpan.FromMinutes(openingTimeShiftBlock?.CloseTime ?? 0);

@@ -1,7 +1,7 @@
 namespace DalleRio.Web.Domain.Enums;
 
 /// <summary>
-/// Implicit values run 0 to 11. Reordering shifts every later number.
+/// Implicit values run 0 to 12. Reordering shifts every later number.
 /// </summary>
 public enum DayClosureCashStatementLedgerTypes
 {
@@ -16,5 +16,6 @@ public enum DayClosureCashStatementLedgerTypes
     StartingAmount,
     Difference,
     RemainingCashInRegister,
-    DepositSafe
+    DepositSafe,
+    None
 }

@@ -32,7 +32,11 @@ public class DialogBuilder<TComponent> where TComponent : IComponent
         return this;
     }
 
+    public Task<DialogResult> ShowAsync() => ShowAsync(string.Empty);
+
     public Task<DialogResult> ShowAsync(string title) => ShowAsync(title, _options);
+
+    public Task<DialogResult> ShowAsync(DialogOptions options) => ShowAsync(string.Empty, options);
 
     public async Task<DialogResult> ShowAsync(string title, DialogOptions options)
     {
