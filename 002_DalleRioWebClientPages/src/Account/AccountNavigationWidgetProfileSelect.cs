@@ -187,7 +187,7 @@ namespace DalleRio.Web.Client.Pages.Account
             if (Profiles != null)
             {
                 builder.OpenComponent<MudAutocomplete<Profile>>(6);
-                builder.AddAttribute(7, "SearchFunc", new Func<string, Task<IEnumerable<Profile>>>(SearchProfile));
+                builder.AddAttribute(7, "SearchFunc", new Func<string, CancellationToken, Task<IEnumerable<Profile>>>((value, _) => SearchProfile(value)));
                 // MaxItems is set to the whole list so the search never truncates the results.
                 builder.AddAttribute(8, "MaxItems", (int?)Profiles.Count());
                 builder.AddAttribute(9, "Dense", true);
