@@ -1,11 +1,7 @@
 using DalleRio.Application.Client.Components.Mud.Debug;
-using DalleRio.Application.Client.SignalR;
 using DalleRio.Identity;
-using DalleRio.Identity.Components.Debug;
 using DalleRio.Web.Client.Pages.ScheduledTasks;
 using DalleRio.Web.Components.DebugComponents;
-using DalleRio.Web.Domain.Debug;
-using DalleRio.Web.Domain.Debug.Parameters;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Web;

@@ -1,4 +1,3 @@
-using DalleRio.Application.Client.Components.Mud.Pages;
 
 namespace DalleRio.Web.Client.Pages;
 

@@ -1,9 +1,12 @@
 using DalleRio.Application.Client.Options;
+using DalleRio.Application.Common.Options;
 using DalleRio.Web.Client;
 using DalleRio.Web.Domain.Options;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.AspNetCore.Components.WebAssembly.Hosting;
+using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Serilog;
 
 var builder = WebAssemblyHostBuilder.CreateDefault(args);
 builder.RootComponents.Add<App>("#app");
@@ -13,6 +16,10 @@ builder.ConfigureContainer(new DefaultServiceProviderFactory(new ServiceProvider
 
 builder.Services.AddScoped(_ => new HttpClient { BaseAddress = new Uri(builder.HostEnvironment.BaseAddress) });
 builder.Services.AddWebClient();
+// Options of the program itself: the sections of wwwroot/appsettings.json.
+builder.Services.AddSingleton(builder.Configuration.GetSection(new EnvironmentOptions().Position).Get<EnvironmentOptions>() ?? new EnvironmentOptions());
+// The application's logger writes through Serilog; its console is the browser's.
+Log.Logger = new LoggerConfiguration().WriteTo.Console().CreateLogger();
 // The organisation's options come from its Web API.
 await builder.Services.AddRemoteOptionsAsync<RemoteOrganisationOptions>(new Uri(builder.Configuration["WebApiUrl"]));
 

@@ -1,5 +1,8 @@
 using System.Reflection;
 using Blazored.LocalStorage;
+using Blazored.Modal;
+using Blazored.Toast;
+using DalleRio.Application.Clients;
 using DalleRio.Identity.Clients;
 using DalleRio.Identity.Registry;
 using DalleRio.Web.Clients;
@@ -26,11 +29,15 @@ public static class WebClientServiceCollectionExtensions
         services.AddMudServices();
         services.AddBlazoredLocalStorage();
         services.AddLocalization();
+        services.AddBlazoredModal();
+        services.AddBlazoredToast();
+        services.AddAuthorizationCore();
         // The sign-in and organisation registry: the identity server at the setting "IdentityUrl".
         services.AddHttpClient<IOrganisationEnvironmentRegistry, OrganisationEnvironmentRegistry>();
         services.AddHttpClient<IIdentityApiClient, IdentityApiClient>((provider, httpClient) =>
             httpClient.BaseAddress = provider.GetService<IConfiguration>()?["IdentityUrl"] is { } identityUrl ? new Uri(identityUrl) : null);
         // The organisation's Web API at the setting "WebApiUrl"; its requests carry the default headers.
+        services.AddWebApiClientFactory<DefaultHeaderHandler>();
         services.AddScoped(provider => provider.GetRequiredService<IWebApiClientFactory>()
             .GetWebApiClient(new Uri(provider.GetRequiredService<IConfiguration>()["WebApiUrl"])));
         return services.AddBindings(PartAssemblies.Select(Assembly.Load).ToArray());

@@ -35,6 +35,14 @@ app.MapPost("/api/account/login", async (HttpRequest request, ResourceStore stor
         : Results.Json(new JsonObject { ["token"] = Guid.NewGuid().ToString(), ["user"] = WithoutPassword(user) });
 });
 
+// PIN check of the sign-in: the stored user's PIN.
+app.MapPost("/api/account/verify-pin", async (HttpRequest request, ResourceStore store) =>
+{
+    var check = await JsonNode.ParseAsync(request.Body) as JsonObject;
+    var user = store.Get($"users/{check?["userId"]}") as JsonObject;
+    return Results.Json(new { verified = user is not null && (string)user["pin"] == (string)check?["pin"] });
+});
+
 // The identity server's system infos: this machine's time zones and cultures.
 app.MapGet("/api/systeminfos/timeinfos", () => TimeZoneInfo.GetSystemTimeZones().Select(t => new { t.Id, t.DisplayName }));
 app.MapGet("/api/systeminfos/cultureinfos", () => System.Globalization.CultureInfo.GetCultures(System.Globalization.CultureTypes.SpecificCultures).Select(c => new { c.Name, c.DisplayName }));

@@ -1,22 +1,14 @@
 using DalleRio.Application.Authorization;
 using DalleRio.Application.Client;
-using DalleRio.Application.Client.Order;
 using DalleRio.Web.Client.Pages.Order.NewOrder;
 using DalleRio.Web.Domain;
-using DalleRio.Web.Components.MudBlazor;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using MudBlazor;
-using DalleRio.Payments.Domain;
-using DalleRio.Web.Components.Custom;
 using DalleRio.Web.Client.Pages.Order.OrderList;
 using DalleRio.Web.Client.Pages.Order.OrderMap;
-using DalleRio.Application.Client.Provider;
 using DalleRio.SSC.Domain;
-using DalleRio.Payments;
 using DalleRio.SSC;
-using DalleRio.Application.Client.Store;
-using DalleRio.Application.Client.Location;
 using DalleRio.Application.Identity;
 
 namespace DalleRio.Web.Client.Pages.Order

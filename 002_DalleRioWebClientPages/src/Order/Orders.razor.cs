@@ -1,22 +1,12 @@
 using DalleRio.Application.Authorization.Claims;
-using DalleRio.Application.Culture;
 using DalleRio.Application.Events;
 using DalleRio.Application.Extensions;
-using DalleRio.Application.Persistence.Commands;
-using DalleRio.Application.Resources.Menus.Queries;
-using DalleRio.Application.Resources.Orders.Commands;
-using DalleRio.Application.Resources.Orders.Queries;
-using DalleRio.Application.Resources.Stores.Queries;
 using DalleRio.Application.SignalR;
-using DalleRio.Domain.Enums;
 using DalleRio.SSC;
-using DalleRio.Utils;
 using DalleRio.Web.Client.Pages.Order.NewOrder;
 using DalleRio.Web.Domain.Enums;
 using DalleRio.Web.Domain.Models;
 using DalleRio.Web.Domain.Models.Resources;
-using DalleRio.Web.Domain.Models.Resources.Orders;
-using DalleRio.Web.Domain.Models.Resources.Orders.OrderCounterpartyCards;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 

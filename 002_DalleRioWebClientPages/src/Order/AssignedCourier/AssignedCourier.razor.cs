@@ -1,7 +1,5 @@
 using DalleRio.Application.Client.Components.Modals;
-using DalleRio.Application.Client.Icon;
 using DalleRio.Application.Clients;
-using DalleRio.Application.Exceptions;
 using DalleRio.Application.Identity;
 using DalleRio.Web.Clients.Employees;
 using DalleRio.Web.Clients.Stores.StoreEmployees;

@@ -1,3 +1,4 @@
+using static DalleRio.Web.Client.Pages.Printers.PrinterModalBase;
 using DalleRio.Application.Client;
 using DalleRio.Application.Client.Components.Modals;
 using DalleRio.Application.Client.Extensions;
@@ -12,7 +13,6 @@ using MudBlazor;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using static DalleRio.Web.Client.Pages.Printers.PrinterModalBase;
 
 namespace DalleRio.Web.Client.Pages.Order.CommonService
 {

@@ -1,4 +1,3 @@
-using DalleRio.Web.Domain.Clients;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 

@@ -1,4 +1,3 @@
-using DalleRio.Application.Client.Notifications.Messages.Dto;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 

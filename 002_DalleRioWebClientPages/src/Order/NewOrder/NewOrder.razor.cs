@@ -1,9 +1,5 @@
-using DalleRio.Application.Menu.Enums;
 using DalleRio.Application.Menu.Flat;
-using DalleRio.ProviderConnector.Domain.Models.Order;
-using DalleRio.Web.Components.Pages.Order.Product.Composition;
 using DalleRio.Web.Domain.Models.Views;
-using DalleRio.Web.Components.Pages.Order.Cart;
 using MudBlazor;
 using System;
 using System.Collections.Generic;

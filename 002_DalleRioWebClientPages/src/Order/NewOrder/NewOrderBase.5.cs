@@ -7,7 +7,6 @@ using DalleRio.Web.Client.Pages.Order.Model;
 using DalleRio.Web.Domain;
 using DalleRio.Web.Domain.Models.Resources.Menu;
 using DalleRio.Web.Domain.Models.Resources.Order;
-using DalleRio.Web.Domain.Models.Views.Menu;
 using DalleRio.Web.Domain.Models.Views.Orders;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
@@ -15,26 +14,11 @@ using System.Linq.Expressions;
 using FluentValidation;
 using DalleRio.Identity;
 using Order = DalleRio.Web.Domain.Models.Resources.Order.Order;
-using DalleRio.Application.Menu.Domain.Enums;
-using DalleRio.Application.Extensions.Logging;
-using DalleRio.Web.Domain.Enumerations;
-using DalleRio.Web.Domain.Models.Views.Products;
-using DalleRio.Web.Domain.Models.ViewModels.Orders;
 using MudBlazor.Utilities;
 using System.Linq;
-using DalleRio.Identity.Domain.Enums;
 using DalleRio.SSC;
-using DalleRio.Web.Domain.Models.Views.Users;
 using DalleRio.Identity.Domain.Models;
-using DalleRio.ProviderConnector.Domain.Models.Instructions;
-using DalleRio.ProviderConnector.Domain.Enums;
-using DalleRio.Web.Domain.Models.Resources.Networks;
-using DalleRio.Web.Domain.Models.Resources.Orders;
 using MudBlazor.Extensions;
-using DalleRio.Application.SubOrders.Extensions;
-using DalleRio.Application.SubOrders.Services.Engine.Options.Calculation.SplitByPerson;
-using DalleRio.Application.SubOrders.Extensions.StaticMethods;
-using DalleRio.Application.SubOrders.Services.Engine;
 
 namespace DalleRio.Web.Client.Pages.Order.NewOrder
 {

@@ -1,20 +1,14 @@
+using static DalleRio.Payments.Constants.SubscriptionTypeConstants;
+using static DalleRio.Payments.Constants.DeliveryStatusConstants;
+using static DalleRio.Payments.Constants.DeliveryTypeConstants;
 using DalleRio.Application.Client;
-using DalleRio.Web.Components.Steps.Interfaces;
-using DalleRio.Web.Components.Steps;
-using DalleRio.Web.Domain.Models.Invoices.Flat;
-using DalleRio.Web.Domain.Models.Orders;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 using Microsoft.AspNetCore.Components.Web;
-using DalleRio.Web.Domain.Models.Customers;
 using DalleRio.Web.Domain.Models.AddressFinder.Response;
 using DalleRio.Application.Extensions;
 using DalleRio.Application.Clients;
 using static System.Text.RegularExpressions.Regex;
-using static DalleRio.Payments.Constants.SubscriptionTypeConstants;
-using static DalleRio.Payments.Constants.DeliveryStatusConstants;
-using static DalleRio.Payments.Constants.DeliveryTypeConstants;
-using DalleRio.Web.Domain.Models.Invoices.Response;
 
 namespace DalleRio.Web.Client.Pages.Order.NewOrder
 {

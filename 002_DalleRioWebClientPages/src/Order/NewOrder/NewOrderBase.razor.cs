@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using DalleRio.Application.Client.Components.Modals;
-using DalleRio.Application.ExtensionMethods;
 using DalleRio.Application.Localization;
 using DalleRio.Application.Menu.Engine;
 using DalleRio.Application.Menu.Flat;

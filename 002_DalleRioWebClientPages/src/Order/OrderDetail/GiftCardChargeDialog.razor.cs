@@ -1,6 +1,5 @@
 using System;
 using DalleRio.Application.Client;
-using DalleRio.Web.Domain.ViewModels.Order;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;

@@ -1,5 +1,4 @@
 using DalleRio.Application.Clients;
-using DalleRio.Application.Client.Components.Inputs;
 using DalleRio.Web.Domain.Models.Views.GiftCards;
 using DalleRio.Web.Domain.Models.Resources.GiftCards;
 using MudBlazor;

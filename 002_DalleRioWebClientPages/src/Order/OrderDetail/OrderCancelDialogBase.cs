@@ -1,4 +1,3 @@
-using DalleRio.Application.Client.Components.Inputs;
 using MudBlazor;
 using DalleRio.Web.Domain.Models.Views.Orders;
 using Microsoft.AspNetCore.Components;

@@ -1,4 +1,3 @@
-using DalleRio.Web.Components.Pages.Order.OrderDetail;
 
 namespace DalleRio.Web.Client.Pages.Order.OrderDetail;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using DalleRio.Payments.Constants;
 using DalleRio.Web.Client.Shared;
 using DalleRio.Web.Components.Store.SourceImage;
 using DalleRio.Web.Domain;

@@ -1,5 +1,4 @@
 using DalleRio.Application.Common;
-using DalleRio.Application.Menu.ValueObjects;
 using DalleRio.Web.Client.Pages.Order.CommonService;
 using DalleRio.Web.Client.Pages.Order.Model;
 using DalleRio.Web.Components;

@@ -1,16 +1,11 @@
 using DalleRio.Web.Domain.Models.Resources.Order;
-using DalleRio.Application.Enums;
-using DalleRio.Application.Client.Components.Mud.Fields;
 using DalleRio.Application.Client;
 using DalleRio.Application.Client.Components.Mud.Numpads;
 using System.Linq.Expressions;
-using DalleRio.Application.Client.Models;
-using DalleRio.Application.Client.Tools.Extensions;
 using DalleRio.SSC;
 using DalleRio.Web.Domain;
 using DalleRio.Web.Domain.Enums.GiftCards;
 using DalleRio.Web.Domain.Models.Resources.GiftCards;
-using DalleRio.Web.Domain.Models.ServiceResults;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.Extensions.Localization;

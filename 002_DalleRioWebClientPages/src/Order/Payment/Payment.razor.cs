@@ -10,7 +10,6 @@ using DalleRio.Web.Domain.Models.Piggy.Request;
 using DalleRio.Web.Domain.Models.Piggy.Responses;
 using DalleRio.Web.Domain.Models.Resources.Order;
 using DalleRio.Web.Domain.Models.Views.GiftCards;
-using DalleRio.Web.Domain.Models.Views.StoreSettings;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 using Newtonsoft.Json;

@@ -1,11 +1,9 @@
-using DalleRio.Web.Domain.Models.Resources.Filters.AdvanceFilter;
 using DalleRio.Web.Domain.Models.Resources.StoreFilters;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using MudBlazor;
 using DalleRio.Web.Domain;
-using DalleRio.Web.Domain.Models.Resources.Edit.StoreEditResource;
 
 namespace DalleRio.Web.Client.Pages.Order.OrderList.FilterModal
 {

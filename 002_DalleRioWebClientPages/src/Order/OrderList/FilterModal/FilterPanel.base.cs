@@ -1,5 +1,4 @@
 using System.Linq;
-using DalleRio.Domain.Extensions;
 using DalleRio.Web.Domain.Models.Resources.StoreFilters;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;

@@ -1,6 +1,4 @@
 using DalleRio.Web.Domain.Models.Resources.StoreFilters;
-using DalleRio.Web.Domain.Models.Resources.StoreFilters.Helpers;
-using DalleRio.Web.Domain.Models.Resources.StoreFilters.Options;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
@@ -9,8 +7,6 @@ using MudBlazor;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
-using DalleRio.Web.Components.Models.ComponentConsts;
-using DalleRio.Web.Domain.Models.Resources.Persistence.EntityClasses.OrderClasses;
 using PersistenceResources = DalleRio.Web.Domain.Models.Resources.Persistence.EntityClasses;
 
 namespace DalleRio.Web.Client.Pages.Order.OrderList.FilterModal;

@@ -7,7 +7,6 @@ using DalleRio.Web.Domain.Models.Resources;
 using DalleRio.Web.Domain.Models.Sms;
 using DalleRio.Web.Domain.Models.Views;
 using DalleRio.Web.Domain.Settings;
-using DalleRio.Web.Domain.SignalR;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 

@@ -1,7 +1,5 @@
-using DalleRio.Payments.Domain.Models.Transactions;
 using DalleRio.Web.Components.Store.Payments;
 using DalleRio.Web.Domain;
-using DalleRio.Web.Domain.Attributes;
 using DalleRio.Web.Domain.Models.Resources.Order;
 using DalleRio.Web.Domain.Settings;
 using MudBlazor;

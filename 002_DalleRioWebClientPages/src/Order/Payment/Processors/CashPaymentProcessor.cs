@@ -3,7 +3,6 @@ using DalleRio.Application.Localization.LanguageResources;
 using DalleRio.Application.Menu.Composition;
 using DalleRio.Web.Clients;
 using DalleRio.Web.Domain;
-using DalleRio.Web.Domain.Attributes;
 using DalleRio.Web.Domain.Models.Resources.Order;
 using Microsoft.Extensions.Localization;
 using MudBlazor;

@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using DalleRio.ProviderConnector.Domain.PaymentProvider;
 using DalleRio.Web.Domain;
 using DalleRio.Web.Domain.Models.Resources.Order;
 using MudBlazor;

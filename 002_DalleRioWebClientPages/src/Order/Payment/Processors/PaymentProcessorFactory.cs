@@ -1,4 +1,3 @@
-using DalleRio.Web.Domain.Attributes;
 using System.Linq;
 
 namespace DalleRio.Web.Client.Pages.Order.Payment.Processors;

@@ -1,6 +1,5 @@
 using DalleRio.Application.Authorization.Claims;
 using DalleRio.Application.Client.Extensions;
-using DalleRio.Application.Persistence.Extensions;
 using Microsoft.AspNetCore.Components;
 
 namespace DalleRio.Web.Client.Shared;
