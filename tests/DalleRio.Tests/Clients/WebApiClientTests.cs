@@ -3,7 +3,10 @@ using System.Net.Http.Headers;
 using System.Text;
 using DalleRio.Application.Clients;
 using DalleRio.Application.Common.Exceptions;
+using DalleRio.Application.Menu.Components;
+using DalleRio.Application.Menu.Composition;
 using DalleRio.Web.Clients;
+using DalleRio.Web.Domain.Models.Resources.Menu;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace DalleRio.Tests.Clients;
@@ -84,6 +87,22 @@ public class WebApiClientTests
         Assert.Equal(HttpStatusCode.NotFound, response.StatusCode);
         Assert.Equal("no menu", response.Error);
         Assert.Null(response.Content);
+    }
+
+    [Fact]
+    public async Task Menu_components_are_written_and_read_under_their_discriminator()
+    {
+        _exchange.Answer(HttpStatusCode.OK,
+            """{"menuDescription":{"collections":[{"components":[{"type":"ChoiceGroupComponent","data":{"minimalChoiceCount":1,"maximalChoiceCount":2}}]}]}}""");
+        var description = new MenuDescription
+        {
+            Collections = [new Collection { Components = [new KitchenStationsComponent { KitchenStationIds = [] }] }]
+        };
+
+        var response = await CreateClient().Menus.Versions.CreateAsync(Guid.NewGuid(), new CreateMenuVersion { MenuDescription = description });
+
+        Assert.Contains("""{"type":"KitchenStationsComponent","data":{"kitchenStationIds":[]}}""", _exchange.Body);
+        Assert.Equal(2, response.Content.MenuDescription.Collections[0].GetComponent<ChoiceGroupComponent>().MaximalChoiceCount);
     }
 
     [Fact]
