@@ -40,7 +40,7 @@ namespace DalleRio.Web.Client.Pages.DayClosure
         /// choices.
         /// </summary>
         protected IEnumerable<DayClosureCashStatementLedgerTypes> AvailableCashStatementLedgerTypes => Enum.GetValues(typeof(DayClosureCashStatementLedgerTypes)).Cast<DayClosureCashStatementLedgerTypes>()
-            .Where(x => x is not (DayClosureCashStatementLedgerTypes.None or DayClosureCashStatementLedgerTypes.ClosingAmount or DayClosureCashStatementLedgerTypes.OpeningAmount or DayClosureCashStatementLedgerTypes.XZ));
+            .Where(x => x is not (DayClosureCashStatementLedgerTypes.None or DayClosureCashStatementLedgerTypes.RemainingCashInRegister or DayClosureCashStatementLedgerTypes.StartingAmount or DayClosureCashStatementLedgerTypes.XZ));
 
         protected List<Tax> Taxes { get; set; } = default!;
 
@@ -135,12 +135,12 @@ namespace DalleRio.Web.Client.Pages.DayClosure
         }
 
         /// <summary>
-        /// Debits get negative gross and tax amounts; the net is then gross minus the tax sum, e.g.
+        /// Expenses get negative gross and tax amounts; the net is then gross minus the tax sum, e.g.
         /// -121.00 - (-21.00) = -100.00.
         /// </summary>
         protected void SetModel()
         {
-            if (CashStatement.Type == DayClosureCashStatementTypes.Debit)
+            if (CashStatement.Type == DayClosureCashStatementTypes.Expense)
             {
                 CashStatement.AmountIncTax = Math.Abs(CashStatement.AmountIncTax) * Decimal.MinusOne;
                 TaxValues.ForEach(x => x.TaxAmount = Math.Abs(x.TaxAmount) * Decimal.MinusOne);

@@ -1,7 +1,7 @@
 namespace DalleRio.Web.Domain.Enums;
 
 /// <summary>
-/// Implicit values run 0 to 12. Reordering shifts every later number.
+/// Implicit values run 0 to 21. Reordering shifts every later number.
 /// </summary>
 public enum DayClosureCashStatementLedgerTypes
 {
@@ -17,5 +17,14 @@ public enum DayClosureCashStatementLedgerTypes
     Difference,
     RemainingCashInRegister,
     DepositSafe,
-    None
+    None,
+    XZ,
+    CorrectionBooking,
+    GiroPayment,
+    Deposit,
+    VoucherSale,
+    MobileTransfer,
+    InternalPurchase,
+    StakingPayment,
+    ProviderPayment
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using DalleRio.Web.Client.Pages.Restaurants.Models;
+using DalleRio.Application.Client.Components.Mud.Form;
 using DalleRio.Web.Components;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
