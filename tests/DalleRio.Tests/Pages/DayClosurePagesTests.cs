@@ -13,6 +13,8 @@ using DalleRio.Web.Domain.Options;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Localization;
+using DalleRio.Application.Client.Components.Mud.Errors;
+using Microsoft.AspNetCore.Components;
 using MudBlazor;
 
 namespace DalleRio.Tests.Pages;
@@ -26,7 +28,7 @@ public class DayClosurePagesTests : BunitContext, IAsyncLifetime
     {
         JSInterop.Mode = JSRuntimeMode.Loose;
         var userId = Guid.NewGuid();
-        JSInterop.Setup<string>("localStorage.getItem", _ => true).SetResult($$"""{"selectedStoreId":"{{_storeId}}"}""");
+        JSInterop.Setup<string>("localStorage.getItem", _ => true).SetResult($$"""{"SelectedStoreId":"{{_storeId}}"}""");
         Services.AddSingleton<IConfiguration>(new ConfigurationBuilder()
             .AddInMemoryCollection(new Dictionary<string, string> { ["WebApiUrl"] = "http://api.test/" }).Build());
         Services.AddWebClient();
@@ -47,7 +49,12 @@ public class DayClosurePagesTests : BunitContext, IAsyncLifetime
         {
             builder.OpenComponent<MudPopoverProvider>(0);
             builder.CloseComponent();
-            builder.OpenComponent<MudDialogProvider>(1);
+            builder.OpenComponent<MudErrorHandler>(1);
+            builder.AddAttribute(2, "ChildContent", (RenderFragment)(content =>
+            {
+                content.OpenComponent<MudDialogProvider>(3);
+                content.CloseComponent();
+            }));
             builder.CloseComponent();
         });
         var dialogService = Services.GetRequiredService<IDialogService>();
@@ -56,7 +63,11 @@ public class DayClosurePagesTests : BunitContext, IAsyncLifetime
             new DialogParameters { { nameof(CashStatementDialog.OrdersCashAmount), 1000m } }));
 
         provider.WaitForAssertion(() => Assert.Single(_created));
-        provider.Find("input").Change("1230");
+        Click(provider, l["DalleRio.Web.Client.DayClosure.CashStatementDialog.Numpad"]);
+        foreach (var key in new[] { "1", "2", "3", "0", "Ok" })
+        {
+            Click(provider, key);
+        }
         Click(provider, l["DalleRio.Web.Client.DayClosure.CashStatementDialog.Confirm"]);
         Click(provider, l["No"]);
         Click(provider, l["DalleRio.Web.Client.DayClosure.CashStatementDialog.KeepInRegister"]);
@@ -68,7 +79,7 @@ public class DayClosurePagesTests : BunitContext, IAsyncLifetime
     }
 
     private static void Click(IRenderedComponent<Microsoft.AspNetCore.Components.IComponent> provider, string text) =>
-        provider.WaitForAssertion(() => provider.FindAll("button").Last(b => b.TextContent.Contains(text)).Click());
+        provider.WaitForAssertion(() => provider.FindAll("button").Last(b => b.TextContent.Trim() == text).Click());
 
     public Task InitializeAsync() => Task.CompletedTask;
 
