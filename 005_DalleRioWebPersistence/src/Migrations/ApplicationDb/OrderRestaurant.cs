@@ -105,7 +105,7 @@ namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
                 {
                     Id = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
                     OrderId = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
-                    RestaurantId = table.Column<Guid>(type: "uniqueidentifier", nullable: true),
+                    OrderRestaurantId = table.Column<Guid>(type: "uniqueidentifier", nullable: true),
                     WaiterId = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
                     Name = table.Column<string>(type: "nvarchar(100)", maxLength: 100, nullable: true),
                     KitchenReceiptText = table.Column<string>(type: "nvarchar(max)", nullable: true),
@@ -155,8 +155,8 @@ namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
                         principalColumn: "Id",
                         onDelete: ReferentialAction.Cascade);
                     table.ForeignKey(
-                        name: "FK_Orders.Restaurant.Orderlines_Orders.Restaurant_RestaurantId",
-                        column: x => x.RestaurantId,
+                        name: "FK_Orders.Restaurant.Orderlines_Orders.Restaurant_OrderRestaurantId",
+                        column: x => x.OrderRestaurantId,
                         principalTable: "Orders.Restaurant",
                         principalColumn: "Id");
                 });
@@ -178,9 +178,9 @@ namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
                 column: "OrderId");
 
             migrationBuilder.CreateIndex(
-                name: "IX_Orders.Restaurant.Orderlines_RestaurantId",
+                name: "IX_Orders.Restaurant.Orderlines_OrderRestaurantId",
                 table: "Orders.Restaurant.Orderlines",
-                column: "RestaurantId");
+                column: "OrderRestaurantId");
         }
 
         /// <inheritdoc />
