@@ -1,13 +1,8 @@
 using DalleRio.Application.Client.BunnyCDN;
-using DalleRio.Application.Client.Components.Grid;
 using DalleRio.Application.Client.Components.Maps;
 using DalleRio.Application.Client.Components.Mud;
 using DalleRio.Application.Clients;
-using DalleRio.Application.Common.Options.BunnyCdn;
-using DalleRio.Application.Formatting;
 using DalleRio.Application.Persistence.Common;
-using DalleRio.Application.Persistence.Common.Filters.RequestFilters;
-using DalleRio.Identity.Currents;
 using DalleRio.Identity.Registry;
 using DalleRio.Web.Clients;
 using DalleRio.Web.Domain.Models.Resources;

@@ -1,5 +1,4 @@
 using DalleRio.Application.Client.Components.Mud;
-using DalleRio.Identity.Domain.Models.Stores;
 using DalleRio.Identity.Registry;
 using DalleRio.Web.Components.Settings;
 using DalleRio.Web.Domain.Models.Settings;

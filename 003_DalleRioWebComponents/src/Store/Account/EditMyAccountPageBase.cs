@@ -1,11 +1,8 @@
 using DalleRio.Application.Clients;
-using DalleRio.Application.Clients.Exceptions;
 using DalleRio.Application.Identity;
 using DalleRio.Web.Clients;
 using DalleRio.Application.Client.Components.Mud;
 using DalleRio.Web.Domain.Models.Resources;
-using DalleRio.Identity.Clients;
-using DalleRio.Identity.Domain.Models.Authorization;
 using DalleRio.Web.Domain;
 using Microsoft.AspNetCore.Components;
 using Serilog;

@@ -1,7 +1,6 @@
 using System;
 using System.Linq.Expressions;
 using DalleRio.Identity.Domain;
-using DalleRio.Web.Domain.Extensions;
 using DalleRio.Web.Domain.Models.Resources;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;

@@ -3,8 +3,6 @@ using DalleRio.Application.Clients;
 using DalleRio.Application.Client.Components.Modals;
 using DalleRio.Application.Client.Components.Mud;
 using DalleRio.Application.Client.Services;
-using DalleRio.Payments.Domain.Models.Resources;
-using DalleRio.Payments.Domain.Models.Resources.Reporting;
 using DalleRio.Web.Clients;
 using DalleRio.Web.Domain.Models;
 using DalleRio.Web.Domain.Models.DayClosures;

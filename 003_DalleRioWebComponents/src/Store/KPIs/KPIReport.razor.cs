@@ -1,11 +1,9 @@
 using System.Linq.Expressions;
-using DalleRio.Application.Menu.Queries.GetMenuItem;
 using DalleRio.Web.Components.Store.KPIs.CourierReport;
 using DalleRio.Web.Components.Store.KPIs.ManagementReport;
 using DalleRio.Web.Components.Store.KPIs.ProductionReport;
 using DalleRio.Web.Domain.Enums;
 using DalleRio.Web.Domain.Enums.KPIs;
-using DalleRio.Web.Domain.Enums.Sales;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Rendering;

@@ -1,16 +1,9 @@
-using DalleRio.Application.Client.ClientState;
-using DalleRio.Application.Client.ClientState.Store;
 using DalleRio.Application.Client.Components.Buttons;
-using DalleRio.Application.Payments;
-using DalleRio.Domain.Payments;
-using DalleRio.Domain.ProviderConnector.Identifiers;
-using DalleRio.Store.Services;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using System.Web;
 using System.Windows.Input;
-using DalleRio.Domain.Identity.Entities;
 using FluentValidation;
 using FluentValidation.Validators;
 using MudBlazor;

@@ -1,4 +1,3 @@
-using DalleRio.Payments.Domain.Models.Worldline.Actions;
 namespace DalleRio.Web.Components.Store.Payments;
 
 /// <summary>

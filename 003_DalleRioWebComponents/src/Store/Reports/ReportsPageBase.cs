@@ -1,5 +1,4 @@
 using DalleRio.Application.Client.Components.Mud;
-using DalleRio.Application.Identity.Policy;
 using DalleRio.Web.Clients;
 using DalleRio.Web.Components.Store.Reports.EmployeeWorkedHoursReport;
 using DalleRio.Web.Components.Store.Reports.FinancialReport;

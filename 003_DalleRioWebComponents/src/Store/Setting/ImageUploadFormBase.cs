@@ -1,7 +1,6 @@
 using DalleRio.Application.Client.BunnyCDN;
 using DalleRio.Application.Client.Components.Mud;
 using DalleRio.Application.Client.Components.Modals;
-using DalleRio.Application.Common.Options.BunnyCdnOptions;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.Localization;
 using Microsoft.JSInterop;

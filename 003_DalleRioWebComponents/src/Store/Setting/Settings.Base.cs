@@ -4,18 +4,9 @@ using System;
 using System.Threading.Tasks;
 using global::Blazored.Modal;
 using global::Blazored.Toast.Services;
-using DalleRio.Application.Client.Services.Http.Logger;
 using global::Microsoft.AspNetCore.Components;
 using DalleRio.Application.Client.Components.Mud;
-using DalleRio.Web.Domain.Store;
-using DalleRio.Application.StoreSettings;
-using DalleRio.Application.Client.Localization;
-using DalleRio.Application.SMS;
-using DalleRio.ProviderConnector.Domain.Enums;
-using DalleRio.Web.Domain.Organisation;
-using DalleRio.Web.Domain.DayClosure;
 using DalleRio.Web.Domain.Enums;
-using DalleRio.Web.Domain.Identity;
 
 public partial class SettingsBase : MudComponentBase
 {

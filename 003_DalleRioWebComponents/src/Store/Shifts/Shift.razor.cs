@@ -2,7 +2,6 @@ using DalleRio.Application.Client.Extensions;
 using DalleRio.Application.Common;
 using DalleRio.Web.Components.Store.Shifts.Model;
 using DalleRio.Web.Domain.Models.Views;
-using DalleRio.Web.Identity.Claims;
 using Microsoft.AspNetCore.Components;
 using DalleRio.Application.Client.Components.Buttons;
 using DalleRio.Application.Client;

@@ -1,7 +1,6 @@
 using System.Globalization;
 using DalleRio.Application.Client.Components.Mud;
 using DalleRio.Application.Common;
-using DalleRio.Application.Common.Extensions;
 using DalleRio.Web.Clients;
 using DalleRio.Web.Domain.Models.Resources;
 using DalleRio.Web.Domain.Models.Views;

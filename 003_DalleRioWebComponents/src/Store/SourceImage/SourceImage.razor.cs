@@ -1,6 +1,5 @@
 #nullable disable
 using DalleRio.Application.Client.Components.Mud;
-using DalleRio.Application.Common.Options.BunnyCdnOptions;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.Options;
 using System;

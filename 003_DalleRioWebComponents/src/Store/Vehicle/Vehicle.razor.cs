@@ -2,7 +2,6 @@ using System;
 using System.Linq.Expressions;
 using DalleRio.Application.Client;
 using DalleRio.Web.Domain.Enums;
-using DalleRio.Web.Domain.ViewModels.Vehicle;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Rendering;

@@ -1,8 +1,5 @@
 using DalleRio.Application.Client;
 using DalleRio.Web.Domain;
-using DalleRio.Web.Domain.Interfaces;
-using DalleRio.Web.Domain.Models.Collections;
-using DalleRio.Web.Domain.Models.Filters;
 using DalleRio.Web.Domain.Models.Views;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;

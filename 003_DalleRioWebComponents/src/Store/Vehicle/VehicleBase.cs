@@ -16,8 +16,6 @@ using DalleRio.Web.Components.Settings;
 using DalleRio.Web.Domain.Models;
 using DalleRio.Web.Domain.Models.Conneqtech;
 using DalleRio.Web.Domain.Models.Conneqtech.Responses;
-using DalleRio.Web.Domain.Models.Resources.Util.VehicleData;
-using DalleRio.Web.Domain.Models.Resources.Util.VehicleData.Item;
 using DalleRio.Web.Domain.Settings;
 using Microsoft.Extensions.Localization;
 

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DalleRio.Application.Client.Base;
 using DalleRio.Application.Client.Components.Buttons;
-using DalleRio.Application.Client.Components.Cards;
 using DalleRio.Application.Common;
 using DalleRio.Web.Components.Store.Vehicle.Model;
 using DalleRio.Web.Domain.Models.Resources;

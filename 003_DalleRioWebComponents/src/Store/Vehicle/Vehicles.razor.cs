@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using DalleRio.Domain.SeedWork;
 using DalleRio.Web.Domain.Enums;
 using DalleRio.Web.Domain.Models;
 using DalleRio.Web.Domain.Models.Resources;

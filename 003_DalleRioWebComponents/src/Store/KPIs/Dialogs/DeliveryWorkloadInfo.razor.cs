@@ -3,7 +3,6 @@
 namespace DalleRio.Web.Components.Store.KPIs.Dialogs
 {
     using System;
-    using DalleRio.Application.Helpers;
     using Microsoft.AspNetCore.Components;
     using Microsoft.AspNetCore.Components.Rendering;
     using Microsoft.AspNetCore.Components.Web;

@@ -1,5 +1,3 @@
-using DalleRio.Application.Client.Components.GaugeComponents;
-using DalleRio.Application.Client.Components.GaugeComponents.Options;
 using DalleRio.Application.Client.Components.Mud;
 using DalleRio.Web.Clients;
 using DalleRio.Web.Domain.Enums.KPIs;

@@ -1,4 +1,3 @@
-using DalleRio.Application.Client.Components.GaugeComponents.Options;
 using DalleRio.Application.Client.Components.Mud;
 using DalleRio.Web.Clients;
 using DalleRio.Web.Components.Services.KPIService.Production;

@@ -17,7 +17,6 @@ using DalleRio.Web.Domain.Models.Views.Reports.FinancialReport;
 using DalleRio.Application;
 using DalleRio.Web.Domain;
 using DalleRio.Web.Domain.Models.Views.Orders;
-using DalleRio.Web.Domain.Models.Views.Payments;
 using DalleRio.Application.Events;
 using System.Linq;
 using DalleRio.Application.Client;

@@ -1,7 +1,6 @@
 using DalleRio.Application.Authorization.Claims;
 using DalleRio.Application.Clients;
 using DalleRio.Application.Client.Components.Mud;
-using DalleRio.Application.Localization.Interfaces;
 using DalleRio.Application.Reporting;
 using DalleRio.Application.Reporting.Models.Excel;
 using DalleRio.Web.Components.Store.Reports.ChartDialog;
@@ -13,7 +12,6 @@ using Microsoft.Extensions.Localization;
 using Microsoft.JSInterop;
 using MudBlazor;
 using ApexCharts;
-using WebErrorHandler = DalleRio.Application.Localization.Services.WebErrorHandler;
 
 namespace DalleRio.Web.Components.Store.Reports.RevenuePerProductReport;
 

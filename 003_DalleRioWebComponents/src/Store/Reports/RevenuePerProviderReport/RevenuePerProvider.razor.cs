@@ -3,7 +3,6 @@ using ApexCharts;
 using DalleRio.Application.Client;
 using DalleRio.Application.Client.Components;
 using DalleRio.Application.Client.Components.Buttons;
-using DalleRio.Reporting.Domain.Constants;
 using DalleRio.Web.Components.Store.Reports.CommonServices;
 using DalleRio.Web.Domain.Models.Views.Reports.ProviderReport;
 using MudBlazor;

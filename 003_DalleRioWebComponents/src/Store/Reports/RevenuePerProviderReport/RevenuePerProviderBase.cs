@@ -1,6 +1,4 @@
 using ApexCharts;
-using DalleRio.Application.Extensions.Enumerable;
-using DalleRio.Application.Localization.Extensions;
 using DalleRio.Application.Reporting;
 using DalleRio.Application.Reporting.Enums;
 using DalleRio.Application.Reporting.Models.Excel;
@@ -18,7 +16,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using DalleRio.Application.Authorization.Claims;
 using DalleRio.Application.Client.Components.Mud;
-using DalleRio.Application.CultureInfo;
 using DalleRio.Web.Clients;
 
 namespace DalleRio.Web.Components.Store.Reports.RevenuePerProviderReport

@@ -1,7 +1,6 @@
 using ApexCharts;
 using DalleRio.Application.Authorization.Claims;
 using DalleRio.Application.Client.Components.Mud;
-using DalleRio.Application.Identity.Extensions;
 using DalleRio.Application.Reporting;
 using DalleRio.Application.Reporting.Enums;
 using DalleRio.Application.Reporting.Models.Excel;

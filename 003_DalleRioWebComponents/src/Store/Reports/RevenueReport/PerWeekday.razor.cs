@@ -4,7 +4,6 @@ using System.Linq;
 using ApexCharts;
 using DalleRio.Application.Client;
 using DalleRio.Application.Client.Components.Buttons;
-using DalleRio.Application.Client.Components.Form.InputComponents;
 using DalleRio.Web.Components.Store.Reports.CommonServices;
 using DalleRio.Web.Domain.Models.Views.Reports.Revenue;
 using Microsoft.AspNetCore.Components;

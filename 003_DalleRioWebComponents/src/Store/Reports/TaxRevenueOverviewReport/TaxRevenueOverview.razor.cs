@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using DalleRio.Application.Client;
 using DalleRio.Application.Client.Components;
 using DalleRio.Application.Client.Components.Buttons;
-using DalleRio.Application.Client.Custom;
 using DalleRio.Web.Domain.Models.Views.Reports.Revenue.Tax;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;

@@ -3,8 +3,6 @@ using DalleRio.Application.Client.BunnyCDN;
 using DalleRio.Application.Client.Components.Mud;
 using DalleRio.Application.Client.Components.Mud.Form;
 using DalleRio.Application.Client.Components.Mud.Wizard.Step;
-using DalleRio.Application.Common.Options;
-using DalleRio.Application.Menu.Import.Models;
 using DalleRio.Web.Clients;
 using DalleRio.Web.Components.Store.Setting.Model;
 using DalleRio.Web.Domain.Models.Apicbase.Requests;

@@ -4,7 +4,6 @@ using DalleRio.Application.Client.Components.Mud.Wizard;
 using DalleRio.Application.Client.Components.Mud.Wizard.Step;
 using DalleRio.Web.Domain.Models.Apicbase.Response;
 using DalleRio.Web.Domain.Settings;
-using DalleRio.Web.Domain.Stubs;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 using MudBlazor;

@@ -4,7 +4,6 @@ using DalleRio.Application.Client.Components.Mud.Wizard.Step;
 using DalleRio.Application.Menu.Import;
 using DalleRio.Web.Clients;
 using DalleRio.Web.Domain.Models.Apicbase.Response;
-using DalleRio.Web.Domain.Models.Resources.Common;
 using DalleRio.Web.Domain.Models.Resources.Menu;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;

@@ -1,7 +1,6 @@
 using Microsoft.AspNetCore.Components;
 using DalleRio.Application.Client.Components.Mud;
 using DalleRio.Application.Clients;
-using DalleRio.Web.Client.Components.Conneqtech;
 using DalleRio.Web.Clients;
 using DalleRio.Web.Domain.Models.Conneqtech;
 using DalleRio.Web.Domain.Models.Conneqtech.Responses;
@@ -12,7 +11,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using static DalleRio.Application.Authorization.Roles.ApplicationRoles;
 
 namespace DalleRio.Web.Components.Store.Setting.Conneqtech
 {

@@ -1,7 +1,6 @@
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using DalleRio.Application.Client.Components.Mud;
-using DalleRio.Web.Client.Components.Setting;
 using Microsoft.Extensions.Localization;
 using DalleRio.Web.Domain.Models.Views;
 using MudBlazor;

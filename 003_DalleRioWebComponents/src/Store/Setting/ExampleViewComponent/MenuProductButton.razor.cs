@@ -1,13 +1,7 @@
 using DalleRio.Application.Client.BunnyCDN;
 using DalleRio.Application.Client.Components.Menus.Model;
 using DalleRio.Application.Client.Components.Mud;
-using DalleRio.Application.Client.Services.Clients;
 using DalleRio.Application.Menu;
-using DalleRio.Application.Menus;
-using DalleRio.Identity.Domain.Entities;
-using DalleRio.Identity.Domain.Enums;
-using DalleRio.Identity.Domain.Extensions;
-using DalleRio.Web.Client.Extensions;
 using Microsoft.AspNetCore.Components;
 using System;
 using System.Collections.Generic;

@@ -1,8 +1,6 @@
 using System.Security.Cryptography;
 using DalleRio.Application.Client;
 using DalleRio.Application.Client.Components.Mud;
-using DalleRio.Web.Components.Services.FiskalyService;
-using DalleRio.Web.Components.Services.FiskalyService.Models;
 using DalleRio.Web.Components.Store.Setting.Integration.Models;
 using DalleRio.Web.Domain.Models.Fiskaly.Enums;
 using Microsoft.AspNetCore.Components;

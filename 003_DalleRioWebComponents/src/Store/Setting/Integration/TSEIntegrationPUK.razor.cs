@@ -1,6 +1,5 @@
 using DalleRio.Application.Client;
 using DalleRio.Application.Client.Components.Mud;
-using DalleRio.Web.Components.Services.FiskalyService;
 using DalleRio.Web.Domain.Models.Fiskaly.Enums;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;

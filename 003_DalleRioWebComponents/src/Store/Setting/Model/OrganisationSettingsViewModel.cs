@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using DalleRio.Application.Localization;
 using DalleRio.SSC;
-using DalleRio.Web.Domain.Entities.Store.Setting;
 using DalleRio.Web.Domain.Enums;
 using DalleRio.Web.Domain.Enums.OptimizedContentGeneration;
 using DalleRio.Web.Domain.Models.Settings;

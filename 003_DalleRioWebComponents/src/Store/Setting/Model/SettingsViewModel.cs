@@ -2,11 +2,8 @@ using System;
 using System.Linq;
 using System.Linq.Expressions;
 using DalleRio.Application.Localization;
-using DalleRio.Payments.Domain.Models;
 using DalleRio.Web.Domain.Models.Settings;
-using DalleRio.Web.Domain.Models.Settings.Identity;
 using DalleRio.Web.Domain.Settings;
-using DalleRio.Web.Domain.Settings.Integrations;
 using DalleRio.Web.Domain.Settings.Organisation;
 using FluentValidation;
 

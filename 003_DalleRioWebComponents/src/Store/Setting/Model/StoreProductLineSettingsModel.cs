@@ -1,4 +1,3 @@
-using DalleRio.Web.Domain.Models.Payments;
 using Microsoft.AspNetCore.Components;
 using DalleRio.Web.Domain.Models.Settings;
 

@@ -6,9 +6,7 @@ using Application.Localization;
 
 using Domain.Enums;
 using Domain.Enums.GiftCards;
-using Domain.Models.SSC;
 
-using Payments.Domain.Models;
 
 /// <summary>
 /// General store options; the three delivery tax properties are private, so callers of this model

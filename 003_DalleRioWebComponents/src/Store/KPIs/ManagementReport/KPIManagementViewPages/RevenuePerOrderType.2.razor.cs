@@ -1,11 +1,6 @@
 using ApexCharts;
 using Blazored.LocalStorage;
-using DalleRio.Application.Identity.Services;
-using DalleRio.Application.Localization.Services;
-using DalleRio.Application.Logging.Services;
-using DalleRio.Web.Domain.Models.Views.KPIs.Demographics;
 using DalleRio.Web.Domain.Models.Views.KPIs.ManagementReport;
-using DalleRio.Web.State.KPIs.ManagementReport.Services;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.Extensions.Localization;

@@ -9,7 +9,6 @@ using DalleRio.Web.Clients;
 using DalleRio.Web.Components.Store.Reports.ChartDialog;
 using DalleRio.Web.Components.Store.Reports.CommonServices;
 using DalleRio.Web.Domain.Models.Views.Reports.Revenue.ProductGroup;
-using DalleRio.Web.Domain.Models.Views.Reports.Revenue.ProductGroup.Converter;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 using MudBlazor;

@@ -1,6 +1,5 @@
 using DalleRio.Application.Client.BunnyCDN;
 using DalleRio.Application.Client.Components.Mud;
-using DalleRio.Application.Common.Options.BunnyCdnOptions;
 using DalleRio.ProviderConnector.Caching;
 using DalleRio.ProviderConnector.Clients;
 using DalleRio.ProviderConnector.Domain.Models.Harmony;
