@@ -25,6 +25,8 @@ public static class StringExtensions
     public static string Truncate(this string value, int maxLength, string suffix = "") =>
         value is null || value.Length <= maxLength ? value : value[..maxLength] + suffix;
 
+    public static string With(this string format, params object[] args) => string.Format(format, args);
+
     public static string NullOrEmptyAs(this string value, string fallback) => value.IsNullOrEmpty() ? fallback : value;
 
     public static string NullOrWhitespaceAs(this string value, string fallback) =>

@@ -1,3 +1,11 @@
+using DalleRio.Application.Client.Components.Modals;
+using DalleRio.Application.Clients;
+using DalleRio.Payments.Clients;
+using DalleRio.Payments.Domain.Models;
+using DalleRio.Payments.Domain.Models.Transactions;
+using Microsoft.AspNetCore.Components;
+using MudBlazor;
+
 namespace DalleRio.Web.Components.Store.Payments;
 
 /// <summary>

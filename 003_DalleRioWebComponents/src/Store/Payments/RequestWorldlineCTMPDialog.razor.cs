@@ -1,3 +1,8 @@
+using DalleRio.Payments.Clients;
+using DalleRio.Payments.Domain.Models.Worldline.Actions;
+using Microsoft.AspNetCore.Components;
+using MudBlazor;
+
 namespace DalleRio.Web.Components.Store.Payments;
 
 /// <summary>

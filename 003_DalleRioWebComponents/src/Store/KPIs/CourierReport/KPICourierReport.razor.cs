@@ -1,5 +1,7 @@
 using ApexCharts;
 using DalleRio.Application.Client;
+using DalleRio.Application.Client.Components.GaugeComponents;
+using DalleRio.Application.Client.Components.GaugeComponents.Options;
 using DalleRio.Web.Domain.Models.Views.KPIs.CourierReport;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;

@@ -1,4 +1,6 @@
 using System;
+using DalleRio.Application.Client.Components.GaugeComponents;
+using DalleRio.Application.Client.Components.GaugeComponents.Options;
 using DalleRio.Web.Components.Store.KPIs.ManagementReport.KPIManagementViewPages;
 using DalleRio.Web.Domain.Enums.KPIs;
 using Microsoft.AspNetCore.Components;

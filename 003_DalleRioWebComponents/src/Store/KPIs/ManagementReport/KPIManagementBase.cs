@@ -1,3 +1,5 @@
+using DalleRio.Application.Client.Components.GaugeComponents;
+using DalleRio.Application.Client.Components.GaugeComponents.Options;
 using DalleRio.Application.Client.Components.Mud;
 using DalleRio.Web.Clients;
 using DalleRio.Web.Domain.Enums.KPIs;

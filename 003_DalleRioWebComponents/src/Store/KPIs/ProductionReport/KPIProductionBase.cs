@@ -1,3 +1,4 @@
+using DalleRio.Application.Client.Components.GaugeComponents.Options;
 using DalleRio.Application.Client.Components.Mud;
 using DalleRio.Web.Clients;
 using DalleRio.Web.Components.Services.KPIService.Production;
