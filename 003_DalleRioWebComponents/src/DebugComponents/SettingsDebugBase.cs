@@ -1,3 +1,4 @@
+using DalleRio.Identity.Domain.Models.Stores;
 using DalleRio.Application.Client.Components.Mud;
 using DalleRio.Identity.Registry;
 using DalleRio.Web.Components.Settings;

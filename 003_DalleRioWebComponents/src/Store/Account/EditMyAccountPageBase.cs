@@ -1,3 +1,5 @@
+using DalleRio.Identity.Clients;
+using DalleRio.Identity.Domain.Models.Authorization;
 using DalleRio.Application.Clients;
 using DalleRio.Application.Identity;
 using DalleRio.Web.Clients;

@@ -1,3 +1,4 @@
+using DalleRio.Application.Common.Options.BunnyCdnOptions;
 using DalleRio.Application.Authorization;
 using DalleRio.Application.Authorization.Claims;
 using DalleRio.Application.Client.BunnyCDN;

@@ -1,3 +1,5 @@
+using DalleRio.Payments.Domain.Models;
+using DalleRio.Payments.Domain.Models.CM;
 using Blazored.Modal;
 using DalleRio.Application.Authorization.Claims;
 using DalleRio.Application.Client.BunnyCDN;

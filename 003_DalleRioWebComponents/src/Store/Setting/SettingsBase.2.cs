@@ -1,3 +1,4 @@
+using DalleRio.Identity.Clients;
 using DalleRio.Application.Client.Components.Modals;
 using DalleRio.Application.Client.Components.Mud;
 using DalleRio.Application.Client.Services;

@@ -1,3 +1,7 @@
+using DalleRio.Payments.Clients;
+using DalleRio.Payments.Domain.Models;
+using DalleRio.Payments.Domain.Models.CM;
+using DalleRio.Payments.Domain.Models.MultiSafePay;
 using DalleRio.Application.Client.BunnyCDN;
 using DalleRio.Application.Client.Components.Mud;
 using DalleRio.Application.Client.Components.Modals;
@@ -71,7 +75,7 @@ namespace DalleRio.Web.Components.Store.Setting
 
         }
 
-        protected void DeleteEmail(MudChip chip)
+        protected void DeleteEmail(MudChip<string> chip)
         {
             // This removes every address equal to the chip text and assigns a new list.
             SettingsModel.DayClosureSettings.EmailReportageEmailAddresses = SettingsModel.DayClosureSettings.EmailReportageEmailAddresses

@@ -1,3 +1,7 @@
+using DalleRio.Web.Domain.Settings.Store;
+using DalleRio.Application.Common.Options;
+using DalleRio.Application.Common.Options.BunnyCdnOptions;
+using DalleRio.Identity.Clients;
 using Blazored.LocalStorage;
 using Blazored.Modal;
 using Blazored.Modal.Services;

@@ -1,3 +1,4 @@
+using DalleRio.Application.Common.Options.BunnyCdnOptions;
 #nullable disable
 using DalleRio.Application.Client.Components.Mud;
 using Microsoft.AspNetCore.Components;

@@ -1,3 +1,5 @@
+using DalleRio.Web.Domain.Models.Settings;
+using DalleRio.Web.Domain.Settings.Store;
 using System.Collections.Generic;
 using System.Globalization;
 using ApexCharts;

@@ -1,3 +1,5 @@
+using DalleRio.Web.Components.Services.LindService;
+using DalleRio.Web.Domain.Settings.Store;
 using MudBlazor;
 using System.Threading.Tasks;
 using DalleRio.Web.Domain.Models.Resources;

@@ -1,3 +1,4 @@
+using DalleRio.Application.Common.Options;
 using DalleRio.Application.Client;
 using DalleRio.Application.Client.BunnyCDN;
 using DalleRio.Application.Client.Components.Mud;

@@ -1,3 +1,5 @@
+using DalleRio.Web.Domain.Settings.Store;
+using DalleRio.Payments.Domain.Models;
 using System;
 using System.Linq;
 using System.Linq.Expressions;

@@ -1,3 +1,4 @@
+using DalleRio.Payments.Domain.Models;
 namespace DalleRio.Web.Components.Store.Setting.Model;
 
 using System.Globalization;

@@ -1,3 +1,5 @@
+using MultiSafePaySettings = DalleRio.Web.Components.Store.Setting.Model.MultiSafePaySettings;
+using DalleRio.Web.Domain.Settings.Store;
 using System;
 using System.Collections.Generic;
 using System.Linq;

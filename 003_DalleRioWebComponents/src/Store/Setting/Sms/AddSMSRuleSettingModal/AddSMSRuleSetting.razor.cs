@@ -1,3 +1,4 @@
+using DalleRio.Application.Common.Options.BunnyCdnOptions;
 using DalleRio.Application.Client.BunnyCDN;
 using DalleRio.Application.Client.Components.Mud;
 using DalleRio.ProviderConnector.Caching;

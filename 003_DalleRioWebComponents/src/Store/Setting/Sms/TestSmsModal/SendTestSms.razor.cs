@@ -1,3 +1,4 @@
+using DalleRio.Web.Domain.Settings.Store;
 using DalleRio.Application.Client.Components.Mud;
 using DalleRio.Web.Clients;
 using DalleRio.Web.Domain.Enums;
