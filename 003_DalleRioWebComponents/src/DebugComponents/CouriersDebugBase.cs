@@ -1,3 +1,4 @@
+using BunnyCdnOptions = DalleRio.Application.Common.Options.BunnyCdnOptions;
 using DalleRio.Application.Client.BunnyCDN;
 using DalleRio.Application.Client.Components.Maps;
 using DalleRio.Application.Client.Components.Mud;

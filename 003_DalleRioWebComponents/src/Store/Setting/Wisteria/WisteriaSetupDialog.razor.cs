@@ -1,3 +1,10 @@
+using DalleRio.Application.Client.BunnyCDN;
+using DalleRio.Application.Client.Components.Mud.Wizard.Step;
+using DalleRio.Web.Components.Store.Setting.Model;
+using DalleRio.Web.Domain.Models.Wisteria;
+using Microsoft.AspNetCore.Components;
+using MudBlazor;
+
 namespace DalleRio.Web.Components.Store.Setting.Wisteria;
 
 public class WisteriaSetupDialogBase : MudComponentBase
@@ -12,7 +19,7 @@ public class WisteriaSetupDialogBase : MudComponentBase
 	/// Only Primary is offered, although the enum may hold other values; keep this filter in step
 	/// with what the integration accepts.
 	/// </summary>
-	protected List<WisteriaGroupingMode> WisteriaGroupingModes => Enum.GetValues<WisteriaGroupingMode>().Where(x => x == WisteriaGroupingMode.Primary).ToList();
+	protected List<WisteriaGroupingMode> WisteriaGroupingModes => Enum.GetValues<WisteriaGroupingMode>().Where(x => x == WisteriaGroupingMode.Provider).ToList();
 	protected MudWizardStepConfiguration SetupStep { get; set; } = new();
 	protected MudWizardStepConfiguration CompleteStep { get; set; } = new();
 
