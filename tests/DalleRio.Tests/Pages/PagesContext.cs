@@ -1,0 +1,81 @@
+using System.Net;
+using System.Security.Claims;
+using System.Text;
+using Bunit;
+using DalleRio.Application.Client.Authorization;
+using DalleRio.Application.Client.Components.Mud.Errors;
+using DalleRio.Application.Identity;
+using DalleRio.Application.Localization.LanguageResources;
+using DalleRio.Web.Client;
+using DalleRio.Web.Domain.Options;
+using Microsoft.AspNetCore.Components;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Localization;
+using MudBlazor;
+
+namespace DalleRio.Tests.Pages;
+
+/// <summary>
+/// The program's registrations with a signed-in user whose selected store is StoreId; the Web API
+/// is answered by Answer.
+/// </summary>
+public abstract class PagesContext : BunitContext, IAsyncLifetime
+{
+    protected Guid StoreId { get; } = Guid.NewGuid();
+
+    protected PagesContext()
+    {
+        JSInterop.Mode = JSRuntimeMode.Loose;
+        JSInterop.Setup<string>("localStorage.getItem", _ => true).SetResult($$"""{"SelectedStoreId":"{{StoreId}}"}""");
+        Services.AddSingleton<IConfiguration>(new ConfigurationBuilder()
+            .AddInMemoryCollection(new Dictionary<string, string> { ["WebApiUrl"] = "http://api.test/" }).Build());
+        Services.AddWebClient();
+        Services.AddSingleton(new RemoteOrganisationOptions { OrganisationId = Guid.NewGuid() });
+        Services.AddHttpClient("WebApiClient").ConfigurePrimaryHttpMessageHandler(() => new WebApi(this));
+        Services.GetRequiredService<DalleRioAuthenticationService>()
+            .SignIn([new Claim(ApplicationClaimsPrincipal.UserIdClaimType, Guid.NewGuid().ToString())]);
+    }
+
+    protected IStringLocalizer<Global> L => Services.GetRequiredService<IStringLocalizer<Global>>();
+
+    /// <summary>
+    /// The answer's body to a request; null answers a get with [] and anything else with {}.
+    /// </summary>
+    protected abstract string Answer(HttpMethod method, string path, string body);
+
+    /// <summary>
+    /// The dialog and popover providers inside the error handler, as the program's layout holds them.
+    /// </summary>
+    protected IRenderedComponent<IComponent> RenderWithDialogs(RenderFragment content = null) => Render(builder =>
+    {
+        builder.OpenComponent<MudPopoverProvider>(0);
+        builder.CloseComponent();
+        builder.OpenComponent<MudErrorHandler>(1);
+        builder.AddAttribute(2, "ChildContent", (RenderFragment)(inner =>
+        {
+            inner.OpenComponent<MudDialogProvider>(3);
+            inner.CloseComponent();
+            inner.AddContent(4, content);
+        }));
+        builder.CloseComponent();
+    });
+
+    protected static void Click(IRenderedComponent<IComponent> provider, string text) =>
+        provider.WaitForAssertion(() => provider.FindAll("button").Last(b => b.TextContent.Trim() == text).Click());
+
+    public Task InitializeAsync() => Task.CompletedTask;
+
+    Task IAsyncLifetime.DisposeAsync() => DisposeAsync().AsTask();
+
+    private class WebApi(PagesContext context) : HttpMessageHandler
+    {
+        protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+        {
+            var body = request.Content is null ? null : await request.Content.ReadAsStringAsync(cancellationToken);
+            var answer = context.Answer(request.Method, request.RequestUri!.AbsolutePath, body)
+                         ?? (request.Method == HttpMethod.Get ? "[]" : "{}");
+            return new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent(answer, Encoding.UTF8, "application/json") };
+        }
+    }
+}
