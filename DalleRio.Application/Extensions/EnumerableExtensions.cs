@@ -6,6 +6,8 @@ public static class EnumerableExtensions
 
     public static bool IsNotEmpty<T>(this IEnumerable<T> source) => source.Any();
 
+    public static bool None<T>(this IEnumerable<T> source, Func<T, bool> predicate) => !source.Any(predicate);
+
     public static bool IsNullOrEmpty<T>(this IEnumerable<T> source) => source is null || !source.Any();
 
     public static bool IsNotNullOrEmpty<T>(this IEnumerable<T> source) => source is not null && source.Any();

@@ -1,3 +1,5 @@
+using DalleRio.Web.Components.Services.FiskalyService;
+using DalleRio.Web.Components.Services.FiskalyService.Models;
 using DalleRio.Identity.Clients;
 using DalleRio.Application.Client.Components.Modals;
 using DalleRio.Application.Client.Components.Mud;

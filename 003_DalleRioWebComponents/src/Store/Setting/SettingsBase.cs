@@ -1,3 +1,5 @@
+using DalleRio.Web.Components.Services.FiskalyService;
+using DalleRio.Web.Components.Services.FiskalyService.Models;
 using DalleRio.Web.Domain.Settings.Store;
 using DalleRio.Application.Common.Options;
 using DalleRio.Application.Common.Options.BunnyCdnOptions;

@@ -1,3 +1,5 @@
+using DalleRio.Web.Components.Services.FiskalyService;
+using DalleRio.Web.Components.Services.FiskalyService.Models;
 using System.Security.Cryptography;
 using DalleRio.Application.Client;
 using DalleRio.Application.Client.Components.Mud;

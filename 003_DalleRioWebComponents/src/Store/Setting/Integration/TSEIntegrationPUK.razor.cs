@@ -1,3 +1,5 @@
+using DalleRio.Web.Components.Services.FiskalyService;
+using DalleRio.Web.Components.Services.FiskalyService.Models;
 using DalleRio.Application.Client;
 using DalleRio.Application.Client.Components.Mud;
 using DalleRio.Web.Domain.Models.Fiskaly.Enums;
