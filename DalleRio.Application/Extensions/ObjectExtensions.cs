@@ -25,6 +25,9 @@ public static class ObjectExtensions
     /// </summary>
     public static bool Or(this bool value, Func<bool> other) => value || other();
 
+    public static TResult NotNullAs<T, TResult>(this T value, Func<T, TResult> selector, TResult fallback) =>
+        value is null ? fallback : selector(value);
+
     public static bool IsAnyOf<T>(this T value, params T[] values) => values.Contains(value);
 
     public static List<T> AsList<T>(this T value) => new() { value };

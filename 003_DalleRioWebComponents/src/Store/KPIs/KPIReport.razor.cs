@@ -42,12 +42,12 @@ public class KPIReport : KPIReportBase
             return;
         }
 
-        if (SelectedKPIReportType == KPIReportTypes.Courier)
+        if (SelectedKPIReportType == KPIReportTypes.Couriers)
         {
             BuildSelect(grid, 2, L["DalleRio.Web.Components.Store.KPIs.TimeSpan"],
                 SelectedKPICourierReportTimeSpanType, value => SelectedKPICourierReportTimeSpanType = value, KPICourierReportTimeSpanTypeList);
 
-            if (SelectedKPICourierReportTimeSpanType == KPICourierReportTimeSpanTypes.Custom)
+            if (SelectedKPICourierReportTimeSpanType == KPICourierReportTimeSpanTypes.BetweenTwoDate)
             {
                 // The start picker's upper bound is the chosen end date, so a start after the end
                 // cannot be picked. It has no lower bound.
@@ -146,7 +146,7 @@ public class KPIReport : KPIReportBase
                 builder.AddAttribute(25, "StoreCultureInfo", StoreCulture);
                 builder.CloseComponent();
                 return;
-            case KPIReportTypes.Courier:
+            case KPIReportTypes.Couriers:
                 builder.OpenComponent<KPICourierReport>(30);
                 builder.AddAttribute(31, "OrganisationId", OrganisationId);
                 builder.AddAttribute(32, "StoreId", StoreId);

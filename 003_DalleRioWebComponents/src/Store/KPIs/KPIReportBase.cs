@@ -59,7 +59,7 @@ public class KPIReportBase : MudComponentBase
 
 			// The goals overview always covers a single day, so the range is reset to today
 			// whenever this type is chosen.
-			if (value == KPIReportTypes.GoalsOverview)
+			if (value == KPIReportTypes.Production)
 			{
 				StartDate = DateTime.Today;
 				EndDate = DateTime.Today;
@@ -80,7 +80,7 @@ public class KPIReportBase : MudComponentBase
 		// needed before the report types can be listed.
 		if (firstRender)
 		{
-			SelectedKPIReportType = KPIReportTypes.None;
+			SelectedKPIReportType = KPIReportTypes.Production;
 
 			// The role check is reversed: it asks whether the combined administrative mask
 			// contains all flags of the user's role, so a role made up only of flags in that mask
@@ -108,7 +108,7 @@ public class KPIReportBase : MudComponentBase
 			// type.
 			if (!IsLoggedAdmin)
 			{
-				KPIReportTypeList.Remove(KPIReportTypes.ManagementOverview);
+				KPIReportTypeList.Remove(KPIReportTypes.Management);
 			}
 		}
 	}

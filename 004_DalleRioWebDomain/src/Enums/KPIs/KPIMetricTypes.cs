@@ -16,4 +16,5 @@ public enum KPIMetricTypes
     TotalClockedInEmployees = 8,
     TotalClockedInDrivers = 9,
     LaborCostsPerHour = 10,
+    Orders = 11,
 }

@@ -105,8 +105,8 @@ namespace DalleRio.Web.Components.Store.KPIs.ManagementReport
                 {
                     // The view type is set before the compare type because the compare type's
                     // setter triggers loading and a render.
-                    SelectedKPIManagementViewType = KPIManagementViewTypes.Indicators;
-                    SelectedKPIManagementCompareDataWithType = KPIManagementCompareDataWithTypes.Day;
+                    SelectedKPIManagementViewType = KPIManagementViewTypes.RevenuePerHour;
+                    SelectedKPIManagementCompareDataWithType = KPIManagementCompareDataWithTypes.PreviousWeekSameTime;
                     // The setter above sets _shouldRender to true, so this line must come after
                     // it; later renders then happen only when the compare type parameter changes
                     // again.

@@ -1,3 +1,4 @@
+using DalleRio.Application.Reporting.Enums;
 using DalleRio.Application.Authorization.Claims;
 using DalleRio.Application.Clients;
 using DalleRio.Application.Client.Components.Mud;

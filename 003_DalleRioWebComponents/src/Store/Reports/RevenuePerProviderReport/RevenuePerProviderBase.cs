@@ -275,8 +275,8 @@ namespace DalleRio.Web.Components.Store.Reports.RevenuePerProviderReport
 
             var parameters = new DialogParameters
             {
-                { nameof(ChartDialogParameters.SeriesType), SelectedChartType },
-                { nameof(ChartDialogParameters.ChartModels), ChartModels },
+                { nameof(ChartDialogBase.SeriesType), SelectedChartType },
+                { nameof(ChartDialogBase.ChartModels), ChartModels },
             };
 
             DialogService.Show<ChartDialog.ChartDialog>(string.Empty, parameters, options);

@@ -100,8 +100,8 @@ namespace DalleRio.Web.Components.Store.Reports.RevenueReport
             };
             DialogParameters parameters = new()
             {
-                { nameof(ChartDialogParameterModel.SeriesType), SelectedChartType },
-                { nameof(ChartDialogParameterModel.ChartModels), ChartModels }
+                { nameof(ChartDialogBase.SeriesType), SelectedChartType },
+                { nameof(ChartDialogBase.ChartModels), ChartModels }
             };
             DialogService.Show<ChartDialog.ChartDialog>(string.Empty, parameters, options);
 
