@@ -2,7 +2,6 @@ using System.Net.Http.Json;
 using MudBlazor;
 using DalleRio.Application.Authorization.Roles;
 using DalleRio.Application.Client.Components.Buttons;
-using DalleRio.Web.Client.Pages.Employees.Shifts;
 using DalleRio.Web.Components.Store.Shifts.Model;
 using DalleRio.Web.Domain.Models.Resources.Order;
 using DalleRio.Web.Domain.Models.Views;

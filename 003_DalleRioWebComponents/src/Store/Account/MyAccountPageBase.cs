@@ -53,7 +53,7 @@ namespace DalleRio.Web.Components.Store.Account
         public int WeeklyOrders { get; set; }
         public int MonthlyOrders { get; set; }
 
-        public List<Vehicle> Vehicles { get; private set; } = new();
+        public List<Domain.Models.Resources.Vehicle> Vehicles { get; private set; } = new();
         public List<ExternalOrderListViewModel> Orders { get; private set; } = new();
         /// <summary>
         /// This maps each shift number to all shifts recorded under it. It is filled once by
@@ -280,7 +280,7 @@ namespace DalleRio.Web.Components.Store.Account
                 byte[] fileContent;
                 string reportFileName;
                 // Any view type other than Shifts exports the orders list.
-                if (SelectedViewType == GridViewType.Shifts)
+                if (SelectedViewType == GridViewType.RecentWorkShifts)
                 {
                     // When there is nothing to export, the method returns without showing any
                     // message or starting a download.
@@ -523,7 +523,7 @@ namespace DalleRio.Web.Components.Store.Account
 
             try
             {
-                if (SelectedViewType == GridViewType.Shifts)
+                if (SelectedViewType == GridViewType.RecentWorkShifts)
                 {
                     if (Shifts.IsEmpty()) return;
                     string header = $"{L[$"{ApplicationConstants.Translations.Account}.MyAccountPage.Shifts.ExportData.StartDate"]}," +

@@ -45,7 +45,7 @@ public class InsertVehicleBase : DalleRio.Application.Client.Components.Mud.MudC
         
         public readonly List<VehicleTypes> VehiclesTypes = new List<VehicleTypes>()
         {
-                VehicleTypes.Bike, VehicleTypes.Tricycle, VehicleTypes.Senior, VehicleTypes.Delivery
+                VehicleTypes.Bike, VehicleTypes.ElectricBike, VehicleTypes.Scooter, VehicleTypes.Car
         };
         
         public bool IsExpandedAdditionalInformation;
