@@ -1,6 +1,8 @@
 using AutoMapper;
 using DalleRio.Application.Identity;
+using DalleRio.Application.Localization;
 using DalleRio.Application.Menu;
+using DalleRio.Application.Menu.Composition;
 using DalleRio.Application.Persistence;
 using DalleRio.Application.Persistence.Auditing;
 using DalleRio.Web.Domain.Models.Resources.Loyalty;
@@ -95,6 +97,26 @@ public class ApplicationDbContextTests
         var details = Assert.Single(metadata.GetValue<MenuApicbaseMetadata>().ApicbaseDetails);
         Assert.Equal("apicbase-menu", details.ApicbaseMenuId);
         Assert.Equal(new[] { "recipe-1" }, details.RecipeIds);
+    }
+
+    [Fact]
+    public async Task MenuVersionManager_reads_a_version_layered_over_its_base_menu()
+    {
+        using var services = CreateInMemoryServices();
+        using var scope = services.CreateScope();
+        var dbContext = scope.ServiceProvider.GetRequiredService<ApplicationDbContext>();
+        var baseMenu = new MenuEntity { Id = Guid.NewGuid(), LatestVersionId = Guid.NewGuid(), Name = "Base", Description = "Base" };
+        var menu = new MenuEntity { Id = Guid.NewGuid(), BaseMenuId = baseMenu.Id, LatestVersionId = Guid.NewGuid(), Name = "Store", Description = "Store" };
+        dbContext.Menus.AddRange(baseMenu, menu);
+        dbContext.MenuVersions.AddRange(
+            new MenuVersionEntity { Id = baseMenu.LatestVersionId, MenuId = baseMenu.Id, Description = "1", MenuDescription = new MenuDescription(), MenuMasterData = new MenuMasterData { DefaultLanguage = SupportedLanguages.nl, EnableQuickProductCode = true } },
+            new MenuVersionEntity { Id = menu.LatestVersionId, MenuId = menu.Id, BaseMenuVersionId = baseMenu.LatestVersionId, Description = "1", MenuDescription = new MenuDescription(), MenuMasterData = new MenuMasterData { EnableQuickProductCode = false } });
+        await dbContext.SaveChangesAsync();
+
+        var version = await scope.ServiceProvider.GetRequiredService<IMenuVersionManager>().GetLatestMenuVersionAsync(menu.Id, CancellationToken.None);
+
+        Assert.Equal(SupportedLanguages.nl, version.MenuMasterData.DefaultLanguage);
+        Assert.False(version.MenuMasterData.EnableQuickProductCode);
     }
 
     private class NoClaimsPrincipal : ICurrentClaimsPrincipal
