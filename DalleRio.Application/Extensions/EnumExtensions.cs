@@ -18,6 +18,10 @@ public static class EnumExtensions
         Enum.GetValues<T>().Where(flag => Convert.ToInt64(flag) != 0 && value.HasFlag(flag)
             && (Convert.ToInt64(flag) & (Convert.ToInt64(flag) - 1)) == 0);
 
+    public static IEnumerable<Enum> ToFlags(this Enum value) =>
+        Enum.GetValues(value.GetType()).Cast<Enum>().Where(flag => Convert.ToInt64(flag) != 0 && value.HasFlag(flag)
+            && (Convert.ToInt64(flag) & (Convert.ToInt64(flag) - 1)) == 0);
+
     /// <summary>
     /// The value's name behind its type's full name, the key of its text: e.g.
     /// "DalleRio.Application.Authorization.Roles.ApplicationRoleTypes.Manager".

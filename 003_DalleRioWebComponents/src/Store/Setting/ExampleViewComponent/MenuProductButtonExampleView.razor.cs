@@ -200,7 +200,7 @@ public class MenuProductButtonExampleView : MenuProductButtonExampleViewBase
 
             if (count > numberOfTheIcon)
             {
-                iconBuilder.OpenComponent<MudChip>(sequence + 9);
+                iconBuilder.OpenComponent<MudChip<string>>(sequence + 9);
                 iconBuilder.AddAttribute(sequence + 10, "Style", "padding: 0;width: 40px;");
                 iconBuilder.AddAttribute(sequence + 11, "Color", Color.Info);
                 iconBuilder.AddAttribute(sequence + 12, "ChildContent", (RenderFragment)(chipBuilder =>
