@@ -40,7 +40,7 @@ public class EmployeeBase : WebPageComponentBase
     [Parameter]
     public IErrorHandler ErrHandler { get; set; } = null!;
 
-    public Employee Employee { get; private set; } = null!;
+    public Domain.Models.Resources.Employee Employee { get; private set; } = null!;
 
     protected IEnumerable<DriverLicenses> SelectedDriverLicenses { get => _selectedDriverLicenses; set
         {

@@ -56,7 +56,7 @@ public class InsertEmployeeBase : WebPageComponentBase
             Employee.SecondaryEmployeeType = applicationRoleTypes;
         }
     }
-    public Employee Employee { get; private set; } = new()
+    public Domain.Models.Resources.Employee Employee { get; private set; } = new()
     {
         IsActive = true,
         BrutoHourlyWage = 0,
