@@ -52,11 +52,12 @@ public class ApplicationDbContextTests
         var deliveryBlock = dbContext.GetService<IDesignTimeModel>().Model.FindEntityType(typeof(DeliveryBlockEntity))!;
         Assert.Equal("geography", deliveryBlock.FindProperty(nameof(DeliveryBlockEntity.DeliveryPolygonArea))!.GetColumnType());
 
-        // FixSalesChannels moves data through the context while it runs, so the script is made
-        // on both sides of it.
+        // FixSalesChannels and UpdateOrderLineTypeValues move data through the context while they
+        // run, so the script is made on both sides of them.
         var migrator = dbContext.GetService<IMigrator>();
         var script = migrator.GenerateScript(toMigration: "20230927091306__init-Kitchen-Sequence")
-                     + migrator.GenerateScript(fromMigration: "20231025154514_FixSalesChannels");
+                     + migrator.GenerateScript(fromMigration: "20231025154514_FixSalesChannels", toMigration: "20240514144842_UpdateOrderLineType")
+                     + migrator.GenerateScript(fromMigration: "20240514145133_UpdateOrderLineTypeValues");
 
         Assert.Contains("CREATE TABLE [Order.Security.TSE.BusinessCases]", script);
         Assert.Contains("ADD [DeliveryPolygonArea] geography NULL", script);
