@@ -9,6 +9,8 @@ using DalleRio.Web.Domain.Enums.Prinora;
 using DalleRio.Web.Domain.Models.Prinora.Responses;
 using DalleRio.Web.Domain.Models.Views;
 using DalleRio.Web.Domain.Settings;
+using DalleRio.Web.Components.Services.LindService;
+using DalleRio.Web.Domain.Settings.Store;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.Localization;
 using MudBlazor;

@@ -32,6 +32,7 @@ using DalleRio.Web.Domain.Models.Resources.StoreFilters;
 using DalleRio.Web.Domain.Models.Sms;
 using DalleRio.Web.Domain.Models.Views;
 using DalleRio.Web.Domain.Settings;
+using DalleRio.Web.Domain.Settings.Store;
 using DalleRio.Web.Domain.Settings.ProductLine;
 using DalleRio.Web.Components.States;
 using Microsoft.AspNetCore.Components;
@@ -39,12 +40,10 @@ using Microsoft.JSInterop;
 using MudBlazor;
 using Enum = System.Enum;
 using DalleRio.Web.Domain.Enums;
-using EnumExtension = DalleRio.Application.Extensions.EnumExtension;
 using Timer = System.Timers.Timer;
 using DalleRio.Identity.Domain.Models;
 using DalleRio.Web.Client.Application;
 using DalleRio.Web.Client.Pages.Order.OrderRoute;
-using ApiErrorExtensions = DalleRio.Web.Domain.Clients.ApiErrorExtensions;
 #endregion
 namespace DalleRio.Web.Client.Pages.Order.OrderList;
 public class OrderListBase : WebPageComponentBase

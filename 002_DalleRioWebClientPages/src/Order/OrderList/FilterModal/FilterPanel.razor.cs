@@ -7,7 +7,6 @@ using MudBlazor;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
-using PersistenceResources = DalleRio.Web.Domain.Models.Resources.Persistence.EntityClasses;
 
 namespace DalleRio.Web.Client.Pages.Order.OrderList.FilterModal;
 

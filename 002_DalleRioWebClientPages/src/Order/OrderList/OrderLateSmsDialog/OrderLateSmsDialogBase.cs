@@ -7,6 +7,7 @@ using DalleRio.Web.Domain.Models.Resources;
 using DalleRio.Web.Domain.Models.Sms;
 using DalleRio.Web.Domain.Models.Views;
 using DalleRio.Web.Domain.Settings;
+using DalleRio.Web.Domain.Settings.Store;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 

@@ -1,0 +1,6 @@
+namespace DalleRio.Web.Client.Pages.Order.Model
+{
+    public class CalculateOrderItemModel
+    {
+    }
+}
