@@ -354,7 +354,7 @@ namespace DalleRio.Web.Client.Pages.Employees.Wallet
             });
             AddTableCell(builder, 1, "TableCellNumber", amount =>
             {
-                amount.OpenComponent<DalleRio.Web.Components.Icons.PaymentIcons>(0);
+                amount.OpenComponent<DalleRio.Web.Components.PaymentIcons>(0);
                 amount.AddAttribute(1, "PaymentType", walletInfo.PaymentType);
                 amount.CloseComponent();
                 amount.AddContent(2, walletInfo.Amount.Currency(StoreCultureInfo));
