@@ -1,10 +1,12 @@
 using DalleRio.Application.Authorization.Claims;
 using DalleRio.Application.Authorization.Roles;
 using DalleRio.Application.Client.Components.Breadcrumb;
+using BreadcrumbLink = DalleRio.Application.Client.Components.Breadcrumb.BreadcrumbLink;
 using DalleRio.Application.Client.Components.Modals;
 using DalleRio.Application.Client.Components.Mud.Errors;
 using DalleRio.Application.Clients;
 using DalleRio.Application.Localization;
+using DalleRio.Identity.Domain.Models.Users;
 using DalleRio.Web.Domain;
 using DalleRio.Web.Domain.Enums.Prinora;
 using DalleRio.Web.Domain.Models.Resources;
@@ -100,11 +102,11 @@ public class EmployeeBase : WebPageComponentBase
 
     public readonly List<DriverLicenses> DriverLicenses = new()
     {
-        DriverLicenses.B,
-        DriverLicenses.A,
-        DriverLicenses.BE,
-        DriverLicenses.C,
-        DriverLicenses.CE
+        Domain.DriverLicenses.B,
+        Domain.DriverLicenses.A,
+        Domain.DriverLicenses.BE,
+        Domain.DriverLicenses.C,
+        Domain.DriverLicenses.CE
     };
 
     private IEnumerable<DriverLicenses> _selectedDriverLicenses = new HashSet<DriverLicenses>();
@@ -123,9 +125,9 @@ public class EmployeeBase : WebPageComponentBase
 
     public readonly List<Genders> Genders = new()
     {
-        Genders.Male,
-        Genders.Female,
-        Genders.Other
+        Domain.Genders.Male,
+        Domain.Genders.Female,
+        Domain.Genders.Other
     };
 
     public bool NewLoginRequested = false;
@@ -150,8 +152,8 @@ public class EmployeeBase : WebPageComponentBase
         SetBreadcrumbs();
         if (PrinoraSettings.IsConnected)
         {
-            IsEmployeeNumberRequired = PrinoraSettings.EmployeeCreationType == EmployeeCreationTypes.Manually;
-            if (PrinoraSettings.EmployeeCreationType == EmployeeCreationTypes.Auto)
+            IsEmployeeNumberRequired = PrinoraSettings.EmployeeCreationType == EmployeeCreationTypes.Strict;
+            if (PrinoraSettings.EmployeeCreationType == EmployeeCreationTypes.Warn)
             {
                 EmployeeNumberHelperText = L["DalleRio.Web.Client.Pages.Employees.Employee.EmployeeNumber.HelperText"];
             }

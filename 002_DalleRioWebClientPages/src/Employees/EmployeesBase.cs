@@ -171,10 +171,10 @@ public class EmployeesBase : WebPageComponentBase
 
         ClockInViewModel clockInModel;
         // The vehicle prompt applies only when vehicle management is on and the mode equals one of
-        // the two AssignmentMode names, compared as strings.
+        // the two AssignmentMode names other than None, compared as strings.
         if (StoreSettingsCollection.VehicleManagementSettings.IsVehicleManagementEnable &&
-                (StoreSettingsCollection.VehicleManagementSettings.DefaultAssigmentMode.Equals(AssignmentMode.AssigningFromDayPreparation.ToString())
-             || StoreSettingsCollection.VehicleManagementSettings.DefaultAssigmentMode.Equals(AssignmentMode.AssigningWhenNeeded.ToString())))
+                (StoreSettingsCollection.VehicleManagementSettings.DefaultAssigmentMode.Equals(Domain.Enums.AssignmentMode.Strict.ToString())
+             || StoreSettingsCollection.VehicleManagementSettings.DefaultAssigmentMode.Equals(Domain.Enums.AssignmentMode.Warn.ToString())))
         {
             // A driver is recognised by either EmployeeType or PrimairyRole.
             if (employee.EmployeeType == ApplicationRoleTypes.Driver ||
@@ -294,7 +294,7 @@ public class EmployeesBase : WebPageComponentBase
             if (StoreSettingsCollection.PrinoraSettings.IsConnected)
             {
                 var prinoraResult = await PrinoraClientService.ClockInAndOutAsync(OrganisationId, StoreId.Value, employeeNumber, DateTime.UtcNow, null, Snackbar);
-                if (prinoraResult.ResultType == Domain.Enums.Prinora.PrinoraResponseResultTypes.UnknownErr)
+                if (prinoraResult.ResultType == Domain.Enums.Prinora.PrinoraResponseResultTypes.Error)
                 {
                     return;
                 }
@@ -331,7 +331,7 @@ public class EmployeesBase : WebPageComponentBase
                 // Clock-out sends a null start and a UTC end. UnknownErr again skips the local
                 // call.
                 var prinoraResult = await PrinoraClientService.ClockInAndOutAsync(OrganisationId, StoreId.Value, employeeNumber, null, DateTime.UtcNow, Snackbar);
-                if (prinoraResult.ResultType == Domain.Enums.Prinora.PrinoraResponseResultTypes.UnknownErr)
+                if (prinoraResult.ResultType == Domain.Enums.Prinora.PrinoraResponseResultTypes.Error)
                 {
                     return;
                 }

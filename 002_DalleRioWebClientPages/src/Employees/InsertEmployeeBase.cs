@@ -1,4 +1,7 @@
 using System.Drawing;
+using Color = System.Drawing.Color;
+using DalleRio.Identity.Domain.Models.Users;
+using DalleRio.Web.Domain;
 using System.Linq.Expressions;
 using DalleRio.Application.Authorization.Roles;
 using DalleRio.Web.Domain.Enums.Prinora;
@@ -116,9 +119,9 @@ public class InsertEmployeeBase : WebPageComponentBase
 
         if (PrinoraSettings.IsConnected)
         {
-            IsEmployeeNumberRequired = PrinoraSettings.EmployeeCreationType is EmployeeCreationTypes.Required;
+            IsEmployeeNumberRequired = PrinoraSettings.EmployeeCreationType is EmployeeCreationTypes.Strict;
 
-            if (PrinoraSettings.EmployeeCreationType == EmployeeCreationTypes.Autocreate)
+            if (PrinoraSettings.EmployeeCreationType == EmployeeCreationTypes.Warn)
                 EmployeeNumberHelperText = L["DalleRio.Web.Client.Pages.Employees.Employee.EmployeeNumber.HelperText"];
         }
     }
@@ -236,7 +239,7 @@ public class InsertEmployeeBase : WebPageComponentBase
                 DisableBackdropClick = true
             });
 
-        var result = await dialog.Result;
+        var result = dialog;
 
         // The employee dialog is cancelled only on a Yes answer; a No leaves the form and its
         // input in place.
