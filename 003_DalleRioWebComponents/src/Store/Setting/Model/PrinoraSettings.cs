@@ -19,9 +19,9 @@ namespace DalleRio.Web.Components.Store.Setting.Model
         /// Defaults here match the initial field values in PrinoraOptionsBase, so a fresh model and
         /// fresh options agree.
         /// </summary>
-        public EmployeeCreationTypes EmployeeCreationType { get; set; } = EmployeeCreationTypes.KioskRegisterRelation;
+        public EmployeeCreationTypes EmployeeCreationType { get; set; } = EmployeeCreationTypes.None;
 
-        public EmployeeClockInAndOutTypes EmployeeClockInAndOutType { get; set; } = EmployeeClockInAndOutTypes.KioskRegisterRelation;
+        public EmployeeClockInAndOutTypes EmployeeClockInAndOutType { get; set; } = EmployeeClockInAndOutTypes.None;
 
         public bool SendFinancialInfoToPrinora { get; set; }
 

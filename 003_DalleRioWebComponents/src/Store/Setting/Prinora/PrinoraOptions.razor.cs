@@ -63,9 +63,9 @@ namespace DalleRio.Web.Components.Store.Setting.Prinora
         /// <summary>
         /// Must match the PrinoraSettings default so that an unbound component shows the same choice.
         /// </summary>
-        private EmployeeCreationTypes _employeeCreationType = EmployeeCreationTypes.KioskRegisterRelation;
+        private EmployeeCreationTypes _employeeCreationType = EmployeeCreationTypes.None;
 
-        private EmployeeClockInAndOutTypes _employeeClockInAndOutType = EmployeeClockInAndOutTypes.KioskRegisterRelation;
+        private EmployeeClockInAndOutTypes _employeeClockInAndOutType = EmployeeClockInAndOutTypes.None;
 
         private bool _sendFinancialInfoToPrinora;
 
