@@ -112,12 +112,12 @@ public class Employees : EmployeesBase
                             // localized label as ToStringFunc, so the chip text and the list text
                             // match.
                             foreach (var item in EmployeeTypes) {
-                                __Blazor.DalleRio.Web.Client.Pages.Employees.Employees.TypeInference.CreateMudSelectItem_0(__builder5, 47, 48, 
-       item
-      , 49, (Microsoft.AspNetCore.Components.RenderFragment)((__builder6) => {
+                                __builder5.OpenComponent<MudBlazor.MudSelectItem<DalleRio.Application.Authorization.Roles.ApplicationRoleTypes>>(47);
+                                __builder5.AddAttribute(48, "Value", item);
+                                __builder5.AddAttribute(49, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder6) => {
                                     __builder6.AddContent(50, L[EnumExtensions.GetFullyQualifiedName(item)].Value);
-      }
-      ));
+                                }));
+                                __builder5.CloseComponent();
                             }
                         }));
                         __builder4.CloseComponent();
@@ -266,16 +266,20 @@ public class Employees : EmployeesBase
                 __builder3.AddMarkupContent(133, "\n            ");
                 __builder3.OpenComponent<MudBlazor.MudItem>(134);
                 __builder3.AddAttribute(135, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder4) => {
-                    // The generated helper sets up the search box. It has a trailing search
+                    // The search box has a trailing search
                     // adornment, and its value is two-way bound to SearchTerm, which feeds the
                     // filtering.
-                    __Blazor.DalleRio.Web.Client.Pages.Employees.Employees.TypeInference.CreateMudTextField_1(__builder4, 136, 137, "margin-top:0px;margin-right:7px;", 138, "mt-0", 139, 
-      L["DalleRio.Web.Client.Pages.Employees.Employees.Filter"].Value
-      , 140, true, 141, Adornment.End, 142, 
-      "<path d=\"M0 0h24v24H0z\" fill=\"none\"/><path d=\"M15.5 14h-.79l-.28-.27C15.41 12.59 16 11.11 16 9.5 16 5.91 13.09 3 9.5 3S3 5.91 3 9.5 5.91 16 9.5 16c1.61 0 3.09-.59 4.23-1.57l.27.28v.79l5 4.99L20.49 19l-4.99-5zm-6 0C7.01 14 5 11.99 5 9.5S7.01 5 9.5 5 14 7.01 14 9.5 11.99 14 9.5 14z\"/>"
-      , 143, Size.Small, 144, 
-      SearchTerm
-      , 145, Microsoft.AspNetCore.Components.EventCallback.Factory.Create<System.String>(this, Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback<System.String>(this, __value => SearchTerm = __value, SearchTerm)));
+                    __builder4.OpenComponent<MudBlazor.MudTextField<string>>(136);
+                    __builder4.AddAttribute(137, "Style", "margin-top:0px;margin-right:7px;");
+                    __builder4.AddAttribute(138, "Class", "mt-0");
+                    __builder4.AddAttribute(139, "Placeholder", L["DalleRio.Web.Client.Pages.Employees.Employees.Filter"].Value);
+                    __builder4.AddAttribute(140, "Immediate", true);
+                    __builder4.AddAttribute(141, "Adornment", Adornment.End);
+                    __builder4.AddAttribute(142, "AdornmentIcon", "<path d=\"M0 0h24v24H0z\" fill=\"none\"/><path d=\"M15.5 14h-.79l-.28-.27C15.41 12.59 16 11.11 16 9.5 16 5.91 13.09 3 9.5 3S3 5.91 3 9.5 5.91 16 9.5 16c1.61 0 3.09-.59 4.23-1.57l.27.28v.79l5 4.99L20.49 19l-4.99-5zm-6 0C7.01 14 5 11.99 5 9.5S7.01 5 9.5 5 14 7.01 14 9.5 11.99 14 9.5 14z\"/>");
+                    __builder4.AddAttribute(143, "IconSize", Size.Small);
+                    __builder4.AddAttribute(144, "Value", SearchTerm);
+                    __builder4.AddAttribute(145, "ValueChanged", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<System.String>(this, Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback<System.String>(this, __value => SearchTerm = __value, SearchTerm)));
+                    __builder4.CloseComponent();
                 }));
                 __builder3.CloseComponent();
             }));
