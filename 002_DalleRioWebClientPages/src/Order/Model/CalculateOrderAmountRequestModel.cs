@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using DalleRio.Web.Domain.Models.Resources.Order;
 
 namespace DalleRio.Web.Client.Pages.Order.Model
 {
@@ -9,6 +10,9 @@ namespace DalleRio.Web.Client.Pages.Order.Model
         /// </summary>
         public bool TotalDiscountApplied { get; set; }
         public decimal TotalDiscountAmount { get; set; }
+
+        public List<OrderPayment> Payments { get; set; }
+        public decimal OrderAmount { get; set; }
 
         public List<CalculateOrderItemModel> CalculateOrderItemModels { get; set; }
     }

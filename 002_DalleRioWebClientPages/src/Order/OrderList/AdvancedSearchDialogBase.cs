@@ -1,6 +1,7 @@
 using DalleRio.Application.Menu.Composition;
 using DalleRio.Application.Menu.Engine;
 using DalleRio.ProviderConnector.Caching;
+using DalleRio.ProviderConnector.Clients;
 using DalleRio.ProviderConnector.Domain.Models.Harmony;
 using DalleRio.Web.Client.Pages.Order.Model;
 using DalleRio.Web.Domain.Enums;
@@ -28,6 +29,9 @@ public class AdvancedSearchDialogBase : WebPageComponentBase
         SalesAreaTypes.External,
         SalesAreaTypes.Direction
     };
+
+    [Inject]
+    protected IProviderConnectorApiClient ProviderConnectorApiClient { get; set; } = default!;
 
     [Inject]
     protected IProvidersProductLinesProvider ProvidersProductLinesProvider { get; set; } = default!;

@@ -93,7 +93,7 @@ namespace DalleRio.Web.Client.Pages.Order.OrderList
                     {
                         filterItem.OpenComponent<FilterPanel>(0);
                         filterItem.AddAttribute(1, "StoreId", StoreId.Value);
-                        filterItem.AddAttribute(2, "FilterPageType", FilterPageType.OrderList);
+                        filterItem.AddAttribute(2, "FilterPageType", FilterPageType.OrderListPage);
                         filterItem.AddAttribute(3, "StoreFilters", StoreFilters);
                         filterItem.AddAttribute(4, "FilterDatas", FilterDatas);
                         filterItem.AddAttribute(5, "ActiveFilter", ActiveFilter);

@@ -1143,7 +1143,7 @@ public class OrderListBase : WebPageComponentBase
     protected async Task GetStoreFilters()
     {
         var responseStoreFilters =
-            await WebApiClient.Stores.Filters.GetAsync(StoreId!.Value, FilterPageType.Orders);
+            await WebApiClient.Stores.Filters.GetAsync(StoreId!.Value, FilterPageType.OrderListPage);
         if (responseStoreFilters.Success && responseStoreFilters.Content.IsNotNull())
         {
             StoreFilters = responseStoreFilters.Content.ToList();
@@ -1258,7 +1258,7 @@ public class OrderListBase : WebPageComponentBase
             {
                 Name = L["DalleRio.Web.Client.Filter.Status.Header.Text"],
                 StoreId = StoreId!.Value,
-                PageType = FilterPageType.Orders,
+                PageType = FilterPageType.OrderListPage,
                 MetaData = Enum.GetValues(typeof(ExternalOrderStatusTypes)).Cast<ExternalOrderStatusTypes>()
                     .Select(e => new StoreFilterMetaData
                     {
@@ -1273,12 +1273,12 @@ public class OrderListBase : WebPageComponentBase
             {
                 Name = L["DalleRio.Web.Client.Filter.OrderType.Header.Text"],
                 StoreId = StoreId!.Value,
-                PageType = FilterPageType.Orders,
+                PageType = FilterPageType.OrderListPage,
                 MetaData = SalesAreaTypes
                     .Select(e => new StoreFilterMetaData
                     {
                         IsSelected = false,
-                        PropertyType = StoreFilterPropertyType.OrderSaleAreaTypes,
+                        PropertyType = StoreFilterPropertyType.SalesAreaType,
                         Value = e,
                         Name = L[e.GetFullyQualifiedName()],
                         GroupName = L["DalleRio.Web.Client.Filter.OrderType.Header.Text"]
@@ -1288,12 +1288,12 @@ public class OrderListBase : WebPageComponentBase
             {
                 Name = L["DalleRio.Web.Client.Filter.PaymentMethod.Header.Text"],
                 StoreId = StoreId!.Value,
-                PageType = FilterPageType.Orders,
+                PageType = FilterPageType.OrderListPage,
                 MetaData = PaymentTypes.OrderBy(x => x)
                     .Select(e => new StoreFilterMetaData
                     {
                         IsSelected = false,
-                        PropertyType = StoreFilterPropertyType.PaymentTypes,
+                        PropertyType = StoreFilterPropertyType.Payment,
                         Value = e,
                         Name = L[e.GetFullyQualifiedName()],
                         GroupName = L["DalleRio.Web.Client.Filter.PaymentMethod.Header.Text"]
@@ -1303,7 +1303,7 @@ public class OrderListBase : WebPageComponentBase
             {
                 Name = L["DalleRio.Web.Client.Filter.Source.Header.Text"],
                 StoreId = StoreId!.Value,
-                PageType = FilterPageType.Orders,
+                PageType = FilterPageType.OrderListPage,
                 MetaData = SalesChannels
                     .Select(e => new StoreFilterMetaData
                     {
@@ -1318,12 +1318,12 @@ public class OrderListBase : WebPageComponentBase
             {
                 Name = L["DalleRio.Web.Client.Filter.ProductGroup.Header.Text"],
                 StoreId = StoreId!.Value,
-                PageType = FilterPageType.Orders,
+                PageType = FilterPageType.OrderListPage,
                 MetaData = MenuItems.Where(x => x.StoreFilterMenuItemType == StoreFilterMenuItemTypes.ProductGroup)
                     .Select(s => new StoreFilterMetaData
                     {
                         IsSelected = false,
-                        PropertyType = StoreFilterPropertyType.ProductGroupName,
+                        PropertyType = StoreFilterPropertyType.ProductGroup,
                         Value = s.ProductGroupName,
                         Name = s.ProductGroupName,
                         GroupName = L["DalleRio.Web.Client.Filter.ProductGroup.Header.Text"]
@@ -1333,12 +1333,12 @@ public class OrderListBase : WebPageComponentBase
             {
                 Name = L["DalleRio.Web.Client.Filter.Product.Header.Text"],
                 StoreId = StoreId!.Value,
-                PageType = FilterPageType.Orders,
+                PageType = FilterPageType.OrderListPage,
                 MetaData = MenuItems.Where(x => x.StoreFilterMenuItemType == StoreFilterMenuItemTypes.Product)
                     .Select(s => new StoreFilterMetaData
                     {
                         IsSelected = false,
-                        PropertyType = StoreFilterPropertyType.ProductName,
+                        PropertyType = StoreFilterPropertyType.Product,
                         Value = s.ProductName,
                         Name = s.ProductName,
                         GroupName = L["DalleRio.Web.Client.Filter.Product.Header.Text"]
@@ -1348,13 +1348,13 @@ public class OrderListBase : WebPageComponentBase
             {
                 Name = L["DalleRio.Web.Client.Filter.Date.Header.Text"],
                 StoreId = StoreId!.Value,
-                PageType = FilterPageType.Orders,
+                PageType = FilterPageType.OrderListPage,
                 MetaData = new List<StoreFilterMetaData>()
                 {
                     new StoreFilterMetaData()
                     {
                         IsSelected = false,
-                        PropertyType = StoreFilterPropertyType.PromisedAt,
+                        PropertyType = StoreFilterPropertyType.Date,
                         GroupName = L["DalleRio.Web.Client.Filter.Date.Header.Text"]
                     }
                 }

@@ -86,13 +86,13 @@ public class FilterModalBase : WebPageComponentBase
     /// </summary>
     public async Task AddFilter()
     {
-        if (SelectedFilterMetaData.FirstOrDefault().PropertyType == StoreFilterPropertyType.DATETIME)
+        if (SelectedFilterMetaData.FirstOrDefault().PropertyType == StoreFilterPropertyType.Date)
         {
             SelectedFilterMetaData.FirstOrDefault().Value = FilterDate.Value;
             SelectedFilterMetaData.FirstOrDefault().IsSelected = true;
         }
         
-        if (SelectedFilterMetaData.FirstOrDefault().PropertyType == StoreFilterPropertyType.INTEGER)
+        if (SelectedFilterMetaData.FirstOrDefault().PropertyType == StoreFilterPropertyType.DeliveryTime)
         {
             SelectedFilterMetaData.FirstOrDefault().Value = FilterNumber.Value;
             SelectedFilterMetaData.FirstOrDefault().IsSelected = true;

@@ -59,7 +59,7 @@ namespace DalleRio.Web.Client.Pages.Order.OrderList.FilterModal
                     BuildDatePicker(builder);
                 }
 
-                if (SelectedFilterMetaData.FirstOrDefault().PropertyType == StoreFilterPropertyType.Int)
+                if (SelectedFilterMetaData.FirstOrDefault().PropertyType == StoreFilterPropertyType.DeliveryTime)
                 {
                     builder.OpenComponent<MudNumericField<int?>>(36);
                     builder.AddAttribute(37, "Label", (string)L["DalleRio.Web.Client.Filter.FilterModal.Int.Input.Label"]);
@@ -74,8 +74,8 @@ namespace DalleRio.Web.Client.Pages.Order.OrderList.FilterModal
                 }
 
                 // String and Text fields share the same search box, rendered above the checklist.
-                if (SelectedFilterMetaData.FirstOrDefault().PropertyType == StoreFilterPropertyType.String
-                    || SelectedFilterMetaData.FirstOrDefault().PropertyType == StoreFilterPropertyType.Text)
+                if (SelectedFilterMetaData.FirstOrDefault().PropertyType == StoreFilterPropertyType.SearchTerm
+                    || SelectedFilterMetaData.FirstOrDefault().PropertyType == StoreFilterPropertyType.SearchTerm)
                 {
                     builder.OpenComponent<MudTextField<string>>(43);
                     builder.AddAttribute(44, "Placeholder", (string)L["DalleRio.Web.Client.Filter.FilterModal.Search"]);
@@ -96,16 +96,14 @@ namespace DalleRio.Web.Client.Pages.Order.OrderList.FilterModal
                     builder.CloseComponent();
                 }
 
-                builder.OpenComponent<MudList>(55);
-                builder.AddAttribute(56, "Clickable", true);
+                builder.OpenComponent<MudList<object>>(55);
                 builder.AddAttribute(57, "Class", "pt-0 pb-0");
                 builder.AddAttribute(58, "ChildContent", (RenderFragment)BuildMetaDataList);
                 builder.CloseComponent();
                 return;
             }
 
-            builder.OpenComponent<MudList>(76);
-            builder.AddAttribute(77, "Clickable", true);
+            builder.OpenComponent<MudList<object>>(76);
             builder.AddAttribute(78, "Class", "pt-0 pb-0");
             builder.AddAttribute(79, "ChildContent", (RenderFragment)BuildFilterList);
             builder.CloseComponent();
@@ -158,7 +156,7 @@ namespace DalleRio.Web.Client.Pages.Order.OrderList.FilterModal
             // One checkbox row per metadata entry, all sharing sequence numbers 59 to 75.
             foreach (var item in FilterMetaData)
             {
-                builder.OpenComponent<MudListItem>(59);
+                builder.OpenComponent<MudListItem<object>>(59);
                 builder.AddAttribute(60, "Class", "pl-1 pt-0 pb-2");
                 builder.AddAttribute(61, "Style", "height:35px");
                 builder.AddAttribute(62, "ChildContent", (RenderFragment)(row =>
@@ -195,7 +193,7 @@ namespace DalleRio.Web.Client.Pages.Order.OrderList.FilterModal
             // editors.
             foreach (var item in FilterDatas)
             {
-                builder.OpenComponent<MudListItem>(80);
+                builder.OpenComponent<MudListItem<object>>(80);
                 builder.AddAttribute(81, "Class", "pl-1 pt-0 pb-2");
                 builder.AddAttribute(82, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, () => OnSelectedFilterData(item)));
                 builder.AddAttribute(83, "Style", "height:35px");

@@ -84,13 +84,13 @@ public class FilterPanelBase : WebPageComponentBase
     /// </summary>
     protected string GetButtonName(IGrouping<StoreFilterPropertyType, StoreFilterMetaData> item)
     {
-        if (item.FirstOrDefault().PropertyType == StoreFilterPropertyType.DATETIME)
+        if (item.FirstOrDefault().PropertyType == StoreFilterPropertyType.Date)
             return $"{item.FirstOrDefault().GroupName} : {item.Where(x => x.IsSelected).FirstOrDefault().Value}";
 
-        if (item.FirstOrDefault().PropertyType == StoreFilterPropertyType.INTEGER)
+        if (item.FirstOrDefault().PropertyType == StoreFilterPropertyType.DeliveryTime)
             return $"{string.Format(item.FirstOrDefault().GroupName, item.Where(x => x.IsSelected).FirstOrDefault().Value)}" ;
 
-        if (item.FirstOrDefault().PropertyType == StoreFilterPropertyType.STRING)
+        if (item.FirstOrDefault().PropertyType == StoreFilterPropertyType.SearchTerm)
             return $"{item.FirstOrDefault().GroupName} : {item.Where(x => x.IsSelected).FirstOrDefault().Value}";
 
         return $"{item.FirstOrDefault().GroupName} : {string.Join(";", item.Where(x => x.IsSelected).Select(s => s.Name))}";
@@ -109,7 +109,7 @@ public class FilterPanelBase : WebPageComponentBase
         
         // Keeps only one search text entry; later typing replaces its value and does not add
         // another.
-        var findStringData = NewStoreFilter.MetaData.FirstOrDefault(x => x.PropertyType == StoreFilterPropertyType.STRING);
+        var findStringData = NewStoreFilter.MetaData.FirstOrDefault(x => x.PropertyType == StoreFilterPropertyType.SearchTerm);
         if (findStringData.IsNotNull())
             findStringData.Value = SearchTerm;
         else
@@ -118,7 +118,7 @@ public class FilterPanelBase : WebPageComponentBase
                 Value = SearchTerm,
                 GroupName = L["DalleRio.Web.Client.Filter.SearchText.Name"].Value,
                 IsSelected = true,
-                PropertyType = StoreFilterPropertyType.STRING
+                PropertyType = StoreFilterPropertyType.SearchTerm
             });
 
         await OnApplyFilterEvent.InvokeAsync(NewStoreFilter);
