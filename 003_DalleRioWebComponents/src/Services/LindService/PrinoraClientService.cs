@@ -43,13 +43,13 @@ namespace DalleRio.Web.Components.Services.LindService
             {
                 return new PrinoraResponse(
                     PrinoraResponseResultTypes.Error,
-                    [localizer[PrinoraExceptionTypes.ServiceOfflineError.GetFullyQualifiedName()].Value],
+                    [localizer[PrinoraExceptionTypes.NotConnected.GetFullyQualifiedName()].Value],
                     null,
-                    PrinoraExceptionTypes.ServiceOfflineError);
+                    PrinoraExceptionTypes.NotConnected);
             }
             
             // No request is sent for an empty or whitespace number. None gives a Warning and
-            // Automatic gives an Error. Any other creation type gives ResultType None, which the
+            // Strict gives an Error. Any other creation type gives ResultType None, which the
             // public overload shows no notification for.
             if (string.IsNullOrWhiteSpace(employeeNumber))
             {
@@ -58,12 +58,12 @@ namespace DalleRio.Web.Components.Services.LindService
                     ResultType = _prinoraSettings.EmployeeCreationType switch
                     {
                         EmployeeCreationTypes.None => PrinoraResponseResultTypes.Warning,
-                        EmployeeCreationTypes.Automatic => PrinoraResponseResultTypes.Error,
+                        EmployeeCreationTypes.Strict => PrinoraResponseResultTypes.Error,
                         _ => PrinoraResponseResultTypes.None
                     },
                     Errors = null,
                     Messages = null,
-                    ExceptionType = PrinoraExceptionTypes.EmployeeNumberEmpty
+                    ExceptionType = PrinoraExceptionTypes.ExternalEmployeeNumberEmpty
                 };
             }
             
@@ -102,7 +102,7 @@ namespace DalleRio.Web.Components.Services.LindService
                 // GetMessageText is given the localized default text. A null result becomes an
                 // empty message.
                 snackbar.Add(response.GetMessageText(
-                        localizer["DalleRio.Web.Client.Application.Services.PrinoraClientService.ClockInAndOut.Success"].Value) ?? ""
+                        localizer["DalleRio.Web.Client.Application.Services.PrinoraClientService.ClockInAndOut.Success"].Value, true, true) ?? ""
                     , Severity.Success);
             }
             else if (response.ResultType == PrinoraResponseResultTypes.Warning)
@@ -111,26 +111,26 @@ namespace DalleRio.Web.Components.Services.LindService
                 // the resource key built from its fully qualified name.
                 var warningText = response.ExceptionType switch
                 {
-                    PrinoraExceptionTypes.EmployeeNumberEmpty => localizer["DalleRio.Web.Client.Application.Services.PrinoraClientService.ClockInAndOut.EmployeeNumberEmptyWarning"].Value,
-                    PrinoraExceptionTypes.EmployeeNotFound => localizer["DalleRio.Web.Client.Application.Services.PrinoraClientService.ClockInAndOut.EmployeeNotFoundWarning"].Value,
-                    PrinoraExceptionTypes.EmployeeNotOnRoster => localizer["DalleRio.Web.Client.Application.Services.PrinoraClientService.ClockInAndOut.EmployeeNotOnRosterWarning"].Value,
+                    PrinoraExceptionTypes.ExternalEmployeeNumberEmpty => localizer["DalleRio.Web.Client.Application.Services.PrinoraClientService.ClockInAndOut.EmployeeNumberEmptyWarning"].Value,
+                    PrinoraExceptionTypes.BadgeIDNotFound => localizer["DalleRio.Web.Client.Application.Services.PrinoraClientService.ClockInAndOut.EmployeeNotFoundWarning"].Value,
+                    PrinoraExceptionTypes.MultipleSchedule => localizer["DalleRio.Web.Client.Application.Services.PrinoraClientService.ClockInAndOut.EmployeeNotOnRosterWarning"].Value,
                     _ => localizer[response.ExceptionType.GetFullyQualifiedName()].Value
                 };
                
-                snackbar.Add(response.GetMessageText(warningText) ?? "", Severity.Warning);
+                snackbar.Add(response.GetMessageText(warningText, true, true) ?? "", Severity.Warning);
             }
             else if (response.ResultType == PrinoraResponseResultTypes.Error)
             {
                 // Same mapping as the warning branch, but with the error variants of the texts.
                 var errorText = response.ExceptionType switch
                 {
-                    PrinoraExceptionTypes.EmployeeNumberEmpty => localizer["DalleRio.Web.Client.Application.Services.PrinoraClientService.ClockInAndOut.EmployeeNumberEmptyError"].Value,
-                    PrinoraExceptionTypes.EmployeeNotFound => localizer["DalleRio.Web.Client.Application.Services.PrinoraClientService.ClockInAndOut.EmployeeNotFoundError"].Value,
-                    PrinoraExceptionTypes.EmployeeNotOnRoster => localizer["DalleRio.Web.Client.Application.Services.PrinoraClientService.ClockInAndOut.EmployeeNotOnRosterError"].Value,
+                    PrinoraExceptionTypes.ExternalEmployeeNumberEmpty => localizer["DalleRio.Web.Client.Application.Services.PrinoraClientService.ClockInAndOut.EmployeeNumberEmptyError"].Value,
+                    PrinoraExceptionTypes.BadgeIDNotFound => localizer["DalleRio.Web.Client.Application.Services.PrinoraClientService.ClockInAndOut.EmployeeNotFoundError"].Value,
+                    PrinoraExceptionTypes.MultipleSchedule => localizer["DalleRio.Web.Client.Application.Services.PrinoraClientService.ClockInAndOut.EmployeeNotOnRosterError"].Value,
                     _ => localizer[response.ExceptionType.GetFullyQualifiedName()].Value
                 };
 
-                snackbar.Add(response.GetMessageText(errorText) ?? "", Severity.Error);
+                snackbar.Add(response.GetMessageText(errorText, true, true) ?? "", Severity.Error);
             }
             return response;
         }
