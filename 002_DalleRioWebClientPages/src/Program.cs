@@ -1,5 +1,6 @@
 using DalleRio.Application.Client.Options;
 using DalleRio.Application.Common.Options;
+using DalleRio.Application.Common.Options.BunnyCdnOptions;
 using DalleRio.Web.Client;
 using DalleRio.Web.Domain.Options;
 using Microsoft.AspNetCore.Components.Web;
@@ -22,5 +23,8 @@ builder.Services.AddSingleton(builder.Configuration.GetSection(new EnvironmentOp
 Log.Logger = new LoggerConfiguration().WriteTo.Console().CreateLogger();
 // The organisation's options come from its Web API.
 await builder.Services.AddRemoteOptionsAsync<RemoteOrganisationOptions>(new Uri(builder.Configuration["WebApiUrl"]));
+await builder.Services.AddRemoteOptionsAsync<BunnyCdnUrlsOptions>(new Uri(builder.Configuration["WebApiUrl"]));
+await builder.Services.AddRemoteOptionsAsync<ApicbaseUrlOptions>(new Uri(builder.Configuration["WebApiUrl"]));
+await builder.Services.AddRemoteOptionsAsync<DalleRioConnectAppOptions>(new Uri(builder.Configuration["WebApiUrl"]));
 
 await builder.Build().RunAsync();

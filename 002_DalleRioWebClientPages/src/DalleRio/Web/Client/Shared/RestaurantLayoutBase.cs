@@ -1,6 +1,7 @@
 using DalleRio.Application.Authorization.Claims;
 using DalleRio.Application.Client;
 using DalleRio.Application.Client.BunnyCDN;
+using DalleRio.Application.Common.Options.BunnyCdnOptions;
 using DalleRio.Application.Client.Components.Mud;
 using DalleRio.Application.Client.Components.Mud.Services;
 using DalleRio.Application.Identity;
