@@ -32,7 +32,7 @@ namespace DalleRio.Web.Client.Shared
                 // only applies when no POS message exists and the note has not been seen yet.
                 __builder.AddMarkupContent(2, "\n        :root {\n            --mud-content-height: calc(100vh - var(--mud-appbar-height) - 170px);\n        }\n        ");
             }
-            else if (StoreOperationState != DalleRio.Web.Domain.Models.Resources.OperationState.ManualOverridden && (int)StoreOperationState >= (int)DalleRio.Web.Domain.Models.Resources.OperationState.Fiscal)
+            else if (StoreOperationState != DalleRio.Web.Domain.Models.Resources.OperationState.ManualOverridden && (int)StoreOperationState >= (int)DalleRio.Web.Domain.Models.Resources.OperationState.FinancialWarning)
             {
                 // Same 130px reservation as for POS messages, for the fiscal warning alerts
                 // rendered in the switch below. When no branch matches, no custom property is set
@@ -414,7 +414,7 @@ namespace DalleRio.Web.Client.Shared
                         {
                             // Locked shows the termination title as an Info alert, and the page
                             // stays usable below it.
-                            case DalleRio.Web.Domain.Models.Resources.OperationState.Locked:
+                            case DalleRio.Web.Domain.Models.Resources.OperationState.Terminating:
                                 if (PosMessages != null && PosMessages.Any())
                                 {
                                     __builder4.OpenComponent<DalleRio.Web.Client.Shared.PosMessageCard>(218);
@@ -445,7 +445,7 @@ namespace DalleRio.Web.Client.Shared
                                 break;
                             // Fiscal shows a Warning with the last check time of the store
                             // metadata.
-                            case DalleRio.Web.Domain.Models.Resources.OperationState.Fiscal:
+                            case DalleRio.Web.Domain.Models.Resources.OperationState.FinancialWarning:
                                 if (PosMessages != null && PosMessages.Any())
                                 {
                                     __builder4.OpenComponent<DalleRio.Web.Client.Shared.PosMessageCard>(232);
@@ -503,7 +503,7 @@ namespace DalleRio.Web.Client.Shared
                                 break;
                             // NonFiscal uses the same layout and Warning severity as Fiscal, but
                             // with the FinancialFatal texts.
-                            case DalleRio.Web.Domain.Models.Resources.OperationState.NonFiscal:
+                            case DalleRio.Web.Domain.Models.Resources.OperationState.FinancialFatal:
                                 if (PosMessages != null && PosMessages.Any())
                                 {
                                     __builder4.OpenComponent<DalleRio.Web.Client.Shared.PosMessageCard>(263);
@@ -557,7 +557,7 @@ namespace DalleRio.Web.Client.Shared
                             // ReadOnlyPosMode always shows an Error alert with the FinancialLocked
                             // texts and ignores pending POS messages. Body is not rendered in this
                             // state, so only the alert appears in the content area.
-                            case DalleRio.Web.Domain.Models.Resources.OperationState.ReadOnlyPosMode:
+                            case DalleRio.Web.Domain.Models.Resources.OperationState.FinancialLocked:
                                 __builder4.OpenComponent<MudBlazor.MudAlert>(294);
                                 __builder4.AddAttribute(295, "Class", "mb-2");
                                 __builder4.AddAttribute(296, "Severity", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<MudBlazor.Severity>(MudBlazor.Severity.Error));

@@ -848,7 +848,7 @@ public class MainLayoutBase : LayoutComponentBase, IDisposable
         {
             MessageType.Error => Severity.Error,
             MessageType.Warning => Severity.Warning,
-            MessageType.Information => Severity.Info,
+            MessageType.Informal => Severity.Info,
             _ => Severity.Info,
         };
 

@@ -20,7 +20,7 @@ public class PosMessageCardBase : WebPageComponentBase
 	{
 		return PosMessage.MessageType switch
 		{
-			MessageType.Info => Severity.Info,
+			MessageType.Informal => Severity.Info,
 			MessageType.Warning => Severity.Warning,
 			MessageType.Error => Severity.Error,
 			_ => Severity.Info
@@ -50,7 +50,7 @@ public class PosMessageCardBase : WebPageComponentBase
 		{
 			MessageType.Error => CurrentClaimsPrincipal.ClaimsPrincipal.HasClaim(ApplicationClaims.System.User.IsDalleRioEmployee) == false,
 			MessageType.Warning => false,
-			MessageType.Info => false,
+			MessageType.Informal => false,
 			_ => false
 		};
 	}
