@@ -33,4 +33,10 @@ public static class ObjectExtensions
     public static List<T> AsList<T>(this T value) => new() { value };
 
     public static bool NullAsFalse(this bool? value) => value ?? false;
+
+    /// <summary>
+    /// The value of the object's own private instance field of that name, default when it has none.
+    /// </summary>
+    public static T GetPrivateField<T>(this object value, string name) =>
+        (T)value.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(value);
 }

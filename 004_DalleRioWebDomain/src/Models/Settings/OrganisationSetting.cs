@@ -3,7 +3,6 @@ namespace DalleRio.Web.Domain.Models.Settings;
 /// <summary>
 /// One keyed setting of an organisation.
 /// </summary>
-public class OrganisationSetting : DynamicColumnValuesEntityBase
+public class OrganisationSetting : SettingBase
 {
-    public Guid Id { get; set; }
 }

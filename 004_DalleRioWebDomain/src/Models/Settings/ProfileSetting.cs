@@ -3,9 +3,7 @@ namespace DalleRio.Web.Domain.Models.Settings;
 /// <summary>
 /// One keyed setting of a profile.
 /// </summary>
-public class ProfileSetting : DynamicColumnValuesEntityBase
+public class ProfileSetting : SettingBase
 {
-    public Guid Id { get; set; }
-
     public Guid ProfileId { get; set; }
 }

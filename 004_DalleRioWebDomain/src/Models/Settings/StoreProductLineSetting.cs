@@ -3,9 +3,7 @@ namespace DalleRio.Web.Domain.Models.Settings;
 /// <summary>
 /// One keyed setting of a product line of a store.
 /// </summary>
-public class StoreProductLineSetting : DynamicColumnValuesEntityBase
+public class StoreProductLineSetting : SettingBase
 {
-    public Guid Id { get; set; }
-
     public Guid ProductLineId { get; set; }
 }

@@ -3,9 +3,7 @@ namespace DalleRio.Web.Domain.Models.Settings;
 /// <summary>
 /// One keyed setting of a store.
 /// </summary>
-public class StoreSetting : DynamicColumnValuesEntityBase
+public class StoreSetting : SettingBase
 {
-    public Guid Id { get; set; }
-
     public Guid StoreId { get; set; }
 }
