@@ -257,7 +257,7 @@ public class Vehicle : VehicleBase
                     // The None item comes first as the "please select" placeholder. It is the only
                     // item given an explicit text.
                     select.OpenComponent<MudSelectItem<VehicleTypes>>(99);
-                    select.AddAttribute(100, "Value", VehicleTypes.None);
+                    select.AddAttribute(100, "Value", default(VehicleTypes));
                     select.AddAttribute(101, "ChildContent", (RenderFragment)(option =>
                     {
                         option.AddContent(102, (string)L["DalleRio.Web.Client.Pages.Vehicle.InsertVehicle.PleaseSelectVehicleType"]);

@@ -190,9 +190,9 @@ namespace DalleRio.Web.Components.Store.Vehicle
         public readonly List<VehicleTypes> VehiclesTypes = new List<VehicleTypes>()
         {
             VehicleTypes.Car,
-            VehicleTypes.Minibus,
-            VehicleTypes.Bus,
-            VehicleTypes.Tram,
+            VehicleTypes.Scooter,
+            VehicleTypes.Bike,
+            VehicleTypes.ElectricBike,
         };
 
         public void OnClose()

@@ -542,7 +542,7 @@ namespace DalleRio.Web.Components.Store.Vehicle
         {
             try
             {
-                // When the scheduling service is connected and reports Updated, the clock-in is
+                // When the scheduling service is connected and reports Success, the clock-in is
                 // left to it. The Web API call, the busy-flag reset and the refresh are all
                 // skipped.
                 if (PrinoraSettings.IsConnected)
@@ -551,7 +551,7 @@ namespace DalleRio.Web.Components.Store.Vehicle
                     // other time is passed as null.
                     var prinoraResponse = await PrinoraClientService.ClockInAndOutAsync(OrganisationId, StoreId, employeeNumber, DateTime.UtcNow, null, Snackbar);
 
-                    if(prinoraResponse.ResultType == PrinoraResponseResultTypes.Updated)
+                    if(prinoraResponse.ResultType == PrinoraResponseResultTypes.Success)
                     {
                         return;
                     }
@@ -591,13 +591,13 @@ namespace DalleRio.Web.Components.Store.Vehicle
         {
             try
             {
-                // Same rule as ClockInCall: an Updated result from the scheduling service skips
+                // Same rule as ClockInCall: a Success result from the scheduling service skips
                 // the Web API clock-out, the flag reset and the refresh.
                 if (PrinoraSettings.IsConnected)
                 {
                     var prinoraResponse = await PrinoraClientService.ClockInAndOutAsync(OrganisationId, StoreId, employeeNumber, null, DateTime.UtcNow,Snackbar);
 
-                    if (prinoraResponse.ResultType == PrinoraResponseResultTypes.Updated)
+                    if (prinoraResponse.ResultType == PrinoraResponseResultTypes.Success)
                     {
                         return;
                     }
