@@ -1,10 +1,12 @@
 using Microsoft.AspNetCore.Components;
 using DalleRio.Application.Client.Components.Mud;
+using DalleRio.Application.Authorization.Roles;
 using DalleRio.Application.Clients;
 using DalleRio.Web.Clients;
 using DalleRio.Web.Domain.Models.Conneqtech;
 using DalleRio.Web.Domain.Models.Conneqtech.Responses;
 using DalleRio.Web.Domain.Models.Resources;
+using DalleRio.Web.Domain.Models.Settings;
 using DalleRio.Web.Domain.Models.Views;
 using MudBlazor;
 using System;
@@ -122,8 +124,8 @@ namespace DalleRio.Web.Components.Store.Setting.Conneqtech
                 // A role and a secondary type are flag values, so a driver is found whether the
                 // driver flag is their primary or their secondary role.
                 var drivers = apiClientStoreEmployeesResponse.Content
-                .Where(x => x.PrimairyRole.HasFlag(Driver.Identifier)
-                        || (x.SecondaryEmployeeType.HasValue && x.SecondaryEmployeeType.Value.HasFlag(Driver.Identifier)));
+                .Where(x => x.PrimairyRole.HasFlag(ApplicationRoleTypes.CourierDriver)
+                        || (x.SecondaryEmployeeType.HasValue && x.SecondaryEmployeeType.Value.HasFlag(ApplicationRoleTypes.CourierDriver)));
 
                 // Drivers are loaded before vehicles; vehicles are appended afterwards, so
                 // employees are listed first.
@@ -142,7 +144,7 @@ namespace DalleRio.Web.Components.Store.Setting.Conneqtech
             #endregion
 
             #region GetVehicles
-            ApiClientResponse<IEnumerable<Vehicle>> apiClientVehicle = await WebApiClient.Stores.Vehicles.GetAsync(StoreId);
+            ApiClientResponse<IEnumerable<Domain.Models.Resources.Vehicle>> apiClientVehicle = await WebApiClient.Stores.Vehicles.GetAsync(StoreId);
 
             if (apiClientVehicle.Success)
             {
@@ -155,7 +157,7 @@ namespace DalleRio.Web.Components.Store.Setting.Conneqtech
                         EmployeeId = null,
                         VehicleId = item.Id,
                         Name= item.Name,
-                        Type = AssignType.Car
+                        Type = AssignType.Vehicle
                     }
 
                 }).ToList());
