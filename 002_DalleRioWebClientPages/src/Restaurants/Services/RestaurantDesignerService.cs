@@ -9,6 +9,8 @@ using Newtonsoft.Json;
 
 namespace DalleRio.Web.Client.Pages.Restaurants.Services
 {
+    using Restaurant = DalleRio.Web.Domain.Models.Resources.Restaurants.Restaurant;
+
     /// <summary>
     /// The current store's restaurant plan, loaded from and saved to the Web API; the floors travel
     /// as JSON that keeps each item's kind (table or accessory).
