@@ -16,6 +16,8 @@ namespace DalleRio.Application.Client.Components.Mud.Layouts
             __builder.OpenComponent<MudBlazor.MudThemeProvider>(0);
             __builder.AddAttribute(1, "Theme", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<MudBlazor.MudTheme>(DalleRioThemes.DefaultDalleRioTheme));
             __builder.CloseComponent();
+            __builder.OpenComponent<MudBlazor.MudPopoverProvider>(2);
+            __builder.CloseComponent();
             __builder.AddMarkupContent(2, "\n");
             __builder.OpenComponent<MudBlazor.MudLayout>(3);
             // The layout fills the window height and hides overflow, so the body must fit or

@@ -39,6 +39,8 @@ namespace DalleRio.Application.Client.Components.Mud.Layouts
             builder.AddMarkupContent(4, "\n");
             builder.OpenComponent<MudSnackbarProvider>(5);
             builder.CloseComponent();
+            builder.OpenComponent<MudPopoverProvider>(5);
+            builder.CloseComponent();
             builder.AddMarkupContent(6, "\n\n");
 
             builder.OpenComponent<CascadingValue<IBreakcrumbService>>(7);
