@@ -1,3 +1,4 @@
+using WebSiteStatus = DalleRio.Web.Domain.Models.Resources.WebSiteStatus;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using MudBlazor;

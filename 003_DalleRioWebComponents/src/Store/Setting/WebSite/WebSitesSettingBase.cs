@@ -1,3 +1,4 @@
+using WebSiteStatus = DalleRio.Web.Domain.Models.Resources.WebSiteStatus;
 using DalleRio.Application.Client.Components.Mud;
 using System;
 using System.Collections.Generic;

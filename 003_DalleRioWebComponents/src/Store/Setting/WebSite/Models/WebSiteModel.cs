@@ -1,3 +1,4 @@
+using WebSiteStatus = DalleRio.Web.Domain.Models.Resources.WebSiteStatus;
 namespace DalleRio.Web.Components.Store.Setting.WebSite.Models
 {
     public class WebSiteModel

@@ -1,8 +1,0 @@
-namespace DalleRio.Web.Components.Store.Setting.WebSite.Models
-{
-    public enum WebSiteStatus
-    {
-        Open,
-        Close
-    }
-}
