@@ -1,6 +1,10 @@
 using DalleRio.Application.Client.Options;
 using DalleRio.Application.Common.Options;
 using DalleRio.Application.Common.Options.BunnyCdnOptions;
+using DalleRio.Payments.Clients;
+using DalleRio.ProviderConnector.Caching;
+using DalleRio.ProviderConnector.Clients;
+using DalleRio.SSC.Clients;
 using DalleRio.Web.Client;
 using DalleRio.Web.Domain.Options;
 using Microsoft.AspNetCore.Components.Web;
@@ -26,5 +30,13 @@ await builder.Services.AddRemoteOptionsAsync<RemoteOrganisationOptions>(new Uri(
 await builder.Services.AddRemoteOptionsAsync<BunnyCdnUrlsOptions>(new Uri(builder.Configuration["WebApiUrl"]));
 await builder.Services.AddRemoteOptionsAsync<ApicbaseUrlOptions>(new Uri(builder.Configuration["WebApiUrl"]));
 await builder.Services.AddRemoteOptionsAsync<DalleRioConnectAppOptions>(new Uri(builder.Configuration["WebApiUrl"]));
+await builder.Services.AddRemoteOptionsAsync<RemoteProviderConnectorOptions>(new Uri(builder.Configuration["WebApiUrl"]));
+await builder.Services.AddRemoteOptionsAsync<SSCApiOptions>(new Uri(builder.Configuration["WebApiUrl"]));
+await builder.Services.AddRemoteOptionsAsync<RemotePaymentsApiOptions>(new Uri(builder.Configuration["WebApiUrl"]));
+// The provider connector, store status and payments services, at the addresses those options give.
+builder.Services.AddHttpClient<IProviderConnectorApiClient, ProviderConnectorApiClient>((provider, httpClient) => httpClient.BaseAddress = new Uri(provider.GetRequiredService<RemoteProviderConnectorOptions>().Url));
+builder.Services.AddHttpClient<IProvidersProductLinesProvider, ProvidersProductLinesProvider>((provider, httpClient) => httpClient.BaseAddress = new Uri(provider.GetRequiredService<RemoteProviderConnectorOptions>().Url));
+builder.Services.AddHttpClient<ISSCApiClient, SSCApiClient>((provider, httpClient) => httpClient.BaseAddress = new Uri(provider.GetRequiredService<SSCApiOptions>().ApiUrl));
+builder.Services.AddHttpClient<IPaymentsApiClient, PaymentsApiClient>((provider, httpClient) => httpClient.BaseAddress = new Uri(provider.GetRequiredService<RemotePaymentsApiOptions>().ApiUrl));
 
 await builder.Build().RunAsync();
