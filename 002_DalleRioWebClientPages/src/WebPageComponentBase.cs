@@ -1,5 +1,8 @@
 using System.Globalization;
+using DalleRio.Application.Client.BunnyCDN;
 using DalleRio.Application.Client.Components.Mud;
+using DalleRio.Application.Common.Options.BunnyCdnOptions;
+using DalleRio.Application.Identity;
 using DalleRio.Identity.Clients;
 using DalleRio.Identity.Registry;
 using DalleRio.Web.Client.Application.Services;
@@ -25,6 +28,9 @@ public class WebPageComponentBase : MudComponentBase
     [Inject] protected RemoteOrganisationOptions OrganisationOptions { get; set; }
     [Inject] protected IJSRuntime JSRuntime { get; set; }
     [Inject] protected IServiceProvider ServiceProvider { get; set; }
+    [Inject] protected BunnyCdnUrlsOptions BunnyCdnUrlsOptions { get; set; }
+
+    protected BunnyCDNPublicPaths BunnyCDNPublicPaths => new(BunnyCdnUrlsOptions.PublicBaseUrl);
 
     /// <summary>
     /// Built when a page first calls the Web API or reads a setting, as the program builds its
@@ -41,6 +47,28 @@ public class WebPageComponentBase : MudComponentBase
     protected TimeZoneInfo StoreTimeZone => StoreSettingsCollection.StoreSettings.CurrentTimeZoneInfo;
 
     protected Task<Guid?> GetStoreIdAsync() => CurrentStoreProvider.GetStoreIdAsync();
+
+    /// <summary>
+    /// The current store's country (ISO code such as "NL"), which phone numbers are read in; null
+    /// without a store or when the store can't be read.
+    /// </summary>
+    protected async Task<string> GetISOCountryFieldByCurrentStoreAsync()
+    {
+        var storeId = await GetStoreIdAsync();
+        if (!storeId.HasValue)
+        {
+            return null;
+        }
+
+        var storeApiResponse = await WebApiClient.Stores.GetAsync(storeId.Value);
+        return storeApiResponse.Success ? storeApiResponse.Content.ISOCountryField : null;
+    }
+
+    /// <summary>
+    /// The signed-in user's id, which is the employee's id.
+    /// </summary>
+    protected Task<Guid> GetLoggedInEmployeeId() =>
+        Task.FromResult(ServiceProvider.GetRequiredService<ICurrentClaimsPrincipal>().ClaimsPrincipal.UserId ?? Guid.Empty);
 
     protected Task<OrganisationEnvironment> GetOrganisationEnvironmentAsync() =>
         ServiceProvider.GetRequiredService<IOrganisationEnvironmentRegistry>().GetOrganisationEnvironmentAsync(OrganisationId);

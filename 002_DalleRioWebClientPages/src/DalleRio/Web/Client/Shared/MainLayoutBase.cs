@@ -455,9 +455,9 @@ public class MainLayoutBase : LayoutComponentBase, IDisposable
         var defaultAssigmentMode = StoreSettingsCollection.VehicleManagementSettings.DefaultAssigmentMode;
 
         // A vehicle is asked for only when vehicle management is enabled and the default mode is
-        // Shift or Employee. The comparison is against the enum name as a string.
+        // Strict or Warn. The comparison is against the enum name as a string.
         bool shouldSelectVehicle = StoreSettingsCollection.VehicleManagementSettings.IsVehicleManagementEnable &&
-                                   (defaultAssigmentMode == AssignmentMode.Shift.ToString() || defaultAssigmentMode == AssignmentMode.Employee.ToString());
+                                   (defaultAssigmentMode == AssignmentMode.Strict.ToString() || defaultAssigmentMode == AssignmentMode.Warn.ToString());
 
         // A courier is someone whose primary type is DeliverySpecialist, or whose secondary type
         // flags include it.
@@ -492,7 +492,7 @@ public class MainLayoutBase : LayoutComponentBase, IDisposable
                 // clock-in without a vehicle.
                 if (!dialogResult.Canceled)
                 {
-                    var vehicle = (Vehicle)dialogResult.Data;
+                    var vehicle = (DalleRio.Web.Domain.Models.Resources.Vehicle)dialogResult.Data;
                     VehicleName = vehicle.Name;
                     var clockInModel = new ClockInViewModel
                     {
@@ -659,7 +659,7 @@ public class MainLayoutBase : LayoutComponentBase, IDisposable
 
     public async Task ArchiveAllNotificationsAsync()
     {
-        var resultArchiveAllAsync = await WebApiClient.Notifications.Actions.UpdateAllArchivedAsync(Employee!.Id, Notifications);
+        var resultArchiveAllAsync = await WebApiClient.Notifications.Actions.UpdateAllArchivedAsync(Employee!.Id, Notifications.Select(x => new Notification { Id = x.Id, EmployeeId = x.EmployeeId, IsRead = x.IsRead, IsArchived = x.IsArchived, CreatedAt = x.CreatedAt }));
         if (resultArchiveAllAsync.Success)
         {
             Snackbar.Add(L["DalleRio.MainLayout.Notification.ArchivedAllIsSuccess"], Severity.Success);
@@ -704,7 +704,7 @@ public class MainLayoutBase : LayoutComponentBase, IDisposable
             string btnYesText = L["Yes", "Yes"].Value;
             string btnNoText = L["No", "No"].Value;
 
-            var confirmOfLogoutOnAllDevices = await PromptBase.ShowDialogAsync(DialogService, title, message, btnYesText, btnNoText, MudBlazor.Color.Secondary, MudBlazor.Color.Primary, maxWidth: MaxWidth.Medium);
+            var confirmOfLogoutOnAllDevices = await PromptBase.ShowDialogAsync(DialogService, title, message, btnYesText, btnNoText, new DialogOptions { NoHeader = true, MaxWidth = MaxWidth.Medium }, MudBlazor.Color.Secondary, MudBlazor.Color.Primary);
             NavigationManager.NavigateTo($"/account/logout?logoutOnAllDevices={!confirmOfLogoutOnAllDevices.Canceled}", false);
         }
         else
