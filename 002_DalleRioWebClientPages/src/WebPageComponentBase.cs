@@ -7,9 +7,11 @@ using DalleRio.Identity.Clients;
 using DalleRio.Identity.Registry;
 using DalleRio.Web.Client.Application.Services;
 using DalleRio.Web.Clients;
+using DalleRio.Web.Components.States;
 using DalleRio.Web.Domain.Models;
 using DalleRio.Web.Domain.Models.Resources;
 using DalleRio.Web.Domain.Options;
+using DalleRio.Web.Domain.Settings;
 using DalleRio.Web.Domain.Settings.Store;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
@@ -41,6 +43,10 @@ public class WebPageComponentBase : MudComponentBase
     protected IStoreSettingsCollection StoreSettingsCollection => ServiceProvider.GetRequiredService<IStoreSettingsCollection>();
 
     protected Guid OrganisationId => OrganisationOptions.OrganisationId;
+
+    protected IStoreSettings StoreSettings => StoreSettingsCollection.StoreSettings;
+
+    protected IEnvironmentState EnvironmentState => ServiceProvider.GetRequiredService<IEnvironmentState>();
 
     protected CultureInfo StoreCultureInfo => StoreSettingsCollection.StoreSettings.CurrentCultureInfo;
 
