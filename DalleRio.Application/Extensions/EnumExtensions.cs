@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
 using System.Reflection;
 
 namespace DalleRio;
@@ -27,4 +28,15 @@ public static class EnumExtensions
     /// "DalleRio.Application.Authorization.Roles.ApplicationRoleTypes.Manager".
     /// </summary>
     public static string GetFullyQualifiedName(this Enum value) => $"{value.GetType().FullName}.{value}";
+
+    /// <summary>
+    /// The value's [Display] name, or its name when it has none.
+    /// </summary>
+    public static string GetDisplayName(this Enum value) =>
+        value.GetType().GetField(value.ToString())?.GetCustomAttribute<DisplayAttribute>()?.GetName() ?? value.ToString();
+
+    /// <summary>
+    /// The member of T named by the text, e.g. "en" gives SupportedLanguages.en.
+    /// </summary>
+    public static T ToEnum<T>(this string value) where T : struct, Enum => Enum.Parse<T>(value);
 }

@@ -12,5 +12,7 @@ public class ModalResult
     public object Data { get; }
     public bool Cancelled { get; }
 
+    public static ModalResult Ok(object data) => new(data, false);
+
     public static ModalResult Cancel() => new(null, true);
 }

@@ -35,4 +35,10 @@ public class TerminalConfiguration
 {
     public string DefaultId { get; set; }
     public Dictionary<string, string> TerminalMap { get; set; }
+
+    /// <summary>
+    /// The terminal mapped to the client, else the default one.
+    /// </summary>
+    public string GetTerminalId(string clientId) =>
+        TerminalMap is not null && TerminalMap.TryGetValue(clientId, out var terminalId) ? terminalId : DefaultId;
 }

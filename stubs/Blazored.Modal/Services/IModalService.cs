@@ -3,5 +3,5 @@ namespace Blazored.Modal.Services;
 
 public interface IModalService
 {
-    void Show<TComponent>(string title, ModalParameters parameters, ModalOptions options) where TComponent : Microsoft.AspNetCore.Components.IComponent;
+    IModalReference Show<TComponent>(string title, ModalParameters parameters, ModalOptions options) where TComponent : Microsoft.AspNetCore.Components.IComponent;
 }

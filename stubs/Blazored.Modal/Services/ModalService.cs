@@ -13,7 +13,7 @@ public class ModalService : IModalService
         _dialogService = dialogService;
     }
 
-    public void Show<TComponent>(string title, ModalParameters parameters, ModalOptions options) where TComponent : Microsoft.AspNetCore.Components.IComponent
+    public IModalReference Show<TComponent>(string title, ModalParameters parameters, ModalOptions options) where TComponent : Microsoft.AspNetCore.Components.IComponent
     {
         var dialogParameters = new DialogParameters
         {
@@ -27,6 +27,24 @@ public class ModalService : IModalService
             BackdropClick = !(options.DisableBackgroundCancel ?? false)
         };
 
-        _dialogService.Show<BlazoredModalInstance>(title, dialogParameters, dialogOptions);
+        return new ModalReference(_dialogService.Show<BlazoredModalInstance>(title, dialogParameters, dialogOptions));
+    }
+
+    private class ModalReference : IModalReference
+    {
+        private readonly IDialogReference _dialog;
+
+        public ModalReference(IDialogReference dialog)
+        {
+            _dialog = dialog;
+        }
+
+        public Task<ModalResult> Result => ResultAsync();
+
+        private async Task<ModalResult> ResultAsync()
+        {
+            var result = await _dialog.Result;
+            return result is null || result.Canceled ? ModalResult.Cancel() : ModalResult.Ok(result.Data);
+        }
     }
 }

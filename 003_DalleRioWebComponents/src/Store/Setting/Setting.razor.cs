@@ -42,6 +42,7 @@ using Microsoft.Extensions.Localization;
 using Microsoft.AspNetCore.Components.Authorization;
 using DalleRio.Web.Domain.Models.Resources.Menu;
 using DalleRio.Web.Domain.Models;
+using DalleRio.Web.Domain;
 
 namespace DalleRio.Web.Components.Store.Setting
 {
@@ -225,16 +226,16 @@ namespace DalleRio.Web.Components.Store.Setting
         protected bool Loading { get; set; } = true;
         protected List<StreetAutocompleteServiceProviders> StreetAutocompleteServiceProvidersList = Enum.GetValues(typeof(StreetAutocompleteServiceProviders)).Cast<StreetAutocompleteServiceProviders>().ToList();
         /// <summary>
-        /// Unlike the other option lists, this one is not built from the whole enum. Only MapBox is
+        /// Unlike the other option lists, this one is not built from the whole enum. Only GraphHopper is
         /// offered.
         /// </summary>
-        protected List<MapServiceProviders> MapServiceProviderList = new List<MapServiceProviders> { MapServiceProviders.MapBox };
+        protected List<MapServiceProviders> MapServiceProviderList = new List<MapServiceProviders> { MapServiceProviders.GraphHopper };
         /// <summary>
         /// This is evaluated once when the component is created, so it starts as the local time of
         /// day at page load.
         /// </summary>
         public TimeSpan? ResetTicketNumberTime = DateTime.Now.TimeOfDay;
-        public SmsProviderTypes SelectedSmsProviderTypes { get; set; } = SmsProviderTypes.Twilio;
+        public SmsProviderTypes SelectedSmsProviderTypes { get; set; } = SmsProviderTypes.CM;
         public bool Demo { get; set; } = true;
         public List<SmsProviderTypes> SmsProividerTypes = Enum.GetValues(typeof(SmsProviderTypes)).Cast<SmsProviderTypes>().ToList();
         protected bool IsLoadingPaymentSettings { get; set; } = true;

@@ -72,7 +72,7 @@ public partial class SettingsBase : MudComponentBase
         // InvalidOperationException on null. In any other mode the stored value is simply the
         // current moment in UTC. The conversion uses the local zone of the running process through
         // DateTime.Now and DateTimeKind.Local, not SelectedTimeZone copied further down.
-        StoreSettingsCollection.StoreOrderSettings.ResetTicketNumberTime = SettingsModel.StoreOrderSettings.ResetTicketNumberType == ResetTicketNumberTypes.Time ? new DateTime(now.Year, now.Month, now.Day, ResetTicketNumberTime.Value.Hours, ResetTicketNumberTime.Value.Minutes, 0, DateTimeKind.Local).ToUniversalTime() : now.ToUniversalTime();
+        StoreSettingsCollection.StoreOrderSettings.ResetTicketNumberTime = SettingsModel.StoreOrderSettings.ResetTicketNumberType == ResetTicketNumberTypes.SetHour ? new DateTime(now.Year, now.Month, now.Day, ResetTicketNumberTime.Value.Hours, ResetTicketNumberTime.Value.Minutes, 0, DateTimeKind.Local).ToUniversalTime() : now.ToUniversalTime();
         // Reads the stored UTC value back into local time for the picker, so the screen shows
         // exactly what was saved. This line must run after the line above. Outside Time mode the
         // picker ends up showing the current local time of day.

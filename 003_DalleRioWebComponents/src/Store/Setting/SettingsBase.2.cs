@@ -18,6 +18,7 @@ using DalleRio.Web.Domain.Settings.ProductLine;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 using System.Globalization;
+using MudBlazor;
 
 namespace DalleRio.Web.Components.Store.Setting;
 
@@ -33,7 +34,7 @@ public partial class SettingsBase : MudComponentBase
 				.Add(GetTimeInfosAsync())
 				.Add(GetCultureInfosAsync())
 				.Add(GetPrintersAsync())
-				.Add(GetKitchenStations())
+				.Add(InitMData())
 				.Add(GetStoreOwnerAsync())
 				.Add(GetProductLinesAsync())
 				.Add(GetProfileSettingsAsync())

@@ -17,7 +17,6 @@ using DalleRio.Web.Domain.Models;
 using DalleRio.Web.Domain.Models.Conneqtech;
 using DalleRio.Web.Domain.Models.Prinora;
 using DalleRio.Web.Domain.Models.Settings;
-using DalleRio.Web.Domain.Settings;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 using System;
@@ -75,7 +74,7 @@ namespace DalleRio.Web.Components.Store.Setting
 
 		/// <summary>
 		/// Picks the type to offer for the next sequence. An empty list and a fully used list both
-		/// give Sequenced; otherwise the lowest unused type by enum value is returned. For example,
+		/// give First; otherwise the lowest unused type by enum value is returned. For example,
 		/// if the list offers three types and the first and third are in use, the second is
 		/// returned.
 		/// </summary>
@@ -83,7 +82,7 @@ namespace DalleRio.Web.Components.Store.Setting
 		{
 			if (!SettingsModel.KitchenScreenSettings.KitchenScreenSequences.Any())
 			{
-				return KitchenSequenceTypes.Sequenced;
+				return KitchenSequenceTypes.First;
 			}
 
 			//Check for all kitchen sequences
@@ -93,7 +92,7 @@ namespace DalleRio.Web.Components.Store.Setting
 
 			if (!availableKitchenSequences.Any())
 			{
-				return KitchenSequenceTypes.Sequenced;
+				return KitchenSequenceTypes.First;
 			}
 
 			return availableKitchenSequences
@@ -383,7 +382,7 @@ namespace DalleRio.Web.Components.Store.Setting
 		/// </summary>
 		protected bool IsKPIMetricDisabled(KPIMetricTypes kpiMetricType)
 		{
-			if (kpiMetricType == KPIMetricTypes.None)
+			if (kpiMetricType == Web.Domain.Enums.KPIs.KPIMetricTypes.None)
 			{
 				return false;
 			}

@@ -73,7 +73,7 @@ public partial class SettingsBase : DalleRio.Application.Client.Components.Mud.M
             // station A give [A, A] against stored [A], a count mismatch, so this rewrites on
             // every load.
             if (kitchenStations.Count != SettingsModel.StoreIdentitySettings.KitchenStations.Count
-                || !kitchenStations.All(i => SettingsModel.StoreIdentitySettings.KitchenStations.Any(j => j.Id == i.Identifier)))
+                || !kitchenStations.All(i => SettingsModel.StoreIdentitySettings.KitchenStations.Any(j => j.Id == i.Id)))
             {
                 // The stored list is replaced wholesale; any stored station values are overwritten
                 // from the menu data.
@@ -81,12 +81,8 @@ public partial class SettingsBase : DalleRio.Application.Client.Components.Mud.M
                     kitchenStations.Select(i => new
                         Web.Domain.Models.Settings.KitchenStation()
                     {
-                        Id = i.Identifier,
-                        Position = i.Position,
-                        Columns = i.Columns,
-                        Color = i.Color,
-                        Name = i.Name,
-                        Rows = i.Rows
+                        Id = i.Id,
+                        Name = i.Name?.GetTranslation(defaultLanguage)
                     }).ToList();
 
                 // Saving and raising SettingsSaved happen only when the list changed, so an
@@ -138,12 +134,12 @@ public partial class SettingsBase : DalleRio.Application.Client.Components.Mud.M
                     // A menu is listed only when its tax list exists and lacks the rate; a missing
                     // MenuMasterData, Tax or Taxes list makes the comparison null rather than
                     // false, so that menu is not reported.
-                    if (menuVersion.Content.MenuMasterData?.Tax?.Taxes?.Any(i => i.Value == germanHighVatRate) == false)
+                    if (menuVersion.Content.MenuMasterData?.Tax?.Taxes?.Any(i => i.Percentage == germanHighVatRate) == false)
                     {
                         mappedProducToMenu[germanHighVatRate].Add(menuResult.Content.Name);
                     }
 
-                    if (menuVersion.Content.MenuMasterData?.Tax?.Taxes?.Any(i => i.Value == germanLowVatRate) == false)
+                    if (menuVersion.Content.MenuMasterData?.Tax?.Taxes?.Any(i => i.Percentage == germanLowVatRate) == false)
                     {
                         mappedProducToMenu[germanLowVatRate].Add(menuResult.Content.Name);
                     }
@@ -196,8 +192,8 @@ public partial class SettingsBase : DalleRio.Application.Client.Components.Mud.M
                     SettingsModel.IntegrationSettings.TSSPINCode = model.TSSPINCode;
                     SettingsModel.IntegrationSettings.TSSPUKCode = model.TSSPUKCode;
                     SettingsModel.IntegrationSettings.TSSClientId = model.TSSClientId;
-                    // The store mode is switched back to General before the settings are saved.
-                    SelectedStoreMode = StoreMode.General;
+                    // The store mode is switched back to Normal before the settings are saved.
+                    SelectedStoreMode = (int)Web.Domain.Enums.StoreModeTypes.Normal;
                     await SaveSettingsChanges();
                 }
             }

@@ -663,7 +663,7 @@ public partial class SettingsBase : MudComponentBase
                 // The store counts as terminating only if termination has started and its start
                 // date is already in the past in UTC.
                 var operationStateMetaData = store.Content.OperationStateMetaData.FromJson<OperationStateMetaData>();
-                IsStoreOnTerminating = store.Content.OperationState == OperationState.TerminationStarted &&
+                IsStoreOnTerminating = store.Content.OperationState == OperationState.Terminating &&
                                        operationStateMetaData.TerminationStartDate < DateTime.UtcNow;
             }
 

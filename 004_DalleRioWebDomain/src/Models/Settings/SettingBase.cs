@@ -5,5 +5,5 @@ namespace DalleRio.Web.Domain.Models.Settings;
 /// </summary>
 public class SettingBase : DynamicColumnValuesEntityBase
 {
-    public Guid Id { get; set; }
+    public int Id { get; set; }
 }
