@@ -49,7 +49,8 @@ public class ApplicationDbContextTests
         using var scope = services.CreateScope();
         var dbContext = scope.ServiceProvider.GetRequiredService<ApplicationDbContext>();
 
-        var deliveryBlock = dbContext.GetService<IDesignTimeModel>().Model.FindEntityType(typeof(DeliveryBlockEntity))!;
+        var model = dbContext.GetService<IDesignTimeModel>().Model;
+        var deliveryBlock = model.FindEntityType(typeof(DeliveryBlockEntity))!;
         Assert.Equal("geography", deliveryBlock.FindProperty(nameof(DeliveryBlockEntity.DeliveryPolygonArea))!.GetColumnType());
 
         // FixSalesChannels and UpdateOrderLineTypeValues move data through the context while they
@@ -62,6 +63,12 @@ public class ApplicationDbContextTests
         Assert.Contains("CREATE TABLE [Order.Security.TSE.BusinessCases]", script);
         Assert.Contains("ADD [DeliveryPolygonArea] geography NULL", script);
         Assert.Contains("20240805090328_AddStoreIdPromisedAtIndex", script);
+        foreach (var entity in new[] { typeof(MenuVersionEntity), typeof(LoyaltyCustomerEntity), typeof(LoyaltyLedgerEntity) })
+        {
+            Assert.Contains($"CREATE TABLE [{model.FindEntityType(entity)!.GetTableName()}]", script);
+        }
+        // A menu version's collections stand in its description's JSON, not in tables of their own.
+        Assert.Null(model.FindEntityType(typeof(Collection)));
     }
 
     [Fact]

@@ -2,6 +2,7 @@ using System.Reflection;
 using System.Text.Json;
 using DalleRio.Application.Persistence.Auditing;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Metadata;
 
 namespace DalleRio.Application.Persistence;
 
@@ -16,6 +17,16 @@ public static class ModelBuilderExtensions
         var valueTypes = builder.Model.GetEntityTypes()
             .Where(i => !i.IsOwned() && !i.IsKeyless && i.FindPrimaryKey() is null && !i.HasSharedClrType)
             .ToList();
+
+        // What only values hold, such as a menu description's collections and items, goes into the
+        // same JSON.
+        for (var i = 0; i < valueTypes.Count; i++)
+        {
+            valueTypes.AddRange(valueTypes[i].ClrType.GetProperties()
+                .Select(p => builder.Model.FindEntityType(p.PropertyType.IsGenericType ? p.PropertyType.GetGenericArguments()[0] : p.PropertyType))
+                .Where(t => t is IConventionEntityType c && c.GetConfigurationSource() == ConfigurationSource.Convention && !valueTypes.Contains(t))
+                .Distinct());
+        }
 
         var valueProperties = valueTypes
             .SelectMany(i => i.GetReferencingForeignKeys())

@@ -30,147 +30,6 @@ namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
             SqlServerModelBuilderExtensions.UseIdentityColumns(modelBuilder);
             SqlServerModelBuilderExtensions.HasPerformanceLevelSql(modelBuilder, "ELASTIC_POOL (name = [replaced-in-migration])");
 
-            modelBuilder.Entity("DalleRio.Application.Menu.Composition.Collection", b =>
-                {
-                    b.Property<Guid>("Id")
-                        .ValueGeneratedOnAdd()
-                        .HasColumnType("uniqueidentifier");
-
-                    b.Property<Guid?>("BaseMenuId")
-                        .HasColumnType("uniqueidentifier");
-
-                    b.Property<int>("CollectionType")
-                        .HasColumnType("int");
-
-                    b.Property<string>("Components")
-                        .HasColumnType("nvarchar(max)");
-
-                    b.Property<string>("Description")
-                        .HasColumnType("nvarchar(max)");
-
-                    b.Property<int?>("DisplayOrder")
-                        .HasColumnType("int");
-
-                    b.Property<bool?>("IsDeleted")
-                        .HasColumnType("bit");
-
-                    b.Property<bool?>("IsDisabled")
-                        .HasColumnType("bit");
-
-                    b.Property<string>("Name")
-                        .HasColumnType("nvarchar(max)");
-
-                    b.HasKey("Id");
-
-                    b.ToTable("Collection");
-                });
-
-            modelBuilder.Entity("DalleRio.Application.Menu.Composition.Item", b =>
-                {
-                    b.Property<Guid>("Id")
-                        .ValueGeneratedOnAdd()
-                        .HasColumnType("uniqueidentifier");
-
-                    b.Property<Guid?>("BaseMenuId")
-                        .HasColumnType("uniqueidentifier");
-
-                    b.Property<Guid?>("CollectionId")
-                        .HasColumnType("uniqueidentifier");
-
-                    b.Property<string>("Components")
-                        .HasColumnType("nvarchar(max)");
-
-                    b.Property<string>("Description")
-                        .HasColumnType("nvarchar(max)");
-
-                    b.Property<int?>("DisplayOrder")
-                        .HasColumnType("int");
-
-                    b.Property<bool?>("IsDeleted")
-                        .HasColumnType("bit");
-
-                    b.Property<bool?>("IsDisabled")
-                        .HasColumnType("bit");
-
-                    b.Property<string>("Name")
-                        .HasColumnType("nvarchar(max)");
-
-                    b.Property<decimal?>("Price")
-                        .HasColumnType("decimal(18,2)");
-
-                    b.Property<string>("PublicId")
-                        .HasColumnType("nvarchar(max)");
-
-                    b.Property<Guid?>("TaxId")
-                        .HasColumnType("uniqueidentifier");
-
-                    b.HasKey("Id");
-
-                    b.HasIndex("CollectionId");
-
-                    b.ToTable("Item");
-                });
-
-            modelBuilder.Entity("DalleRio.Application.Menu.Composition.KitchenStation", b =>
-                {
-                    b.Property<Guid>("Id")
-                        .ValueGeneratedOnAdd()
-                        .HasColumnType("uniqueidentifier");
-
-                    b.Property<bool?>("Active")
-                        .HasColumnType("bit");
-
-                    b.Property<Guid?>("BaseMenuId")
-                        .HasColumnType("uniqueidentifier");
-
-                    b.Property<string>("Name")
-                        .HasColumnType("nvarchar(max)");
-
-                    b.HasKey("Id");
-
-                    b.ToTable("KitchenStation");
-                });
-
-            modelBuilder.Entity("DalleRio.Application.Menu.Composition.SalesArea", b =>
-                {
-                    b.Property<Guid>("Id")
-                        .ValueGeneratedOnAdd()
-                        .HasColumnType("uniqueidentifier");
-
-                    b.Property<Guid?>("BaseMenuId")
-                        .HasColumnType("uniqueidentifier");
-
-                    b.Property<string>("Name")
-                        .HasColumnType("nvarchar(max)");
-
-                    b.Property<int?>("SalesAreaType")
-                        .HasColumnType("int");
-
-                    b.HasKey("Id");
-
-                    b.ToTable("SalesArea");
-                });
-
-            modelBuilder.Entity("DalleRio.Application.Menu.Composition.Tax", b =>
-                {
-                    b.Property<Guid>("Id")
-                        .ValueGeneratedOnAdd()
-                        .HasColumnType("uniqueidentifier");
-
-                    b.Property<Guid?>("BaseMenuId")
-                        .HasColumnType("uniqueidentifier");
-
-                    b.Property<string>("Name")
-                        .HasColumnType("nvarchar(max)");
-
-                    b.Property<decimal?>("Percentage")
-                        .HasColumnType("decimal(18,2)");
-
-                    b.HasKey("Id");
-
-                    b.ToTable("Tax");
-                });
-
             modelBuilder.Entity("DalleRio.Application.Persistence.Auditing.AuditEntity", b =>
                 {
                     b.Property<Guid>("Id")
@@ -727,7 +586,9 @@ namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
 
                     b.HasKey("Id");
 
-                    b.ToTable("LoyaltyCustomers");
+                    SqlServerKeyBuilderExtensions.IsClustered(b.HasKey("Id"), false);
+
+                    b.ToTable("Loyalty.Customers", (string)null);
                 });
 
             modelBuilder.Entity("DalleRio.Web.Persistence.Entities.Loyalty.LoyaltyLedgerEntity", b =>
@@ -774,6 +635,8 @@ namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
 
                     b.HasKey("Id");
 
+                    SqlServerKeyBuilderExtensions.IsClustered(b.HasKey("Id"), false);
+
                     b.HasIndex("LoyaltyCustomerId");
 
                     b.HasIndex("OrderId");
@@ -782,7 +645,7 @@ namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
 
                     b.HasIndex("StoreId");
 
-                    b.ToTable("LoyaltyLedgers");
+                    b.ToTable("Loyalty.Ledgers", (string)null);
                 });
 
             modelBuilder.Entity("DalleRio.Web.Persistence.Entities.Loyalty.LoyaltyPointsReservationEntity", b =>
@@ -934,9 +797,6 @@ namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
                     b.Property<string>("MenuDescription")
                         .HasColumnType("nvarchar(max)");
 
-                    b.Property<Guid?>("MenuEntityId")
-                        .HasColumnType("uniqueidentifier");
-
                     b.Property<Guid>("MenuId")
                         .HasColumnType("uniqueidentifier");
 
@@ -948,9 +808,9 @@ namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
 
                     b.HasKey("Id");
 
-                    b.HasIndex("MenuEntityId");
+                    b.HasIndex("MenuId");
 
-                    b.ToTable("MenuVersions");
+                    b.ToTable("Menus.Versions", (string)null);
                 });
 
             modelBuilder.Entity("DalleRio.Web.Persistence.Entities.Notifications.NotificationEntity", b =>
@@ -3683,13 +3543,6 @@ namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
                     b.HasDiscriminator().HasValue("MultipleWeeklyLoyaltyAccretionsAuditRule.Metadata");
                 });
 
-            modelBuilder.Entity("DalleRio.Application.Menu.Composition.Item", b =>
-                {
-                    b.HasOne("DalleRio.Application.Menu.Composition.Collection", null)
-                        .WithMany("Items")
-                        .HasForeignKey("CollectionId");
-                });
-
             modelBuilder.Entity("DalleRio.Web.Persistence.Entities.Campaigns.CampaignMassMailRecipientEntity", b =>
                 {
                     b.HasOne("DalleRio.Web.Persistence.Entities.Campaigns.CampaignMassMailEntity", "CampaignMassMail")
@@ -3777,7 +3630,8 @@ namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
 
                     b.HasOne("DalleRio.Web.Persistence.Entities.Orders.OrderEntity", "Order")
                         .WithMany("LoyaltyLedgers")
-                        .HasForeignKey("OrderId");
+                        .HasForeignKey("OrderId")
+                        .OnDelete(DeleteBehavior.Cascade);
 
                     b.HasOne("DalleRio.Web.Persistence.Entities.Loyalty.LoyaltyLedgerEntity", "Parent")
                         .WithMany("LoyaltyLedgers")
@@ -3840,7 +3694,9 @@ namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
                 {
                     b.HasOne("DalleRio.Web.Persistence.Entities.Menus.MenuEntity", "MenuEntity")
                         .WithMany("Versions")
-                        .HasForeignKey("MenuEntityId");
+                        .HasForeignKey("MenuId")
+                        .OnDelete(DeleteBehavior.Cascade)
+                        .IsRequired();
 
                     b.Navigation("MenuEntity");
                 });
@@ -4639,11 +4495,6 @@ namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
                     b.Navigation("Shift");
 
                     b.Navigation("Store");
-                });
-
-            modelBuilder.Entity("DalleRio.Application.Menu.Composition.Collection", b =>
-                {
-                    b.Navigation("Items");
                 });
 
             modelBuilder.Entity("DalleRio.Web.Persistence.Entities.Campaigns.CampaignMassMailEntity", b =>
