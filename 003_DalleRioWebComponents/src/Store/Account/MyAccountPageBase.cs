@@ -186,7 +186,7 @@ namespace DalleRio.Web.Components.Store.Account
             // empty, all order counts stay zero.
             foreach (var storeId in storeIds)
             {
-                var result = await webApiClient.Stores.Orders.External.GetAsync(storeId, q => q.Where(i => i.Status == ExternalOrderStatus.Closed && i.CourierId == Employee.Id && i.CompletedAt >= monthStart && i.CompletedAt < monthEnd));
+                var result = await webApiClient.Stores.Orders.External.GetAsync(storeId, q => q.Where(i => i.Status == ExternalOrderStatusTypes.Completed && i.CourierId == Employee.Id && i.CompletedAt >= monthStart && i.CompletedAt < monthEnd));
                 allOrders.AddRange(result.Content.ToList());
             }
             MonthlyOrders = allOrders.Count();
@@ -502,9 +502,9 @@ namespace DalleRio.Web.Components.Store.Account
 
         private string GetPaymentTypeString(ExternalOrderListViewModel model)
         {
-            // Payments of type Unknown are ignored. Several payments of the same type form one
+            // Payments of type NotPaid are ignored. Several payments of the same type form one
             // group, so they count as a single type.
-            var payments = model.Payments.Where(x => x.Type != PaymentTypes.Unknown).GroupBy(x => x.Type).ToList();
+            var payments = model.Payments.Where(x => x.Type != PaymentTypes.NotPaid).GroupBy(x => x.Type).ToList();
 
             if (payments.IsEmpty())
                 return L[$"{ApplicationConstants.Translations.Account}.NoPayment"];
@@ -515,7 +515,7 @@ namespace DalleRio.Web.Components.Store.Account
             {
                 return L[$"{ApplicationConstants.Translations.Account}.MultiplePayment"];
             }
-            return model.Payments.Where(x => x.Type != PaymentTypes.Unknown).Select(x => x.Type).FirstOrDefault().ToString();
+            return model.Payments.Where(x => x.Type != PaymentTypes.NotPaid).Select(x => x.Type).FirstOrDefault().ToString();
         }
 
         protected async Task ExportCsvAsync()
@@ -568,7 +568,7 @@ namespace DalleRio.Web.Components.Store.Account
                     var items = Orders.Select(items =>
                     {
                         string paymentString;
-                        var payments = items.Payments.Where(x => x.Type != PaymentTypes.Unknown).GroupBy(x => x.Type).ToList();
+                        var payments = items.Payments.Where(x => x.Type != PaymentTypes.NotPaid).GroupBy(x => x.Type).ToList();
 
                         if (payments.Count() > 1)
                         {
@@ -576,7 +576,7 @@ namespace DalleRio.Web.Components.Store.Account
                         }
                         else if (payments.Count() == 1)
                         {
-                            paymentString = items.Payments.Where(x => x.Type != PaymentTypes.Unknown).Select(x => x.Type).FirstOrDefault().ToString();
+                            paymentString = items.Payments.Where(x => x.Type != PaymentTypes.NotPaid).Select(x => x.Type).FirstOrDefault().ToString();
                         }
                         else
                         {
@@ -619,7 +619,7 @@ namespace DalleRio.Web.Components.Store.Account
         /// taken in the order the API returned them. The upper bound is the current UTC time. Only
         /// closed orders are included.
         /// </summary>
-        private IQueryable<ExternalOrder> CompletedOrdersSinceFirstShift(IQueryable<ExternalOrder> q) => q.Where(i => i.Status == ExternalOrderStatus.Closed
+        private IQueryable<ExternalOrder> CompletedOrdersSinceFirstShift(IQueryable<ExternalOrder> q) => q.Where(i => i.Status == ExternalOrderStatusTypes.Completed
         && i.CompletedAt >= _groupingShiftsAsShiftNumber.Min(x => x.Value.Select(x => x.ShiftStart).FirstOrDefault()) && i.CompletedAt < DateTime.UtcNow);
     }
 }

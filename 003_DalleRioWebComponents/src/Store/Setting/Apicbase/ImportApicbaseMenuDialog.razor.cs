@@ -201,10 +201,7 @@ namespace DalleRio.Web.Components.Store.Setting.Apicbase
                                             Settings.EnableSalesArea
                                         , 82, Microsoft.AspNetCore.Components.EventCallback.Factory.Create<bool>(this,
                                             value => Settings.EnableSalesArea = value
-                                        ), 83, (Microsoft.AspNetCore.Components.RenderFragment)((__builder9) => {
-                                            __builder9.AddContent(84, L["DalleRio.Web.Components.Store.Setting.Apicbase.ImportApicbaseMenuDialog.SecondStep.SalesAreas"]);
-                                        }
-                                        ));
+                                        ), 83, L["DalleRio.Web.Components.Store.Setting.Apicbase.ImportApicbaseMenuDialog.SecondStep.SalesAreas"]);
                                     }
                                     ));
                                     __builder7.CloseComponent();
@@ -223,10 +220,7 @@ namespace DalleRio.Web.Components.Store.Setting.Apicbase
                                             Settings.EnableSalesChannels
                                         , 94, Microsoft.AspNetCore.Components.EventCallback.Factory.Create<bool>(this,
                                             value => Settings.EnableSalesChannels = value
-                                        ), 95, (Microsoft.AspNetCore.Components.RenderFragment)((__builder9) => {
-                                            __builder9.AddContent(96, L["DalleRio.Web.Components.Store.Setting.Apicbase.ImportApicbaseMenuDialog.SecondStep.SalesChannels"]);
-                                        }
-                                        ));
+                                        ), 95, L["DalleRio.Web.Components.Store.Setting.Apicbase.ImportApicbaseMenuDialog.SecondStep.SalesChannels"]);
                                     }
                                     ));
                                     __builder7.CloseComponent();
@@ -244,10 +238,7 @@ namespace DalleRio.Web.Components.Store.Setting.Apicbase
                                             Settings.EnableAllergens
                                         , 106, Microsoft.AspNetCore.Components.EventCallback.Factory.Create<bool>(this,
                                             value => Settings.EnableAllergens = value
-                                        ), 107, (Microsoft.AspNetCore.Components.RenderFragment)((__builder9) => {
-                                            __builder9.AddContent(108, L["DalleRio.Web.Components.Store.Setting.Apicbase.ImportApicbaseMenuDialog.SecondStep.Allergens"]);
-                                        }
-                                        ));
+                                        ), 107, L["DalleRio.Web.Components.Store.Setting.Apicbase.ImportApicbaseMenuDialog.SecondStep.Allergens"]);
                                     }
                                     ));
                                     __builder7.CloseComponent();
@@ -265,10 +256,7 @@ namespace DalleRio.Web.Components.Store.Setting.Apicbase
                                             Settings.EnableLabels
                                         , 118, Microsoft.AspNetCore.Components.EventCallback.Factory.Create<bool>(this,
                                             value => Settings.EnableLabels = value
-                                        ), 119, (Microsoft.AspNetCore.Components.RenderFragment)((__builder9) => {
-                                            __builder9.AddContent(120, L["DalleRio.Web.Components.Store.Setting.Apicbase.ImportApicbaseMenuDialog.SecondStep.Labels"]);
-                                        }
-                                        ));
+                                        ), 119, L["DalleRio.Web.Components.Store.Setting.Apicbase.ImportApicbaseMenuDialog.SecondStep.Labels"]);
                                     }
                                     ));
                                     __builder7.CloseComponent();
@@ -287,10 +275,7 @@ namespace DalleRio.Web.Components.Store.Setting.Apicbase
                                             Settings.EnableAvailability
                                         , 130, Microsoft.AspNetCore.Components.EventCallback.Factory.Create<bool>(this,
                                             value => Settings.EnableAvailability = value
-                                        ), 131, (Microsoft.AspNetCore.Components.RenderFragment)((__builder9) => {
-                                            __builder9.AddContent(132, L["DalleRio.Web.Components.Store.Setting.Apicbase.ImportApicbaseMenuDialog.SecondStep.Availability"]);
-                                        }
-                                        ));
+                                        ), 131, L["DalleRio.Web.Components.Store.Setting.Apicbase.ImportApicbaseMenuDialog.SecondStep.Availability"]);
                                     }
                                     ));
                                     __builder7.CloseComponent();
@@ -310,10 +295,7 @@ namespace DalleRio.Web.Components.Store.Setting.Apicbase
                                             Settings.EnableMultiLanguage
                                         , 142, Microsoft.AspNetCore.Components.EventCallback.Factory.Create<bool>(this,
                                             value => Settings.EnableMultiLanguage = value
-                                        ), 143, (Microsoft.AspNetCore.Components.RenderFragment)((__builder9) => {
-                                            __builder9.AddContent(144, L["DalleRio.Web.Components.Store.Setting.Apicbase.ImportApicbaseMenuDialog.SecondStep.MultiLanguage"]);
-                                        }
-                                        ));
+                                        ), 143, L["DalleRio.Web.Components.Store.Setting.Apicbase.ImportApicbaseMenuDialog.SecondStep.MultiLanguage"]);
                                     }
                                     ));
                                     __builder7.CloseComponent();

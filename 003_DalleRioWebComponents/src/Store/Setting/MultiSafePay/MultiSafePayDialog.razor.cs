@@ -209,7 +209,7 @@ public class MultiSafePayDialogBase: MudComponentBase
 		{
 			SignUpRequest = new SignUpRequest
 			{
-				Account = new Account()
+				Account = new()
 				{
 					CompanyEmail = StoreSettingsCollection.StoreSettings.SelectedHubSpotContactEmail,
 					CountryISOCode = Store.ISOCountryField,

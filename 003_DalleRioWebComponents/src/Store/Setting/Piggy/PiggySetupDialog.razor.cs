@@ -30,7 +30,7 @@ public class PiggySetupDialog : PiggySetupDialogBase
                         // Both logos are set to a width of 150, with an icon between them. The
                         // provider's icon is picked by the "piggy" name and the "png" extension.
                         // The store's logo is requested with template mode set to false.
-                        __builder5.AddAttribute(15, "Src", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(global::DalleRio.Web.BunnyCDNPublicPaths.ProviderIcons("piggy", "png")));
+                        __builder5.AddAttribute(15, "Src", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(BunnyCDNPublicPaths.ProviderIcons("piggy", "png")));
                         __builder5.AddAttribute(16, "Width", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<int?>(150));
                         __builder5.CloseComponent();
                         __builder5.AddMarkupContent(17, "\n                    ");
@@ -40,7 +40,7 @@ public class PiggySetupDialog : PiggySetupDialogBase
                         __builder5.CloseComponent();
                         __builder5.AddMarkupContent(21, "\n                    ");
                         __builder5.OpenComponent<global::MudBlazor.MudImage>(22);
-                        __builder5.AddAttribute(23, "Src", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(global::DalleRio.Web.BunnyCDNPublicPaths.DalleRioTemplateModeLogo(false)));
+                        __builder5.AddAttribute(23, "Src", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(BunnyCDNPublicPaths.DalleRioTemplateModeLogo(false)));
                         __builder5.AddAttribute(24, "Width", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<int?>(150));
                         __builder5.CloseComponent();
                     }));
@@ -301,7 +301,7 @@ public class PiggySetupDialog : PiggySetupDialogBase
                                         // icon name and the "png" extension, at a width of 50, so
                                         // it sits next to the success icon and title on one
                                         // centred line.
-                                        __builder9.AddAttribute(159, "Src", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(global::DalleRio.Web.BunnyCDNPublicPaths.ProviderIcons("piggy-completed", "png")));
+                                        __builder9.AddAttribute(159, "Src", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(BunnyCDNPublicPaths.ProviderIcons("piggy-completed", "png")));
                                         __builder9.AddAttribute(160, "Width", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<int?>(50));
                                         __builder9.CloseComponent();
                                         __builder9.AddMarkupContent(161, "\n                                        ");

@@ -7,6 +7,12 @@ namespace DalleRio.Web.Domain.Models.MultiSafePay.Requests
     /// </summary>
     public class Account
     {
+        [JsonPropertyName("id")]
+        public int Id { get; set; }
+
+        [JsonPropertyName("api_key")]
+        public string ApiKey { get; set; }
+
         [JsonPropertyName("company_name")]
         public string CompanyName { get; set; }
 
@@ -51,5 +57,8 @@ namespace DalleRio.Web.Domain.Models.MultiSafePay.Requests
 
         [JsonPropertyName("email")]
         public string Email { get; set; }
+
+        [JsonPropertyName("password")]
+        public string Password { get; set; }
     }
 }
