@@ -27,4 +27,6 @@ public enum PaymentTypes
     Return = 7,
     [Description("Gift Card")]
     Giftcard = 8,
+    [Description("Bar Invitation")]
+    BarInvitation = 9,
 }

@@ -21,6 +21,11 @@ public static class CultureInfoExtensions
     }
 
     /// <summary>
+    /// The number with two decimals in the culture's number format: 2.5 in nl-NL gives "2,50".
+    /// </summary>
+    public static string NumbersTwoDecimal(this decimal value, CultureInfo culture) => value.ToString("N2", culture);
+
+    /// <summary>
     /// The date of a UTC time in the time zone, written the culture's short way.
     /// </summary>
     public static string ShortDate(this DateTime value, CultureInfo culture, TimeZoneInfo timeZone) =>

@@ -9,4 +9,5 @@ public enum EmployeeState
     NearRestaurant  = 1,
     Underway        = 2,
     NearCustomer    = 3,
+    NotAtWork       = 4,
 }

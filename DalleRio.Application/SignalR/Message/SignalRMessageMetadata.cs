@@ -8,4 +8,5 @@ public class SignalRMessageMetadata
     public string RoutingKey { get; set; }
     public List<string> Groups { get; set; } = new();
     public List<string> RabbitRoutingKeys { get; set; }
+    public Guid? UserId { get; set; }
 }

@@ -70,7 +70,7 @@ public class GiftCardChargeDialogBase : WebPageComponentBase
                 Code = piggyGiftCard.Hash,
                 ExpireAt = piggyGiftCard.ExpirationDate,
                 Id = Guid.Parse(piggyGiftCard.Uuid),
-                Type = piggyGiftCard.Type == "DIGITAL" ? GiftCardTypes.Digital : GiftCardTypes.Gift,
+                Type = piggyGiftCard.Type == "DIGITAL" ? GiftCardTypes.Digital : GiftCardTypes.Physical,
                 RemainingAmount = (decimal)piggyGiftCard.AmountInCents / 100
             };
             IsSearchMode = false;
@@ -135,7 +135,7 @@ public class GiftCardChargeDialogBase : WebPageComponentBase
                 Amount = Amount,
                 StoreId = StoreId,
                 OrderId = OrderId,
-                TransactionSource = GiftCardTransactionSourceTypes.OrderPayment,
+                TransactionSource = GiftCardTransactionSourceTypes.POS,
                 SetActive = true
             });
 

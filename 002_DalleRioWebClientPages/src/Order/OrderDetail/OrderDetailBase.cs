@@ -443,7 +443,7 @@ namespace DalleRio.Web.Client.Pages.Order.OrderDetail
                             Amount = storeTransactionGiftCard.Price * -1,
                             OrderId = ExternalOrder.OrderId,
                             StoreId = StoreId.Value,
-                            TransactionSource = GiftCardTransactionSourceTypes.Order
+                            TransactionSource = GiftCardTransactionSourceTypes.POS
                         });
                     }
                 }

@@ -5,6 +5,8 @@ using DalleRio.Application.Client;
 using DalleRio.Application.Client.Services;
 using DalleRio.Application.Menu.Composition;
 using DalleRio.Web.Client.Pages.Order.OrderList.FilterModal;
+using DalleRio.Web.Components;
+using DalleRio.Web.Components.Icons;
 using DalleRio.Web.Domain;
 using DalleRio.Web.Domain.Models.Resources.Order;
 using DalleRio.Web.Domain.Models.Resources.StoreFilters;
@@ -364,7 +366,7 @@ namespace DalleRio.Web.Client.Pages.Order.OrderList
                 // Tips are left out, so a tip paid by a different method than the order does not
                 // make the cell show "Multiple". For example, cash plus a card tip counts as a
                 // single cash payment.
-                var payments = item.Payments.Where(x => x.Type != PaymentTypes.Tip);
+                var payments = item.Payments.Where(x => x.Type != DalleRio.Web.Domain.PaymentTypes.Tip);
                 // More than one distinct non-tip payment type collapses to a single generic
                 // "Multiple" icon instead of listing each type.
                 if (payments.GroupBy(x => x.Type).Count() > 1)
@@ -496,7 +498,7 @@ namespace DalleRio.Web.Client.Pages.Order.OrderList
             menu.AddAttribute(13, "OnAction", EventCallback.Factory.Create<EventArgs>(this, _ => ShowAssignedCourier(item)));
             // Courier assignment applies only to delivery orders. The label switches to reassign
             // once a CourierId is set.
-            menu.AddAttribute(14, "Disabled", IsStoreOnTerminating || item.SalesAreaType != SalesAreaTypes.Delivery);
+            menu.AddAttribute(14, "Disabled", IsStoreOnTerminating || item.SalesAreaType != DalleRio.Application.Menu.Composition.SalesAreaTypes.Delivery);
             menu.AddAttribute(15, "ChildContent", (RenderFragment)(content =>
             {
                 content.OpenComponent<MudIcon>(0);

@@ -402,7 +402,7 @@ public class OrderListBase : WebPageComponentBase
 
         // A new to-go order is moved to NotProcessed when opened. This is not awaited, so the
         // dialog opens at once. The row's status changes only if the server accepts the change.
-        if (order.OrderType == DalleRio.Web.Domain.OrderTypes.ToGo)
+        if (order.OrderType == DalleRio.Web.Domain.OrderTypes.External)
         {
             if (order.Status == ExternalOrderStatusTypes.New)
             {
@@ -440,7 +440,7 @@ public class OrderListBase : WebPageComponentBase
                 { "ErrHandler", ErrorHandler }
             };
             var result = await DialogService
-                .Show<OrderDetailNew>(L["DalleRio.Web.Client.Pages.Order.OrderList.OrderDetails"], parameters, dialogOptions)
+                .Show<OrderDetail.OrderDetail>(L["DalleRio.Web.Client.Pages.Order.OrderList.OrderDetails"], parameters, dialogOptions)
                 .Result;
             if (result == null)
             {

@@ -200,9 +200,9 @@ public class OrderGrid : OrderGridBase
                         // order also gets the paid icons rather than the amount due.
                         if (remainingAmount <=  decimal.Zero)
                         {
-                            // NoPayment entries are left out so they neither count as a type of
+                            // NotPaid entries are left out so they neither count as a type of
                             // their own nor get picked as the icon below.
-                            var orderPayments = context.Payments.Where(x=>x.Type != PaymentTypes.NoPayment);
+                            var orderPayments = context.Payments.Where(x=>x.Type != PaymentTypes.NotPaid);
                             // Payments are counted by distinct type, not by number. Two cash
                             // payments form one group and show the cash icon, while cash plus card
                             // forms two groups and shows the multiple-payments icon.

@@ -115,7 +115,7 @@ public class OrderGridBase : WebPageComponentBase
             return string.Empty;
         }
 
-        return "background:" + Colors.Grey.Lighten1;
+        return "background:" + Colors.Gray.Lighten1;
     }
 
     protected string Tooltip(ExternalOrderListViewModel element)

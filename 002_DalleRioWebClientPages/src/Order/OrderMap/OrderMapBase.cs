@@ -15,6 +15,9 @@ using DalleRio.Web.Domain.Models.Resources.StoreFilters;
 using DalleRio.Web.Domain.Models.Views;
 using DalleRio.Web.Domain.Models.Views.Map;
 using System.Linq.Expressions;
+using Microsoft.AspNetCore.Components;
+using MudBlazor;
+using DalleRio.Web.Domain.Models.Resources.Order;
 using Point = DalleRio.Application.Persistence.Common.Point;
 
 namespace DalleRio.Web.Client.Pages.Order.OrderMap;
@@ -260,7 +263,7 @@ public class OrderMapBase : WebPageComponentBase
             DialogOptions options = new DialogOptions()
             {
                 CloseButton = new bool?(false),
-                DisableBackdropClick = new bool?(true),
+                DisableBackdropClick = true,
                 MaxWidth = new MaxWidth?(MaxWidth.Medium),
                 CloseOnEscapeKey = new bool?(false)
             };
@@ -536,8 +539,8 @@ public class OrderMapBase : WebPageComponentBase
     {
         DalleRio.Web.Domain.Enums.VehicleTypes.Car => "car",
         DalleRio.Web.Domain.Enums.VehicleTypes.Scooter => "moped",
-        DalleRio.Web.Domain.Enums.VehicleTypes.Bicycle => "bicycle",
-        DalleRio.Web.Domain.Enums.VehicleTypes.Motorbike => "motorcycle",
+        DalleRio.Web.Domain.Enums.VehicleTypes.Bike => "bicycle",
+        DalleRio.Web.Domain.Enums.VehicleTypes.ElectricBike => "motorcycle",
         _ => "map-marker"
     };
 
@@ -705,9 +708,9 @@ public class OrderMapBase : WebPageComponentBase
             .Where(x => x.OrderLat != 0 && x.OrderLong != 0 && x.Status < DalleRio.Web.Domain.ExternalOrderStatusTypes.InProgress)
             .Where(x => SelectedOrderStatusTypes.Contains(x.Status))
             .Select(x => new MapMarkerModel(
-                markerId: new Guid?(x.OrderId),
-                coordinate: new PointF((float)x.OrderLong, (float)x.OrderLat),
-                iconId: BunnyCDNPublicPaths.OpenLayerIcons(
+                Id: new Guid?(x.OrderId),
+                Point: new PointF((float)x.OrderLong, (float)x.OrderLat),
+                IconPath: BunnyCDNPublicPaths.OpenLayerIcons(
                     x.Status switch
                     {
                         DalleRio.Web.Domain.ExternalOrderStatusTypes.New => "order-marker-new",
@@ -726,10 +729,10 @@ public class OrderMapBase : WebPageComponentBase
                         DalleRio.Web.Domain.ExternalOrderStatusTypes.Underway => "svg",
                         _ => "png"
                     }),
-                color: !SelectedOrders.Any(a => a.OrderId == x.OrderId) ? $"#{(x.CourierDisplayColor ?? System.Drawing.Color.Red.ToArgb()) & 16777215:X6}" : (selectedCourier is null ? "#5BC0DE" : selectedCourier.Color),
-                isSelected: SelectedOrders.Any(a => a.OrderId == x.OrderId),
-                name: $"{x.DisplayTicketNumber}",
-                toolTipText: x.ASAP ? L["DalleRio.Web.Client.Pages.Order.OrderList.ASAP"].Value : x.PromisedAt.GetTimeOrDateTimeString(StoreCultureInfo, StoreTimeZone)
+                ColorHex: !SelectedOrders.Any(a => a.OrderId == x.OrderId) ? $"#{(x.CourierDisplayColor ?? System.Drawing.Color.Red.ToArgb()) & 16777215:X6}" : (selectedCourier is null ? "#5BC0DE" : selectedCourier.Color),
+                IsSelected: SelectedOrders.Any(a => a.OrderId == x.OrderId),
+                Label: $"{x.DisplayTicketNumber}",
+                PromisedAt: x.ASAP ? L["DalleRio.Web.Client.Pages.Order.OrderList.ASAP"].Value : x.PromisedAt.GetTimeOrDateTimeString(StoreCultureInfo, StoreTimeZone)
             ));
 
         if (markers.Any())
@@ -965,13 +968,13 @@ public class OrderMapBase : WebPageComponentBase
             .Where(x => SelectedOrderStatusTypes.Contains(x.Status))
             .Where(x => routeSolutionViewModel.RouteSolutionOrders.Select(i => i.ExternalOrderId).Contains(x.ExternalOrderId))
             .Select(x => new MapMarkerModel(
-                markerId: new Guid?(x.OrderId),
-                coordinate: new PointF((float)x.OrderLong, (float)x.OrderLat),
-                iconId: BunnyCDNPublicPaths.OpenLayerIcons("marker", "png"),
-                color: "#2A8FEE",
-                isSelected: SelectedOrders.Any(a => a.OrderId == x.OrderId),
-                name: $"{x.DisplayTicketNumber}",
-                toolTipText: x.ASAP ? L["DalleRio.Web.Client.Pages.Order.OrderList.ASAP"].Value : x.PromisedAt.GetTimeOrDateTimeString(StoreCultureInfo, StoreTimeZone)
+                Id: new Guid?(x.OrderId),
+                Point: new PointF((float)x.OrderLong, (float)x.OrderLat),
+                IconPath: BunnyCDNPublicPaths.OpenLayerIcons("marker", "png"),
+                ColorHex: "#2A8FEE",
+                IsSelected: SelectedOrders.Any(a => a.OrderId == x.OrderId),
+                Label: $"{x.DisplayTicketNumber}",
+                PromisedAt: x.ASAP ? L["DalleRio.Web.Client.Pages.Order.OrderList.ASAP"].Value : x.PromisedAt.GetTimeOrDateTimeString(StoreCultureInfo, StoreTimeZone)
             ));
         
         if (markers.Any())
@@ -990,7 +993,7 @@ public class OrderMapBase : WebPageComponentBase
 
     protected async Task GetStoreFilters()
     {
-        var result = await WebApiClient.Stores.Filters.GetAsync(StoreId.Value, FilterPageType.OrderMap);
+        var result = await WebApiClient.Stores.Filters.GetAsync(StoreId.Value, FilterPageType.OrderMapListPage);
 
         if (result.Success && result.Content.IsNotNull())
         {
@@ -1069,7 +1072,7 @@ public class OrderMapBase : WebPageComponentBase
             {
                 Name = L["DalleRio.Web.Client.Filter.Status.Header.Text"],
                 StoreId = (Guid)StoreId,
-                PageType = Domain.Models.Resources.StoreFilters.FilterPageType.OrderMap,
+                PageType = Domain.Models.Resources.StoreFilters.FilterPageType.OrderMapListPage,
                 MetaData = Enum.GetValues(typeof(DalleRio.Web.Domain.ExternalOrderStatusTypes))
                 .Cast<DalleRio.Web.Domain.ExternalOrderStatusTypes>().Select(e => new StoreFilterMetaData()
                 {
@@ -1084,7 +1087,7 @@ public class OrderMapBase : WebPageComponentBase
             {
                 Name = L["DalleRio.Web.Client.Filter.DeliveryTime.Header.Text"],
                 StoreId = (Guid)StoreId,
-                PageType = Domain.Models.Resources.StoreFilters.FilterPageType.OrderMap,
+                PageType = Domain.Models.Resources.StoreFilters.FilterPageType.OrderMapListPage,
                 MetaData = new List<Domain.Models.Resources.StoreFilters.StoreFilterMetaData>()
                 {
                     new StoreFilterMetaData()

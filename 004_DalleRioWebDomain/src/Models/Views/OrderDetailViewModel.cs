@@ -38,4 +38,6 @@ public class OrderDetailViewModel
     public OrderProgressbarViewModel Progressbar { get; set; }
 
     public string RouteData { get; set; }
+
+    public int CommentCount { get; set; }
 }

@@ -126,7 +126,7 @@ public class OrderLateSmsDialogBase : WebPageComponentBase
         // The first rule that is an active OrderTooLate rule and has a provider for this sales
         // channel's client identifier is picked. With no such rule, nothing is sent and the dialog
         // stays open.
-        var smsRule = StoreSettingsCollection.SmsManagementSettings.SmsRules.FirstOrDefault(x => x.TypeSmsMessage == TypeSmsMessage.OrderTooLate && x.Active && x.Providers.Any(p => p.ClientIdentifier == SalesChannel.ClientIdentifier));
+        var smsRule = StoreSettingsCollection.SmsManagementSettings.SmsRules.FirstOrDefault(x => x.TypeSmsMessage == TypeSmsMessage.TooLate && x.Active && x.Providers.Any(p => p.ClientIdentifier == SalesChannel.ClientIdentifier));
 
         if (smsRule.IsNotNull())
         {
