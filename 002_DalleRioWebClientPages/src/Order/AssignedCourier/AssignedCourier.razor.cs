@@ -129,7 +129,7 @@ public class AssignedCourierBase : WebPageComponentBase
         // The setting is stored as text and compared with the enum name. In fixed mode, a courier
         // with no vehicle on the current shift can't take orders. First throws if the courier is
         // not in Employees.
-        if (StoreSettingsCollection.VehicleManagementSettings.DefaultAssigmentMode == AssignmentMode.Fixed.ToString())
+        if (StoreSettingsCollection.VehicleManagementSettings.DefaultAssigmentMode == AssignmentMode.Strict.ToString())
         {
             return Employees.First(x => x.Id == courierId).CurrentShift.VehicleId != null;
         }
@@ -183,27 +183,27 @@ public class AssignedCourierBase : WebPageComponentBase
     {
         if (item.LocationLastUpdated == null)
         {
-            return Application.Client.Icon.LocationCrosshairsSlash.Solid;
+            return DalleRio.Application.Client.Icon.LocationCrosshairsSlash.Solid;
         }
 
         if (GetEmployeeLocationItemColor(item) != Color.Error)
         {
-            return Application.Client.Icon.LocationCrosshairs.Solid;
+            return DalleRio.Application.Client.Icon.LocationCrosshairs.Solid;
         }
 
         // Only a stale position (red but not missing) gets the fading animation class.
-        return Application.Client.Icon.LocationCrosshairs.Solid + " fa-beat-fade";
+        return DalleRio.Application.Client.Icon.LocationCrosshairs.Solid + " fa-beat-fade";
     }
 
     protected string GetEmployeeVehicleTypeIcon(CourierViewModel item)
     {
         return item.VehicleType switch
         {
-            VehicleTypes.Bicycle => Application.Client.Icon.Bicycle.Solid,
-            VehicleTypes.Car => Application.Client.Icon.Car.Solid,
-            VehicleTypes.Walking => Application.Client.Icon.Bicycle.Solid,
-            VehicleTypes.Motorbike => Application.Client.Icon.Moped.Solid,
-            _ => Application.Client.Icon.CircleQuestion.Solid
+            VehicleTypes.Bike => DalleRio.Application.Client.Icon.Bicycle.Solid,
+            VehicleTypes.Car => DalleRio.Application.Client.Icon.Car.Solid,
+            VehicleTypes.ElectricBike => DalleRio.Application.Client.Icon.Bicycle.Solid,
+            VehicleTypes.Scooter => DalleRio.Application.Client.Icon.Moped.Solid,
+            _ => DalleRio.Application.Client.Icon.CircleQuestion.Solid
         };
     }
 
@@ -246,12 +246,12 @@ public class AssignedCourierBase : WebPageComponentBase
 
             if (dialog.Canceled)
             {
-                await SetButtonProcessType(CourierViewButtonProcessType.None, item);
+                await SetButtonProcessType(CourierViewButtonProcessType.NotProcess, item);
                 return;
             }
         }
 
-        await SetButtonProcessType(CourierViewButtonProcessType.CreateOrder, item);
+        await SetButtonProcessType(CourierViewButtonProcessType.Assign, item);
         // This updates SelectedCourierId, which the API call below reads, and tells the parent
         // which courier was chosen.
         await SelectedCourier(item.Id);
@@ -264,7 +264,7 @@ public class AssignedCourierBase : WebPageComponentBase
         {
             Snackbar.Add(L["DalleRio.Web.Client.Pages.Courier.Successfull"], Severity.Success);
 
-            await SetButtonProcessType(CourierViewButtonProcessType.None, item);
+            await SetButtonProcessType(CourierViewButtonProcessType.NotProcess, item);
 
             if (SuccessEvent.IsNotNull())
             {
@@ -274,7 +274,7 @@ public class AssignedCourierBase : WebPageComponentBase
         else
         {
             Snackbar.Add(L["DalleRio.Web.Client.Pages.Courier.AssignOrderFailed"], Severity.Error);
-            await SetButtonProcessType(CourierViewButtonProcessType.None, item);
+            await SetButtonProcessType(CourierViewButtonProcessType.NotProcess, item);
         }
     }
 
@@ -304,7 +304,7 @@ public class AssignedCourierBase : WebPageComponentBase
 
         if (!dialog.Canceled)
         {
-            await SetButtonProcessType(CourierViewButtonProcessType.CreateOrder, courier);
+            await SetButtonProcessType(CourierViewButtonProcessType.Assign, courier);
             await SelectedCourier(courier.Id);
             var response = await WebApiClient.Employees.Actions.DeassignOrder(SelectedCourierId, new AssignOrderModel
             {
@@ -315,7 +315,7 @@ public class AssignedCourierBase : WebPageComponentBase
             {
                 Snackbar.Add(L["UnlinkOrderSuccess"], Severity.Success);
 
-                await SetButtonProcessType(CourierViewButtonProcessType.None, courier);
+                await SetButtonProcessType(CourierViewButtonProcessType.NotProcess, courier);
                 if (SuccessEvent.IsNotNull())
                 {
                     await SuccessEvent.InvokeAsync();
@@ -324,14 +324,14 @@ public class AssignedCourierBase : WebPageComponentBase
             else
             {
                 Snackbar.Add(L["UnlinkOrderFailed"], Severity.Error);
-                await SetButtonProcessType(CourierViewButtonProcessType.None, courier);
+                await SetButtonProcessType(CourierViewButtonProcessType.NotProcess, courier);
             }
         }
     }
 
     protected async Task UnderwayOrder(CourierViewModel item)
     {
-        await SetButtonProcessType(CourierViewButtonProcessType.UnderWay, item);
+        await SetButtonProcessType(CourierViewButtonProcessType.UnderwayOrder, item);
         await SelectedCourier(item.Id);
         var response = await WebApiClient.Employees.Actions.UnderwayOrder(SelectedCourierId);
         if (response.Success)
@@ -348,12 +348,12 @@ public class AssignedCourierBase : WebPageComponentBase
         }
 
         // The button returns to idle whether the call succeeded or failed.
-        await SetButtonProcessType(CourierViewButtonProcessType.None, item);
+        await SetButtonProcessType(CourierViewButtonProcessType.NotProcess, item);
     }
 
     protected async Task CompletedOrder(CourierViewModel item)
     {
-        await SetButtonProcessType(CourierViewButtonProcessType.Complete, item);
+        await SetButtonProcessType(CourierViewButtonProcessType.Back, item);
         await SelectedCourier(item.Id);
         var response = await WebApiClient.Employees.Actions.CompletedOrder(SelectedCourierId);
 
@@ -367,7 +367,7 @@ public class AssignedCourierBase : WebPageComponentBase
             Snackbar.Add(L["DalleRio.Web.Client.Pages.Courier.CompleteOrderFailed"], Severity.Error);
         }
 
-        await SetButtonProcessType(CourierViewButtonProcessType.None, item);
+        await SetButtonProcessType(CourierViewButtonProcessType.NotProcess, item);
     }
 
     protected async Task ShowWallet(Guid id)
@@ -467,7 +467,7 @@ public class AssignedCourierBase : WebPageComponentBase
                         var response = await PrinoraClientService.ClockInAndOutAsync(OrganisationId,
                             StoreId.Value, employee.EmployeeNumber, null, DateTime.UtcNow, Snackbar);
 
-                        if (response.ResultType == PrinoraResponseResultTypes.PreCheckFailed)
+                        if (response.ResultType == PrinoraResponseResultTypes.Error)
                         {
                             return;
                         }
@@ -559,7 +559,7 @@ public class AssignedCourierBase : WebPageComponentBase
 
         if (!dialog.Canceled)
         {
-            await SetButtonProcessType(CourierViewButtonProcessType.CreateOrder, courier);
+            await SetButtonProcessType(CourierViewButtonProcessType.Assign, courier);
             await SelectedCourier(courier.Id);
             var response = await WebApiClient.Employees.Actions.DeassignOrder(SelectedCourierId, new AssignOrderModel
             {
@@ -570,7 +570,7 @@ public class AssignedCourierBase : WebPageComponentBase
             {
                 Snackbar.Add(string.Format(L["DalleRio.Web.Client.Pages.Order.AssignedCourier.UnassignAllOrders.Success"], ordersText, courier.CourierName), Severity.Success);
 
-                await SetButtonProcessType(CourierViewButtonProcessType.None, courier);
+                await SetButtonProcessType(CourierViewButtonProcessType.NotProcess, courier);
 
                 if (SuccessEvent.IsNotNull())
                 {
@@ -582,7 +582,7 @@ public class AssignedCourierBase : WebPageComponentBase
             else
             {
                 Snackbar.Add(string.Format(L["DalleRio.Web.Client.Pages.Order.AssignedCourier.UnassignAllOrders.Failed"], ordersText, courier.CourierName), Severity.Error);
-                await SetButtonProcessType(CourierViewButtonProcessType.None, courier);
+                await SetButtonProcessType(CourierViewButtonProcessType.NotProcess, courier);
             }
         }
     }
@@ -630,7 +630,7 @@ public class AssignedCourierBase : WebPageComponentBase
             return;            
         }
 
-        await SetButtonProcessType(CourierViewButtonProcessType.CreateOrder, courier);
+        await SetButtonProcessType(CourierViewButtonProcessType.Assign, courier);
         await SelectedCourier(courier.Id);
         // The dialog returns a bool as its data when not canceled: true means only the orders
         // outside the current trip are taken back, false means all of them.
@@ -652,7 +652,7 @@ public class AssignedCourierBase : WebPageComponentBase
         {
             Snackbar.Add(string.Format(L["DalleRio.Web.Client.Pages.Order.AssignedCourier.UnassignAllOrders.Success"], ordersText, courier.CourierName), Severity.Success);
 
-            await SetButtonProcessType(CourierViewButtonProcessType.None, courier);
+            await SetButtonProcessType(CourierViewButtonProcessType.NotProcess, courier);
 
             if (SuccessEvent.IsNotNull())
             {
@@ -663,7 +663,7 @@ public class AssignedCourierBase : WebPageComponentBase
         else
         {
             Snackbar.Add(L["DalleRio.Web.Client.Pages.Order.AssignedCourier.UnassignAllOrders.Failed"], Severity.Error);
-            await SetButtonProcessType(CourierViewButtonProcessType.None, courier);
+            await SetButtonProcessType(CourierViewButtonProcessType.NotProcess, courier);
         }
     }
 }
