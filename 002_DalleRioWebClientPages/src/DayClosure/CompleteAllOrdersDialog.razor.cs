@@ -11,6 +11,8 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 
 using MudBlazor;
+using DalleRio.Web.Components;
+using DalleRio.Web.Components.Icons;
 
 namespace DalleRio.Web.Client.Pages.DayClosure;
 
@@ -320,7 +322,7 @@ public class CompleteAllOrdersDialog : CompleteAllOrdersDialogBase
             // Change entries are ignored, so only the payment types that were really tendered
             // count. More than one distinct type gets the generic "Multiple" icon instead of a
             // per-type icon.
-            if (order.Payments.Where(x => x.Type != PaymentTypes.Change).GroupBy(x => x.Type).Count() > 1)
+            if (order.Payments.Where(x => x.Type != PaymentTypes.Return).GroupBy(x => x.Type).Count() > 1)
             {
                 cell.OpenComponent<MudTooltip>(123);
                 cell.AddAttribute(124, "Text", "Multiple");
@@ -337,7 +339,7 @@ public class CompleteAllOrdersDialog : CompleteAllOrdersDialogBase
             // Here there is at most one non-change type. If an order counts as paid but has no
             // non-change payment, FirstOrDefault gives the enum's default value, and that value is
             // what gets shown.
-            PaymentTypes paymentType = order.Payments.Where(x => x.Type != PaymentTypes.Change).Select(x => x.Type).FirstOrDefault();
+            PaymentTypes paymentType = order.Payments.Where(x => x.Type != PaymentTypes.Return).Select(x => x.Type).FirstOrDefault();
             cell.OpenComponent<MudTooltip>(128);
             cell.AddAttribute(129, "Text", paymentType.ToString());
             cell.AddAttribute(130, "ChildContent", (RenderFragment)(tooltip =>

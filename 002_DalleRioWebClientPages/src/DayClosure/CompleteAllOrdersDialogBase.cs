@@ -7,6 +7,7 @@ using DalleRio.Web.Domain.Settings;
 using FluentValidation;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
+using Severity = MudBlazor.Severity;
 using Newtonsoft.Json;
 using DalleRio.Web.Client.Pages.Order.CommonService;
 
@@ -156,7 +157,7 @@ public class CompleteAllOrdersDialogBase : WebPageComponentBase
             {
                 // Opening a pre-order that has no status yet marks it Received. The list entry is
                 // updated only once that call completes.
-                if (order.OrderType == OrderTypes.PreOrder && order.Status == ExternalOrderStatusTypes.None)
+                if (order.OrderType == OrderTypes.External && order.Status == ExternalOrderStatusTypes.None)
                 {
                     SetStatusAsync(ExternalOrderStatusTypes.Received, order.ExternalOrderId).ContinueWith(result =>
                     {

@@ -225,7 +225,7 @@ namespace DalleRio.Web.Client.Pages.DayClosure
             if (SalesChannels.IsNotNull() && DayClosureOrders.IsNotNull())
             {
                 DayClosureRevenueLists = DayClosureOrders!
-                    .Where(i => i.Status < DayClosureOrderStatuses.Denied)
+                    .Where(i => i.Status < ExternalOrderStatusTypes.Cancelled)
                     .GroupBy(i => i.SalesChannelId)
                     .Select(i => new DayClosureListViewModel()
                     {
@@ -385,11 +385,11 @@ namespace DalleRio.Web.Client.Pages.DayClosure
                     x.IsPaid = GetIsPaid(x.Payments, x.Amount);
                 });
 
-                // Cash and rounded-cash payments are summed across all orders, including denied
+                // Cash payments are summed across all orders, including denied
                 // ones. For example, payments of 10.00 and 4.95 give 14.95.
                 var ordersCashAmount = apiResponse.Content
                     .SelectMany(x => x.Payments)
-                    .Where(x => x.Type == PaymentTypes.Cash || x.Type == PaymentTypes.CashRounded)
+                    .Where(x => x.Type == PaymentTypes.Cash)
                     .Sum(x => x.Value);
 
                 // A reload replaces the statement, so any count made earlier must be done again.
@@ -445,7 +445,7 @@ namespace DalleRio.Web.Client.Pages.DayClosure
             var result = await CashStatementDialogBase.ShowDialogAsync(
                 DialogService,
                 CashStatement.OrdersCashAmount,
-                isClosure: false,
+                addDirectExpenseIncome: false,
                 CashStatementSteps.CountCash);
 
             // Cancelling keeps the statement incomplete and the remark unchanged.
@@ -462,7 +462,7 @@ namespace DalleRio.Web.Client.Pages.DayClosure
             await CashStatementDialogBase.ShowDialogAsync(
                 DialogService,
                 CashStatement.OrdersCashAmount,
-                isClosure: true,
+                addDirectExpenseIncome: true,
                 CashStatementSteps.IncomeExpenseTable);
         }
 
@@ -471,7 +471,7 @@ namespace DalleRio.Web.Client.Pages.DayClosure
             // The second condition is already covered by the first, so only an order below
             // Completed fails this check.
             return
-                DayClosureOrders.NullAsEnumerable().None(i => i.Status < DayClosureOrderStatuses.Completed || (i.Status < DayClosureOrderStatuses.Completed && !i.IsPaid));
+                DayClosureOrders.NullAsEnumerable().None(i => i.Status < ExternalOrderStatusTypes.Completed || (i.Status < ExternalOrderStatusTypes.Completed && !i.IsPaid));
         }
 
         protected bool ClockingOutEmployeesCompleted()

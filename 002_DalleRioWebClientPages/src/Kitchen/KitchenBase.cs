@@ -1,7 +1,9 @@
 using DalleRio.Application.Clients;
 using DalleRio.Application.Events;
+using DalleRio.Application.Menu.Components;
 using DalleRio.Application.Menu.Composition;
 using DalleRio.Application.Menu.Engine;
+using DalleRio.Application.Menu.Extensions;
 using DalleRio.Application.SignalR;
 using DalleRio.Application.SignalR.Message;
 using DalleRio.Web.Client.Application.Services;

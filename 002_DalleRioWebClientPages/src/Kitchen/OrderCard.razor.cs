@@ -336,10 +336,10 @@ public class OrderCard : OrderCardBase
                         // items, even when either list is empty.
                         __builder4.OpenComponent<global::MudBlazor.MudDivider>(135);
                         __builder4.CloseComponent();
-                        // In MultiStation mode other stations' items are grouped under their
+                        // In ShowGroupedByStations mode other stations' items are grouped under their
                         // station name, so the cook sees which station holds what. Otherwise they
                         // are grouped by product group like the own items.
-                        var productGroups2 = KitchenStationFilterType == KitchenStationFilterType.MultiStation ?
+                        var productGroups2 = KitchenStationFilterType == KitchenStationFilterType.ShowGroupedByStations ?
                             OtherKitchenStationProducts.NullAsEnumerable().GroupBy(x => x.KitchenStationName).ToList() :
                             OtherKitchenStationProducts.NullAsEnumerable().GroupBy(x => x.OrderLine.GroupName).ToList();
                         foreach (var group in productGroups2)
@@ -515,7 +515,7 @@ public class OrderCard : OrderCardBase
             // for each check; the three values are distinct, so at most one banner is shown.
             if (IsMultiStationOrder())
             {
-                if (IsActiveStation() == KitchenActiveStationTypes.FirstStation)
+                if (IsActiveStation() == KitchenActiveStationTypes.StartStation)
                 {
                     __builder2.OpenComponent<global::MudBlazor.MudPaper>(209);
                     __builder2.AddAttribute(210, "Height", "20px");
@@ -548,7 +548,7 @@ public class OrderCard : OrderCardBase
                     __builder2.CloseComponent();
                 }
                 // Second station: the order waits until the other kitchen has finished.
-                if (IsActiveStation() == KitchenActiveStationTypes.SecoundStation)
+                if (IsActiveStation() == KitchenActiveStationTypes.WaitOtherStation)
                 {
                     __builder2.OpenComponent<global::MudBlazor.MudPaper>(225);
                     __builder2.AddAttribute(226, "Height", "20px");
@@ -582,7 +582,7 @@ public class OrderCard : OrderCardBase
                 }
                 // Completed multi-station orders show a neutral banner in the theme colour instead
                 // of green or orange.
-                if (IsActiveStation() == KitchenActiveStationTypes.CompletedMultiStation)
+                if (IsActiveStation() == KitchenActiveStationTypes.CompletedStation)
                 {
                     __builder2.OpenComponent<global::MudBlazor.MudPaper>(241);
                     __builder2.AddAttribute(242, "Height", "20px");
@@ -724,9 +724,9 @@ public class OrderCard : OrderCardBase
                     }
                     ));
                     __builder3.CloseComponent();
-                    // The timer appears only while the status is below OrderCompleted, so this
-                    // depends on the declared order of the OrderStatus values.
-                    if (TimeTheKitchenOrders && Order.Status < OrderStatus.OrderCompleted)
+                    // The timer appears only while the status is below ReadyToServe, so this
+                    // depends on the declared order of the ExternalOrderStatusTypes values.
+                    if (TimeTheKitchenOrders && Order.Status < ExternalOrderStatusTypes.ReadyToServe)
                     {
                         // With no KitchenStartAt recorded, only the chef-hat start button is
                         // offered. Once the start is recorded, the running time and the
@@ -785,7 +785,7 @@ public class OrderCard : OrderCardBase
                                 __builder3.AddAttribute(337, "Icon", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(global::DalleRio.Application.Client.Icon.CirclePlay.Solid));
                                 // Besides the remark and process checks, a multi-station order can
                                 // be started only on the first station.
-                                __builder3.AddAttribute(338, "Disabled", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>((Order.OrderLines.Any(x => !string.IsNullOrEmpty(x.Comment)) || !string.IsNullOrEmpty(Order.CustomerRemark)) && !ConfirmRemarks.Any(x => x.ExternalOrderId == Order.ExternalOrderId) || IsProcess || IsMultiStationOrder() && IsActiveStation() != KitchenActiveStationTypes.FirstStation));
+                                __builder3.AddAttribute(338, "Disabled", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>((Order.OrderLines.Any(x => !string.IsNullOrEmpty(x.Comment)) || !string.IsNullOrEmpty(Order.CustomerRemark)) && !ConfirmRemarks.Any(x => x.ExternalOrderId == Order.ExternalOrderId) || IsProcess || IsMultiStationOrder() && IsActiveStation() != KitchenActiveStationTypes.StartStation));
                                 __builder3.AddAttribute(339, "Color", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<global::MudBlazor.Color>(global::MudBlazor.Color.Primary));
                                 __builder3.AddAttribute(340, "OnClick", global::Microsoft.AspNetCore.Components.EventCallback.Factory.Create<global::Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, async (e) => await HandleSetOrderLineStatusAsync(OrderLineProcessState.Preparing)));
                                 __builder3.CloseComponent();
@@ -806,7 +806,7 @@ public class OrderCard : OrderCardBase
                                 __builder3.AddAttribute(346, "Icon", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(global::DalleRio.Application.Client.Icon.Check.Solid));
                                 // Completing by marking is blocked once every item is marked, and
                                 // on any station other than the first in a multi-station order.
-                                __builder3.AddAttribute(347, "Disabled", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>(IsAllProductsAsMarked || IsMultiStationOrder() && IsActiveStation() != KitchenActiveStationTypes.FirstStation));
+                                __builder3.AddAttribute(347, "Disabled", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>(IsAllProductsAsMarked || IsMultiStationOrder() && IsActiveStation() != KitchenActiveStationTypes.StartStation));
                                 __builder3.AddAttribute(348, "Color", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<global::MudBlazor.Color>(global::MudBlazor.Color.Primary));
                                 __builder3.AddAttribute(349, "OnClick", global::Microsoft.AspNetCore.Components.EventCallback.Factory.Create<global::Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, async (e) => await HandleSetOrderLineStatusAsync(OrderLineProcessState.Done)));
                                 __builder3.CloseComponent();
@@ -820,7 +820,7 @@ public class OrderCard : OrderCardBase
                                 {
                                     __builder4.OpenComponent<global::MudBlazor.MudIconButton>(353);
                                     __builder4.AddAttribute(354, "Icon", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(global::DalleRio.Application.Client.Icon.Check.Solid));
-                                    __builder4.AddAttribute(355, "Disabled", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>((Order.OrderLines.Any(x => !string.IsNullOrEmpty(x.Comment)) || !string.IsNullOrEmpty(Order.CustomerRemark)) && !ConfirmRemarks.Any(x => x.ExternalOrderId == Order.ExternalOrderId) || IsProcess || IsMultiStationOrder() && IsActiveStation() != KitchenActiveStationTypes.FirstStation));
+                                    __builder4.AddAttribute(355, "Disabled", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>((Order.OrderLines.Any(x => !string.IsNullOrEmpty(x.Comment)) || !string.IsNullOrEmpty(Order.CustomerRemark)) && !ConfirmRemarks.Any(x => x.ExternalOrderId == Order.ExternalOrderId) || IsProcess || IsMultiStationOrder() && IsActiveStation() != KitchenActiveStationTypes.StartStation));
                                     __builder4.AddAttribute(356, "Color", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<global::MudBlazor.Color>(global::MudBlazor.Color.Primary));
                                     __builder4.AddAttribute(357, "OnClick", global::Microsoft.AspNetCore.Components.EventCallback.Factory.Create<global::Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, async (e) => await HandleSetOrderLineStatusAsync(OrderLineProcessState.Done)));
                                     __builder4.CloseComponent();
@@ -835,7 +835,7 @@ public class OrderCard : OrderCardBase
                     {
                         __builder3.OpenComponent<global::MudBlazor.MudIconButton>(358);
                         __builder3.AddAttribute(359, "Icon", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(global::DalleRio.Application.Client.Icon.CirclePlay.Solid));
-                        __builder3.AddAttribute(360, "Disabled", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>((Order.OrderLines.Any(x => !string.IsNullOrEmpty(x.Comment)) || !string.IsNullOrEmpty(Order.CustomerRemark)) && !ConfirmRemarks.Any(x => x.ExternalOrderId == Order.ExternalOrderId) || IsProcess || IsMultiStationOrder() && IsActiveStation() != KitchenActiveStationTypes.FirstStation));
+                        __builder3.AddAttribute(360, "Disabled", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>((Order.OrderLines.Any(x => !string.IsNullOrEmpty(x.Comment)) || !string.IsNullOrEmpty(Order.CustomerRemark)) && !ConfirmRemarks.Any(x => x.ExternalOrderId == Order.ExternalOrderId) || IsProcess || IsMultiStationOrder() && IsActiveStation() != KitchenActiveStationTypes.StartStation));
                         __builder3.AddAttribute(361, "Color", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<global::MudBlazor.Color>(global::MudBlazor.Color.Primary));
                         __builder3.AddAttribute(362, "OnClick", global::Microsoft.AspNetCore.Components.EventCallback.Factory.Create<global::Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, async (e) => await HandleSetOrderLineStatusAsync(OrderLineProcessState.Preparing)));
                         __builder3.CloseComponent();
@@ -854,7 +854,7 @@ public class OrderCard : OrderCardBase
                         // Mark Button: Complete
                         __builder3.OpenComponent<global::MudBlazor.MudIconButton>(367);
                         __builder3.AddAttribute(368, "Icon", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(global::DalleRio.Application.Client.Icon.Check.Solid));
-                        __builder3.AddAttribute(369, "Disabled", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>(IsAllProductsAsMarked || IsMultiStationOrder() && IsActiveStation() != KitchenActiveStationTypes.FirstStation));
+                        __builder3.AddAttribute(369, "Disabled", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>(IsAllProductsAsMarked || IsMultiStationOrder() && IsActiveStation() != KitchenActiveStationTypes.StartStation));
                         __builder3.AddAttribute(370, "Color", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<global::MudBlazor.Color>(global::MudBlazor.Color.Primary));
                         __builder3.AddAttribute(371, "OnClick", global::Microsoft.AspNetCore.Components.EventCallback.Factory.Create<global::Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, async (e) => await HandleSetOrderLineStatusAsync(OrderLineProcessState.Done)));
                         __builder3.CloseComponent();
@@ -868,7 +868,7 @@ public class OrderCard : OrderCardBase
                         {
                             __builder4.OpenComponent<global::MudBlazor.MudIconButton>(375);
                             __builder4.AddAttribute(376, "Icon", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(global::DalleRio.Application.Client.Icon.Check.Solid));
-                            __builder4.AddAttribute(377, "Disabled", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>((Order.OrderLines.Any(x => !string.IsNullOrEmpty(x.Comment)) || !string.IsNullOrEmpty(Order.CustomerRemark)) && !ConfirmRemarks.Any(x => x.ExternalOrderId == Order.ExternalOrderId) || IsProcess || IsMultiStationOrder() && IsActiveStation() != KitchenActiveStationTypes.FirstStation));
+                            __builder4.AddAttribute(377, "Disabled", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>((Order.OrderLines.Any(x => !string.IsNullOrEmpty(x.Comment)) || !string.IsNullOrEmpty(Order.CustomerRemark)) && !ConfirmRemarks.Any(x => x.ExternalOrderId == Order.ExternalOrderId) || IsProcess || IsMultiStationOrder() && IsActiveStation() != KitchenActiveStationTypes.StartStation));
                             __builder4.AddAttribute(378, "Color", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<global::MudBlazor.Color>(global::MudBlazor.Color.Primary));
                             __builder4.AddAttribute(379, "OnClick", global::Microsoft.AspNetCore.Components.EventCallback.Factory.Create<global::Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, async (e) => await HandleSetOrderLineStatusAsync(OrderLineProcessState.Done)));
                             __builder4.CloseComponent();

@@ -123,10 +123,10 @@ public class OrderCardBase: WebPageComponentBase
 
 
 
-        // NonHide gives an empty list. Without kitchen stations the filter keeps every top-level
+        // DoNotShow gives an empty list. Without kitchen stations the filter keeps every top-level
         // line, so each line appears in both lists.
         OtherKitchenStationProducts =
-            KitchenStationFilterType == KitchenStationFilterType.NonHide
+            KitchenStationFilterType == KitchenStationFilterType.DoNotShow
                 ? new List<MarkableProduct>()
                 : Order.OrderLines
                        .Where(x => x.ParentId == null)
@@ -142,9 +142,9 @@ public class OrderCardBase: WebPageComponentBase
                        .ToList();
 
         PrinterButtonColor = await OrderCommonService.GetPrinterButtonColorAsync();
-        // The timer starts only for orders below Partial that have a start time. Otherwise Time
+        // The timer starts only for orders below ReadyToServe that have a start time. Otherwise Time
         // keeps its last value.
-        if (TimeTheKitchenOrders && Order.Status < OrderStatus.Partial)
+        if (TimeTheKitchenOrders && Order.Status < ExternalOrderStatusTypes.ReadyToServe)
         {
             if (Order.KitchenStartAt.HasValue)
             {
@@ -313,9 +313,9 @@ public class OrderCardBase: WebPageComponentBase
     }
 
     /// <summary>
-    /// Decides this card's role on a screen under sequential preparation. Current means the order
-    /// has reached this screen's last sequence, Next means it is heading here or has not started,
-    /// and None means earlier sequences have not taken it yet.
+    /// Decides this card's role on a screen under sequential preparation. CompletedStation means the order
+    /// has reached this screen's last sequence, StartStation means it is heading here or has not started,
+    /// and WaitOtherStation means earlier sequences have not taken it yet.
     /// </summary>
     public KitchenActiveStationTypes IsActiveStation()
     {
@@ -337,27 +337,27 @@ public class OrderCardBase: WebPageComponentBase
         List<KitchenScreenSequence> selectedKitchenScreenSequences  =
             KitchenScreenSettings.KitchenScreenSequences.Where(x => x.KitchenStations.Any(a => selectedKitchenStationIds.Contains(a.Id))).ToList();
 
-        // If none of the order's lines belong to a checked station, the result is Next.
+        // If none of the order's lines belong to a checked station, the result is StartStation.
         if (selectedKitchenScreenSequences.Any() == false)
-            return KitchenActiveStationTypes.Next;
+            return KitchenActiveStationTypes.StartStation;
 
         KitchenScreenSequence lastSelectedSequence =  selectedKitchenScreenSequences.MaxBy(m => m.KitchenSequenceType);
         KitchenScreenSequence selectedMinSequence = selectedKitchenScreenSequences.MinBy(m => m.KitchenSequenceType);
         IEnumerable<KitchenSequenceTypes> selectedSequencesIds = selectedKitchenScreenSequences.Select(x => x.KitchenSequenceType);
         IEnumerable<KitchenSequenceTypes> sequencesIds = sequences.Select(x => x.KitchenSequenceType);
 
-        // This screen covers every sequence the order touches, so the order is Current only at its
-        // last sequence and Next otherwise, including before any sequence starts.
+        // This screen covers every sequence the order touches, so the order is CompletedStation only at its
+        // last sequence and StartStation otherwise, including before any sequence starts.
         if (sequencesIds.All(item => selectedSequencesIds.Contains(item)))
         {
             if (Order.CurrentKitchenSequenceType.HasValue)
             {
                  if (Order.CurrentKitchenSequenceType.Value == lastSequence.KitchenSequenceType)
                  {
-                     return KitchenActiveStationTypes.Current;
+                     return KitchenActiveStationTypes.CompletedStation;
                  }
             }
-            return KitchenActiveStationTypes.Next;
+            return KitchenActiveStationTypes.StartStation;
         }
 
         // Если уже сустанавливали предыдущие столы
@@ -369,7 +369,7 @@ public class OrderCardBase: WebPageComponentBase
             {
                 // Если заказа ещё не отображался ни на одном столе
                 if (selectedKitchenScreenSequences.Select(x => x.KitchenSequenceType).Any(a => previousStations.Contains(a)) == false)
-                    return KitchenActiveStationTypes.None;
+                    return KitchenActiveStationTypes.WaitOtherStation;
             }
 
             KitchenScreenSequence nextSequence = Order.CurrentKitchenSequenceType.HasValue
@@ -380,20 +380,20 @@ public class OrderCardBase: WebPageComponentBase
             {
                 if (selectedSequencesIds.Any(a => a == nextSequence.KitchenSequenceType))
                 {
-                    return KitchenActiveStationTypes.Next;
+                    return KitchenActiveStationTypes.StartStation;
                 }
             }
         }
 
         if (Order.CurrentKitchenSequenceType.HasValue)
         {
-            // With >= an order already past this screen's last sequence still counts as Current.
+            // With >= an order already past this screen's last sequence still counts as CompletedStation.
             if (Order.CurrentKitchenSequenceType.Value >= lastSelectedSequence.KitchenSequenceType)
             {
-                return KitchenActiveStationTypes.Current;
+                return KitchenActiveStationTypes.CompletedStation;
             }
         }
-        return KitchenActiveStationTypes.Next;
+        return KitchenActiveStationTypes.StartStation;
     }
 
     #region Styles
@@ -404,8 +404,8 @@ public class OrderCardBase: WebPageComponentBase
         {
             return KitchenStationFilterType switch
             {
-                KitchenStationFilterType.Clouded => "opacity:0.6; filter:grayscale(100%);",
-                KitchenStationFilterType.Crossed => "text-decoration:line-through;",
+                KitchenStationFilterType.ShowGrayedOut => "opacity:0.6; filter:grayscale(100%);",
+                KitchenStationFilterType.ShowStrikedOut => "text-decoration:line-through;",
                 _ => string.Empty
             };
         }

@@ -214,7 +214,7 @@ namespace DalleRio.Web.Components.Store.Vehicle
             // filters while typing.
             builder.AddAttribute(2, "Immediate", true);
             builder.AddAttribute(3, "Adornment", Adornment.End);
-            builder.AddAttribute(4, "AdornmentIcon", Icons.Material.Filled.Search);
+            builder.AddAttribute(4, "AdornmentIcon", MudBlazor.Icons.Material.Filled.Search);
             builder.AddAttribute(5, "IconSize", Size.Small);
             builder.AddAttribute(6, "Value", SearchTerm);
             builder.AddAttribute(7, "ValueChanged", EventCallback.Factory.Create<string>(this, value => SearchTerm = value));
