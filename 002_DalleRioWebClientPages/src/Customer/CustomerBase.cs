@@ -2,6 +2,7 @@ using DalleRio.Application.Client.Components.Loading.Models;
 using DalleRio.Application.Clients;
 using DalleRio.Application.Client.Components.Modals;
 using DalleRio.Web.Clients.Stores.Customers;
+using DalleRio.Web.Domain;
 using DalleRio.Web.Domain.Models.Resources.Order;
 using DalleRio.Web.Domain.Models.Views;
 using Microsoft.AspNetCore.Authorization;
@@ -311,7 +312,7 @@ public class CustomerBase : WebPageComponentBase
     public static async Task<DialogResult> ShowDialogAsync(string title, IDialogService dialogService,
         Guid customerId, DialogOptions? options = null)
     {
-        var parameters = MudModalExtensions.ForComponent<Pages.Customer.Customer>(dialogService)
+        var parameters = DialogServiceExtensions.ForComponent<Pages.Customer.Customer>(dialogService)
             .WithParameter(i => i.CustomerId, customerId);
 
         return await parameters.ShowAsync(title, options ?? new DialogOptions()

@@ -1,4 +1,8 @@
+using DalleRio.Application.Authorization;
+using DalleRio.Application.Events;
+using DalleRio.Web.Client.Pages.Order;
 using DalleRio.Web.Domain.Models.Views;
+using MudBlazor;
 
 namespace DalleRio.Web.Client.Pages.Reports;
 

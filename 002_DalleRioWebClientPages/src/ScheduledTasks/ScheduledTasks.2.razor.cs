@@ -6,6 +6,7 @@ using DalleRio.Application.Client.Components.Buttons;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.CompilerServices;
 using Microsoft.AspNetCore.Components.Rendering;
+using Microsoft.AspNetCore.Components.Web;
 using Microsoft.Extensions.Localization;
 using MudBlazor;
 using static Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers;
@@ -194,7 +195,7 @@ public class ScheduledTasks : ScheduledTasksBase
                     __builder4.AddAttribute(146, "ChildContent", new RenderFragment((__builder5) =>
                     {
                         __builder5.OpenComponent<MudMenuItem>(147);
-                        __builder5.AddAttribute(148, "OnAction", (object)RuntimeHelpers.TypeCheck<EventCallback<EventArgs>>(EventCallback.Factory.Create<EventArgs>((object)this, async (EventArgs e) => await EditScheduledTask(context.Item))));
+                        __builder5.AddAttribute(148, "OnClick", (object)RuntimeHelpers.TypeCheck<EventCallback<MouseEventArgs>>(EventCallback.Factory.Create<MouseEventArgs>((object)this, async (MouseEventArgs e) => await EditScheduledTask(context.Item))));
                         __builder5.AddAttribute(149, "ChildContent", new RenderFragment((__builder6) => __builder6.AddContent(150, (string)((IStringLocalizer)L)["Edit"])));
                         __builder5.CloseComponent();
                         __builder5.AddMarkupContent(151, "\n                        ");
@@ -202,7 +203,7 @@ public class ScheduledTasks : ScheduledTasksBase
                         // Delete is offered only for tasks whose HasRun is false; a task that has
                         // run keeps its Edit entry but cannot be deleted from this menu.
                         __builder5.AddAttribute(153, "Disabled", (object)RuntimeHelpers.TypeCheck<bool>(context.Item.HasRun));
-                        __builder5.AddAttribute(154, "OnAction", (object)RuntimeHelpers.TypeCheck<EventCallback<EventArgs>>(EventCallback.Factory.Create<EventArgs>((object)this, async (EventArgs e) => await HandleDeleteDialog(context.Item))));
+                        __builder5.AddAttribute(154, "OnClick", (object)RuntimeHelpers.TypeCheck<EventCallback<MouseEventArgs>>(EventCallback.Factory.Create<MouseEventArgs>((object)this, async (MouseEventArgs e) => await HandleDeleteDialog(context.Item))));
                         __builder5.AddAttribute(155, "ChildContent", new RenderFragment((__builder6) => __builder6.AddContent(156, (string)((IStringLocalizer)L)["Delete"])));
                         __builder5.CloseComponent();
                     }));
