@@ -457,13 +457,13 @@ namespace DalleRio.Web.Client.Pages.Order.OrderList
         private void BuildActionMenu(RenderTreeBuilder menu, ExternalOrderListViewModel item)
         {
             menu.OpenComponent<MudMenuItem>(0);
-            menu.AddAttribute(1, "OnAction", EventCallback.Factory.Create<EventArgs>(this, _ => ShowOrderDetailModal(item.OrderId, item.ExternalOrderId)));
+            menu.AddAttribute(1, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, _ => ShowOrderDetailModal(item.OrderId, item.ExternalOrderId)));
             menu.AddAttribute(2, "Disabled", IsStoreOnTerminating);
             menu.AddAttribute(3, "ChildContent", MenuItemContent(Icon.CircleInfo.Solid, "DalleRio.Web.Client.Pages.Order.OrderList.OrderDetailsAction"));
             menu.CloseComponent();
 
             menu.OpenComponent<MudMenuItem>(4);
-            menu.AddAttribute(5, "OnAction", EventCallback.Factory.Create<EventArgs>(this, _ => { EditOrder(item.OrderId, item.ExternalOrderId); }));
+            menu.AddAttribute(5, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, _ => { EditOrder(item.OrderId, item.ExternalOrderId); }));
             // Editing is blocked when the order carries a HarmonyToken or the user lacks edit
             // permission. The tooltip below checks the token first, so the token reason wins when
             // both apply, and it is empty when editing is allowed.
@@ -480,7 +480,7 @@ namespace DalleRio.Web.Client.Pages.Order.OrderList
             menu.CloseComponent();
 
             menu.OpenComponent<MudMenuItem>(8);
-            menu.AddAttribute(9, "OnAction", EventCallback.Factory.Create<EventArgs>(this, _ => ViewRoute(item)));
+            menu.AddAttribute(9, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, _ => ViewRoute(item)));
             // Route viewing needs both the order and the store longitude to be strictly positive.
             // Zero or negative values disable the item.
             menu.AddAttribute(10, "Disabled", IsStoreOnTerminating || item.OrderLong <= decimal.Zero || item.StoreLong <= decimal.Zero);
@@ -495,7 +495,7 @@ namespace DalleRio.Web.Client.Pages.Order.OrderList
             menu.CloseComponent();
 
             menu.OpenComponent<MudMenuItem>(12);
-            menu.AddAttribute(13, "OnAction", EventCallback.Factory.Create<EventArgs>(this, _ => ShowAssignedCourier(item)));
+            menu.AddAttribute(13, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, _ => ShowAssignedCourier(item)));
             // Courier assignment applies only to delivery orders. The label switches to reassign
             // once a CourierId is set.
             menu.AddAttribute(14, "Disabled", IsStoreOnTerminating || item.SalesAreaType != DalleRio.Application.Menu.Composition.SalesAreaTypes.Delivery);
@@ -510,7 +510,7 @@ namespace DalleRio.Web.Client.Pages.Order.OrderList
             menu.CloseComponent();
 
             menu.OpenComponent<MudMenuItem>(16);
-            menu.AddAttribute(17, "OnAction", EventCallback.Factory.Create<EventArgs>(this, _ => PrintCustomerTicket(item.ExternalOrderId)));
+            menu.AddAttribute(17, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, _ => PrintCustomerTicket(item.ExternalOrderId)));
             menu.AddAttribute(18, "Disabled", IsStoreOnTerminating);
             menu.AddAttribute(19, "ChildContent", MenuItemContent(Icon.Print.Solid, "DalleRio.Web.Client.Pages.Order.OrderList.MudMenuItem.CustomerReceipt"));
             menu.CloseComponent();
@@ -522,7 +522,7 @@ namespace DalleRio.Web.Client.Pages.Order.OrderList
             menu.CloseComponent();
 
             menu.OpenComponent<MudMenuItem>(23);
-            menu.AddAttribute(24, "OnAction", EventCallback.Factory.Create<EventArgs>(this, _ => ShowPaymentModal(item.OrderId, item.Amount, item.DisplayTicketNumber.ToString(), item.SalesAreaType)));
+            menu.AddAttribute(24, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, _ => ShowPaymentModal(item.OrderId, item.Amount, item.DisplayTicketNumber.ToString(), item.SalesAreaType)));
             menu.AddAttribute(25, "Disabled", IsStoreOnTerminating);
             menu.AddAttribute(26, "ChildContent", MenuItemContent(Icon.Coins.Solid, "DalleRio.Web.Client.Pages.Order.OrderList.MudMenuItem.AddPayment"));
             menu.CloseComponent();

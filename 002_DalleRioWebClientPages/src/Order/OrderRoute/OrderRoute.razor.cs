@@ -13,7 +13,7 @@ public class OrderRoute : OrderRouteBase
     {
         builder.OpenComponent<MudDialog>(0);
         builder.AddAttribute(1, "Class", "dallerio-dialog");
-        builder.AddAttribute(2, "ClassContent", "pa-1");
+        builder.AddAttribute(2, "ContentClass", "pa-1");
         builder.AddAttribute(3, "DialogContent", (RenderFragment)(dialogBuilder =>
         {
             dialogBuilder.OpenComponent<MudPaper>(4);

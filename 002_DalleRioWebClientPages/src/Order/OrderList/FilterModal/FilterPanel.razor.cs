@@ -294,7 +294,7 @@ public class FilterPanel : FilterPanelBase
                 {
                     menuBuilder.OpenComponent<MudMenuItem>(421);
                     menuBuilder.AddAttribute(422, "Icon", RenameIcon);
-                    menuBuilder.AddAttribute(423, "OnAction", EventCallback.Factory.Create<EventArgs>(this, (EventArgs _) => RenameFilter(filter)));
+                    menuBuilder.AddAttribute(423, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, (MouseEventArgs _) => RenameFilter(filter)));
                     menuBuilder.AddAttribute(424, "ChildContent", (RenderFragment)(textBuilder =>
                         textBuilder.AddContent(425, Localize("DalleRio.Web.Client.Filter.FilterPanel.Filter.Rename.Button.Text"))));
                     menuBuilder.CloseComponent();
@@ -304,7 +304,7 @@ public class FilterPanel : FilterPanelBase
                     menuBuilder.AddAttribute(428, "Style", "color:#9F1212;");
                     menuBuilder.AddAttribute(429, "IconColor", Color.Error);
                     // Delete passes only the Id, whereas Rename passes the whole filter object.
-                    menuBuilder.AddAttribute(430, "OnAction", EventCallback.Factory.Create<EventArgs>(this, (EventArgs _) => DeleteFilter(filter.Id)));
+                    menuBuilder.AddAttribute(430, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, (MouseEventArgs _) => DeleteFilter(filter.Id)));
                     menuBuilder.AddAttribute(431, "ChildContent", (RenderFragment)(textBuilder =>
                         textBuilder.AddContent(432, Localize("DalleRio.Web.Client.Filter.FilterPanel.Filter.Delete.Button.Text"))));
                     menuBuilder.CloseComponent();
