@@ -238,7 +238,7 @@ namespace DalleRio.Web.Components.DebugComponents
         /// </summary>
         private static void RenderOrganisationColumns(RenderTreeBuilder builder)
         {
-            RenderPropertyColumn<OrganisationSetting, int>(builder, 0, x => x.Id, "Id");
+            RenderPropertyColumn<OrganisationSetting, Guid>(builder, 0, x => x.Id, "Id");
             RenderPropertyColumn<OrganisationSetting, string>(builder, 3, x => x.Key, "Key");
             RenderPropertyColumn<OrganisationSetting, string>(builder, 6, x => x.String, "String");
             RenderPropertyColumn<OrganisationSetting, Guid?>(builder, 9, x => x.Guid, "Guid");
@@ -250,7 +250,7 @@ namespace DalleRio.Web.Components.DebugComponents
 
         private static void RenderStoreColumns(RenderTreeBuilder builder)
         {
-            RenderPropertyColumn<StoreSetting, int>(builder, 0, x => x.Id, "Id");
+            RenderPropertyColumn<StoreSetting, Guid>(builder, 0, x => x.Id, "Id");
             RenderPropertyColumn<StoreSetting, string>(builder, 3, x => x.Key, "Key");
             RenderPropertyColumn<StoreSetting, string>(builder, 6, x => x.String, "String");
             RenderPropertyColumn<StoreSetting, Guid?>(builder, 9, x => x.Guid, "Guid");
@@ -262,7 +262,7 @@ namespace DalleRio.Web.Components.DebugComponents
 
         private static void RenderProfileColumns(RenderTreeBuilder builder)
         {
-            RenderPropertyColumn<ProfileSetting, int>(builder, 0, x => x.Id, "Id");
+            RenderPropertyColumn<ProfileSetting, Guid>(builder, 0, x => x.Id, "Id");
             RenderPropertyColumn<ProfileSetting, string>(builder, 3, x => x.Key, "Key");
             RenderPropertyColumn<ProfileSetting, string>(builder, 6, x => x.String, "String");
             RenderPropertyColumn<ProfileSetting, Guid?>(builder, 9, x => x.Guid, "Guid");

@@ -415,6 +415,7 @@ namespace DalleRio.Web.Components.Store.Setting
             {
                 { "WebApiClient", webApiClient },
                 { "StoreId", StoreId },
+                { "OrganisationId", OrganisationId },
                 { "BunnyCDNPublicPaths", BunnyCDNPublicPaths }
             };
  

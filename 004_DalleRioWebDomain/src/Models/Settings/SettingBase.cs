@@ -5,5 +5,5 @@ namespace DalleRio.Web.Domain.Models.Settings;
 /// </summary>
 public class SettingBase : DynamicColumnValuesEntityBase
 {
-    public int Id { get; set; }
+    public Guid Id { get; set; }
 }

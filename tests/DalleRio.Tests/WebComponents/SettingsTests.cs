@@ -1,0 +1,127 @@
+using System.Net;
+using System.Security.Claims;
+using System.Text;
+using Bunit;
+using DalleRio.Application.Authorization.Claims;
+using DalleRio.Application.Client.Authorization;
+using DalleRio.Application.Client.Components.Mud.Errors;
+using DalleRio.Application.Common.Options;
+using DalleRio.Application.Common.Options.BunnyCdnOptions;
+using DalleRio.Application.Identity;
+using DalleRio.Payments.Clients;
+using DalleRio.Web.Client;
+using DalleRio.Web.Components.Store.Setting;
+using Microsoft.AspNetCore.Components;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Http;
+using MudBlazor;
+
+namespace DalleRio.Tests.WebComponents;
+
+/// <summary>
+/// The store settings page with the program's registrations, signed in with the store settings
+/// claim; the identity server and the Web API are answered by Answer.
+/// </summary>
+public class SettingsTests : BunitContext, IAsyncLifetime
+{
+    private readonly Guid _organisationId = Guid.NewGuid();
+    private readonly Guid _storeId = Guid.NewGuid();
+
+    public SettingsTests()
+    {
+        JSInterop.Mode = JSRuntimeMode.Loose;
+        Services.AddSingleton<IConfiguration>(new ConfigurationBuilder().AddInMemoryCollection(new Dictionary<string, string>
+        {
+            ["WebApiUrl"] = "http://api.test/", ["IdentityUrl"] = "http://identity.test/"
+        }).Build());
+        Services.AddWebClient();
+        Services.AddSingleton(new BunnyCdnUrlsOptions { PublicBaseUrl = "https://cdn.test" });
+        Services.AddSingleton(new EnvironmentOptions());
+        Services.AddSingleton(new DalleRioConnectAppOptions());
+        Services.AddHttpClient<IPaymentsApiClient, PaymentsApiClient>(httpClient => httpClient.BaseAddress = new Uri("http://payments.test/"));
+        Services.ConfigureAll<HttpClientFactoryOptions>(options =>
+            options.HttpMessageHandlerBuilderActions.Add(builder => builder.PrimaryHandler = new Server(this)));
+        Services.GetRequiredService<DalleRioAuthenticationService>().SignIn(
+        [
+            new Claim(ApplicationClaimsPrincipal.UserIdClaimType, Guid.NewGuid().ToString()),
+            new Claim(ApplicationClaims.Settings.Store.Type, ApplicationClaims.Settings.Store.Value ?? string.Empty)
+        ]);
+    }
+
+    [Fact]
+    public void ThePageShowsTheStoresStoredSettings()
+    {
+        var page = RenderPage<Settings>();
+
+        page.WaitForAssertion(() => Assert.Contains(page.FindAll("input"), input => input.GetAttribute("value") == "35"), TimeSpan.FromSeconds(10));
+    }
+
+    /// <summary>
+    /// Only an active CM.com integration needs a link, and then an absolute https one.
+    /// </summary>
+    [Fact]
+    public void TheCmcomLinkIsCheckedOnlyWhileTheIntegrationIsActive()
+    {
+        var page = RenderPage<CmcomSettings>();
+        var settings = page.FindComponent<CmcomSettings>().Instance;
+        page.WaitForAssertion(() => Assert.NotNull(settings.SettingsModel), TimeSpan.FromSeconds(10));
+
+        Assert.Empty(settings.Validate(""));
+        settings.SettingsModel.ThirdPartyIntegrationsSettings.IsCmcomIntegrationActive = true;
+        Assert.NotEmpty(settings.Validate(""));
+        Assert.NotEmpty(settings.Validate("http://cm.test/orders"));
+        Assert.NotEmpty(settings.Validate("https://"));
+        Assert.Empty(settings.Validate("https://cm.test/orders"));
+    }
+
+    public Task InitializeAsync() => Task.CompletedTask;
+
+    Task IAsyncLifetime.DisposeAsync() => DisposeAsync().AsTask();
+
+    private class CmcomSettings : Settings
+    {
+        public string Validate(string link) => ValidateCMcomLink(link);
+    }
+
+    private IRenderedComponent<IComponent> RenderPage<TPage>() where TPage : SettingsBase => Render(builder =>
+    {
+        builder.OpenComponent<MudPopoverProvider>(0);
+        builder.CloseComponent();
+        builder.OpenComponent<MudErrorHandler>(1);
+        builder.AddAttribute(2, "ChildContent", (RenderFragment)(inner =>
+        {
+            inner.OpenComponent<MudDialogProvider>(3);
+            inner.CloseComponent();
+            inner.OpenComponent<TPage>(4);
+            inner.AddAttribute(5, nameof(SettingsBase.OrganisationId), _organisationId);
+            inner.AddAttribute(6, nameof(SettingsBase.StoreId), _storeId);
+            inner.CloseComponent();
+        }));
+        builder.CloseComponent();
+    });
+
+    /// <summary>
+    /// The organisation's Web API, a store with one product line and an average delivery time of 35
+    /// stored; any other list is empty.
+    /// </summary>
+    private string Answer(HttpMethod method, string path) => path switch
+    {
+        _ when method != HttpMethod.Get => "{}",
+        _ when path == $"/api/organisations/{_organisationId}" => $$"""{"apiUri":"http://api.test/","organisation":{"id":"{{_organisationId}}"} }""",
+        _ when path == $"/api/stores/{_storeId}" => $$"""{"id":"{{_storeId}}","operationState":2,"isoCountryField":"NL","operationStateMetaData":"{}"}""",
+        _ when path == $"/api/stores/{_storeId}/employees/store-owner" => "{}",
+        _ when path == $"/api/stores/{_storeId}/product-lines" => $$"""[{"id":"{{Guid.NewGuid()}}","name":"Bistro","active":false}]""",
+        _ when path == $"/api/stores/{_storeId}/settings" => $$"""[{"id":"{{Guid.NewGuid()}}","key":"order_averagedeliverytime","int":35}]""",
+        _ => "[]"
+    };
+
+    private class Server(SettingsTests tests) : HttpMessageHandler
+    {
+        protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken) =>
+            Task.FromResult(new HttpResponseMessage(HttpStatusCode.OK)
+            {
+                Content = new StringContent(tests.Answer(request.Method, request.RequestUri!.AbsolutePath), Encoding.UTF8, "application/json")
+            });
+    }
+}
