@@ -57,4 +57,8 @@ public class KitchenStation : MenuElement
 {
     public TranslatableText Name { get; set; }
     public bool? Active { get; set; }
+    public int? Position { get; set; }
+    public int? Columns { get; set; }
+    public int? Rows { get; set; }
+    public string Color { get; set; }
 }

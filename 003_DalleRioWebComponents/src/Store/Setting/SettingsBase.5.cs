@@ -82,7 +82,11 @@ public partial class SettingsBase : DalleRio.Application.Client.Components.Mud.M
                         Web.Domain.Models.Settings.KitchenStation()
                     {
                         Id = i.Id,
-                        Name = i.Name?.GetTranslation(defaultLanguage)
+                        Position = i.Position,
+                        Columns = i.Columns,
+                        Color = i.Color,
+                        Name = i.Name?.GetTranslation(defaultLanguage),
+                        Rows = i.Rows
                     }).ToList();
 
                 // Saving and raising SettingsSaved happen only when the list changed, so an

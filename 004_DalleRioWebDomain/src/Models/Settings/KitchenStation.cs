@@ -7,6 +7,10 @@ public class KitchenStation
 {
     public Guid Id { get; set; }
     public string Name { get; set; }
+    public int? Position { get; set; }
+    public int? Columns { get; set; }
+    public int? Rows { get; set; }
+    public string Color { get; set; }
     public Guid? PrinterId { get; set; }
     public Guid? LabelPrinterId { get; set; }
 }
