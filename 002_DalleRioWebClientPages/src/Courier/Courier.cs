@@ -340,10 +340,10 @@ namespace DalleRio.Web.Client.Pages.Courier
                     tooltip.AddAttribute(26, "Color", Color.Primary);
                     tooltip.AddAttribute(27, "Variant", Variant.Filled);
                     tooltip.AddAttribute(28, "StartIcon", "fa-solid fa-bicycle");
-                    // Assign is enabled only when the courier's ProcessType is Fail and
+                    // Assign is enabled only when the courier's ProcessType is NotProcess and
                     // CanOrderAssignedCourier is true. Any other process state keeps the button
                     // disabled.
-                    tooltip.AddAttribute(29, "Disabled", SelectedCourier.ProcessType != CourierViewButtonProcessType.Fail || !CanOrderAssignedCourier);
+                    tooltip.AddAttribute(29, "Disabled", SelectedCourier.ProcessType != CourierViewButtonProcessType.NotProcess || !CanOrderAssignedCourier);
                     tooltip.AddAttribute(30, "ChildContent", ProcessContent("DalleRio.Web.Client.Pages.Courier.Underway"));
                     tooltip.CloseComponent();
                 }));
@@ -360,7 +360,7 @@ namespace DalleRio.Web.Client.Pages.Courier
                 builder.AddAttribute(37, "StartIcon", Icons.Material.Filled.Check);
                 // Complete uses the same ProcessType rule as assign, without the
                 // CanOrderAssignedCourier check.
-                builder.AddAttribute(38, "Disabled", !(SelectedCourier.ProcessType == CourierViewButtonProcessType.Fail));
+                builder.AddAttribute(38, "Disabled", !(SelectedCourier.ProcessType == CourierViewButtonProcessType.NotProcess));
                 builder.AddAttribute(39, "ChildContent", ProcessContent("Complete"));
                 builder.CloseComponent();
             }
@@ -402,13 +402,13 @@ namespace DalleRio.Web.Client.Pages.Courier
         };
 
         /// <summary>
-        /// The fragment reads ProcessType at render time. While the courier is InProgress, the
+        /// The fragment reads ProcessType at render time. While the courier is Assign, the
         /// label is replaced by a small spinner, so the button's width no longer depends on the
         /// text.
         /// </summary>
         private RenderFragment ProcessContent(string key) => content =>
         {
-            if (SelectedCourier.ProcessType == CourierViewButtonProcessType.InProgress)
+            if (SelectedCourier.ProcessType == CourierViewButtonProcessType.Assign)
             {
                 content.OpenComponent<MudProgressCircular>(0);
                 content.AddAttribute(1, "Class", "ms-n1");

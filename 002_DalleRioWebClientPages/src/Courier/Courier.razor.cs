@@ -1,4 +1,5 @@
 using System.Drawing;
+using DalleRio.Application.Authorization.Roles;
 using DalleRio.Application.Clients;
 using DalleRio.Application.Client.Components.Modals;
 using DalleRio.Application.Client.Components.Maps;
@@ -212,7 +213,7 @@ public partial class CourierBase : WebPageComponentBase
         {
             var response = await WebApiClient.Employees.GetAsync(CurrentClaimsPrincipal.ClaimsPrincipal.UserId.Value);
 
-            if (response.Success && response.Content.EmployeeType == EmployeeTypes.Courier)
+            if (response.Success && response.Content.EmployeeType == ApplicationRoleTypes.Driver)
             {
                 var courier = response.Content;
                 var result = new CourierViewModel
@@ -511,8 +512,8 @@ public partial class CourierBase : WebPageComponentBase
     /// </summary>
     protected async Task AssignOrder()
     {
-        // ProcessType is None while requests run. Every exit path sets it back to Assign.
-        SelectedCourier.ProcessType = CourierViewButtonProcessType.None;
+        // ProcessType is Assign while requests run. Every exit path sets it back to NotProcess.
+        SelectedCourier.ProcessType = CourierViewButtonProcessType.Assign;
         await StateHasChangedAsync();
 
         // Pending removals are unassigned before the remaining selection is assigned, and only
@@ -530,7 +531,7 @@ public partial class CourierBase : WebPageComponentBase
             if (!deassignOrderResult.Success)
             {
                 Snackbar.Add(L["DalleRio.Web.Client.Pages.Courier.DeassignOrderFailed"], Severity.Error);
-                SelectedCourier.ProcessType = CourierViewButtonProcessType.Assign;
+                SelectedCourier.ProcessType = CourierViewButtonProcessType.NotProcess;
                 await StateHasChangedAsync();
                 
                 return;
@@ -547,7 +548,7 @@ public partial class CourierBase : WebPageComponentBase
         if (!assignOrderResult.Success)
         {
             Snackbar.Add(L["DalleRio.Web.Client.Pages.Courier.AssignOrderFailed"], Severity.Error);
-            SelectedCourier.ProcessType = CourierViewButtonProcessType.Assign;
+            SelectedCourier.ProcessType = CourierViewButtonProcessType.NotProcess;
             await StateHasChangedAsync();
 
             return;
@@ -558,7 +559,7 @@ public partial class CourierBase : WebPageComponentBase
         if (!assignResult.Success)
         {
             Snackbar.Add(L["DalleRio.Web.Client.Pages.Courier.AssignOrderFailed"], Severity.Error);
-            SelectedCourier.ProcessType = CourierViewButtonProcessType.Assign;
+            SelectedCourier.ProcessType = CourierViewButtonProcessType.NotProcess;
             await StateHasChangedAsync();
 
             return;
@@ -566,7 +567,7 @@ public partial class CourierBase : WebPageComponentBase
 
         Snackbar.Add(L["DalleRio.Web.Client.Pages.Courier.Successfull"], Severity.Success);
 
-        SelectedCourier.ProcessType = CourierViewButtonProcessType.Assign;
+        SelectedCourier.ProcessType = CourierViewButtonProcessType.NotProcess;
         await StateHasChangedAsync();
 
         await RefreshAsync();
@@ -594,7 +595,7 @@ public partial class CourierBase : WebPageComponentBase
         var dialogResult = await DialogService.Show<YesNoPrompt>(L["UnlinkOrderConfirmTitle"], parameters, yesNoDialogModalOptions).Result;
         if (!dialogResult.Canceled)
         {
-            SelectedCourier.ProcessType = CourierViewButtonProcessType.None;
+            SelectedCourier.ProcessType = CourierViewButtonProcessType.Assign;
             await StateHasChangedAsync();
 
             var response = await WebApiClient.Employees.Actions.DeassignOrder(
@@ -613,7 +614,7 @@ public partial class CourierBase : WebPageComponentBase
                 SelectedCourier = await GetLoggedInCourier();
                 SetCourierInfo();
 
-                SelectedCourier.ProcessType = CourierViewButtonProcessType.Assign;
+                SelectedCourier.ProcessType = CourierViewButtonProcessType.NotProcess;
                 await StateHasChangedAsync();
 
                 await RefreshAsync();
@@ -625,7 +626,7 @@ public partial class CourierBase : WebPageComponentBase
             {
                 Snackbar.Add(L["UnlinkOrderFailed"], Severity.Error);
 
-                SelectedCourier.ProcessType = CourierViewButtonProcessType.Assign;
+                SelectedCourier.ProcessType = CourierViewButtonProcessType.NotProcess;
                 await StateHasChangedAsync();
             }
         }
@@ -635,7 +636,7 @@ public partial class CourierBase : WebPageComponentBase
 
     protected async Task CompleteOrder()
     {
-        SelectedCourier.ProcessType = CourierViewButtonProcessType.None;
+        SelectedCourier.ProcessType = CourierViewButtonProcessType.Assign;
         await StateHasChangedAsync();
 
         var response = await WebApiClient.Employees.Actions.CompletedOrder(
@@ -659,7 +660,7 @@ public partial class CourierBase : WebPageComponentBase
             Snackbar.Add(L["DalleRio.Web.Client.Pages.Courier.CompleteOrderFailed"], Severity.Error);
         }
 
-        SelectedCourier.ProcessType = CourierViewButtonProcessType.Assign;
+        SelectedCourier.ProcessType = CourierViewButtonProcessType.NotProcess;
         await StateHasChangedAsync();
     }
 
@@ -704,7 +705,7 @@ public partial class CourierBase : WebPageComponentBase
     {
         // In vehicle assignment mode, a courier whose current shift has no vehicle cannot be
         // assigned orders. A courier without a current shift can.
-        if (StoreSettingsCollection.VehicleManagementSettings.DefaultAssigmentMode == nameof(AssignmentMode.Vehicle))
+        if (StoreSettingsCollection.VehicleManagementSettings.DefaultAssigmentMode == nameof(AssignmentMode.Strict))
         {
             var employeesResult = await WebApiClient.Stores.StoreEmployees.GetAsync(StoreId.Value);
             var CurrentShift = employeesResult.Content.Where(x => x.Id == SelectedCourier.Id).First().CurrentShift;

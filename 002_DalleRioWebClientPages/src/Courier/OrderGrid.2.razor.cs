@@ -4,6 +4,7 @@ namespace DalleRio.Web.Client.Pages.Courier;
 
 using DalleRio.Application.Client;
 using DalleRio.Application.Client.Services;
+using DalleRio.Web.Components;
 using DalleRio.Web.Domain;
 using DalleRio.Web.Domain.Models.Resources.Order;
 using DalleRio.Web.Domain.Models.Views;
@@ -184,11 +185,11 @@ public class OrderGrid : OrderGridBase
                             var orderRemainingAmount = GetRemainingAmount(context.Payments, context.Amount);
                             if (orderRemainingAmount <= 0)
                             {
-                                // Third-party payments are left out, so a third-party share never
+                                // Online (third-party) payments are left out, so a third-party share never
                                 // turns a single-method order into "Multiple". This is a lazy
                                 // query, and it is enumerated again by GroupBy and by
                                 // FirstOrDefault.
-                                var sourcePayments = context.Payments.Where(x => x.Type != PaymentTypes.ThirdParty);
+                                var sourcePayments = context.Payments.Where(x => x.Type != PaymentTypes.Online);
 
                                 // "Multiple" appears only when two or more distinct
                                 // non-third-party payment types remain. Several payments of the

@@ -103,7 +103,7 @@ public class OrderGridBase : WebPageComponentBase
         else
         {
             // Grey marks an order already assigned to a courier.
-            return $"background:{Colors.Grey.Lighten1}";
+            return $"background:{Colors.Gray.Lighten1}";
         }
     }
 

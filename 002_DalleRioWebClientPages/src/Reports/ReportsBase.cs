@@ -1,4 +1,4 @@
-using DalleRio.Application.Authorization;
+using Claims = DalleRio.Application.Authorization.Claims;
 using DalleRio.Application.Events;
 using DalleRio.Web.Client.Pages.Order;
 using DalleRio.Web.Domain.Models.Views;

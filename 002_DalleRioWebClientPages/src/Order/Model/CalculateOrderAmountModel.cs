@@ -9,5 +9,9 @@ namespace DalleRio.Web.Client.Pages.Order.Model
         public decimal DiscountAmount { get; set; }
         public decimal VatAmount { get; set; }
         public decimal AmountToBePaid { get; set; }
+        public decimal? ReturnAmount { get; set; }
+        public decimal? TotalCashAmount { get; set; }
+        public decimal? RemainingAmount { get; set; }
+        public bool IsPaid { get; set; }
     }
 }
