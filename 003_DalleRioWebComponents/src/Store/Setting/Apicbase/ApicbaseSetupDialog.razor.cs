@@ -166,12 +166,11 @@ public class ApicbaseSetupDialog : ApicbaseSetupDialogBase
     private void BuildSetupForm(RenderTreeBuilder builder)
     {
         builder.OpenComponent<ApplicationMudForm<ApicbaseSettings>>(53);
-        builder.AddAttribute(54, "Model", ApicbaseSettingsModel);
-        builder.AddAttribute(55, "ShowSubmitButton", false);
-        builder.AddAttribute(56, "ShowCancelButton", false);
-        builder.AddAttribute(57, "ShowResetButton", false);
+        builder.AddAttribute(54, "Item", ApicbaseSettingsModel);
+        builder.AddAttribute(55, "CanClickSubmitButton", false);
+        builder.AddAttribute(56, "CanClickBackButton", false);
         // The lambda ignores the settings argument. The fields bind to ApicbaseSettingsModel
-        // directly, so Model and the bound fields must refer to the same object.
+        // directly, so Item and the bound fields must refer to the same object.
         builder.AddAttribute(58, "ChildContent", (RenderFragment<ApicbaseSettings>)(settings => BuildSetupFields));
         // This reassigns ApplicationMudFormRef every time the form component instance is captured.
         // The base class uses the reference to reach the form from outside this render code.

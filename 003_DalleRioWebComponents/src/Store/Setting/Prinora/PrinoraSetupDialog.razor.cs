@@ -174,12 +174,11 @@ namespace DalleRio.Web.Components.Store.Setting.Prinora
         private void BuildSetupStep(RenderTreeBuilder step)
         {
             step.OpenComponent<ApplicationMudForm<PrinoraSettings>>(53);
-            step.AddAttribute(54, "Model", PrinoraSettingsModel);
-            step.AddAttribute(55, "ShowSubmitButton", false);
-            step.AddAttribute(56, "ShowCancelButton", false);
-            step.AddAttribute(57, "ShowBackButton", false);
+            step.AddAttribute(54, "Item", PrinoraSettingsModel);
+            step.AddAttribute(55, "CanClickSubmitButton", false);
+            step.AddAttribute(56, "CanClickBackButton", false);
             // The form's context parameter is not used. Every field reads PrinoraSettingsModel
-            // directly, so the form's Model and the fields must stay the same object.
+            // directly, so the form's Item and the fields must stay the same object.
             step.AddAttribute(58, "ChildContent", (RenderFragment<PrinoraSettings>)(context => form =>
             {
                 form.OpenComponent<MudGrid>(59);
