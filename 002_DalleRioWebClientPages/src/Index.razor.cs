@@ -12,6 +12,7 @@ using DalleRio.Web.Components.Settings;
 using DalleRio.Web.Domain.Models;
 using DalleRio.Web.Domain.Models.Resources;
 using DalleRio.Web.Domain.Models.Views;
+using DalleRio.Web.Domain.Models.Updates;
 using DalleRio.Web.Domain.Settings;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.Options;
@@ -197,10 +198,10 @@ public class IndexBase : WebPageComponentBase
         if (storeResponse.Success)
         {
           var operationStateMetadata = JsonExtension.FromJson<OperationStateMetaData>(storeResponse.Content.OperationStateMetaData);
-          // The store counts as terminating only when its state is OnTermination and the
+          // The store counts as terminating only when its state is Terminated and the
           // termination start date has already passed. The start date is compared against the
           // current time in UTC.
-          IsStoreOnTerminating = storeResponse.Content.OperationState == Domain.Models.Resources.OperationState.OnTermination &&
+          IsStoreOnTerminating = storeResponse.Content.OperationState == Domain.Models.Resources.OperationState.Terminated &&
                                  operationStateMetadata.TerminationStartDate < DateTime.Now.ToUniversalTime();
         }
 

@@ -6,6 +6,7 @@ using DalleRio.Application.Clients;
 using DalleRio.Identity.Clients;
 using DalleRio.Identity.Registry;
 using DalleRio.Web.Clients;
+using DalleRio.Web.Components.Clients.StaticDataProviderApiClient;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using MudBlazor.Services;
@@ -36,6 +37,9 @@ public static class WebClientServiceCollectionExtensions
         services.AddHttpClient<IOrganisationEnvironmentRegistry, OrganisationEnvironmentRegistry>();
         services.AddHttpClient<IIdentityApiClient, IdentityApiClient>((provider, httpClient) =>
             httpClient.BaseAddress = provider.GetService<IConfiguration>()?["IdentityUrl"] is { } identityUrl ? new Uri(identityUrl) : null);
+        // The start page's videos, newsletters and questions: the static data provider at the setting "StaticDataProviderUrl".
+        services.AddHttpClient<IStaticDataProviderApiClient, StaticDataProviderApiClient>((provider, httpClient) =>
+            httpClient.BaseAddress = provider.GetService<IConfiguration>()?["StaticDataProviderUrl"] is { } staticDataProviderUrl ? new Uri(staticDataProviderUrl) : null);
         // The organisation's Web API at the setting "WebApiUrl"; its requests carry the default headers.
         services.AddWebApiClientFactory<DefaultHeaderHandler>();
         services.AddScoped(provider => provider.GetRequiredService<IWebApiClientFactory>()

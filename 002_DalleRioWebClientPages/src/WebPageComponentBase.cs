@@ -30,7 +30,8 @@ public class WebPageComponentBase : MudComponentBase
     [Inject] protected RemoteOrganisationOptions OrganisationOptions { get; set; }
     [Inject] protected IJSRuntime JSRuntime { get; set; }
     [Inject] protected IServiceProvider ServiceProvider { get; set; }
-    [Inject] protected BunnyCdnUrlsOptions BunnyCdnUrlsOptions { get; set; }
+
+    protected BunnyCdnUrlsOptions BunnyCdnUrlsOptions => ServiceProvider.GetRequiredService<BunnyCdnUrlsOptions>();
 
     protected BunnyCDNPublicPaths BunnyCDNPublicPaths => new(BunnyCdnUrlsOptions.PublicBaseUrl);
 

@@ -4,6 +4,7 @@ using System.Text;
 using Bunit;
 using DalleRio.Application.Client.Authorization;
 using DalleRio.Application.Client.Components.Mud.Errors;
+using DalleRio.Application.Common.Options.BunnyCdnOptions;
 using DalleRio.Application.Identity;
 using DalleRio.Application.Localization.LanguageResources;
 using DalleRio.Web.Client;
@@ -29,9 +30,10 @@ public abstract class PagesContext : BunitContext, IAsyncLifetime
         JSInterop.Mode = JSRuntimeMode.Loose;
         JSInterop.Setup<string>("localStorage.getItem", _ => true).SetResult($$"""{"SelectedStoreId":"{{StoreId}}"}""");
         Services.AddSingleton<IConfiguration>(new ConfigurationBuilder()
-            .AddInMemoryCollection(new Dictionary<string, string> { ["WebApiUrl"] = "http://api.test/" }).Build());
+            .AddInMemoryCollection(new Dictionary<string, string> { ["WebApiUrl"] = "http://api.test/", ["StaticDataProviderUrl"] = "http://api.test/" }).Build());
         Services.AddWebClient();
         Services.AddSingleton(new RemoteOrganisationOptions { OrganisationId = Guid.NewGuid() });
+        Services.AddSingleton(new BunnyCdnUrlsOptions { PublicBaseUrl = "http://cdn.test/" });
         Services.AddHttpClient("WebApiClient").ConfigurePrimaryHttpMessageHandler(() => new WebApi(this));
         Services.GetRequiredService<DalleRioAuthenticationService>()
             .SignIn([new Claim(ApplicationClaimsPrincipal.UserIdClaimType, Guid.NewGuid().ToString())]);

@@ -17,4 +17,5 @@ public enum KPIMetricTypes
     TotalClockedInDrivers = 9,
     LaborCostsPerHour = 10,
     Orders = 11,
+    CustomerCount = 12,
 }

@@ -233,7 +233,7 @@ namespace DalleRio.Web.Client.Shared
                                         // Every other metric uses two decimals ("N2"), so 12.5
                                         // shows as 12.50. Both use the current thread culture, not
                                         // the store culture used for notifications.
-                                        if (kpiMetricBadge.Type == DalleRio.Web.Domain.Enums.KPIs.KPIMetricTypes.OrderCount || kpiMetricBadge.Type == DalleRio.Web.Domain.Enums.KPIs.KPIMetricTypes.CustomerCount)
+                                        if (kpiMetricBadge.Type == DalleRio.Web.Domain.Enums.KPIs.KPIMetricTypes.Orders || kpiMetricBadge.Type == DalleRio.Web.Domain.Enums.KPIs.KPIMetricTypes.CustomerCount)
                                         {
                                             __builder6.AddContent(118, kpiMetricBadge.Value.ToString("N0"));
                                         }
