@@ -16,7 +16,11 @@ public class MappingProfile : Profile
     {
         foreach (Type type in assemblies.Distinct().SelectMany(i => i.GetTypes()).Where(i => i.IsClass && !i.IsAbstract && !i.ContainsGenericParameters))
         {
-            var interfaces = type.GetInterfaces().Where(i => i.IsGenericType && MappingInterfaces.Contains(i.GetGenericTypeDefinition())).ToList();
+            // The maps a class writes itself come after the default ones, which would else replace
+            // them (IMap<T> reverses its map onto the pair an IMapTo<T> of the same class writes).
+            var interfaces = type.GetInterfaces().Where(i => i.IsGenericType && MappingInterfaces.Contains(i.GetGenericTypeDefinition()))
+                .OrderBy(i => !type.GetInterfaceMap(i).TargetMethods.Single().DeclaringType!.IsInterface)
+                .ToList();
             if (interfaces.Count == 0)
                 continue;
 

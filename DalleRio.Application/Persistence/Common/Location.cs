@@ -14,6 +14,7 @@ public class Location
     public string Country { get; set; }
     public decimal? Lat { get; set; }
     public decimal? Long { get; set; }
+    public Address Address { get; set; }
 
     public class Validator : AbstractValidator<Location>
     {

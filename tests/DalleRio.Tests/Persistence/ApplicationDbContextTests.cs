@@ -7,6 +7,7 @@ using DalleRio.Application.Persistence;
 using DalleRio.Application.Persistence.Auditing;
 using DalleRio.Web.Domain.Models.Resources.Loyalty;
 using DalleRio.Web.Domain.Models.Resources.Menu;
+using DalleRio.Web.Domain.Models.Views;
 using DalleRio.Web.Persistence;
 using DalleRio.Web.Persistence.Entities.Loyalty;
 using DalleRio.Web.Persistence.Entities.Menus;
@@ -25,7 +26,7 @@ public class ApplicationDbContextTests
 {
     /// <summary>
     /// Registers the data layer as a host does: the context, its options and every [Binding] of
-    /// the part (audit service, audit rules, save handlers, managers).
+    /// the part (audit service, audit rules, save handlers, managers) and of the core (cache).
     /// </summary>
     private static ServiceProvider CreateServices(Action<DbContextOptionsBuilder> configure)
     {
@@ -34,8 +35,9 @@ public class ApplicationDbContextTests
         services.AddSingleton(new DatabaseOptions());
         services.AddScoped<IApplicationDbContext>(provider => provider.GetRequiredService<ApplicationDbContext>());
         services.AddSingleton<ICurrentClaimsPrincipal, NoClaimsPrincipal>();
-        services.AddSingleton<IMapper>(new MapperConfiguration(c => c.AddProfile(new DalleRio.Application.Mapping.MappingProfile(typeof(ApplicationDbContext).Assembly))).CreateMapper());
-        services.AddBindings(typeof(ApplicationDbContext).Assembly);
+        var mapping = new MapperConfiguration(c => c.AddProfile(new DalleRio.Application.Mapping.MappingProfile(typeof(ApplicationDbContext).Assembly)));
+        services.AddScoped<IMapper>(provider => new Mapper(mapping, type => ActivatorUtilities.GetServiceOrCreateInstance(provider, type)));
+        services.AddBindings(typeof(ApplicationDbContext).Assembly, typeof(DalleRio.Application.Caching.ICache).Assembly);
         return services.BuildServiceProvider();
     }
 
@@ -125,6 +127,25 @@ public class ApplicationDbContextTests
 
         Assert.Equal(SupportedLanguages.nl, version.MenuMasterData.DefaultLanguage);
         Assert.False(version.MenuMasterData.EnableQuickProductCode);
+    }
+
+    [Fact]
+    public async Task Kitchen_order_list_names_the_sales_area_from_the_published_menu()
+    {
+        using var services = CreateInMemoryServices();
+        using var scope = services.CreateScope();
+        var dbContext = scope.ServiceProvider.GetRequiredService<ApplicationDbContext>();
+        var menu = new MenuEntity { Id = Guid.NewGuid(), LatestVersionId = Guid.NewGuid(), Name = "Menu", Description = "Menu" };
+        var terrace = new SalesArea { Id = Guid.NewGuid(), Name = new TranslatableText { [SupportedLanguages.nl] = "Terras" } };
+        dbContext.Menus.Add(menu);
+        dbContext.MenuVersions.Add(new MenuVersionEntity { Id = menu.LatestVersionId, MenuId = menu.Id, Description = "1", MenuDescription = new MenuDescription(), MenuMasterData = new MenuMasterData { DefaultLanguage = SupportedLanguages.nl, SalesArea = new SalesAreaMasterData { SalesAreas = new List<SalesArea> { terrace } } } });
+        await dbContext.SaveChangesAsync();
+        var order = new ExternalOrderEntity { Customer = new CustomerEntity { Name = "Jan" }, Order = new OrderEntity { SalesAreaId = terrace.Id, ProductLine = new ProductLineEntity { MenuId = menu.Id }, OrderLines = new List<OrderLineEntity>() } };
+
+        var view = scope.ServiceProvider.GetRequiredService<IMapper>().Map<KitchenOrderListViewModel>(order);
+
+        Assert.Equal("Jan", view.CustomerName);
+        Assert.Equal("Terras", view.SalesArea);
     }
 
     private class NoClaimsPrincipal : ICurrentClaimsPrincipal

@@ -15,6 +15,7 @@ public class Store : IOwnedResource, IMap<Store>, IMapFrom<Store>
     public Guid HubSpotCompanyId { get; set; }
     public Guid? EboekhoudenRelationId { get; set; }
     public string Name { get; set; }
+    public string StoreCode { get; set; }
 
     public string Phonenumber { get; set; }
     public string Website { get; set; }

@@ -20,6 +20,13 @@ public class ExternalOrderEntityConfiguration : IEntityTypeConfiguration<Externa
         builder.Property(i => i.Id)
             .ValueGeneratedOnAdd();
 
+        // The amounts the Harmony order map reads have no column in the migrations.
+        builder.Ignore(i => i.TotalWithDiscountsAndPoints);
+        builder.Ignore(i => i.SubTotalWithDiscountsAndPoints);
+        builder.Ignore(i => i.CashDiscount);
+        builder.Ignore(i => i.PaymentSerial);
+        builder.Ignore(i => i.AvailablePoints);
+
         builder
             .HasIndex(i => i.CreatedAt)
             .IsClustered();

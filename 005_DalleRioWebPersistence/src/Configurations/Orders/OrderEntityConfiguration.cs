@@ -23,6 +23,13 @@ internal class OrderEntityConfiguration : IEntityTypeConfiguration<OrderEntity>
         builder.Property(i => i.Id)
             .ValueGeneratedOnAdd();
 
+        // The payment method and customer the Harmony order map reads have no column in the
+        // migrations.
+        builder.Ignore(i => i.PaymentMethodName);
+        builder.Ignore(i => i.PaymentMethodCode);
+        builder.Ignore(i => i.Customer);
+        builder.Ignore(i => i.CustomerVersion);
+
         // The database assigns the ticket number on insert; Ignore drops any later change to it,
         // so it never changes after the first save.
         builder.Property(i => i.TicketNumber)

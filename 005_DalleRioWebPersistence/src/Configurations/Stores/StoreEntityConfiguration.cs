@@ -47,6 +47,9 @@ internal class StoreEntityConfiguration : IEntityTypeConfiguration<StoreEntity>
             .IsRequired()
             .HasMaxLength(200);
 
+        // The store code the Harmony order map reads has no column in the migrations.
+        builder.Ignore(i => i.StoreCode);
+
         //Default values for Property's to not be null enforcement
         #region Default Values
         builder

@@ -82,10 +82,10 @@ public partial class ExternalOrderEntity : ExternalOrder,
                         ? (x.TotalWithDiscountsAndPoints - x.CashDiscount).LimitedToTwoDecimals()
                         : 0,
                     PaymentCode = x.PaymentSerial,
-                    OnlinePayment = x.Order.PaymentMethodCode is PaymentMethodCodes.ALPHA_AUTOMATIC or PaymentMethodCodes.PAYPAL_AUTOMATIC
+                    OnlinePayment = x.Order.PaymentMethodCode == PaymentMethodCodes.ALPHA_AUTOMATIC || x.Order.PaymentMethodCode == PaymentMethodCodes.PAYPAL_AUTOMATIC
                         ? (x.TotalWithDiscountsAndPoints - x.CashDiscount).LimitedToTwoDecimals()
                         : 0,
-                    PayWithCard = x.Order.PaymentMethodCode is PaymentMethodCodes.VISA_AUTOMATIC
+                    PayWithCard = x.Order.PaymentMethodCode == PaymentMethodCodes.VISA_AUTOMATIC
                         ? (x.TotalWithDiscountsAndPoints - x.CashDiscount).LimitedToTwoDecimals()
                         : (decimal?) null
                 }))
@@ -137,7 +137,7 @@ public partial class ExternalOrderEntity : ExternalOrder,
                     CityName = x.Order.Customer.Address.Town
                 }))
             .ForMember(m => m.Discounts, opt => opt.MapFrom(x => x.Order.Discounts))
-            .ForMember(m => m.Products, opt => opt.MapFrom(x => x.Order.Products));
+            .ForMember(m => m.Products, opt => opt.MapFrom(x => x.Order.OrderLines));
     }
 
     private static (string, string) SplitFullNameParts(string name)

@@ -58,6 +58,11 @@ namespace DalleRio.Web.Persistence.Entities.Orders
         public TripEntity Trip { get; set; }
 
         /// <summary>
+        /// The order's amount without tax.
+        /// </summary>
+        public decimal TotalPriceExTax() => Order.AmountExTax;
+
+        /// <summary>
         /// Registers the flat row for the day-closure order list; totals, ticket number, payments
         /// and order type come from the linked base order, so Order must be loaded or included when
         /// the query is projected.

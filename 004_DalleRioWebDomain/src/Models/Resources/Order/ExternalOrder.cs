@@ -183,6 +183,20 @@ namespace DalleRio.Web.Domain.Models.Resources.Order
         public Guid? TripId { get; set; }
 
         /// <summary>
+        /// Totals after discounts and loyalty points, with and without the delivery fee, and the
+        /// discount given for paying cash
+        /// </summary>
+        public decimal TotalWithDiscountsAndPoints { get; set; }
+        public decimal SubTotalWithDiscountsAndPoints { get; set; }
+        public decimal CashDiscount { get; set; }
+
+        /// <summary>
+        /// Code of the payment, and the loyalty points that stand with the order
+        /// </summary>
+        public string PaymentSerial { get; set; }
+        public int? AvailablePoints { get; set; }
+
+        /// <summary>
         /// Id, OrderId and CustomerId may stay empty only while Status is New, and an empty Id
         /// forces Status to be New, so a record without an Id can never carry a later status.
         /// </summary>

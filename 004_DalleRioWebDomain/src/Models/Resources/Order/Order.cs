@@ -115,6 +115,18 @@ namespace DalleRio.Web.Domain.Models.Resources.Order
         /// </summary>
         public OrderFaultReasons FaultReasons { get; set; }
 
+        /// <summary>
+        /// How the order is paid, by name and by code (see DalleRio.Harmony.Domain.PaymentMethodCodes)
+        /// </summary>
+        public string PaymentMethodName { get; set; }
+        public string PaymentMethodCode { get; set; }
+
+        /// <summary>
+        /// The customer the order was placed for, and the version of the customer's record then
+        /// </summary>
+        public OrderCustomer Customer { get; set; }
+        public long CustomerVersion { get; set; }
+
 
 
         //==========================================================

@@ -20,6 +20,7 @@ public static class LocationExtensions
                 builder.Property(i => i.Country).HasMaxLength(200);
                 builder.Property(i => i.Lat).HasPrecision(20, 16);
                 builder.Property(i => i.Long).HasPrecision(20, 16);
+                builder.Ignore(i => i.Address);
             };
     }
 }
