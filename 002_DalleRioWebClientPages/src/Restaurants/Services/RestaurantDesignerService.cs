@@ -37,7 +37,7 @@ namespace DalleRio.Web.Client.Pages.Restaurants.Services
 
         public void NotifyStateChanged() => OnChange?.Invoke();
 
-        public RestaurantViewModel Restaurant { get; set; }
+        public RestaurantViewModel Restaurant { get; set; } = new();
 
         public FloorViewModel SelectedFloor { get; set; }
 
