@@ -6,6 +6,8 @@ using DalleRio.Application.Client.Authorization;
 using DalleRio.Application.Client.Components.Mud.Errors;
 using DalleRio.Application.Common.Options.BunnyCdnOptions;
 using DalleRio.Application.Identity;
+using DalleRio.Identity.Clients;
+using DalleRio.Identity.Registry;
 using DalleRio.Application.Localization.LanguageResources;
 using DalleRio.Web.Client;
 using DalleRio.Web.Domain.Options;
@@ -30,11 +32,13 @@ public abstract class PagesContext : BunitContext, IAsyncLifetime
         JSInterop.Mode = JSRuntimeMode.Loose;
         JSInterop.Setup<string>("localStorage.getItem", _ => true).SetResult($$"""{"SelectedStoreId":"{{StoreId}}"}""");
         Services.AddSingleton<IConfiguration>(new ConfigurationBuilder()
-            .AddInMemoryCollection(new Dictionary<string, string> { ["WebApiUrl"] = "http://api.test/", ["StaticDataProviderUrl"] = "http://api.test/" }).Build());
+            .AddInMemoryCollection(new Dictionary<string, string> { ["WebApiUrl"] = "http://api.test/", ["StaticDataProviderUrl"] = "http://api.test/", ["IdentityUrl"] = "http://identity.test/" }).Build());
         Services.AddWebClient();
         Services.AddSingleton(new RemoteOrganisationOptions { OrganisationId = Guid.NewGuid() });
         Services.AddSingleton(new BunnyCdnUrlsOptions { PublicBaseUrl = "http://cdn.test/" });
         Services.AddHttpClient("WebApiClient").ConfigurePrimaryHttpMessageHandler(() => new WebApi(this));
+        Services.AddHttpClient(nameof(IOrganisationEnvironmentRegistry)).ConfigurePrimaryHttpMessageHandler(() => new WebApi(this));
+        Services.AddHttpClient(nameof(IIdentityApiClient)).ConfigurePrimaryHttpMessageHandler(() => new WebApi(this));
         Services.GetRequiredService<DalleRioAuthenticationService>()
             .SignIn([new Claim(ApplicationClaimsPrincipal.UserIdClaimType, Guid.NewGuid().ToString())]);
     }
@@ -42,7 +46,9 @@ public abstract class PagesContext : BunitContext, IAsyncLifetime
     protected IStringLocalizer<Global> L => Services.GetRequiredService<IStringLocalizer<Global>>();
 
     /// <summary>
-    /// The answer's body to a request; null answers a get with [] and anything else with {}.
+    /// The answer's body to a request (Web API and identity server alike); null answers the
+    /// organisation's registry entry with the Web API's address, another get with [] and anything
+    /// else with {}.
     /// </summary>
     protected abstract string Answer(HttpMethod method, string path, string body);
 
@@ -75,8 +81,10 @@ public abstract class PagesContext : BunitContext, IAsyncLifetime
         protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
         {
             var body = request.Content is null ? null : await request.Content.ReadAsStringAsync(cancellationToken);
-            var answer = context.Answer(request.Method, request.RequestUri!.AbsolutePath, body)
-                         ?? (request.Method == HttpMethod.Get ? "[]" : "{}");
+            var path = request.RequestUri!.AbsolutePath;
+            var answer = context.Answer(request.Method, path, body)
+                         ?? (path.StartsWith("/api/organisations/") ? """{"apiUri":"http://api.test/"}"""
+                             : request.Method == HttpMethod.Get ? "[]" : "{}");
             return new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent(answer, Encoding.UTF8, "application/json") };
         }
     }
