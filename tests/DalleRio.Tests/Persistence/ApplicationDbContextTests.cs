@@ -4,6 +4,7 @@ using DalleRio.Application.Localization;
 using DalleRio.Application.Menu;
 using DalleRio.Application.Menu.Composition;
 using DalleRio.Application.Persistence;
+using DalleRio.Application.Persistence.Common;
 using DalleRio.Application.Persistence.Auditing;
 using DalleRio.Web.Domain.Models.Resources.Loyalty;
 using DalleRio.Web.Domain.Models.Resources.Menu;
@@ -146,6 +147,21 @@ public class ApplicationDbContextTests
 
         Assert.Equal("Jan", view.CustomerName);
         Assert.Equal("Terras", view.SalesArea);
+    }
+
+    [Fact]
+    public void Order_detail_carries_the_ticket_customer_and_store_location()
+    {
+        using var services = CreateInMemoryServices();
+        using var scope = services.CreateScope();
+        var order = new ExternalOrderEntity { Id = Guid.NewGuid(), Customer = new CustomerEntity { Name = "Jan" }, Order = new OrderEntity { DisplayTicketNumber = 12 }, Store = new StoreEntity { Location = new Location { City = "Utrecht" } } };
+
+        var view = scope.ServiceProvider.GetRequiredService<IMapper>().Map<OrderDetailViewModel>(order);
+
+        Assert.Equal(order.Id, view.ExternalOrderId);
+        Assert.Equal(12, view.DisplayTicketNumber);
+        Assert.Equal("Jan", view.Customer.Name);
+        Assert.Equal("Utrecht", view.StoreLocation.City);
     }
 
     private class NoClaimsPrincipal : ICurrentClaimsPrincipal
