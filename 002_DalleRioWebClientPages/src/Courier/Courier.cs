@@ -129,8 +129,8 @@ namespace DalleRio.Web.Client.Pages.Courier
                 item.AddAttribute(33, "Label", (string)L["DalleRio.Web.Client.Pages.Courier.AutoRefresh"]);
                 item.AddAttribute(34, "Color", Color.Info);
                 item.AddAttribute(35, "Class", "pa-0");
-                item.AddAttribute(36, "Checked", IsCheckedAutoReloadAndRefreshButton);
-                item.AddAttribute(37, "CheckedChanged", EventCallback.Factory.Create<bool>(this, (bool value) => IsCheckedAutoReloadAndRefreshButton = value));
+                item.AddAttribute(36, "Value", IsCheckedAutoReloadAndRefreshButton);
+                item.AddAttribute(37, "ValueChanged", EventCallback.Factory.Create<bool>(this, (bool value) => IsCheckedAutoReloadAndRefreshButton = value));
                 item.CloseComponent();
             }));
             builder.CloseComponent();

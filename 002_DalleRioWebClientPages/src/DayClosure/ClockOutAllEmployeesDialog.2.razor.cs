@@ -277,7 +277,7 @@ public class ClockOutAllEmployeesDialog
                         __builder5.AddAttribute(148, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder6) =>
                         {
                             __builder6.OpenComponent<global::MudBlazor.MudMenuItem>(149);
-                            __builder6.AddAttribute(150, "OnAction", global::Microsoft.AspNetCore.Components.EventCallback.Factory.Create<global::System.EventArgs>(this, (global::System.Func<global::System.EventArgs, global::System.Threading.Tasks.Task>)((_) =>
+                            __builder6.AddAttribute(150, "OnClick", global::Microsoft.AspNetCore.Components.EventCallback.Factory.Create<global::Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, (global::System.Func<global::Microsoft.AspNetCore.Components.Web.MouseEventArgs, global::System.Threading.Tasks.Task>)((_) =>
                             {
                                 // Opens the employee detail view for this row's employee. The
                                 // returned Task is awaited by the EventCallback.
@@ -301,7 +301,7 @@ public class ClockOutAllEmployeesDialog
                             // secondary type equals Administrator. Every other employee sees it
                             // greyed out.
                             __builder6.AddAttribute(159, "Disabled", (context.Employee.PrimairyRole != global::DalleRio.Application.Authorization.Roles.ApplicationRoleTypes.Administrator) && (context.Employee.SecondaryEmployeeType != global::DalleRio.Application.Authorization.Roles.ApplicationRoleTypes.Administrator));
-                            __builder6.AddAttribute(160, "OnAction", global::Microsoft.AspNetCore.Components.EventCallback.Factory.Create<global::System.EventArgs>(this, (global::System.Func<global::System.EventArgs, global::System.Threading.Tasks.Task>)((_) =>
+                            __builder6.AddAttribute(160, "OnClick", global::Microsoft.AspNetCore.Components.EventCallback.Factory.Create<global::Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, (global::System.Func<global::Microsoft.AspNetCore.Components.Web.MouseEventArgs, global::System.Threading.Tasks.Task>)((_) =>
                             {
                                 // Only the employee id is passed, so the wallet modal works from
                                 // the id rather than from this row's data.

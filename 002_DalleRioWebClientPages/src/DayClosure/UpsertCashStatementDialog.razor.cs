@@ -317,11 +317,11 @@ public class UpsertCashStatementDialog : UpsertCashStatementDialogBase {
         builder.AddAttribute(224, "Class", "mt-n1 ml-2");
         // The selected radio follows CashStatement.Type. The two radios below are the only choices
         // offered: Income and Expense.
-        builder.AddAttribute(225, "SelectedOption", CashStatement.Type);
-        builder.AddAttribute(226, "SelectedOptionChanged", EventCallback.Factory.Create<DayClosureCashStatementTypes>(this, value => CashStatement.Type = value));
+        builder.AddAttribute(225, "Value", CashStatement.Type);
+        builder.AddAttribute(226, "ValueChanged", EventCallback.Factory.Create<DayClosureCashStatementTypes>(this, value => CashStatement.Type = value));
         builder.AddAttribute(227, "ChildContent", (RenderFragment)(groupBuilder => {
             groupBuilder.OpenComponent<MudRadio<DayClosureCashStatementTypes>>(228);
-            groupBuilder.AddAttribute(229, "Option", DayClosureCashStatementTypes.Income);
+            groupBuilder.AddAttribute(229, "Value", DayClosureCashStatementTypes.Income);
             groupBuilder.AddAttribute(230, "Dense", true);
             groupBuilder.AddAttribute(231, "ChildContent", (RenderFragment)(radioBuilder => {
                 radioBuilder.AddContent(232, Localize("Income"));
@@ -329,7 +329,7 @@ public class UpsertCashStatementDialog : UpsertCashStatementDialogBase {
             groupBuilder.CloseComponent();
 
             groupBuilder.OpenComponent<MudRadio<DayClosureCashStatementTypes>>(234);
-            groupBuilder.AddAttribute(235, "Option", DayClosureCashStatementTypes.Expense);
+            groupBuilder.AddAttribute(235, "Value", DayClosureCashStatementTypes.Expense);
             groupBuilder.AddAttribute(236, "Dense", true);
             groupBuilder.AddAttribute(237, "ChildContent", (RenderFragment)(radioBuilder => {
                 radioBuilder.AddContent(238, Localize("Expense"));

@@ -120,12 +120,12 @@ public class Kitchen : KitchenBase
                                         foreach (KitchenStationModel station in menu.KitchenStations)
                                         {
                                             __builder7.OpenComponent<MudBlazor.MudCheckBox<bool>>(44);
-                                            __builder7.AddAttribute(45, "Checked", station.Checked);
-                                            // Station checkboxes do not bind Checked directly. A
+                                            __builder7.AddAttribute(45, "Value", station.Checked);
+                                            // Station checkboxes do not bind Value directly. A
                                             // change goes through ToggleKitchenStationSelection
                                             // with the new value, which can update the selection
                                             // before the next render.
-                                            __builder7.AddAttribute(46, "CheckedChanged", EventCallback.Factory.Create<bool>(this, (System.Func<bool, System.Threading.Tasks.Task>)((c) => ToggleKitchenStationSelection(station, c))));
+                                            __builder7.AddAttribute(46, "ValueChanged", EventCallback.Factory.Create<bool>(this, (System.Func<bool, System.Threading.Tasks.Task>)((c) => ToggleKitchenStationSelection(station, c))));
                                             __builder7.AddAttribute(47, "Class", "pl-2");
                                             __builder7.AddAttribute(48, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder8) =>
                                             {

@@ -242,12 +242,12 @@ public class OrderCard : OrderCardBase
                                         {
                                             __builder6.OpenComponent<global::MudBlazor.MudCheckBox<bool>>(98);
                                             __builder6.AddAttribute(99, "Class", "mt-n3");
-                                            __builder6.AddAttribute(100, "Checked", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>(product.IsMarkedAsCompleted));
+                                            __builder6.AddAttribute(100, "Value", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>(product.IsMarkedAsCompleted));
                                             // The checkbox does not bind two-way. The new value
                                             // goes to HandleMarkProductAsCompletedAsync, and the
                                             // box shows the change only after IsMarkedAsCompleted
                                             // is updated and the card re-renders.
-                                            __builder6.AddAttribute(101, "CheckedChanged", global::Microsoft.AspNetCore.Components.EventCallback.Factory.Create<bool>(this, async (e) => await HandleMarkProductAsCompletedAsync(e, product.OrderLine.Id)));
+                                            __builder6.AddAttribute(101, "ValueChanged", global::Microsoft.AspNetCore.Components.EventCallback.Factory.Create<bool>(this, async (e) => await HandleMarkProductAsCompletedAsync(e, product.OrderLine.Id)));
                                             __builder6.CloseComponent();
                                         }
                                     }

@@ -150,8 +150,8 @@ public class ScreenSetupDialog : ScreenSetupDialogBase
         // switch, so they refresh only because the callback triggers a re-render.
         builder.AddAttribute(2, "ThumbIcon", value ? Icons.Material.Filled.Done : Icons.Material.Filled.Close);
         builder.AddAttribute(3, "ThumbIconColor", value ? Color.Success : Color.Error);
-        builder.AddAttribute(4, "Checked", value);
-        builder.AddAttribute(5, "CheckedChanged", EventCallback.Factory.Create<bool>(this, setValue));
+        builder.AddAttribute(4, "Value", value);
+        builder.AddAttribute(5, "ValueChanged", EventCallback.Factory.Create<bool>(this, setValue));
         builder.CloseComponent();
     }
 
