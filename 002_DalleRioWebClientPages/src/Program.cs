@@ -1,3 +1,4 @@
+using System.Globalization;
 using DalleRio.Application.Client.Options;
 using DalleRio.Application.Common.Options;
 using DalleRio.Application.Common.Options.BunnyCdnOptions;
@@ -11,6 +12,7 @@ using Microsoft.AspNetCore.Components.Web;
 using Microsoft.AspNetCore.Components.WebAssembly.Hosting;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.JSInterop;
 using Serilog;
 
 var builder = WebAssemblyHostBuilder.CreateDefault(args);
@@ -33,10 +35,16 @@ await builder.Services.AddRemoteOptionsAsync<DalleRioConnectAppOptions>(new Uri(
 await builder.Services.AddRemoteOptionsAsync<RemoteProviderConnectorOptions>(new Uri(builder.Configuration["WebApiUrl"]));
 await builder.Services.AddRemoteOptionsAsync<SSCApiOptions>(new Uri(builder.Configuration["WebApiUrl"]));
 await builder.Services.AddRemoteOptionsAsync<RemotePaymentsApiOptions>(new Uri(builder.Configuration["WebApiUrl"]));
+await builder.Services.AddRemoteOptionsAsync<MapRouterOptions>(new Uri(builder.Configuration["WebApiUrl"]));
 // The provider connector, store status and payments services, at the addresses those options give.
 builder.Services.AddHttpClient<IProviderConnectorApiClient, ProviderConnectorApiClient>((provider, httpClient) => httpClient.BaseAddress = new Uri(provider.GetRequiredService<RemoteProviderConnectorOptions>().Url));
 builder.Services.AddHttpClient<IProvidersProductLinesProvider, ProvidersProductLinesProvider>((provider, httpClient) => httpClient.BaseAddress = new Uri(provider.GetRequiredService<RemoteProviderConnectorOptions>().Url));
 builder.Services.AddHttpClient<ISSCApiClient, SSCApiClient>((provider, httpClient) => httpClient.BaseAddress = new Uri(provider.GetRequiredService<SSCApiOptions>().ApiUrl));
 builder.Services.AddHttpClient<IPaymentsApiClient, PaymentsApiClient>((provider, httpClient) => httpClient.BaseAddress = new Uri(provider.GetRequiredService<RemotePaymentsApiOptions>().ApiUrl));
 
-await builder.Build().RunAsync();
+var host = builder.Build();
+// The culture the user chose (the layout stores it and reloads), English until one is chosen.
+var culture = new CultureInfo(await host.Services.GetRequiredService<IJSRuntime>().InvokeAsync<string>("blazorCulture.get") ?? "en-GB");
+CultureInfo.DefaultThreadCurrentCulture = culture;
+CultureInfo.DefaultThreadCurrentUICulture = culture;
+await host.RunAsync();

@@ -7,6 +7,7 @@ using DalleRio.Identity.Clients;
 using DalleRio.Identity.Registry;
 using DalleRio.Web.Clients;
 using DalleRio.Web.Components.Clients.StaticDataProviderApiClient;
+using FluentValidation;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using MudBlazor.Services;
@@ -44,6 +45,9 @@ public static class WebClientServiceCollectionExtensions
         services.AddWebApiClientFactory<DefaultHeaderHandler>();
         services.AddScoped(provider => provider.GetRequiredService<IWebApiClientFactory>()
             .GetWebApiClient(new Uri(provider.GetRequiredService<IConfiguration>()["WebApiUrl"])));
-        return services.AddBindings(PartAssemblies.Select(Assembly.Load).ToArray());
+        // The models' validators, which the forms look up per model.
+        var assemblies = PartAssemblies.Select(Assembly.Load).ToArray();
+        services.AddValidatorsFromAssemblies(assemblies);
+        return services.AddBindings(assemblies);
     }
 }

@@ -47,6 +47,15 @@ app.MapPost("/api/account/verify-pin", async (HttpRequest request, ResourceStore
 app.MapGet("/api/systeminfos/timeinfos", () => TimeZoneInfo.GetSystemTimeZones().Select(t => new { t.Id, t.DisplayName }));
 app.MapGet("/api/systeminfos/cultureinfos", () => System.Globalization.CultureInfo.GetCultures(System.Globalization.CultureTypes.SpecificCultures).Select(c => new { c.Name, c.DisplayName }));
 
+// The map router: the road between the points "lon,lat;lon,lat", taken as the straight line driven at 30 km/h.
+app.MapGet("/route/{**coordinates}", (string coordinates) =>
+{
+    var points = coordinates.Split(';').Select(p => p.Split(',').Select(v => double.Parse(v, System.Globalization.CultureInfo.InvariantCulture) * Math.PI / 180).ToArray()).ToArray();
+    var distance = points.Zip(points.Skip(1), (a, b) => 2 * 6371000 * Math.Asin(Math.Sqrt(
+        Math.Pow(Math.Sin((b[1] - a[1]) / 2), 2) + Math.Cos(a[1]) * Math.Cos(b[1]) * Math.Pow(Math.Sin((b[0] - a[0]) / 2), 2)))).Sum();
+    return Results.Json(new { routes = new[] { new { distance, duration = distance / (30000 / 3600.0) } } });
+});
+
 app.MapGet("/api/{**path}", (string path, ResourceStore store) => store.Get(path) is { } node ? Results.Json(node) : Results.NotFound());
 app.MapPost("/api/{**path}", async (string path, HttpRequest request, ResourceStore store) => Results.Json(store.Add(path, await ReadAsync(request))));
 app.MapPut("/api/{**path}", async (string path, HttpRequest request, ResourceStore store) => Results.Json(store.Put(path, await ReadAsync(request))));

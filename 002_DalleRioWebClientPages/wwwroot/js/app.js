@@ -158,3 +158,9 @@ window.mapBlazor = (() => {
         }
     };
 })();
+
+// The UI culture chosen by the user; the start reads it back after the reload that follows a change.
+window.blazorCulture = {
+    get: () => window.localStorage['BlazorCulture'],
+    set: (value) => window.localStorage['BlazorCulture'] = value
+};

@@ -36,6 +36,7 @@ public abstract class PagesContext : BunitContext, IAsyncLifetime
         Services.AddWebClient();
         Services.AddSingleton(new RemoteOrganisationOptions { OrganisationId = Guid.NewGuid() });
         Services.AddSingleton(new BunnyCdnUrlsOptions { PublicBaseUrl = "http://cdn.test/" });
+        Services.AddSingleton(new MapRouterOptions { ApiUrl = "http://router.test/route/", UrlParameters = "" });
         Services.AddHttpClient("WebApiClient").ConfigurePrimaryHttpMessageHandler(() => new WebApi(this));
         Services.AddHttpClient(nameof(IOrganisationEnvironmentRegistry)).ConfigurePrimaryHttpMessageHandler(() => new WebApi(this));
         Services.AddHttpClient(nameof(IIdentityApiClient)).ConfigurePrimaryHttpMessageHandler(() => new WebApi(this));
