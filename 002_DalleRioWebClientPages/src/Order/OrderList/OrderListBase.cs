@@ -74,7 +74,7 @@ public class OrderListBase : WebPageComponentBase
     protected StoreFilter ActiveFilter { get; set; }
     protected List<StoreFilter> StoreFilters { get; set; } = new();
     protected List<StoreFilter> FilterDatas { get; set; } = new();
-    protected List<FilterProductItemViewModel> MenuItems { get; set; }
+    protected List<FilterProductItemViewModel> MenuItems { get; set; } = new();
 
     /// <summary>
     /// A row is shown only if its channel name matches a loaded sales channel and its area type is
