@@ -45,9 +45,9 @@ public static class WebClientServiceCollectionExtensions
         services.AddWebApiClientFactory<DefaultHeaderHandler>();
         services.AddScoped(provider => provider.GetRequiredService<IWebApiClientFactory>()
             .GetWebApiClient(new Uri(provider.GetRequiredService<IConfiguration>()["WebApiUrl"])));
-        // The models' validators, which the forms look up per model.
+        // The models' validators, which the forms look up per model (the numpad builds its own, for its culture).
         var assemblies = PartAssemblies.Select(Assembly.Load).ToArray();
-        services.AddValidatorsFromAssemblies(assemblies);
+        services.AddValidatorsFromAssemblies(assemblies, filter: validator => validator.ValidatorType.GetConstructor(Type.EmptyTypes) is not null);
         return services.AddBindings(assemblies);
     }
 }
