@@ -33,4 +33,6 @@ public class Transaction
     public string ErrorMessage { get; set; }
     public string WarningMessage { get; set; }
     public PaymentProviderFeatures PaymentProviderFeatures { get; set; }
+    public string TransactionId { get; set; }
+    public string Ticket { get; set; }
 }

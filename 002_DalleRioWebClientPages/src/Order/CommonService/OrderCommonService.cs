@@ -100,7 +100,7 @@ namespace DalleRio.Web.Client.Pages.Order.CommonService
         {
             var dialog = await YesNoPromptBase.ShowDialogAsync(dialogService,
                 title: "Settings...",
-                bodyContent: "Do you want to leave this screen and go to settings?");
+                message: "Do you want to leave this screen and go to settings?");
 
             if (!dialog.Canceled)
             {
@@ -113,10 +113,10 @@ namespace DalleRio.Web.Client.Pages.Order.CommonService
             // Cash tips count toward the cash total and toward covering the order. Every type
             // other than Cash and TipCash is treated as card.
             var totalCashAmount = request.Payments.Where(x => x.Type == PaymentTypes.Cash).Select(x => (decimal?)x.Value).Sum() +
-                             request.Payments.Where(x => x.Type == PaymentTypes.TipCash).Select(x => (decimal?)x.Value).Sum();
+                             request.Payments.Where(x => x.Type == PaymentTypes.Tip).Select(x => (decimal?)x.Value).Sum();
 
             var totalCardPaidAmount = request.Payments
-                .Where(x => x.Type != PaymentTypes.Cash && x.Type != PaymentTypes.TipCash)
+                .Where(x => x.Type != PaymentTypes.Cash && x.Type != PaymentTypes.Tip)
                 .Select(x => (decimal?)x.Value).Sum();
 
             // A sum over no payments is null, which is taken as 0 here. With no payments the whole
@@ -125,7 +125,7 @@ namespace DalleRio.Web.Client.Pages.Order.CommonService
 
             return new CalculateOrderAmountModel
             {
-                ReturnAmount = request.Payments.Where(x => x.Type == PaymentTypes.TipCash).Select(x => (decimal?)x.Value).Sum(),
+                ReturnAmount = request.Payments.Where(x => x.Type == PaymentTypes.Tip).Select(x => (decimal?)x.Value).Sum(),
                 TotalCashAmount = totalCashAmount,
                 RemainingAmount = remainingAmount,
                 IsPaid = remainingAmount <= 0

@@ -3,6 +3,8 @@ using Microsoft.AspNetCore.Components;
 
 namespace DalleRio.Web.Client.Pages.Order.CustomerSearch;
 
+using Customer = DalleRio.Web.Domain.Models.Resources.Order.Customer;
+
 public class CustomerSearchBase : ComponentBase
 {
     [Parameter] public string Title { get; set; }

@@ -1,7 +1,8 @@
 namespace DalleRio.Web.Client.Pages.Order.Model
 {
     /// <summary>
-    /// Computed order totals: the subtotal, discount, VAT and the final amount to pay.
+    /// Computed order totals: the subtotal, discount, VAT and the final amount to pay; what the payments
+    /// leave: the cash tip to return, the cash paid, what remains and whether it is paid.
     /// </summary>
     public class CalculateOrderAmountModel
     {

@@ -8,6 +8,8 @@ namespace DalleRio.Web.Client.Pages.Order.NewOrder;
 
 public partial class NewOrder : NewOrderBase
 {
+    protected Microsoft.AspNetCore.Components.RenderFragment SummaryContent => NewOrderSalesAreaView;
+
     /// <summary>
     /// Draws the order footer in three parts: a delivery fee row shown only for some sales areas,
     /// then a dotted divider and the order total, which are always drawn. All amounts are formatted

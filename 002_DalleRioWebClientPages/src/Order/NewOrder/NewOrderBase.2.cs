@@ -270,7 +270,7 @@ public partial class NewOrderBase : WebPageComponentBase
     private void StartTimeValueAndOrderDate()
     {
         // The task is started without being awaited, so initialization does not wait for it.
-        _ = SetTimeValueAndOrderDate();
+        _ = UpdatePromisedDateButtonSaveAsync();
     }
 
     protected async Task NewDeliveryOrderForIncomingPhoneCall()
@@ -382,7 +382,7 @@ public partial class NewOrderBase : WebPageComponentBase
     {
         // The zip code changes the fee only for block-based delivery areas. The street lookup runs
         // in every case.
-        if (StoreSettings.DeliveryAreaType == DeliveryAreaTypes.DeliveryBlock)
+        if (StoreSettings.DeliveryAreaType == DeliveryAreaTypes.Zipcodes)
         {
             await UpdateDeliveryFee();
         }
@@ -446,7 +446,7 @@ public partial class NewOrderBase : WebPageComponentBase
         // autocomplete provider is configured.
         if (this.Order.Customer.ZipCode.IsNullOrWhiteSpace() || StreetNo.IsNullOrWhiteSpace()) return;
 
-        if (StoreSettings.SelectedStreetAutocompleteServiceProvider == StreetAutocompleteServiceProviders.NoProvider.ToString()) return;
+        if (StoreSettings.SelectedStreetAutocompleteServiceProvider == StreetAutocompleteServiceProviders.None.ToString()) return;
         HasLocationError = false;
         LockLocationControls = false;
 

@@ -14,11 +14,14 @@ using DalleRio.Web.Domain.Models.Views;
 using DalleRio.Web.Domain.Models.Views.Orders;
 using DalleRio.Web.Domain.Options;
 using DalleRio.Web.Domain.Settings;
+using DalleRio.Web.Domain.Enums;
 using MudBlazor;
 using Newtonsoft.Json;
 
 namespace DalleRio.Web.Client.Pages.Order.NewOrder
 {
+    using Customer = DalleRio.Web.Domain.Models.Resources.Order.Customer;
+
     public partial class NewOrderBase : WebPageComponentBase
     {
         #region Buttons
@@ -104,7 +107,7 @@ namespace DalleRio.Web.Client.Pages.Order.NewOrder
         {
             // An invalid phone number blocks saving only when the store setting is Enforce. With
             // any other setting the save goes ahead, and the validation still runs first.
-            if (!await ValidatePhoneNumberAccToSetting() && StoreOrderSettings.PhoneValidationType == (int)EnForcePhoneNumberAndPinCodeTypes.Enforce) return;
+            if (!await ValidatePhoneNumberAccToSetting() && StoreOrderSettings.PhoneValidationType == (int)PhoneValidationTypes.Strict) return;
 
             try
             {
@@ -119,7 +122,7 @@ namespace DalleRio.Web.Client.Pages.Order.NewOrder
 
                 // Returns silently without a message when no store is set. In edit mode this
                 // happens after the confirmation dialog.
-                if (StoreId is null or Guid.Empty) return;
+                if (StoreId is null || StoreId == Guid.Empty) return;
 
                 if (IsSalesAreaSelectedOfType(SalesAreaTypes.Delivery))
                 {
@@ -197,7 +200,7 @@ namespace DalleRio.Web.Client.Pages.Order.NewOrder
                         // not, the failure surfaces through the catch below.
                         var result = await response.HttpResponseMessage.Content.ReadAsStringAsync();
                         var errorObject = JsonConvert.DeserializeObject<dynamic>(result);
-                        ErrorHandler.Error(L["DalleRio.Web.Client.Pages.Order.NewOrder.OrderCouldntUpdated"].Format(typeof(string), errorObject.Message));
+                        ErrorHandler.Error(string.Format(L["DalleRio.Web.Client.Pages.Order.NewOrder.OrderCouldntUpdated"], (string)errorObject.Message));
                     }
                 }
                 else
@@ -262,7 +265,7 @@ namespace DalleRio.Web.Client.Pages.Order.NewOrder
                     {
                         var result = await response.HttpResponseMessage.Content.ReadAsStringAsync();
                         var errorObject = JsonConvert.DeserializeObject<dynamic>(result);
-                        ErrorHandler.Error(L["DalleRio.Web.Client.Pages.Order.NewOrder.OrderCouldntCreate"].Format(typeof(string), errorObject.Message));
+                        ErrorHandler.Error(string.Format(L["DalleRio.Web.Client.Pages.Order.NewOrder.OrderCouldntCreate"], (string)errorObject.Message));
                     }
                 }
             }

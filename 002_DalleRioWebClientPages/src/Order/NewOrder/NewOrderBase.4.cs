@@ -30,6 +30,8 @@ using Blazored.Toast.Services;
 
 namespace DalleRio.Web.Client.Pages.Order.NewOrder;
 
+using Customer = DalleRio.Web.Domain.Models.Resources.Order.Customer;
+
 public partial class NewOrderBase : WebPageComponentBase
 {
     #region Public Propertiesses
@@ -68,7 +70,7 @@ public partial class NewOrderBase : WebPageComponentBase
 
     #region Common
 
-    protected Application.Client.Components.Menus.Menus RefMenus { get; set; } = new Application.Client.Components.Menus.Menus();
+    protected DalleRio.Application.Client.Components.Menus.Menus RefMenus { get; set; } = new DalleRio.Application.Client.Components.Menus.Menus();
 
     public bool MenuIsLoading { get; set; } = true;
 
@@ -338,27 +340,27 @@ public partial class NewOrderBase : WebPageComponentBase
         }
 
         if (IsSalesAreaSelectedOfType(SalesAreaTypes.Delivery)
-            && DeliveryFeeModel.DeliveryBlockState == DeliveryBlockState.Block)
+            && DeliveryFeeModel.DeliveryBlockState == DeliveryBlockState.NotInAnyRange)
         {
             switch (DeliveryFeeModel.DeliveryPolicyType)
             {
-                case DeliveryPolicyTypes.NotifyCustomer:
+                case DeliveryPolicyTypes.Warn:
                     SaveButton.Color = Color.Warning;
                     // Notifying the customer does not block saving on its own. The button stays
                     // disabled only if the minimum amount is also not reached.
                     SaveButton.Disabled = tryMinAmount;
                     // The tooltip text depends on whether the delivery area is defined by zip
                     // codes or by polygons.
-                    ZipCodeTooltip = SaveButton.TooltipMessage = StoreSettings.DeliveryAreaType == DeliveryAreaTypes.ZipCode
+                    ZipCodeTooltip = SaveButton.TooltipMessage = StoreSettings.DeliveryAreaType == DeliveryAreaTypes.Zipcodes
                         ? L[string.Format(LTag, "ZipCodeWarn")]
                         : L[string.Format(LTag, "PolygonWarn")];
                     break;
-                case DeliveryPolicyTypes.BlockCustomer:
+                case DeliveryPolicyTypes.Strict:
                     SaveButton.Color = Color.Error;
                     // Strict blocking disables saving and marks the zip code field as being in
                     // error in the same step.
                     SaveButton.Disabled = IsZipCodeErrorState = true;
-                    ZipCodeTooltip = SaveButton.TooltipMessage = StoreSettings.DeliveryAreaType == DeliveryAreaTypes.ZipCode
+                    ZipCodeTooltip = SaveButton.TooltipMessage = StoreSettings.DeliveryAreaType == DeliveryAreaTypes.Zipcodes
                         ? L[string.Format(LTag, "ZipCodeStrict")]
                         : L[string.Format(LTag, "PolygonStrict")];
                     break;

@@ -18,7 +18,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using CustomerViewModel = DalleRio.Web.Domain.Models.Resources.Customers.Customer;
+using Menu = DalleRio.Application.Menu.Engine.Menu;
 
 namespace DalleRio.Web.Client.Pages.Order.NewOrder
 {
@@ -158,7 +158,7 @@ namespace DalleRio.Web.Client.Pages.Order.NewOrder
 					Collection? collection;
 
 					// Fiscal child lines are left out of the choice groups.
-					if (childProduct.OrderLineType != OrderLineTypes.Fiscal)
+					if (childProduct.OrderLineType != OrderLineTypes.Deposit)
 					{
 						collection = selectedMenu.Description.Collections
 								.FirstOrDefault(c =>
@@ -246,6 +246,8 @@ namespace DalleRio.Web.Client.Pages.Order.NewOrder
 			}
 		}
 
+		private DalleRio.Web.Clients.AddressFinder.IAddressFinderApiClient AddressFinderService => WebApiClient.AddressFinderApiClient;
+
 		public async Task<IEnumerable<string>?> Search(string searchTerm)
 		{
 			if (AddressFinderService.IsNull())
@@ -255,7 +257,7 @@ namespace DalleRio.Web.Client.Pages.Order.NewOrder
 				return Enumerable.Empty<string>();
 			}
 
-			var response = await AddressFinderService.GetAddressLabelsAsync(searchTerm, CustomOptions);
+			var response = await AddressFinderService.GetAddressesAsync(searchTerm, StoreId.GetValueOrDefault());
 
 			if (!response.Success)
 				return Enumerable.Empty<string>();

@@ -1,6 +1,3 @@
-using static DalleRio.Payments.Constants.SubscriptionTypeConstants;
-using static DalleRio.Payments.Constants.DeliveryStatusConstants;
-using static DalleRio.Payments.Constants.DeliveryTypeConstants;
 using DalleRio.Application.Client;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;

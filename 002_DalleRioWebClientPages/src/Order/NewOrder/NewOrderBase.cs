@@ -11,6 +11,7 @@ using DalleRio.Web.Client.Pages.Order.CommonService;
 using DalleRio.Web.Client.Pages.Order.Model;
 using DalleRio.Web.Domain.Enums;
 using DalleRio.Web.Domain.Models.Resources;
+using DalleRio.Domain.TransactionItems;
 using DalleRio.Web.Domain.Models.Resources.Order;
 using DalleRio.Web.Domain.Models.Views.Orders;
 using DalleRio.Web.Domain.Settings;
@@ -215,7 +216,7 @@ public partial class NewOrderBase : WebPageComponentBase
 			{
 			case PhoneValidationTypes.None:
 				return null;
-			case PhoneValidationTypes.Warning:
+			case PhoneValidationTypes.Warn:
 				return !IsPhoneNumberValid ? "<path d=\"M0 0h24v24H0z\" fill=\"none\"/><path d=\"M1 21h22L12 2 1 21zm12-3h-2v-2h2v2zm0-4h-2v-4h2v4z\"/>" : null;
 			default:
 				return !IsPhoneNumberValid ? "<path d=\"M0 0h24v24H0z\" fill=\"none\"/><path d=\"M12 2C6.48 2 2 6.48 2 12s4.48 10 10 10 10-4.48 10-10S17.52 2 12 2zm1 15h-2v-2h2v2zm0-4h-2V7h2v6z\"/>" : null;
@@ -228,7 +229,7 @@ public partial class NewOrderBase : WebPageComponentBase
 		get
 		{
 			// Every validation type other than Warning, None included, uses the error color.
-			if ((PhoneValidationTypes)StoreOrderSettings.PhoneValidationType != PhoneValidationTypes.Warning)
+			if ((PhoneValidationTypes)StoreOrderSettings.PhoneValidationType != PhoneValidationTypes.Warn)
 			{
 				return Color.Error;
 			}
@@ -349,7 +350,7 @@ public partial class NewOrderBase : WebPageComponentBase
   {
     var salesChannels = await SalesChannelProvider.GetAsync();
 		// First throws unless the provider returns a channel whose client identifier is POS.
-		SelectedSalesChannelId = salesChannels.First(i => i.ClientIdentifier == (int) SalesChannelTypes.POS).Id;
+		SelectedSalesChannelId = salesChannels.First(i => i.ClientIdentifier == SalesChannel.POSClientIdentifier).Id;
 	}
 
 	protected string DeterminateShoppingCartHeightSize()
@@ -400,7 +401,7 @@ public partial class NewOrderBase : WebPageComponentBase
 				Id = x.Id,
 				Discount = x.Discount,
 				Percentage = x.Percentage,
-				Type = x.Type == OrderDiscountTypes.Amount ? DiscountType.Amount : DiscountType.Percent
+				Type = x.Type == OrderDiscountTypes.Value ? DiscountType.Value : DiscountType.Percentage
 			}).ToList();
 
 			// Admin, StoreAdmin, Cashier and Baker have no limit; every other role gets the
@@ -459,7 +460,7 @@ public partial class NewOrderBase : WebPageComponentBase
             {
               Discount = discountItem.Discount,
               Percentage = discountItem.Percentage,
-              Type = discountItem.Type == DiscountType.Amount ? OrderDiscountTypes.Amount : OrderDiscountTypes.Percent
+              Type = discountItem.Type == DiscountType.Value ? OrderDiscountTypes.Value : OrderDiscountTypes.Percentage
             });
           }
           else

@@ -184,7 +184,7 @@ namespace DalleRio.Web.Client.Pages.Order.NewOrder
         {
             try
             {
-                var resultStatus = await WebApiClient.Stores.Orders.External.Actions.SetStatusAsync(StoreId.Value, externalOrderId, ExternalOrderStatusTypes.Ready4PickUp);
+                var resultStatus = await WebApiClient.Stores.Orders.External.Actions.SetStatusAsync(StoreId.Value, externalOrderId, ExternalOrderStatusTypes.Ready);
                 if (!resultStatus.Success)
                 {
                     // On failure the raw body is read and its Message property shown.
@@ -279,27 +279,24 @@ namespace DalleRio.Web.Client.Pages.Order.NewOrder
                     StoreId = StoreId.Value,
                     ProductLineId = SelectedMenu.ProductLineId,
                     CreatedAt = createdAt,
-                    OrderType = OrderTypes.DirectSales,
+                    OrderType = OrderTypes.Internal,
                     Amount = OrderTotal,
                     DisplayTicketNumber = DisplayTicketNumber,
                     OrderLines = orderLines.Select(
                         item => new OrderLineViewModel
                         {
                             Id = item.Id != Guid.Empty ? item.Id : Guid.Empty,
-                            ProductId = item.Product.ChoiseProduct.Id,
-                            ProductName = item.Product.ChoiseProduct.Product.Name,
-                            ProductSku = item.Product.ChoiseProduct.Product.SKU,
-                            UnitValue = item.UnitPrice + item.OptionList.Sum(x => x.UnitPricePerOption * x.Quantity),
+                            PublicId = item.PublicId,
+                            Name = item.Product.ChoiseProduct.Product.Name,
+                            Price = item.Price,
                             Quantity = item.Quantity,
-                            OrderLineOptions = item.OptionList.Select(o => new Web.Domain.Models.Views.Orders.OrderLineOptionViewModel()
+                            Choices = item.Product.ChoiseProduct.ChoiceGroups.SelectMany(x => x.Choices.Where(y => y.SelectedQuantity > 0)).Select(o => new OrderLineViewModel()
                             {
-                                OptionId = o.Id,
-                                OptionName = o.Name,
-                                OptionSku = o.SKU,
-                                ProductId = o.ProductId,
-                                Quantity = Order.Quantity,
-                                Value = o.UnitPricePerOption,
-                            }),
+                                PublicId = o.PublicId,
+                                Name = o.Name,
+                                Quantity = o.SelectedQuantity,
+                                Price = o.Price,
+                            }).ToList(),
                         }).ToList(),
                     Payments = Payments,
                     Discounts = Discounts,
@@ -341,7 +338,7 @@ namespace DalleRio.Web.Client.Pages.Order.NewOrder
             if (!IsPhoneNumberValid)
             {
                 // display different messages
-                if (phoneValidationType == PhoneValidationTypes.Error)
+                if (phoneValidationType == PhoneValidationTypes.Warn)
                 {
                     Snackbar.Add(L["DalleRio.Web.Client.Pages.Order.NewOrder.PhoneValidationWarningMessage"].Value, Severity.Warning);
                 }
@@ -543,7 +540,7 @@ namespace DalleRio.Web.Client.Pages.Order.NewOrder
             IsCopyingOrderToBasket = true;
             try
             {
-                await CopyOrderToBasketAsync(externalOrderId);
+                await AddLinesFromExernalOrderAsync(externalOrderId);
             }
             catch (Exception e)
             {

@@ -122,11 +122,11 @@ public class PaymentBase : WebPageComponentBase
             Payments = response.Content.ToList();
             // Rebuilds the list of gift cards already used from the saved payments, one lookup per
             // transaction.
-            if (Payments.Any(x => x.Type == PaymentTypes.GiftCard && x.TransactionId.IsNotNullOrEmpty()))
+            if (Payments.Any(x => x.Type == PaymentTypes.Giftcard && x.TransactionId.IsNotNullOrEmpty()))
             {
                 foreach (var s in Payments.Where(x =>
-                             x.Type == PaymentTypes.GiftCard && x.TransactionId.IsNotNullOrEmpty() &&
-                             (x.GiftCardProviders == GiftCardProviders.Bridelin || x.GiftCardProviders.IsNull())))
+                             x.Type == PaymentTypes.Giftcard && x.TransactionId.IsNotNullOrEmpty() &&
+                             (x.GiftCardProviders == GiftCardProviders.DalleRio || x.GiftCardProviders.IsNull())))
                 {
                     var giftCardTransaction =
                         await WebApiClient.GiftCards.GetTransactionsByTransactionIdAsync(Guid.Parse(s.TransactionId));
@@ -145,7 +145,7 @@ public class PaymentBase : WebPageComponentBase
                 }
 
                 foreach (var s in Payments.Where(x =>
-                             x.Type == PaymentTypes.GiftCard && x.TransactionId.IsNotNullOrEmpty() &&
+                             x.Type == PaymentTypes.Giftcard && x.TransactionId.IsNotNullOrEmpty() &&
                              x.GiftCardProviders == GiftCardProviders.Piggy))
                 {
                     if (s.GiftCardCode.IsNotNullOrEmpty())
@@ -218,7 +218,7 @@ public class PaymentBase : WebPageComponentBase
                 };
                 var payment = await paymentProcessor.ProcessPaymentAsync(request);
 
-                if (type == PaymentTypes.GiftCard)
+                if (type == PaymentTypes.Giftcard)
                 {
                     payment.IsManual = isManual;
                     payment.GiftCardProviders = StoreSettings.GiftCardProvider;
@@ -233,10 +233,10 @@ public class PaymentBase : WebPageComponentBase
                             payment.GiftCardProviders = GiftCardProviders.Piggy;
                         }
 
-                        if (StoreSettings.GiftCardProvider == GiftCardProviders.Bridelin)
+                        if (StoreSettings.GiftCardProvider == GiftCardProviders.DalleRio)
                         {
                             payment.TransactionId = ReservationResult.GiftCardTransaction.Id.ToString();
-                            payment.GiftCardProviders = GiftCardProviders.Bridelin;
+                            payment.GiftCardProviders = GiftCardProviders.DalleRio;
                         }
 
                         UsedGiftCardList.Add(new ListOfGiftCards
@@ -286,7 +286,7 @@ public class PaymentBase : WebPageComponentBase
                 Payments.Remove(payment);
                 // Unsaved change rows are dropped whenever anything is removed, because Submit
                 // works out change again from the new balance.
-                Payments.RemoveAll(x => x.Id == Guid.Empty && x.Type == PaymentTypes.Errand);
+                Payments.RemoveAll(x => x.Id == Guid.Empty && x.Type == PaymentTypes.Return);
             }
             else
             {
@@ -342,7 +342,7 @@ public class PaymentBase : WebPageComponentBase
             // Only unsaved rows are sent, and change rows are left out because change is worked
             // out below. The query is evaluated lazily over Payments, so rows must not be added or
             // removed inside the loop.
-            var payments = Payments.Where(x => x.Id == Guid.Empty && x.Type != PaymentTypes.Errand);
+            var payments = Payments.Where(x => x.Id == Guid.Empty && x.Type != PaymentTypes.Return);
             if (!payments.Any())
             {
                 // With nothing unsaved, the dialog closes without working out change.
@@ -369,7 +369,7 @@ public class PaymentBase : WebPageComponentBase
                     else
                     {
                         var parentPayment = Payments.SingleOrDefault(x => x.Id == payment.ParentId);
-                        var createdAt = parentPayment.CreatedAt.ShortDate();
+                        var createdAt = parentPayment.CreatedAt.ShortDate(StoreCultureInfo, StoreTimeZone);
                         createdAt += $" {parentPayment.CreatedAt.ToLocalTime().ToLongTimeString()}";
                         errorMessages.Add(
                             $"{L["DalleRio.Web.Client.Pages.Order.Payment.Payment.Submit.Remove"]} -> {parentPayment.Type}: {parentPayment.Value:C} ({createdAt})");
@@ -387,7 +387,7 @@ public class PaymentBase : WebPageComponentBase
                     }
                     else
                     {
-                        var createdAt = payment.CreatedAt.ShortDate();
+                        var createdAt = payment.CreatedAt.ShortDate(StoreCultureInfo, StoreTimeZone);
                         createdAt += $" {payment.CreatedAt.ToLocalTime().ToLongTimeString()}";
                         errorMessages.Add(
                             $"{L["DalleRio.Web.Client.Pages.Order.Payment.Payment.Submit.Add"]} -> {payment.Type}: {payment.Value:C} ({createdAt})");
@@ -409,7 +409,7 @@ public class PaymentBase : WebPageComponentBase
                     ParentId = parentPayment.Id,
                     StoreId = StoreId.Value,
                     OrderId = OrderId,
-                    Type = PaymentTypes.Errand,
+                    Type = PaymentTypes.Return,
                     Value = changeAmount,
                     Immutable = true,
                     CreatedAt = DateTime.UtcNow
@@ -513,9 +513,9 @@ public class PaymentBase : WebPageComponentBase
 
     protected async Task UseGiftCard()
     {
-        if (StoreSettings.GiftCardProvider == GiftCardProviders.Manual)
+        if (StoreSettings.GiftCardProvider == GiftCardProviders.None)
         {
-            await Add(PaymentTypes.GiftCard);
+            await Add(PaymentTypes.Giftcard);
             return;
         }
 
@@ -538,7 +538,7 @@ public class PaymentBase : WebPageComponentBase
                     Value = (PaymentTotal - PaidTotal) > GiftCard.RemainingAmount
                         ? GiftCard.RemainingAmount
                         : PaymentTotal - PaidTotal;
-                    await Add(PaymentTypes.GiftCard);
+                    await Add(PaymentTypes.Giftcard);
                 }
             }
         }
@@ -583,7 +583,7 @@ public class PaymentBase : WebPageComponentBase
             Value = (PaymentTotal - PaidTotal) > GiftCard.RemainingAmount
                 ? GiftCard.RemainingAmount
                 : PaymentTotal - PaidTotal;
-            await Add(PaymentTypes.GiftCard);
+            await Add(PaymentTypes.Giftcard);
 
 
             IsShowGiftCardView = !IsShowGiftCardView;
@@ -669,7 +669,7 @@ public class PaymentBase : WebPageComponentBase
         var response2 = await
             WebApiClient.GiftCards.CreateReservationAsync(GiftCard.Id, new CreateGiftCardReservationRequest
             {
-                Amount = amount, StoreId = StoreId.Value, TransactionSource = GiftCardTransactionSourceTypes.Bridelin
+                Amount = amount, StoreId = StoreId.Value, TransactionSource = GiftCardTransactionSourceTypes.POS
             });
         if (response2.Success)
         {
@@ -745,7 +745,7 @@ public class PaymentBase : WebPageComponentBase
     /// </summary>
     protected bool IsUserGiftCardDisable()
     {
-        if (StoreSettings.GiftCardProvider == GiftCardProviders.Bridelin)
+        if (StoreSettings.GiftCardProvider == GiftCardProviders.DalleRio)
         {
             return string.IsNullOrEmpty(ResultSuccessMessage);
         }

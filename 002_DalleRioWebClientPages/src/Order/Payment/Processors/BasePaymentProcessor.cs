@@ -16,7 +16,7 @@ public abstract class BasePaymentProcessor
         Type = paymentProcessorRequest.PaymentType,
         Value = paymentProcessorRequest.Amount,
         CreatedAt = DateTime.UtcNow,
-        Immutable = paymentProcessorRequest.PaymentType == Domain.PaymentTypes.Tips,
+        Immutable = paymentProcessorRequest.PaymentType == Domain.PaymentTypes.Tip,
         TransactionId = paymentProcessorRequest.TransactionId
     };
 }

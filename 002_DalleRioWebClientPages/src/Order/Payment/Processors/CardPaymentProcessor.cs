@@ -1,3 +1,5 @@
+using DalleRio.Payments.Domain.Models;
+using DalleRio.Payments.Domain.Models.Transactions;
 using DalleRio.Web.Components.Store.Payments;
 using DalleRio.Web.Domain;
 using DalleRio.Web.Domain.Models.Resources.Order;
@@ -24,8 +26,8 @@ public class CardPaymentProcessor : BasePaymentProcessor, IPaymentProcessor
     {
         // Settings are scoped per organisation and store, so the provider must be read only after
         // setting the scopes for this request.
-        await _storeSettings.SetScopesAsync(paymentProcessorRequest.OrganisationId, paymentProcessorRequest.StoreId);
-        if (_storeSettings.PaymentProvider != PaymentProvider.Undefined)
+        await _storeSettings.SetScopesAsync(paymentProcessorRequest.OrganisationId, paymentProcessorRequest.StoreId, null, null);
+        if ((PaymentProviders)_storeSettings.PaymentProvider != PaymentProviders.Manual)
         {
             var result =
                 await CardPaymentProcessorDialogBase.ShowDialogAsync(

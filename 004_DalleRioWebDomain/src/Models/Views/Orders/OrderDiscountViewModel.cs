@@ -4,10 +4,12 @@ using FluentValidation;
 namespace DalleRio.Web.Domain.Models.Views.Orders
 {
     /// <summary>
-    /// Adds only the nested validator to the base discount.
+    /// Adds the batch the discount was given in and the nested validator to the base discount.
     /// </summary>
     public class OrderDiscountViewModel : OrderDiscount
     {
+        public int BatchIndex { get; set; }
+
         /// <summary>
         /// Validator
         /// </summary>

@@ -1,0 +1,119 @@
+using System.Text.Json;
+using System.Text.Json.Nodes;
+using Bunit;
+using DalleRio.Application.Client.Components.Mud.Errors;
+using DalleRio.Application.Client.Components.Menus;
+using DalleRio.Application.Client.Components.Menus.Model;
+using DalleRio.Application.Menu.Composition;
+using DalleRio.Application.Menu.Flat;
+using DalleRio.Web.Client.Pages.Order.NewOrder;
+using DalleRio.Web.Client.Pages.Order.Payment;
+using DalleRio.Web.Domain;
+using DalleRio.Web.Domain.Models.Resources;
+using DalleRio.Web.Domain.Models.Views;
+using DalleRio.Web.Domain.Settings.Store;
+using Microsoft.AspNetCore.Components;
+using Microsoft.Extensions.DependencyInjection;
+using MudBlazor;
+
+namespace DalleRio.Tests.Pages;
+
+public class NewOrderTests : PagesContext
+{
+    private readonly Guid _orderId = Guid.NewGuid();
+    private readonly Guid _productLineId = Guid.NewGuid();
+    private readonly Guid _menuId = Guid.NewGuid();
+    private readonly Guid _deliveryAreaId = Guid.NewGuid();
+    private readonly List<JsonElement> _createdPayments = new();
+    private readonly List<string> _sent = new();
+
+    /// <summary>
+    /// 30 on invoice and 70 in cash on an order of 80 at the pick-up counter: the cash opens the drawer,
+    /// both payments are saved, and the 20 paid too much goes back as a change row on the last payment.
+    /// </summary>
+    [Fact]
+    public async Task PayingMoreThanTheOrderSavesTheChangeOnTheLastPayment()
+    {
+        var (provider, dialog) = await OpenPaymentAsync(SalesAreaTypes.PickUp, 80m);
+
+        Type(provider, "3", "0");
+        Click(provider, L["DalleRio.Web.Client.Pages.Order.Payment.Payment.Invoice"]);
+        Type(provider, "7", "0");
+        Click(provider, L["DalleRio.Web.Client.Pages.Order.Payment.Payment.Cash"]);
+        provider.WaitForAssertion(() => Assert.Single(_sent, p => p.Contains("/open-cash-drawer")));
+        Click(provider, L["DalleRio.Web.Client.Pages.Order.Payment.Payment.Continue"]);
+
+        await dialog;
+        Assert.Equal(new[] { (PaymentTypes.Invoice, 30m), (PaymentTypes.Cash, 70m), (PaymentTypes.Return, -20m) },
+            _createdPayments.Select(p => ((PaymentTypes)p.GetProperty("type").GetInt32(), p.GetProperty("value").GetDecimal())));
+        Assert.Equal(_createdPayments[1].GetProperty("id").GetGuid(), _createdPayments[2].GetProperty("parentId").GetGuid());
+    }
+
+    /// <summary>
+    /// An empty entry pays what is still open: 25.50 after 20 on invoice on 45.50; a delivery opens no drawer.
+    /// </summary>
+    [Fact]
+    public async Task AnEmptyEntryPaysWhatIsStillOpen()
+    {
+        var (provider, dialog) = await OpenPaymentAsync(SalesAreaTypes.Delivery, 45.50m);
+
+        Type(provider, "2", "0");
+        Click(provider, L["DalleRio.Web.Client.Pages.Order.Payment.Payment.Invoice"]);
+        Click(provider, L["DalleRio.Web.Client.Pages.Order.Payment.Payment.Cash"]);
+        Click(provider, L["DalleRio.Web.Client.Pages.Order.Payment.Payment.Continue"]);
+
+        await dialog;
+        Assert.Equal(new[] { 20m, 25.50m }, _createdPayments.Select(p => p.GetProperty("value").GetDecimal()));
+        Assert.DoesNotContain(_sent, p => p.Contains("/open-cash-drawer"));
+    }
+
+    private async Task<(IRenderedComponent<IComponent>, Task<DialogResult>)> OpenPaymentAsync(SalesAreaTypes salesAreaType, decimal total)
+    {
+        var provider = RenderWithDialogs();
+        var errorHandler = provider.FindComponent<MudErrorHandler>().Instance;
+        Task<DialogResult> dialog = null;
+        await provider.InvokeAsync(() => { dialog = PaymentBase.ShowDialogAsync(Services.GetRequiredService<IDialogService>(), _orderId, "12", salesAreaType, total, errorHandler); });
+        return (provider, dialog);
+    }
+
+    private static void Type(IRenderedComponent<IComponent> provider, params string[] keys)
+    {
+        foreach (var key in keys)
+        {
+            Click(provider, key);
+        }
+    }
+
+    /// <summary>
+    /// The store sells through POS from one menu whose only sales area is a delivery. The order has no payments yet; a created payment comes back with an id. Every other call that
+    /// changes something is noted.
+    /// </summary>
+    protected override string Answer(HttpMethod method, string path, string body)
+    {
+        if (method == HttpMethod.Get)
+        {
+            return path switch
+            {
+                "/api/sales-channels" => $$"""[{"id":"{{Guid.NewGuid()}}","clientIdentifier":{{SalesChannel.POSClientIdentifier}},"name":"POS"}]""",
+                _ when path == $"/api/stores/{StoreId}" => "{}",
+                _ when path == $"/api/stores/{StoreId}/product-lines" => $$"""[{"id":"{{_productLineId}}","menuId":"{{_menuId}}"}]""",
+                _ when path == $"/api/menus/{_menuId}" => $$"""{"id":"{{_menuId}}","name":"Menu"}""",
+                _ when path == $"/api/menus/{_menuId}/versions/latest-published" => $$"""{"menuDescription":{},"menuMasterData":{"defaultLanguage":0,"salesArea":{"defaultSalesAreaId":"{{_deliveryAreaId}}","salesAreas":[{"id":"{{_deliveryAreaId}}","name":{"nl":"Bezorgen"},"salesAreaType":{{(int)SalesAreaTypes.Delivery}}}] } } }""",
+                _ when path.EndsWith("/flat-menu") => "{}",
+                _ => null
+            };
+        }
+        lock (_sent)
+        {
+            _sent.Add(path);
+            if (!path.EndsWith($"/orders/{_orderId}/payments"))
+            {
+                return null;
+            }
+            var payment = JsonNode.Parse(body)!.AsObject();
+            payment["id"] = Guid.NewGuid();
+            _createdPayments.Add(JsonDocument.Parse(payment.ToJsonString()).RootElement.Clone());
+            return payment.ToJsonString();
+        }
+    }
+}
