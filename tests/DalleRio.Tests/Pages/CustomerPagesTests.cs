@@ -41,6 +41,24 @@ public class CustomerPagesTests : PagesContext
         provider.WaitForAssertion(() => Assert.Contains(L["DalleRio.Web.Client.Pages.Customer.InternalRemarkHandle"], provider.Markup));
     }
 
+    /// <summary>
+    /// The customer list shows the store's active customers; those without a name or phone number
+    /// and the inactive ones stay off it.
+    /// </summary>
+    [Fact]
+    public void TheCustomerListShowsTheActiveCustomersWithANameAndPhone()
+    {
+        var provider = RenderWithDialogs(builder =>
+        {
+            builder.OpenComponent<Customers>(0);
+            builder.CloseComponent();
+        });
+
+        provider.WaitForAssertion(() => Assert.Contains("Ann Smit", provider.Markup));
+        Assert.DoesNotContain("Ben Bos", provider.Markup);
+        Assert.DoesNotContain("0201112222", provider.Markup);
+    }
+
     private IRenderedComponent<Microsoft.AspNetCore.Components.IComponent> ShowCustomer()
     {
         var provider = RenderWithDialogs();
@@ -59,6 +77,13 @@ public class CustomerPagesTests : PagesContext
         if (path == $"/api/stores/{StoreId}")
         {
             return $$"""{"id":"{{StoreId}}","isoCountryField":"NL"}""";
+        }
+        if (path == $"/api/stores/{StoreId}/customers")
+        {
+            return """
+                [{"name":"Ann Smit","phoneNumber":"0201234567","active":true},{"name":"Ben Bos","phoneNumber":"0207654321","active":false},
+                 {"name":"","phoneNumber":"0201112222","active":true}]
+                """;
         }
         if (path == $"/api/stores/{StoreId}/customers/{_customerId}")
         {
