@@ -1,6 +1,6 @@
 using Claims = DalleRio.Application.Authorization.Claims;
 using DalleRio.Application.Events;
-using DalleRio.Web.Client.Pages.Order;
+using OrderDetail = DalleRio.Web.Client.Pages.Order.OrderDetail;
 using DalleRio.Web.Domain.Models.Views;
 using MudBlazor;
 
