@@ -1,5 +1,6 @@
 using Bunit;
 using DalleRio.Application.Authorization.Roles;
+using DalleRio.Web.Client.Pages.Employees;
 using DalleRio.Web.Client.Pages.Employees.Wallet;
 using DalleRio.Web.Domain;
 using DalleRio.Web.Domain.Models.Views;
@@ -44,5 +45,31 @@ public class EmployeePagesTests : PagesContext
         });
     }
 
-    protected override string Answer(HttpMethod method, string path, string body) => null;
+    /// <summary>
+    /// The employee list shows the store's active employees of the listed roles: inactive employees
+    /// and other roles stay off it.
+    /// </summary>
+    [Fact]
+    public void TheEmployeeListShowsTheActiveEmployeesOfTheListedRoles()
+    {
+        var provider = RenderWithDialogs(builder =>
+        {
+            builder.OpenComponent<Employees>(0);
+            builder.CloseComponent();
+        });
+
+        provider.WaitForAssertion(() => Assert.Contains("Annelies", provider.Markup));
+        Assert.DoesNotContain("Bertus", provider.Markup);
+        Assert.DoesNotContain("Casimir", provider.Markup);
+    }
+
+    protected override string Answer(HttpMethod method, string path, string body) =>
+        path == $"/api/stores/{StoreId}" ? "{}"
+        : path == $"/api/stores/{StoreId}/employees"
+            ? $$"""
+              [{"id":"{{Guid.NewGuid()}}","firstName":"Annelies","primairyRole":{{1L << 17}},"isActive":true,"currentShift":null},
+               {"id":"{{Guid.NewGuid()}}","firstName":"Bertus","primairyRole":{{1L << 17}},"isActive":false,"currentShift":null},
+               {"id":"{{Guid.NewGuid()}}","firstName":"Casimir","primairyRole":{{1L << 40}},"isActive":true,"currentShift":null}]
+              """
+            : null;
 }
