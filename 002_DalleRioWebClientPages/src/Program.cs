@@ -2,10 +2,6 @@ using System.Globalization;
 using DalleRio.Application.Client.Options;
 using DalleRio.Application.Common.Options;
 using DalleRio.Application.Common.Options.BunnyCdnOptions;
-using DalleRio.Payments.Clients;
-using DalleRio.ProviderConnector.Caching;
-using DalleRio.ProviderConnector.Clients;
-using DalleRio.SSC.Clients;
 using DalleRio.Web.Client;
 using DalleRio.Web.Domain.Options;
 using Microsoft.AspNetCore.Components.Web;
@@ -36,11 +32,6 @@ await builder.Services.AddRemoteOptionsAsync<RemoteProviderConnectorOptions>(new
 await builder.Services.AddRemoteOptionsAsync<SSCApiOptions>(new Uri(builder.Configuration["WebApiUrl"]));
 await builder.Services.AddRemoteOptionsAsync<RemotePaymentsApiOptions>(new Uri(builder.Configuration["WebApiUrl"]));
 await builder.Services.AddRemoteOptionsAsync<MapRouterOptions>(new Uri(builder.Configuration["WebApiUrl"]));
-// The provider connector, store status and payments services, at the addresses those options give.
-builder.Services.AddHttpClient<IProviderConnectorApiClient, ProviderConnectorApiClient>((provider, httpClient) => httpClient.BaseAddress = new Uri(provider.GetRequiredService<RemoteProviderConnectorOptions>().Url));
-builder.Services.AddHttpClient<IProvidersProductLinesProvider, ProvidersProductLinesProvider>((provider, httpClient) => httpClient.BaseAddress = new Uri(provider.GetRequiredService<RemoteProviderConnectorOptions>().Url));
-builder.Services.AddHttpClient<ISSCApiClient, SSCApiClient>((provider, httpClient) => httpClient.BaseAddress = new Uri(provider.GetRequiredService<SSCApiOptions>().ApiUrl));
-builder.Services.AddHttpClient<IPaymentsApiClient, PaymentsApiClient>((provider, httpClient) => httpClient.BaseAddress = new Uri(provider.GetRequiredService<RemotePaymentsApiOptions>().ApiUrl));
 
 var host = builder.Build();
 // The culture the user chose (the layout stores it and reloads), English until one is chosen.

@@ -5,6 +5,11 @@ using Blazored.Toast;
 using DalleRio.Application.Clients;
 using DalleRio.Identity.Clients;
 using DalleRio.Identity.Registry;
+using DalleRio.Payments.Clients;
+using DalleRio.ProviderConnector.Caching;
+using DalleRio.ProviderConnector.Clients;
+using DalleRio.SSC.Clients;
+using DalleRio.Web.Domain.Options;
 using DalleRio.Web.Clients;
 using DalleRio.Web.Components.Clients.StaticDataProviderApiClient;
 using FluentValidation;
@@ -45,6 +50,11 @@ public static class WebClientServiceCollectionExtensions
         services.AddWebApiClientFactory<DefaultHeaderHandler>();
         services.AddScoped(provider => provider.GetRequiredService<IWebApiClientFactory>()
             .GetWebApiClient(new Uri(provider.GetRequiredService<IConfiguration>()["WebApiUrl"])));
+        // The provider connector, store status and payments services, at the addresses those options give.
+        services.AddHttpClient<IProviderConnectorApiClient, ProviderConnectorApiClient>((provider, httpClient) => httpClient.BaseAddress = new Uri(provider.GetRequiredService<RemoteProviderConnectorOptions>().Url));
+        services.AddHttpClient<IProvidersProductLinesProvider, ProvidersProductLinesProvider>((provider, httpClient) => httpClient.BaseAddress = new Uri(provider.GetRequiredService<RemoteProviderConnectorOptions>().Url));
+        services.AddHttpClient<ISSCApiClient, SSCApiClient>((provider, httpClient) => httpClient.BaseAddress = new Uri(provider.GetRequiredService<SSCApiOptions>().ApiUrl));
+        services.AddHttpClient<IPaymentsApiClient, PaymentsApiClient>((provider, httpClient) => httpClient.BaseAddress = new Uri(provider.GetRequiredService<RemotePaymentsApiOptions>().ApiUrl));
         // The models' validators, which the forms look up per model (the numpad builds its own, for its culture).
         var assemblies = PartAssemblies.Select(Assembly.Load).ToArray();
         services.AddValidatorsFromAssemblies(assemblies, filter: validator => validator.ValidatorType.GetConstructor(Type.EmptyTypes) is not null);

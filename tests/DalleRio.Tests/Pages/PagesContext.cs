@@ -4,6 +4,7 @@ using System.Text;
 using Bunit;
 using DalleRio.Application.Client.Authorization;
 using DalleRio.Application.Client.Components.Mud.Errors;
+using DalleRio.Application.Common.Options;
 using DalleRio.Application.Common.Options.BunnyCdnOptions;
 using DalleRio.Application.Identity;
 using DalleRio.Identity.Clients;
@@ -36,12 +37,16 @@ public abstract class PagesContext : BunitContext, IAsyncLifetime
         Services.AddWebClient();
         Services.AddSingleton(new RemoteOrganisationOptions { OrganisationId = Guid.NewGuid() });
         Services.AddSingleton(new BunnyCdnUrlsOptions { PublicBaseUrl = "http://cdn.test/" });
+        Services.AddSingleton(new EnvironmentOptions { Domain = "app.test" });
+        Services.AddSingleton(new RemoteProviderConnectorOptions { Url = "http://api.test/" });
+        Services.AddSingleton(new SSCApiOptions { ApiUrl = "http://api.test/" });
+        Services.AddSingleton(new RemotePaymentsApiOptions { ApiUrl = "http://api.test/" });
         Services.AddSingleton(new MapRouterOptions { ApiUrl = "http://router.test/route/", UrlParameters = "" });
         Services.AddHttpClient("WebApiClient").ConfigurePrimaryHttpMessageHandler(() => new WebApi(this));
         Services.AddHttpClient(nameof(IOrganisationEnvironmentRegistry)).ConfigurePrimaryHttpMessageHandler(() => new WebApi(this));
         Services.AddHttpClient(nameof(IIdentityApiClient)).ConfigurePrimaryHttpMessageHandler(() => new WebApi(this));
         Services.GetRequiredService<DalleRioAuthenticationService>()
-            .SignIn([new Claim(ApplicationClaimsPrincipal.UserIdClaimType, Guid.NewGuid().ToString())]);
+            .SignIn([new Claim(ApplicationClaimsPrincipal.UserIdClaimType, Guid.NewGuid().ToString()), new Claim(ApplicationClaimsPrincipal.UserNameClaimType, "manager@dallerio.test")]);
     }
 
     protected IStringLocalizer<Global> L => Services.GetRequiredService<IStringLocalizer<Global>>();

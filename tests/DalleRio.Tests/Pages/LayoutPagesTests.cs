@@ -1,0 +1,53 @@
+using System.Globalization;
+using Bunit;
+using DalleRio.Web.Client.Shared;
+using Microsoft.AspNetCore.Components;
+
+namespace DalleRio.Tests.Pages;
+
+public class LayoutPagesTests : PagesContext
+{
+    private readonly Guid _messageId = Guid.NewGuid();
+    private readonly List<string> _seen = new();
+
+    public LayoutPagesTests() => CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("en-GB");
+
+    [Fact]
+    public void APosMessageStandsAboveThePageUntilItIsMarkedSeen()
+    {
+        var layout = RenderWithDialogs(builder =>
+        {
+            builder.OpenComponent<MainLayout>(0);
+            builder.AddAttribute(1, nameof(MainLayout.Body), (RenderFragment)(page => page.AddContent(0, "The page")));
+            builder.CloseComponent();
+        });
+
+        layout.WaitForAssertion(() => Assert.Contains("Till closes at nine", layout.Markup));
+        Assert.Contains("The page", layout.Markup);
+
+        Click(layout, L["Ok"].Value);
+
+        layout.WaitForAssertion(() => Assert.DoesNotContain("Till closes at nine", layout.Markup));
+        Assert.Equal($"/api/stores/{StoreId}/pos-messages/{_messageId}/set-seen", Assert.Single(_seen));
+        Assert.Contains("The page", layout.Markup);
+    }
+
+    protected override string Answer(HttpMethod method, string path, string body)
+    {
+        if (path.EndsWith("/set-seen"))
+        {
+            _seen.Add(path);
+            return "{}";
+        }
+
+        if (path == $"/api/stores/{StoreId}/pos-messages")
+            return _seen.Any() ? "[]" : $$"""[{"id":"{{_messageId}}","message":"Till closes at nine","messageType":2}]""";
+        if (path == $"/api/stores/{StoreId}")
+            return $$"""{"id":"{{StoreId}}","name":"Centrum","operationState":2}""";
+        if (path.StartsWith("/api/shifts/") || path.EndsWith("/order-app-bar-views"))
+            return "{}";
+        if (path.StartsWith("/api/employees/"))
+            return """{"firstName":"Store","surname":"Manager","language":"en-GB"}""";
+        return null;
+    }
+}
