@@ -8,7 +8,7 @@ using DalleRio.Application.Client.Components.Mud.Errors;
 using DalleRio.Application.Common.Options;
 using DalleRio.Application.Common.Options.BunnyCdnOptions;
 using DalleRio.Application.Identity;
-using DalleRio.Payments.Clients;
+using DalleRio.Web.Domain.Options;
 using DalleRio.Web.Client;
 using DalleRio.Web.Components.Store.Setting;
 using Microsoft.AspNetCore.Components;
@@ -39,7 +39,7 @@ public class SettingsTests : BunitContext, IAsyncLifetime
         Services.AddSingleton(new BunnyCdnUrlsOptions { PublicBaseUrl = "https://cdn.test" });
         Services.AddSingleton(new EnvironmentOptions());
         Services.AddSingleton(new DalleRioConnectAppOptions());
-        Services.AddHttpClient<IPaymentsApiClient, PaymentsApiClient>(httpClient => httpClient.BaseAddress = new Uri("http://payments.test/"));
+        Services.AddSingleton(new RemotePaymentsApiOptions { ApiUrl = "http://payments.test/" });
         Services.ConfigureAll<HttpClientFactoryOptions>(options =>
             options.HttpMessageHandlerBuilderActions.Add(builder => builder.PrimaryHandler = new Server(this)));
         Services.GetRequiredService<DalleRioAuthenticationService>().SignIn(
