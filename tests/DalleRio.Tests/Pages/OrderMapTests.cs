@@ -1,6 +1,8 @@
 using System.Text.Json;
 using Bunit;
+using DalleRio.Application.Menu.Composition;
 using DalleRio.Web.Client.Pages.Order.AssignedCourier;
+using DalleRio.Web.Client.Pages.Order.OrderMap;
 using DalleRio.Web.Domain;
 using DalleRio.Web.Domain.Models.Views;
 using Microsoft.AspNetCore.Components;
@@ -55,8 +57,40 @@ public class OrderMapTests : PagesContext
         Assert.Empty(_posted);
     }
 
+    /// <summary>
+    /// The undelivered orders are the delivery orders that are neither in correction nor in
+    /// progress, earliest delivery first.
+    /// </summary>
+    [Fact]
+    public void TheMapListsTheDeliveryOrdersStillToGoOut()
+    {
+        var provider = RenderWithDialogs(builder =>
+        {
+            builder.OpenComponent<OrderMap>(0);
+            builder.CloseComponent();
+        });
+
+        provider.WaitForAssertion(() => Assert.Equal(["12", "11"],
+            provider.FindAll(".order-column").Select(x => x.TextContent.Trim()).Where(x => x is "11" or "12" or "13" or "14")));
+    }
+
+    private static string Order(int ticket, SalesAreaTypes salesArea, ExternalOrderStatusTypes status, string deliveryTime) =>
+        $$"""{"orderId":"{{Guid.NewGuid()}}","externalOrderId":"{{Guid.NewGuid()}}","displayTicketNumber":{{ticket}},"salesAreaType":{{(int)salesArea}},"status":{{(int)status}},"deliveryTime":"2026-12-13T{{deliveryTime}}:00Z","promisedAt":"2026-12-13T{{deliveryTime}}:00Z","endTime":"2026-12-13T{{deliveryTime}}:00Z","payments":[]}""";
+
     protected override string Answer(HttpMethod method, string path, string body)
     {
+        if (path == $"/api/stores/{StoreId}")
+        {
+            return $$"""{"id":"{{StoreId}}","name":"Centre"}""";
+        }
+        if (path == $"/api/stores/{StoreId}/orders/external")
+        {
+            return "[" + string.Join(",",
+                Order(11, SalesAreaTypes.Delivery, ExternalOrderStatusTypes.New, "12:30"),
+                Order(12, SalesAreaTypes.Delivery, ExternalOrderStatusTypes.Preparing, "12:00"),
+                Order(13, SalesAreaTypes.Takeaway, ExternalOrderStatusTypes.New, "11:00"),
+                Order(14, SalesAreaTypes.Delivery, ExternalOrderStatusTypes.Correction, "11:00")) + "]";
+        }
         if (method == HttpMethod.Post && path.StartsWith("/api/employees/"))
         {
             lock (_posted)
