@@ -226,6 +226,9 @@ public class MainLayoutBase : LayoutComponentBase, IDisposable
         // Timer callbacks run on a thread-pool thread, so each refresh is marshalled back through
         // InvokeAsync onto the renderer's context. The handlers are attached only after the first
         // load, so the timer never fires before initial data exists.
+        // The layout may have been disposed (its timer with it) while it was loading.
+        if (_refreshTimer is null) return;
+
         _refreshTimer.Elapsed += (s, e) => InvokeAsync(GetNotificationsAsync);
         _refreshTimer.Elapsed += (s, e) => InvokeAsync(SetKPIHeaderIconValues);
         _refreshTimer.Elapsed += (s, e) => InvokeAsync(SetOrderAppBarModel);
