@@ -1,5 +1,10 @@
+using System.Security.Claims;
 using Bunit;
+using DalleRio.Application.Authorization.Claims;
+using DalleRio.Application.Client.Authorization;
+using DalleRio.Application.Identity;
 using DalleRio.Web.Client.Pages.Kitchen;
+using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using MudBlazor;
 
@@ -7,7 +12,37 @@ namespace DalleRio.Tests.Pages;
 
 public class KitchenPagesTests : PagesContext
 {
-    protected override string Answer(HttpMethod method, string path, string body) => null;
+    /// <summary>
+    /// The kitchen screen shows the store's kitchen orders as cards, each with its ticket number and
+    /// products.
+    /// </summary>
+    [Fact]
+    public void TheKitchenScreenShowsTheStoresOrders()
+    {
+        Services.GetRequiredService<IConfiguration>()["SignalRHubUrl"] = "http://hub.test/hubs/notifications";
+        Services.GetRequiredService<DalleRioAuthenticationService>().SignIn(
+        [
+            new Claim(ApplicationClaimsPrincipal.UserIdClaimType, Guid.NewGuid().ToString()),
+            new Claim(ApplicationClaims.Modules.Kitchen.Type, ApplicationClaims.Modules.Kitchen.Value)
+        ]);
+        var provider = RenderWithDialogs(builder =>
+        {
+            builder.OpenComponent<Kitchen>(0);
+            builder.CloseComponent();
+        });
+
+        provider.WaitForAssertion(() => Assert.Contains("#42", provider.Markup));
+        Assert.Contains("Margherita", provider.Markup);
+    }
+
+    protected override string Answer(HttpMethod method, string path, string body) =>
+        path == $"/api/stores/{StoreId}" ? "{}"
+        : path == $"/api/stores/{StoreId}/orders/external/kitchen-orders"
+            ? $$"""
+              [{"orderId":"{{Guid.NewGuid()}}","externalOrderId":"{{Guid.NewGuid()}}","status":8,"salesAreaType":2,"displayTicketNumber":42,
+                "customerName":"Ann","orderLines":[{"id":"{{Guid.NewGuid()}}","publicId":"p1","name":"Margherita","quantity":1}]}]
+              """
+            : null;
 
     [Fact]
     public async Task ScreenSetupGivesBackTheColumnCountItWasOpenedWith()
