@@ -13,6 +13,7 @@ using DalleRio.Web.Domain.Models.Resources;
 using DalleRio.Web.Domain.Models.Views;
 using DalleRio.Web.Domain.Settings.Store;
 using Microsoft.AspNetCore.Components;
+using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using MudBlazor;
 
@@ -26,6 +27,55 @@ public class NewOrderTests : PagesContext
     private readonly Guid _deliveryAreaId = Guid.NewGuid();
     private readonly List<JsonElement> _createdPayments = new();
     private readonly List<string> _sent = new();
+
+    public NewOrderTests()
+    {
+        // The hub's address, as wwwroot/appsettings.json gives it: the new-order page's customer-screen
+        // publisher builds its connection from it.
+        Services.GetRequiredService<IConfiguration>()["SignalRHubUrl"] = "http://hub.test/hubs/notifications";
+    }
+
+    /// <summary>
+    /// Two clicks on a pizza of 10 in the menu make one line of two; on a delivery the 2.50 fee is added until the
+    /// basket reaches the free-delivery threshold of 25.
+    /// </summary>
+    [Fact]
+    public async Task TheDeliveryFeeIsDroppedOnceTheBasketReachesTheFreeDeliveryThreshold()
+    {
+        var provider = RenderWithDialogs(builder =>
+        {
+            builder.OpenComponent<NewOrder>(0);
+            builder.CloseComponent();
+        });
+        var page = provider.FindComponent<NewOrder>();
+        provider.WaitForAssertion(() => Assert.NotEmpty(provider.FindAll("button").Where(b => b.TextContent.Trim() == "Bezorgen")));
+        page.Instance.DeliveryFeeModel = new DeliveryFeeModel { DeliveryFee = 2.50m, FreeDeliveryThreshold = 25m };
+        var culture = Services.GetRequiredService<IStoreSettingsCollection>().StoreSettings.CurrentCultureInfo;
+
+        var menus = provider.FindComponent<Menus>().Instance;
+        await page.InvokeAsync(() => menus.OnProductClicked.InvokeAsync(Product("Pizza", 10m)));
+        await page.InvokeAsync(() => menus.OnProductClicked.InvokeAsync(Product("Pizza", 10m)));
+        Assert.Equal(2, Assert.Single(page.Instance.ShoppingCarts).Quantity);
+        Assert.Equal(22.50m.Currency(culture), page.Find(".pr-6").TextContent.Trim());
+
+        await page.InvokeAsync(() => menus.OnProductClicked.InvokeAsync(Product("Salad", 5m)));
+        Assert.Equal(25m.Currency(culture), page.Find(".pr-6").TextContent.Trim());
+    }
+
+    private readonly Dictionary<string, FlatProduct> _products = new();
+
+    private ProductSelectedEventArguments Product(string name, decimal price)
+    {
+        if (!_products.TryGetValue(name, out var product))
+        {
+            _products[name] = product = new FlatProduct { Id = Guid.NewGuid(), Name = name, Price = price };
+        }
+        return new ProductSelectedEventArguments
+        {
+            ProductGroup = new FlatProductGroup { Id = Guid.NewGuid(), Name = "Menu", Products = [product] },
+            ChoiseProduct = new ProductChoiceModel { Product = product }
+        };
+    }
 
     /// <summary>
     /// 30 on invoice and 70 in cash on an order of 80 at the pick-up counter: the cash opens the drawer,
