@@ -32,8 +32,25 @@ public class LayoutPagesTests : PagesContext
         Assert.Contains("The page", layout.Markup);
     }
 
+    [Fact]
+    public void TheStartPageListsTheNewslettersAndQuestionsOfTheStaticDataProvider()
+    {
+        var page = RenderWithDialogs(builder =>
+        {
+            builder.OpenComponent<DalleRio.Web.Client.Pages.Index>(0);
+            builder.CloseComponent();
+        });
+
+        page.WaitForAssertion(() => Assert.Contains("Spring menu", page.Markup));
+        Assert.Contains("How do I close the day?", page.Markup);
+    }
+
     protected override string Answer(HttpMethod method, string path, string body)
     {
+        if (path == "/api/newsletters")
+            return """[{"title":"Spring menu","url":"http://news.test/1"}]""";
+        if (path == "/api/frequently-asked-questions")
+            return """[{"title":"How do I close the day?","url":"http://faq.test/1"}]""";
         if (path.EndsWith("/set-seen"))
         {
             _seen.Add(path);

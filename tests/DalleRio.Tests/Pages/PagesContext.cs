@@ -11,6 +11,7 @@ using DalleRio.Identity.Clients;
 using DalleRio.Identity.Registry;
 using DalleRio.Application.Localization.LanguageResources;
 using DalleRio.Web.Client;
+using DalleRio.Web.Components.Clients.StaticDataProviderApiClient;
 using DalleRio.Web.Domain.Options;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.Configuration;
@@ -45,6 +46,7 @@ public abstract class PagesContext : BunitContext, IAsyncLifetime
         Services.AddHttpClient("WebApiClient").ConfigurePrimaryHttpMessageHandler(() => new WebApi(this));
         Services.AddHttpClient(nameof(IOrganisationEnvironmentRegistry)).ConfigurePrimaryHttpMessageHandler(() => new WebApi(this));
         Services.AddHttpClient(nameof(IIdentityApiClient)).ConfigurePrimaryHttpMessageHandler(() => new WebApi(this));
+        Services.AddHttpClient(nameof(IStaticDataProviderApiClient)).ConfigurePrimaryHttpMessageHandler(() => new WebApi(this));
         Services.GetRequiredService<DalleRioAuthenticationService>()
             .SignIn([new Claim(ApplicationClaimsPrincipal.UserIdClaimType, Guid.NewGuid().ToString()), new Claim(ApplicationClaimsPrincipal.UserNameClaimType, "manager@dallerio.test")]);
     }
