@@ -34,7 +34,7 @@ public abstract class PagesContext : BunitContext, IAsyncLifetime
         JSInterop.Mode = JSRuntimeMode.Loose;
         JSInterop.Setup<string>("localStorage.getItem", _ => true).SetResult($$"""{"SelectedStoreId":"{{StoreId}}"}""");
         Services.AddSingleton<IConfiguration>(new ConfigurationBuilder()
-            .AddInMemoryCollection(new Dictionary<string, string> { ["WebApiUrl"] = "http://api.test/", ["StaticDataProviderUrl"] = "http://api.test/", ["IdentityUrl"] = "http://identity.test/" }).Build());
+            .AddInMemoryCollection(new Dictionary<string, string> { ["WebApiUrl"] = "http://api.test/", ["StaticDataProviderUrl"] = "http://api.test/", ["IdentityUrl"] = "http://identity.test/", ["SignalRHubUrl"] = "http://hub.test/hubs/notifications" }).Build());
         Services.AddWebClient();
         Services.AddSingleton(new RemoteOrganisationOptions { OrganisationId = Guid.NewGuid() });
         Services.AddSingleton(new BunnyCdnUrlsOptions { PublicBaseUrl = "http://cdn.test/" });
