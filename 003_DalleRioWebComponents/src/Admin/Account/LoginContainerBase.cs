@@ -11,7 +11,7 @@ namespace DalleRio.Web.Components.Admin.Account;
 
 /// <summary>
 /// Sign-in with email and password at the sign-in service whose address the setting "IdentityUrl"
-/// gives; the user it answers with becomes the signed-in user and OnValidLogin is raised.
+/// gives; the user it answers with, with its role and claims, becomes the signed-in user and OnValidLogin is raised.
 /// </summary>
 public class LoginContainerBase : MudComponentBase
 {
@@ -48,6 +48,12 @@ public class LoginContainerBase : MudComponentBase
                 new(ApplicationClaimsPrincipal.UserIdClaimType, (string)user["id"]),
                 new(ApplicationClaimsPrincipal.UserNameClaimType, $"{user["firstName"]} {user["lastName"]}".Trim())
             };
+            if ((string)user["role"] is { } role)
+            {
+                claims.Add(new Claim(ApplicationClaimsPrincipal.RoleClaimType, role));
+            }
+
+            claims.AddRange((user["claims"] as JsonArray ?? []).Select(i => new Claim((string)i, "true")));
             if ((string)(user["organisationId"] ?? OrganisationId?.Invoke().ToString()) is { } organisationId)
             {
                 claims.Add(new Claim(ApplicationClaimsPrincipal.OrganisationIdClaimType, organisationId));
