@@ -90,7 +90,7 @@ namespace DalleRio.Stubs.Server
         private readonly ConcurrentDictionary<string, JsonNode> _documents = new(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>
-        /// The seed file maps collection paths to their first items.
+        /// The seed file maps collection paths to their first items; an empty list makes an empty collection.
         /// </summary>
         public static ResourceStore Load(string seedFile)
         {
@@ -99,6 +99,7 @@ namespace DalleRio.Stubs.Server
             {
                 foreach (var (path, items) in seed)
                 {
+                    store._collections.GetOrAdd(Trim(path), _ => new(StringComparer.OrdinalIgnoreCase));
                     foreach (var item in items!.AsArray())
                     {
                         store.Add(path, item!.DeepClone());
