@@ -439,7 +439,7 @@ public class Customers : CustomersBase
                                 // SetInActive receives the row's own customer. After it runs, the
                                 // menu on the next render shows the opposite item, based on the
                                 // updated Active value.
-                                __builder6.AddAttribute(205, "OnAction", (object)Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<System.EventArgs>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<System.EventArgs>((object)this, _ => SetInActive(context.Item))));
+                                __builder6.AddAttribute(205, "OnClick", (object)Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<MouseEventArgs>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<MouseEventArgs>((object)this, _ => SetInActive(context.Item))));
                                 __builder6.AddAttribute(206, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder7) =>
                                 {
                                     __builder7.OpenComponent<MudBlazor.MudIcon>(207);
@@ -456,7 +456,7 @@ public class Customers : CustomersBase
                                 __builder6.OpenComponent<MudBlazor.MudMenuItem>(212);
                                 // This mirrors the branch above. SetActive receives this row's
                                 // customer.
-                                __builder6.AddAttribute(213, "OnAction", (object)Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<System.EventArgs>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<System.EventArgs>((object)this, _ => SetActive(context.Item))));
+                                __builder6.AddAttribute(213, "OnClick", (object)Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<MouseEventArgs>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<MouseEventArgs>((object)this, _ => SetActive(context.Item))));
                                 __builder6.AddAttribute(214, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder7) =>
                                 {
                                     __builder7.OpenComponent<MudBlazor.MudIcon>(215);

@@ -502,7 +502,7 @@ public class Employees : EmployeesBase
                                 __builder6.OpenComponent<MudBlazor.MudMenuItem>(262);
                                 __builder6.AddAttribute(263, "Icon", "fa fa-eye");
                                 __builder6.AddAttribute(264, "IconColor", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<MudBlazor.Color>(Color.Primary));
-                                __builder6.AddAttribute(265, "OnAction", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<System.EventArgs>(this, (System.EventArgs _) => ViewsEmployee(context.Item)));
+                                __builder6.AddAttribute(265, "OnClick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<MouseEventArgs>(this, (MouseEventArgs _) => ViewsEmployee(context.Item)));
                                 __builder6.AddAttribute(266, "Disabled", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.Boolean>(IsStoreOnTerminating));
                                 __builder6.AddAttribute(267, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder7) => {
                                     __builder7.AddContent(268, L["Display"].Value);
@@ -512,7 +512,7 @@ public class Employees : EmployeesBase
                                 __builder6.OpenComponent<MudBlazor.MudMenuItem>(270);
                                 __builder6.AddAttribute(271, "Icon", "fa fa-wallet");
                                 __builder6.AddAttribute(272, "IconColor", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<MudBlazor.Color>(Color.Secondary));
-                                __builder6.AddAttribute(273, "OnAction", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<System.EventArgs>(this, (System.EventArgs _) => ShowWalletModal(context.Item.Id)));
+                                __builder6.AddAttribute(273, "OnClick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<MouseEventArgs>(this, (MouseEventArgs _) => ShowWalletModal(context.Item.Id)));
                                 __builder6.AddAttribute(274, "Disabled", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.Boolean>(IsStoreOnTerminating));
                                 __builder6.AddAttribute(275, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder7) => {
                                     __builder7.AddContent(276, L["Wallet"].Value);
@@ -522,7 +522,7 @@ public class Employees : EmployeesBase
                                 __builder6.OpenComponent<MudBlazor.MudMenuItem>(278);
                                 __builder6.AddAttribute(279, "Icon", "fa fa-user-clock");
                                 __builder6.AddAttribute(280, "IconColor", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<MudBlazor.Color>(Color.Secondary));
-                                __builder6.AddAttribute(281, "OnAction", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<System.EventArgs>(this, (System.EventArgs _) => ShowShiftManagementModal(context.Item.Id)));
+                                __builder6.AddAttribute(281, "OnClick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<MouseEventArgs>(this, (MouseEventArgs _) => ShowShiftManagementModal(context.Item.Id)));
                                 __builder6.AddAttribute(282, "Disabled", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.Boolean>(IsStoreOnTerminating));
                                 __builder6.AddAttribute(283, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder7) => {
                                     __builder7.AddContent(284, L["DalleRio.Web.Client.Pages.Employees.Employees.Shifts"].Value);
@@ -532,7 +532,7 @@ public class Employees : EmployeesBase
                                 __builder6.OpenComponent<MudBlazor.MudMenuItem>(286);
                                 __builder6.AddAttribute(287, "Icon", "fa fa-eye-slash");
                                 __builder6.AddAttribute(288, "IconColor", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<MudBlazor.Color>(Color.Error));
-                                __builder6.AddAttribute(289, "OnAction", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<System.EventArgs>(this, (System.EventArgs _) => Deactivate(context.Item)));
+                                __builder6.AddAttribute(289, "OnClick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<MouseEventArgs>(this, (MouseEventArgs _) => Deactivate(context.Item)));
                                 // Deactivation is refused while the employee is on shift or has an
                                 // open balance. Those must be settled first. The same rule guards
                                 // Activate below.

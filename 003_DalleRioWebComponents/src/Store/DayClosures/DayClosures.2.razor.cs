@@ -165,7 +165,7 @@ public class DayClosures : DayClosuresBase
     private void BuildMenuItem(RenderTreeBuilder builder, int sequence, Func<EventArgs, System.Threading.Tasks.Task> action, string icon, string textKey)
     {
         builder.OpenComponent<MudMenuItem>(sequence);
-        builder.AddAttribute(sequence + 1, "OnAction", EventCallback.Factory.Create<EventArgs>(this, action));
+        builder.AddAttribute(sequence + 1, "OnClick", EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, action));
         builder.AddAttribute(sequence + 2, "ChildContent", (RenderFragment)(content =>
             BuildItemContent(content, sequence + 3, icon, textKey)));
         builder.CloseComponent();

@@ -325,7 +325,7 @@ public class Vehicles : VehiclesBase
                     buttons.AddAttribute(179, "ChildContent", new RenderFragment(menu =>
                     {
                         menu.OpenComponent<MudMenuItem>(180);
-                        menu.AddAttribute(181, "OnAction", EventCallback.Factory.Create<EventArgs>(this, _ => ViewsVehicle(vehicle)));
+                        menu.AddAttribute(181, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, _ => ViewsVehicle(vehicle)));
                         menu.AddAttribute(182, "ChildContent", new RenderFragment(menuItem =>
                         {
                             menuItem.OpenComponent<MudIcon>(183);
@@ -337,7 +337,7 @@ public class Vehicles : VehiclesBase
                         menu.CloseComponent();
 
                         menu.OpenComponent<MudMenuItem>(188);
-                        menu.AddAttribute(189, "OnAction", EventCallback.Factory.Create<EventArgs>(this, _ => DisplayHistory(vehicle.Id)));
+                        menu.AddAttribute(189, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, _ => DisplayHistory(vehicle.Id)));
                         menu.AddAttribute(190, "ChildContent", new RenderFragment(menuItem =>
                         {
                             menuItem.OpenComponent<MudIcon>(191);
@@ -353,7 +353,7 @@ public class Vehicles : VehiclesBase
                         // disabled and its label is swapped for a spinner. This stops the same
                         // vehicle from being deactivated twice.
                         menu.AddAttribute(197, "Disabled", IsButtonProcess(vehicle.Id));
-                        menu.AddAttribute(198, "OnAction", EventCallback.Factory.Create<EventArgs>(this, _ => Deactivate(vehicle)));
+                        menu.AddAttribute(198, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, _ => Deactivate(vehicle)));
                         menu.AddAttribute(199, "ChildContent", new RenderFragment(menuItem =>
                         {
                             menuItem.OpenComponent<MudIcon>(200);

@@ -264,7 +264,7 @@ namespace DalleRio.Web.Client.Shared
                 __builder2.CloseComponent();
             })); __builder.AddAttribute(126, "QuickAccessNavigation", (Microsoft.AspNetCore.Components.RenderFragment)((__builder2) => {
                 __builder2.OpenComponent<MudBlazor.MudMenuItem>(127);
-                __builder2.AddAttribute(128, "Link", "/orders");
+                __builder2.AddAttribute(128, "Href", "/orders");
                 __builder2.AddAttribute(129, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder3) => {
                     __builder3.OpenComponent<MudBlazor.MudIcon>(130);
                     __builder3.AddAttribute(131, "Icon", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.String>(DalleRio.Application.Client.Icon.ListUl.Solid));
@@ -280,7 +280,7 @@ namespace DalleRio.Web.Client.Shared
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(137, "\n        ");
                 __builder2.OpenComponent<MudBlazor.MudMenuItem>(138);
-                __builder2.AddAttribute(139, "Link", "/employees");
+                __builder2.AddAttribute(139, "Href", "/employees");
                 __builder2.AddAttribute(140, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder3) => {
                     __builder3.OpenComponent<MudBlazor.MudIcon>(141);
                     __builder3.AddAttribute(142, "Icon", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.String>(DalleRio.Application.Client.Icon.Users.Solid));
@@ -294,7 +294,7 @@ namespace DalleRio.Web.Client.Shared
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(148, "\n        ");
                 __builder2.OpenComponent<MudBlazor.MudMenuItem>(149);
-                __builder2.AddAttribute(150, "Link", "/settings");
+                __builder2.AddAttribute(150, "Href", "/settings");
                 // Settings stays visible but is disabled while the store is on termination, so
                 // users cannot open it from this menu.
                 __builder2.AddAttribute(151, "Disabled", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.Boolean>(IsStoreOnTermination));
@@ -315,7 +315,7 @@ namespace DalleRio.Web.Client.Shared
                 if (IsManagerOrStoreOwner)
                 {
                     __builder2.OpenComponent<MudBlazor.MudMenuItem>(161);
-                    __builder2.AddAttribute(162, "OnAction", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<System.EventArgs>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<System.EventArgs>(this, HandlePortalNavigation)));
+                    __builder2.AddAttribute(162, "OnClick", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<Microsoft.AspNetCore.Components.Web.MouseEventArgs>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, HandlePortalNavigation)));
                     __builder2.AddAttribute(163, "Style", "color:#2962FF;");
                     __builder2.AddAttribute(164, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder3) => {
                         __builder3.OpenComponent<MudBlazor.MudIcon>(165);
@@ -330,7 +330,7 @@ namespace DalleRio.Web.Client.Shared
                     __builder2.CloseComponent();
                 }
                 __builder2.OpenComponent<MudBlazor.MudMenuItem>(172);
-                __builder2.AddAttribute(173, "OnAction", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<System.EventArgs>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<System.EventArgs>(this, OnPos)));
+                __builder2.AddAttribute(173, "OnClick", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<Microsoft.AspNetCore.Components.Web.MouseEventArgs>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, OnPos)));
                 __builder2.AddAttribute(174, "Style", "color:#2962FF;");
                 __builder2.AddAttribute(175, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder3) => {
                     __builder3.OpenComponent<MudBlazor.MudIcon>(176);
@@ -349,7 +349,7 @@ namespace DalleRio.Web.Client.Shared
                 if (IsAllowEditMenu)
                 {
                     __builder2.OpenComponent<MudBlazor.MudMenuItem>(183);
-                    __builder2.AddAttribute(184, "OnAction", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<System.EventArgs>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<System.EventArgs>(this, OnEditMenu)));
+                    __builder2.AddAttribute(184, "OnClick", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<Microsoft.AspNetCore.Components.Web.MouseEventArgs>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, OnEditMenu)));
                     __builder2.AddAttribute(185, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder3) => {
                         __builder3.OpenComponent<MudBlazor.MudIcon>(186);
                         __builder3.AddAttribute(187, "Icon", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.String>(DalleRio.Application.Client.Icon.FileLines.Solid));
@@ -368,7 +368,7 @@ namespace DalleRio.Web.Client.Shared
                     __builder2.AddAttribute(194, "Text", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.String>((string)L["DalleRio.Common.Text.NotAuthorized"]));
                     __builder2.AddAttribute(195, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder3) => {
                         __builder3.OpenComponent<MudBlazor.MudMenuItem>(196);
-                        __builder3.AddAttribute(197, "OnAction", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<System.EventArgs>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<System.EventArgs>(this, OnEditMenu)));
+                        __builder3.AddAttribute(197, "OnClick", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<Microsoft.AspNetCore.Components.Web.MouseEventArgs>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, OnEditMenu)));
                         __builder3.AddAttribute(198, "Disabled", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.Boolean>(true));
                         __builder3.AddAttribute(199, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder4) => {
                             __builder4.OpenComponent<MudBlazor.MudIcon>(200);
