@@ -205,8 +205,8 @@ public class ReportsPage : ReportsPageBase
 		if (ReportType == ReportTypes.RevenuePerProduct)
 		{
 			builder.OpenComponent<MudCheckBox<bool>>(100);
-			builder.AddAttribute(101, "Checked", IsFutureOrder);
-			builder.AddAttribute(102, "CheckedChanged", EventCallback.Factory.Create<bool>(this, value => IsFutureOrder = value));
+			builder.AddAttribute(101, "Value", IsFutureOrder);
+			builder.AddAttribute(102, "ValueChanged", EventCallback.Factory.Create<bool>(this, value => IsFutureOrder = value));
 			builder.AddAttribute(103, "ChildContent", (RenderFragment)(checkBox => checkBox.AddContent(104, L["DalleRio.Web.Components.Store.Reports.RevenuePerProductReport.IsFutureProduct"].Value)));
 			builder.CloseComponent();
 		}
