@@ -162,13 +162,13 @@ namespace DalleRio.Web.Components.Store.Vehicle
         {
             builder.OpenComponent<MudExpansionPanel>(0);
             builder.AddAttribute(1, "Class", "mx-n3");
-            // The header text follows the expanded state. IsExpandedChanged writes the state back
+            // The header text follows the expanded state. ExpandedChanged writes the state back
             // so the label switches between show and hide.
             builder.AddAttribute(2, "Text", IsExpandedAdditionalInformation
                 ? L["DalleRio.Web.Client.Pages.Vehicle.InsertVehicle.HideAdditionalInformation"].Value
                 : L["DalleRio.Web.Client.Pages.Vehicle.InsertVehicle.ShowAdditionalInformation"].Value);
-            builder.AddAttribute(3, "IsExpanded", IsExpandedAdditionalInformation);
-            builder.AddAttribute(4, "IsExpandedChanged", EventCallback.Factory.Create<bool>(this, value => IsExpandedAdditionalInformation = value));
+            builder.AddAttribute(3, "Expanded", IsExpandedAdditionalInformation);
+            builder.AddAttribute(4, "ExpandedChanged", EventCallback.Factory.Create<bool>(this, value => IsExpandedAdditionalInformation = value));
             builder.AddAttribute(5, "ChildContent", (RenderFragment)(panelBuilder =>
             {
                 AddGrid(panelBuilder, 0, RenderInspectionDates);

@@ -302,10 +302,10 @@ public class MultiSafePayDialog : MultiSafePayDialogBase
         builder.OpenRegion(sequence);
         builder.OpenComponent<MudExpansionPanel>(0);
         builder.AddAttribute(1, "Class", "loyalty-system-expanded-panel");
-        builder.AddAttribute(2, "IsExpanded", isExpanded);
+        builder.AddAttribute(2, "Expanded", isExpanded);
         // The callback receives the new expanded state, so collapsing a panel passes false to the
         // handler as well.
-        builder.AddAttribute(3, "IsExpandedChanged", EventCallback.Factory.Create<bool>(this, onExpandedChanged));
+        builder.AddAttribute(3, "ExpandedChanged", EventCallback.Factory.Create<bool>(this, onExpandedChanged));
         builder.AddAttribute(4, "TitleContent", (RenderFragment)(title => AddMudText(title, 0, BoldFragment(titleKey))));
         builder.AddAttribute(5, "ChildContent", (RenderFragment)(body => AddMudText(body, 0, content)));
         builder.CloseComponent();

@@ -118,7 +118,7 @@ namespace DalleRio.Web.Components.Store.Setting.WebSite
                 __builder5.AddAttribute(48, "Style", "background-color:#FAFAFA !important; border: 1px solid #BDBDBD!important; width:400px!important;");
                 // The new expanded value is discarded; SetIsShow receives the site itself and
                 // decides how to update it.
-                __builder5.AddAttribute(49, "IsExpandedChanged", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<System.Boolean>(this, (bool _) => { SetIsShow(item); }));
+                __builder5.AddAttribute(49, "ExpandedChanged", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<System.Boolean>(this, (bool _) => { SetIsShow(item); }));
                 __builder5.AddAttribute(50, "TitleContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder6) => {
                 __builder6.OpenComponent<MudBlazor.MudGrid>(51);
                 __builder6.AddAttribute(52, "Spacing", 1);
