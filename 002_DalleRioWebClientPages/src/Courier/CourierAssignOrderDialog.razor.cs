@@ -213,7 +213,7 @@ public class CourierAssignOrderDialogBase : WebPageComponentBase
     {
         return await dialogService.ForComponent<CourierAssignOrderDialog>()
             .WithOption<bool?>(i => i.NoHeader, true)
-            .WithOption<bool?>(i => i.DisableBackdropClick, true)
+            .WithOption<bool?>(i => i.BackdropClick, false)
             .WithOption<MaxWidth?>(i => i.MaxWidth, MaxWidth.ExtraExtraLarge)
             .WithParameter(i => i.Courier, courier)
             .WithParameter(i => i.Couriers, couriers)
