@@ -688,7 +688,7 @@ namespace __Blazor.DalleRio.Web.Components.Store.Reports.RevenuePerProductReport
         __builder.AddAttribute(__seq4, "FixedHeader", __arg4);
         __builder.AddAttribute(__seq5, "FixedFooter", __arg5);
         __builder.AddAttribute(__seq6, "ColGroup", __arg6);
-        __builder.AddAttribute(__seq7, "ChildContent", __arg7);
+        __builder.AddAttribute(__seq7, "HeaderContent", __arg7);
         // RowTemplate is the only generic fragment, rendered once for each item with that item as
         // its argument.
         __builder.AddAttribute(__seq8, "RowTemplate", __arg8);
