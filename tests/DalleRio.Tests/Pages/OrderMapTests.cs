@@ -87,7 +87,7 @@ public class OrderMapTests : PagesContext
         {
             return "[" + string.Join(",",
                 Order(11, SalesAreaTypes.Delivery, ExternalOrderStatusTypes.New, "12:30"),
-                Order(12, SalesAreaTypes.Delivery, ExternalOrderStatusTypes.Preparing, "12:00"),
+                Order(12, SalesAreaTypes.Delivery, ExternalOrderStatusTypes.Accepted, "12:00"),
                 Order(13, SalesAreaTypes.Takeaway, ExternalOrderStatusTypes.New, "11:00"),
                 Order(14, SalesAreaTypes.Delivery, ExternalOrderStatusTypes.Correction, "11:00")) + "]";
         }
