@@ -47,6 +47,7 @@ public abstract class PagesContext : BunitContext, IAsyncLifetime
         Services.AddHttpClient(nameof(IOrganisationEnvironmentRegistry)).ConfigurePrimaryHttpMessageHandler(() => new WebApi(this));
         Services.AddHttpClient(nameof(IIdentityApiClient)).ConfigurePrimaryHttpMessageHandler(() => new WebApi(this));
         Services.AddHttpClient(nameof(IStaticDataProviderApiClient)).ConfigurePrimaryHttpMessageHandler(() => new WebApi(this));
+        Services.AddScoped(_ => new HttpClient(new WebApi(this)));
         Services.GetRequiredService<DalleRioAuthenticationService>()
             .SignIn([new Claim(ApplicationClaimsPrincipal.UserIdClaimType, Guid.NewGuid().ToString()), new Claim(ApplicationClaimsPrincipal.UserNameClaimType, "manager@dallerio.test")]);
     }
