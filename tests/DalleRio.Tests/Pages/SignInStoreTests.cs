@@ -1,10 +1,12 @@
 using System.Globalization;
 using Bunit;
 using DalleRio.Application.Identity;
+using DalleRio.Identity.Domain.Models.Stores;
 using DalleRio.Web.Client.Pages.Account;
 using DalleRio.Web.Client.Shared;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
+using MudBlazor;
 
 namespace DalleRio.Tests.Pages;
 
@@ -12,6 +14,7 @@ public class SignInStoreTests : PagesContext
 {
     private readonly Guid _userId = Guid.NewGuid();
     private readonly Guid _storeId = Guid.NewGuid();
+    private readonly List<Guid> _organisationStoreIds = new();
     private readonly JSRuntimeInvocationHandler<string> _savedUserData;
 
     public SignInStoreTests()
@@ -20,15 +23,26 @@ public class SignInStoreTests : PagesContext
         // Nothing is saved for the user yet.
         _savedUserData = JSInterop.Setup<string>("localStorage.getItem", _ => true);
         _savedUserData.SetResult(null);
+        _organisationStoreIds.Add(_storeId);
+    }
+
+    private IRenderedComponent<IComponent> SignIn()
+    {
+        var login = RenderWithDialogs(builder =>
+        {
+            builder.OpenComponent<Login>(0);
+            builder.CloseComponent();
+        });
+        login.FindAll("input")[0].Change("manager@dallerio.test");
+        login.FindAll("input")[1].Change("manager");
+        login.Find("button").Click();
+        return login;
     }
 
     [Fact]
     public void TheFirstSignInWithOneStoreSavesItAndTheLayoutStartsWithIt()
     {
-        var login = Render<Login>();
-        login.FindAll("input")[0].Change("manager@dallerio.test");
-        login.FindAll("input")[1].Change("manager");
-        login.Find("button").Click();
+        var login = SignIn();
 
         login.WaitForAssertion(() => Assert.EndsWith("/direct", Services.GetRequiredService<NavigationManager>().Uri));
         var saved = Assert.Single(JSInterop.Invocations["localStorage.setItem"]);
@@ -47,12 +61,30 @@ public class SignInStoreTests : PagesContext
         Assert.Equal(_storeId, layout.FindComponent<MainLayout>().Instance.StoreId);
     }
 
+    [Fact]
+    public void WithSeveralStoresTheSignInGoesOnOnceTheUserPicksOne()
+    {
+        var picked = Guid.NewGuid();
+        _organisationStoreIds.Add(picked);
+
+        var login = SignIn();
+
+        login.WaitForAssertion(() => Assert.Contains(L["DalleRio.Identity.Components.Login.Step.Titles.SelectStore"].Value, login.Markup));
+        Assert.False(JSInterop.Invocations["localStorage.setItem"].Any());
+        var select = login.FindComponent<MudSelect<Store>>();
+        login.InvokeAsync(() => select.Instance.ValueChanged.InvokeAsync(login.FindComponents<MudSelectItem<Store>>().Last().Instance.Value));
+        login.Find("button").Click();
+
+        login.WaitForAssertion(() => Assert.EndsWith("/direct", Services.GetRequiredService<NavigationManager>().Uri));
+        Assert.Contains(picked.ToString(), (string)Assert.Single(JSInterop.Invocations["localStorage.setItem"]).Arguments[1]);
+    }
+
     protected override string Answer(HttpMethod method, string path, string body)
     {
         if (path == "/api/account/login")
             return $$$"""{"token":"t","user":{"id":"{{{_userId}}}","firstName":"Store","lastName":"Manager","role":"Manager","storeIds":["{{{_storeId}}}"]}}""";
         if (path.StartsWith("/api/organisations/"))
-            return $$"""{"apiUri":"http://api.test/","stores":[{"id":"{{_storeId}}","name":"Centrum"}]}""";
+            return $$"""{"apiUri":"http://api.test/","stores":[{{string.Join(",", _organisationStoreIds.Select(i => $$"""{"id":"{{i}}","name":"{{i}}"}"""))}}]}""";
         if (path == $"/api/stores/{_storeId}")
             return $$"""{"id":"{{_storeId}}","name":"Centrum","operationState":2}""";
         if (path.StartsWith("/api/shifts/") || path.EndsWith("/order-app-bar-views"))
