@@ -120,13 +120,24 @@ namespace DalleRio.Stubs.Server
             return parent is not null && _collections.TryGetValue(parent, out var siblings) && siblings.TryGetValue(id, out var item) ? item : null;
         }
 
+        /// <summary>
+        /// An item posted without an id, or with the empty one, gets a new id; so does an item posted
+        /// inside it beside the empty id that names it (an order's "order" and "orderId").
+        /// </summary>
         public JsonNode Add(string path, JsonNode node)
         {
-            if (node is JsonObject item)
+            if (WithoutNulls(node) is JsonObject item)
             {
-                var id = IdOf(item) ?? Guid.NewGuid().ToString();
-                item["id"] = id;
-                _collections.GetOrAdd(Trim(path), _ => new(StringComparer.OrdinalIgnoreCase))[id] = item;
+                foreach (var (name, value) in item.ToList())
+                {
+                    if (name.EndsWith("Id") && item[name[..^2]] is JsonObject inner && value?.ToString() == Guid.Empty.ToString())
+                    {
+                        inner["id"] = NewId(IdOf(inner));
+                        item[name] = IdOf(inner);
+                    }
+                }
+                item["id"] = NewId(IdOf(item));
+                _collections.GetOrAdd(Trim(path), _ => new(StringComparer.OrdinalIgnoreCase))[IdOf(item)] = Prepare(path, item);
             }
             return node;
         }
@@ -134,14 +145,15 @@ namespace DalleRio.Stubs.Server
         public JsonNode Put(string path, JsonNode node)
         {
             path = Trim(path);
+            node = WithoutNulls(node);
             var (parent, id) = Split(path);
             if (parent is not null && _collections.TryGetValue(parent, out var items) && (items.ContainsKey(id) || IdOf(node as JsonObject) == id))
             {
-                return items[id] = node;
+                return items[id] = Prepare(parent, node);
             }
             if (_collections.TryGetValue(path, out var collection) && IdOf(node as JsonObject) is { } itemId)
             {
-                return collection[itemId] = node;
+                return collection[itemId] = Prepare(path, node);
             }
             return _documents[path] = node;
         }
@@ -155,6 +167,40 @@ namespace DalleRio.Stubs.Server
         }
 
         private static string IdOf(JsonObject item) => item?["id"]?.ToString() ?? item?["Id"]?.ToString();
+
+        private static string NewId(string id) => id is null || id == Guid.Empty.ToString() ? Guid.NewGuid().ToString() : id;
+
+        /// <summary>
+        /// The order list reads an external order's id as its "externalOrderId".
+        /// </summary>
+        private static JsonNode Prepare(string path, JsonNode node)
+        {
+            if (Trim(path).EndsWith("orders/external", StringComparison.OrdinalIgnoreCase) && node is JsonObject order && IdOf(order) is { } id)
+            {
+                order["externalOrderId"] = id;
+            }
+            return node;
+        }
+
+        /// <summary>
+        /// Null members are left out, so that the program reads a stored item into its view models,
+        /// whose members may not be nullable.
+        /// </summary>
+        private static JsonNode WithoutNulls(JsonNode node)
+        {
+            if (node is JsonObject item)
+            {
+                foreach (var (name, value) in item.ToList())
+                {
+                    if (value is null) item.Remove(name); else WithoutNulls(value);
+                }
+            }
+            else if (node is JsonArray list)
+            {
+                foreach (var value in list) WithoutNulls(value);
+            }
+            return node;
+        }
 
         private static string Trim(string path) => path.Split('?')[0].Trim('/');
 
