@@ -56,6 +56,16 @@ app.MapGet("/route/{**coordinates}", (string coordinates) =>
     return Results.Json(new { routes = new[] { new { distance, duration = distance / (30000 / 3600.0) } } });
 });
 
+// Order actions: the status (the body) and the order's comment are set on the stored external order.
+app.MapPut("/api/stores/{storeId}/orders/external/{id}/actions/set-status", async (string storeId, string id, HttpRequest request, ResourceStore store) =>
+    store.Get($"stores/{storeId}/orders/external/{id}") is JsonObject order
+        ? Results.Json(Set(order, "status", await ReadAsync(request)))
+        : Results.NotFound());
+app.MapPut("/api/stores/{storeId}/orders/external/{id}/actions/set-comment/{orderId}", async (string storeId, string id, HttpRequest request, ResourceStore store) =>
+    store.Get($"stores/{storeId}/orders/external/{id}") is JsonObject order
+        ? Results.Json(Set(order["order"] as JsonObject ?? order, "comment", await ReadAsync(request)).Root)
+        : Results.NotFound());
+
 app.MapGet("/api/{**path}", (string path, ResourceStore store) => store.Get(path) is { } node ? Results.Json(node) : Results.NotFound());
 app.MapPost("/api/{**path}", async (string path, HttpRequest request, ResourceStore store) => Results.Json(store.Add(path, await ReadAsync(request))));
 app.MapPut("/api/{**path}", async (string path, HttpRequest request, ResourceStore store) => Results.Json(store.Put(path, await ReadAsync(request))));
@@ -69,6 +79,12 @@ static JsonObject WithoutPassword(JsonObject user)
     var copy = user.DeepClone().AsObject();
     copy.Remove("password");
     return copy;
+}
+
+static JsonObject Set(JsonObject item, string member, JsonNode value)
+{
+    item[member] = value;
+    return item;
 }
 
 static async Task<JsonNode> ReadAsync(HttpRequest request)
