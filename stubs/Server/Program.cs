@@ -158,11 +158,26 @@ namespace DalleRio.Stubs.Server
             return node;
         }
 
+        /// <summary>
+        /// A list of settings put onto a list updates its items by key and adds the new keys; an item
+        /// put to its collection or its own path replaces it; anything else is the document at the path.
+        /// </summary>
         public JsonNode Put(string path, JsonNode node)
         {
             path = Trim(path);
             node = WithoutNulls(node);
             var (parent, id) = Split(path);
+            if (node is JsonArray list && list.All(i => i is JsonObject setting && setting["key"] is not null))
+            {
+                var settings = (Get(path) as JsonArray)?.Select(i => i.DeepClone()).ToList() ?? [];
+                foreach (var setting in list.Select(i => i.DeepClone().AsObject()))
+                {
+                    var index = settings.FindIndex(i => (string)i["key"] == (string)setting["key"]);
+                    setting["id"] = NewId(IdOf(setting) is { } settingId && settingId != Guid.Empty.ToString() ? settingId : index < 0 ? null : IdOf(settings[index].AsObject()));
+                    if (index < 0) settings.Add(setting); else settings[index] = setting;
+                }
+                return _documents[path] = new JsonArray(settings.ToArray());
+            }
             if (parent is not null && _collections.TryGetValue(parent, out var items) && (items.ContainsKey(id) || IdOf(node as JsonObject) == id))
             {
                 return items[id] = Prepare(parent, node);
