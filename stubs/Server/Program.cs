@@ -66,6 +66,16 @@ app.MapPut("/api/stores/{storeId}/orders/external/{id}/actions/set-comment/{orde
         ? Results.Json(Set(order["order"] as JsonObject ?? order, "comment", await ReadAsync(request)).Root)
         : Results.NotFound());
 
+// Phone calls: a new call and a changed one are published through the hub, as the phone integration's server does.
+app.MapPost("/api/stores/{storeId}/phone-calls", async (string storeId, HttpRequest request, ResourceStore store, IHubContext<NotificationHub> hub) =>
+    Results.Json(await PublishAsync(hub, "phone-call.created", store.Add($"stores/{storeId}/phone-calls", await ReadAsync(request)))));
+app.MapPut("/api/stores/{storeId}/phone-calls", async (string storeId, HttpRequest request, ResourceStore store, IHubContext<NotificationHub> hub) =>
+    Results.Json(await PublishAsync(hub, "phone-call.updated", store.Put($"stores/{storeId}/phone-calls", await ReadAsync(request)))));
+app.MapPost("/api/stores/{storeId}/phone-calls/{id}/actions/handled", async (string storeId, string id, ResourceStore store, IHubContext<NotificationHub> hub) =>
+    store.Get($"stores/{storeId}/phone-calls/{id}") is JsonObject call
+        ? Results.Json(await PublishAsync(hub, "phone-call.updated", Set(Set(call, "isHandled", true), "handledAt", DateTime.UtcNow)))
+        : Results.NotFound());
+
 app.MapGet("/api/{**path}", (string path, ResourceStore store) => store.Get(path) is { } node ? Results.Json(node) : Results.NotFound());
 app.MapPost("/api/{**path}", async (string path, HttpRequest request, ResourceStore store) => Results.Json(store.Add(path, await ReadAsync(request))));
 app.MapPut("/api/{**path}", async (string path, HttpRequest request, ResourceStore store) => Results.Json(store.Put(path, await ReadAsync(request))));
@@ -85,6 +95,17 @@ static JsonObject Set(JsonObject item, string member, JsonNode value)
 {
     item[member] = value;
     return item;
+}
+
+// The hub's message: its metadata and its content as JSON, sent to every connected client.
+static async Task<JsonNode> PublishAsync(IHubContext<NotificationHub> hub, string routingKey, JsonNode content)
+{
+    await hub.Clients.All.SendAsync("Receive", new JsonObject
+    {
+        ["metadata"] = new JsonObject { ["id"] = Guid.NewGuid(), ["correlationId"] = Guid.NewGuid(), ["timestamp"] = DateTime.UtcNow, ["routingKey"] = routingKey, ["groups"] = new JsonArray() },
+        ["contentJson"] = content.ToJsonString()
+    });
+    return content;
 }
 
 static async Task<JsonNode> ReadAsync(HttpRequest request)
