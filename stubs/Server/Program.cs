@@ -76,6 +76,35 @@ app.MapPost("/api/stores/{storeId}/phone-calls/{id}/actions/handled", async (str
         ? Results.Json(await PublishAsync(hub, "phone-call.updated", Set(Set(call, "isHandled", true), "handledAt", DateTime.UtcNow)))
         : Results.NotFound());
 
+// The web shop's switches set the status that its status route answers.
+app.MapPut("/api/ssc/stores/{storeId}/settings/{**action}", (string storeId, string action, ResourceStore store) =>
+{
+    var status = store.Get($"ssc/stores/{storeId}/status") as JsonObject ?? (JsonObject)store.Put($"ssc/stores/{storeId}/status", new JsonObject { ["storeId"] = storeId });
+    action = action.ToLowerInvariant();
+    var (member, value) = action switch
+    {
+        "open" => ("closed", false),
+        "closed" => ("closed", true),
+        "tempclosed" => ("tempClosed", true),
+        "delivery/activate" => ("deliveryActive", true),
+        "delivery/deactivate" => ("deliveryActive", false),
+        "takeout/activate" => ("takeOutActive", true),
+        "takeout/deactivate" => ("takeOutActive", false),
+        _ => (null, false)
+    };
+    if (member is null) return Results.NotFound();
+    if (action == "open") status["tempClosed"] = false;
+    return Results.Json(Set(status, member, value));
+});
+
+// A POS message once seen, and an operation state's note once seen by the customer, are marked so on the stored item.
+app.MapGet("/api/stores/{storeId}/pos-messages", (string storeId, ResourceStore store) =>
+    Results.Json(new JsonArray(store.List($"stores/{storeId}/pos-messages").Where(m => m["seen"]?.GetValue<bool>() != true).Select(m => m.DeepClone()).ToArray())));
+app.MapPost("/api/stores/{storeId}/pos-messages/{id}/set-seen", (string storeId, string id, ResourceStore store) =>
+    store.Get($"stores/{storeId}/pos-messages/{id}") is JsonObject message ? Results.Json(Set(message, "seen", true)) : Results.NotFound());
+app.MapPost("/api/stores/{storeId}/operationstate/{id}/seen-customer", (string storeId, string id, ResourceStore store) =>
+    store.Get($"stores/{storeId}/operationstate/histories/{id}") is JsonObject history ? Results.Json(Set(history, "seenByCustomer", true)) : Results.NotFound());
+
 app.MapGet("/api/{**path}", (string path, ResourceStore store) => store.Get(path) is { } node ? Results.Json(node) : Results.NotFound());
 app.MapPost("/api/{**path}", async (string path, HttpRequest request, ResourceStore store) => Results.Json(store.Add(path, await ReadAsync(request))));
 app.MapPut("/api/{**path}", async (string path, HttpRequest request, ResourceStore store) => Results.Json(store.Put(path, await ReadAsync(request))));
