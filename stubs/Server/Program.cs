@@ -156,7 +156,8 @@ namespace DalleRio.Stubs.Server
         private readonly ConcurrentDictionary<string, JsonNode> _documents = new(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>
-        /// The seed file maps collection paths to their first items; an empty list makes an empty collection.
+        /// The seed file maps collection paths to their first items; an empty list makes an empty
+        /// collection, and an object is the document at its path.
         /// </summary>
         public static ResourceStore Load(string seedFile)
         {
@@ -165,6 +166,11 @@ namespace DalleRio.Stubs.Server
             {
                 foreach (var (path, items) in seed)
                 {
+                    if (items is JsonObject document)
+                    {
+                        store._documents[Trim(path)] = document.DeepClone();
+                        continue;
+                    }
                     store._collections.GetOrAdd(Trim(path), _ => new(StringComparer.OrdinalIgnoreCase));
                     foreach (var item in items!.AsArray())
                     {
