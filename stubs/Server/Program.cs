@@ -56,6 +56,10 @@ app.MapGet("/route/{**coordinates}", (string coordinates) =>
     return Results.Json(new { routes = new[] { new { distance, duration = distance / (30000 / 3600.0) } } });
 });
 
+// The order list: each stored external order with the values its rows read under their own names.
+app.MapGet("/api/stores/{storeId}/orders/external", (string storeId, ResourceStore store) =>
+    Results.Json(new JsonArray(store.List($"stores/{storeId}/orders/external").Select(i => AsListed(store, storeId, i.DeepClone().AsObject())).ToArray())));
+
 // Order actions: the status (the body) and the order's comment are set on the stored external order.
 app.MapPut("/api/stores/{storeId}/orders/external/{id}/actions/set-status", async (string storeId, string id, HttpRequest request, ResourceStore store) =>
     store.Get($"stores/{storeId}/orders/external/{id}") is JsonObject order
@@ -118,6 +122,25 @@ static JsonObject WithoutPassword(JsonObject user)
     var copy = user.DeepClone().AsObject();
     copy.Remove("password");
     return copy;
+}
+
+// A listed order's id, promised time, sales area type, sales channel's name and payments, as the
+// order list's rows read them.
+static JsonObject AsListed(ResourceStore store, string storeId, JsonObject order)
+{
+    var listed = new Dictionary<string, JsonNode>
+    {
+        ["externalOrderId"] = order["id"],
+        ["endTime"] = order["promisedAt"],
+        ["salesAreaType"] = order["order"]?["salesAreaType"],
+        ["salesChannel"] = store.Get($"sales-channels/{order["salesChannelId"]}")?["name"],
+        ["payments"] = store.Get($"stores/{storeId}/orders/{order["orderId"]}/payments") ?? new JsonArray()
+    };
+    foreach (var (member, value) in listed.Where(i => i.Value is not null))
+    {
+        order[member] = value.DeepClone();
+    }
+    return order;
 }
 
 static JsonObject Set(JsonObject item, string member, JsonNode value)
@@ -209,7 +232,7 @@ namespace DalleRio.Stubs.Server
                     }
                 }
                 item["id"] = NewId(IdOf(item));
-                _collections.GetOrAdd(Trim(path), _ => new(StringComparer.OrdinalIgnoreCase))[IdOf(item)] = Prepare(path, item);
+                _collections.GetOrAdd(Trim(path), _ => new(StringComparer.OrdinalIgnoreCase))[IdOf(item)] = item;
             }
             return node;
         }
@@ -236,11 +259,11 @@ namespace DalleRio.Stubs.Server
             }
             if (parent is not null && _collections.TryGetValue(parent, out var items) && (items.ContainsKey(id) || IdOf(node as JsonObject) == id))
             {
-                return items[id] = Prepare(parent, node);
+                return items[id] = node;
             }
             if (_collections.TryGetValue(path, out var collection) && IdOf(node as JsonObject) is { } itemId)
             {
-                return collection[itemId] = Prepare(path, node);
+                return collection[itemId] = node;
             }
             return _documents[path] = node;
         }
@@ -256,18 +279,6 @@ namespace DalleRio.Stubs.Server
         private static string IdOf(JsonObject item) => item?["id"]?.ToString() ?? item?["Id"]?.ToString();
 
         private static string NewId(string id) => id is null || id == Guid.Empty.ToString() ? Guid.NewGuid().ToString() : id;
-
-        /// <summary>
-        /// The order list reads an external order's id as its "externalOrderId".
-        /// </summary>
-        private static JsonNode Prepare(string path, JsonNode node)
-        {
-            if (Trim(path).EndsWith("orders/external", StringComparison.OrdinalIgnoreCase) && node is JsonObject order && IdOf(order) is { } id)
-            {
-                order["externalOrderId"] = id;
-            }
-            return node;
-        }
 
         /// <summary>
         /// Null members are left out, so that the program reads a stored item into its view models,
