@@ -56,6 +56,59 @@ app.MapGet("/route/{**coordinates}", (string coordinates) =>
     return Results.Json(new { routes = new[] { new { distance, duration = distance / (30000 / 3600.0) } } });
 });
 
+// The order list: each stored external order with the values its rows read under their own names.
+app.MapGet("/api/stores/{storeId}/orders/external", (string storeId, ResourceStore store) =>
+    Results.Json(new JsonArray(store.List($"stores/{storeId}/orders/external").Select(i => AsListed(store, storeId, i.DeepClone().AsObject())).ToArray())));
+
+// Order actions: the status (the body) and the order's comment are set on the stored external order.
+app.MapPut("/api/stores/{storeId}/orders/external/{id}/actions/set-status", async (string storeId, string id, HttpRequest request, ResourceStore store) =>
+    store.Get($"stores/{storeId}/orders/external/{id}") is JsonObject order
+        ? Results.Json(Set(order, "status", await ReadAsync(request)))
+        : Results.NotFound());
+app.MapPut("/api/stores/{storeId}/orders/external/{id}/actions/set-comment/{orderId}", async (string storeId, string id, HttpRequest request, ResourceStore store) =>
+    store.Get($"stores/{storeId}/orders/external/{id}") is JsonObject order
+        ? Results.Json(Set(order["order"] as JsonObject ?? order, "comment", await ReadAsync(request)).Root)
+        : Results.NotFound());
+
+// Phone calls: a new call and a changed one are published through the hub, as the phone integration's server does.
+app.MapPost("/api/stores/{storeId}/phone-calls", async (string storeId, HttpRequest request, ResourceStore store, IHubContext<NotificationHub> hub) =>
+    Results.Json(await PublishAsync(hub, "phone-call.created", store.Add($"stores/{storeId}/phone-calls", await ReadAsync(request)))));
+app.MapPut("/api/stores/{storeId}/phone-calls", async (string storeId, HttpRequest request, ResourceStore store, IHubContext<NotificationHub> hub) =>
+    Results.Json(await PublishAsync(hub, "phone-call.updated", store.Put($"stores/{storeId}/phone-calls", await ReadAsync(request)))));
+app.MapPost("/api/stores/{storeId}/phone-calls/{id}/actions/handled", async (string storeId, string id, ResourceStore store, IHubContext<NotificationHub> hub) =>
+    store.Get($"stores/{storeId}/phone-calls/{id}") is JsonObject call
+        ? Results.Json(await PublishAsync(hub, "phone-call.updated", Set(Set(call, "isHandled", true), "handledAt", DateTime.UtcNow)))
+        : Results.NotFound());
+
+// The web shop's switches set the status that its status route answers.
+app.MapPut("/api/ssc/stores/{storeId}/settings/{**action}", (string storeId, string action, ResourceStore store) =>
+{
+    var status = store.Get($"ssc/stores/{storeId}/status") as JsonObject ?? (JsonObject)store.Put($"ssc/stores/{storeId}/status", new JsonObject { ["storeId"] = storeId });
+    action = action.ToLowerInvariant();
+    var (member, value) = action switch
+    {
+        "open" => ("closed", false),
+        "closed" => ("closed", true),
+        "tempclosed" => ("tempClosed", true),
+        "delivery/activate" => ("deliveryActive", true),
+        "delivery/deactivate" => ("deliveryActive", false),
+        "takeout/activate" => ("takeOutActive", true),
+        "takeout/deactivate" => ("takeOutActive", false),
+        _ => (null, false)
+    };
+    if (member is null) return Results.NotFound();
+    if (action == "open") status["tempClosed"] = false;
+    return Results.Json(Set(status, member, value));
+});
+
+// A POS message once seen, and an operation state's note once seen by the customer, are marked so on the stored item.
+app.MapGet("/api/stores/{storeId}/pos-messages", (string storeId, ResourceStore store) =>
+    Results.Json(new JsonArray(store.List($"stores/{storeId}/pos-messages").Where(m => m["seen"]?.GetValue<bool>() != true).Select(m => m.DeepClone()).ToArray())));
+app.MapPost("/api/stores/{storeId}/pos-messages/{id}/set-seen", (string storeId, string id, ResourceStore store) =>
+    store.Get($"stores/{storeId}/pos-messages/{id}") is JsonObject message ? Results.Json(Set(message, "seen", true)) : Results.NotFound());
+app.MapPost("/api/stores/{storeId}/operationstate/{id}/seen-customer", (string storeId, string id, ResourceStore store) =>
+    store.Get($"stores/{storeId}/operationstate/histories/{id}") is JsonObject history ? Results.Json(Set(history, "seenByCustomer", true)) : Results.NotFound());
+
 app.MapGet("/api/{**path}", (string path, ResourceStore store) => store.Get(path) is { } node ? Results.Json(node) : Results.NotFound());
 app.MapPost("/api/{**path}", async (string path, HttpRequest request, ResourceStore store) => Results.Json(store.Add(path, await ReadAsync(request))));
 app.MapPut("/api/{**path}", async (string path, HttpRequest request, ResourceStore store) => Results.Json(store.Put(path, await ReadAsync(request))));
@@ -69,6 +122,42 @@ static JsonObject WithoutPassword(JsonObject user)
     var copy = user.DeepClone().AsObject();
     copy.Remove("password");
     return copy;
+}
+
+// A listed order's id, promised time, sales area type, sales channel's name and payments, as the
+// order list's rows read them.
+static JsonObject AsListed(ResourceStore store, string storeId, JsonObject order)
+{
+    var listed = new Dictionary<string, JsonNode>
+    {
+        ["externalOrderId"] = order["id"],
+        ["endTime"] = order["promisedAt"],
+        ["salesAreaType"] = order["order"]?["salesAreaType"],
+        ["salesChannel"] = store.Get($"sales-channels/{order["salesChannelId"]}")?["name"],
+        ["payments"] = store.Get($"stores/{storeId}/orders/{order["orderId"]}/payments") ?? new JsonArray()
+    };
+    foreach (var (member, value) in listed.Where(i => i.Value is not null))
+    {
+        order[member] = value.DeepClone();
+    }
+    return order;
+}
+
+static JsonObject Set(JsonObject item, string member, JsonNode value)
+{
+    item[member] = value;
+    return item;
+}
+
+// The hub's message: its metadata and its content as JSON, sent to every connected client.
+static async Task<JsonNode> PublishAsync(IHubContext<NotificationHub> hub, string routingKey, JsonNode content)
+{
+    await hub.Clients.All.SendAsync("Receive", new JsonObject
+    {
+        ["metadata"] = new JsonObject { ["id"] = Guid.NewGuid(), ["correlationId"] = Guid.NewGuid(), ["timestamp"] = DateTime.UtcNow, ["routingKey"] = routingKey, ["groups"] = new JsonArray() },
+        ["contentJson"] = content.ToJsonString()
+    });
+    return content;
 }
 
 static async Task<JsonNode> ReadAsync(HttpRequest request)
@@ -90,7 +179,8 @@ namespace DalleRio.Stubs.Server
         private readonly ConcurrentDictionary<string, JsonNode> _documents = new(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>
-        /// The seed file maps collection paths to their first items; an empty list makes an empty collection.
+        /// The seed file maps collection paths to their first items; an empty list makes an empty
+        /// collection, and an object is the document at its path.
         /// </summary>
         public static ResourceStore Load(string seedFile)
         {
@@ -99,6 +189,11 @@ namespace DalleRio.Stubs.Server
             {
                 foreach (var (path, items) in seed)
                 {
+                    if (items is JsonObject document)
+                    {
+                        store._documents[Trim(path)] = document.DeepClone();
+                        continue;
+                    }
                     store._collections.GetOrAdd(Trim(path), _ => new(StringComparer.OrdinalIgnoreCase));
                     foreach (var item in items!.AsArray())
                     {
@@ -120,21 +215,48 @@ namespace DalleRio.Stubs.Server
             return parent is not null && _collections.TryGetValue(parent, out var siblings) && siblings.TryGetValue(id, out var item) ? item : null;
         }
 
+        /// <summary>
+        /// An item posted without an id, or with the empty one, gets a new id; so does an item posted
+        /// inside it beside the empty id that names it (an order's "order" and "orderId").
+        /// </summary>
         public JsonNode Add(string path, JsonNode node)
         {
-            if (node is JsonObject item)
+            if (WithoutNulls(node) is JsonObject item)
             {
-                var id = IdOf(item) ?? Guid.NewGuid().ToString();
-                item["id"] = id;
-                _collections.GetOrAdd(Trim(path), _ => new(StringComparer.OrdinalIgnoreCase))[id] = item;
+                foreach (var (name, value) in item.ToList())
+                {
+                    if (name.EndsWith("Id") && item[name[..^2]] is JsonObject inner && value?.ToString() == Guid.Empty.ToString())
+                    {
+                        inner["id"] = NewId(IdOf(inner));
+                        item[name] = IdOf(inner);
+                    }
+                }
+                item["id"] = NewId(IdOf(item));
+                _collections.GetOrAdd(Trim(path), _ => new(StringComparer.OrdinalIgnoreCase))[IdOf(item)] = item;
             }
             return node;
         }
 
+        /// <summary>
+        /// A list of settings put onto a list updates its items by key and adds the new keys; an item
+        /// put to its collection or its own path replaces it; anything else is the document at the path.
+        /// </summary>
         public JsonNode Put(string path, JsonNode node)
         {
             path = Trim(path);
+            node = WithoutNulls(node);
             var (parent, id) = Split(path);
+            if (node is JsonArray list && list.All(i => i is JsonObject setting && setting["key"] is not null))
+            {
+                var settings = (Get(path) as JsonArray)?.Select(i => i.DeepClone()).ToList() ?? [];
+                foreach (var setting in list.Select(i => i.DeepClone().AsObject()))
+                {
+                    var index = settings.FindIndex(i => (string)i["key"] == (string)setting["key"]);
+                    setting["id"] = NewId(IdOf(setting) is { } settingId && settingId != Guid.Empty.ToString() ? settingId : index < 0 ? null : IdOf(settings[index].AsObject()));
+                    if (index < 0) settings.Add(setting); else settings[index] = setting;
+                }
+                return _documents[path] = new JsonArray(settings.ToArray());
+            }
             if (parent is not null && _collections.TryGetValue(parent, out var items) && (items.ContainsKey(id) || IdOf(node as JsonObject) == id))
             {
                 return items[id] = node;
@@ -155,6 +277,28 @@ namespace DalleRio.Stubs.Server
         }
 
         private static string IdOf(JsonObject item) => item?["id"]?.ToString() ?? item?["Id"]?.ToString();
+
+        private static string NewId(string id) => id is null || id == Guid.Empty.ToString() ? Guid.NewGuid().ToString() : id;
+
+        /// <summary>
+        /// Null members are left out, so that the program reads a stored item into its view models,
+        /// whose members may not be nullable.
+        /// </summary>
+        private static JsonNode WithoutNulls(JsonNode node)
+        {
+            if (node is JsonObject item)
+            {
+                foreach (var (name, value) in item.ToList())
+                {
+                    if (value is null) item.Remove(name); else WithoutNulls(value);
+                }
+            }
+            else if (node is JsonArray list)
+            {
+                foreach (var value in list) WithoutNulls(value);
+            }
+            return node;
+        }
 
         private static string Trim(string path) => path.Split('?')[0].Trim('/');
 
