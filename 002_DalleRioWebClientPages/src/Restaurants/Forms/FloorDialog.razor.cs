@@ -35,17 +35,14 @@ public class FloorDialog : FloorDialogBase
         }));
         builder.AddAttribute(8, "DialogContent", (RenderFragment)(content =>
         {
-            // The form owns submit and cancel. Add and Cancel run only through its OnSubmit and
-            // OnCancel callbacks.
+            // The form owns submit and cancel. Add and Cancel run only through its OnValidSubmit and
+            // OnBack callbacks.
             content.OpenComponent<ApplicationMudForm<FloorViewModel>>(9);
-            content.AddAttribute(10, "Model", Model);
-            content.AddAttribute(11, "Title", (string)L["DalleRio.Web.Components.Restaurant.AddNewFloor"]);
-            content.AddAttribute(12, "OnSubmit", EventCallback.Factory.Create(this, Add));
-            content.AddAttribute(13, "ShowSubmit", true);
-            content.AddAttribute(14, "ShowCancel", true);
-            content.AddAttribute(15, "OnCancel", EventCallback.Factory.Create(this, Cancel));
+            content.AddAttribute(10, "Item", Model);
+            content.AddAttribute(12, "OnValidSubmit", EventCallback.Factory.Create(this, Add));
+            content.AddAttribute(15, "OnBack", EventCallback.Factory.Create(this, Cancel));
             // The context argument is ignored. The body binds to this component's Model directly,
-            // so it must be the same instance passed as the form's Model.
+            // so it must be the same instance passed as the form's Item.
             content.AddAttribute(16, "ChildContent", (RenderFragment<FloorViewModel>)(context => form => BuildFormContent(form)));
             content.CloseComponent();
         }));

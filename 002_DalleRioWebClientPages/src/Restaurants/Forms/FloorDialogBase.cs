@@ -2,6 +2,7 @@ using DalleRio.Application.Client.Components.Mud;
 using DalleRio.Application.Client.Extensions;
 using DalleRio.Web.Client.Pages.Restaurants.Models;
 using DalleRio.Web.Components;
+using FluentValidation;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 
@@ -38,5 +39,16 @@ public class FloorDialogBase : WebPageComponentBase
         if (Model.ImageUrl.IsNotNullOrWhiteSpace()) style += $"background-image:url({Model.ImageUrl}); background-size:100% 100%;";
 
         return style;
+    }
+}
+
+/// <summary>
+/// The rules the add-floor form looks up for its model: a floor needs a name.
+/// </summary>
+public class FloorViewModelValidator : AbstractValidator<FloorViewModel>
+{
+    public FloorViewModelValidator()
+    {
+        RuleFor(i => i.Name).NotEmpty();
     }
 }

@@ -3,6 +3,7 @@ using DalleRio.Application.Client.Components.Mud;
 using DalleRio.Web.Client.Pages.Restaurants.Enums;
 using DalleRio.Web.Client.Pages.Restaurants.Models;
 using DalleRio.Web.Components;
+using FluentValidation;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 
@@ -90,5 +91,16 @@ public class ItemDialogBase : WebPageComponentBase
                                  ? ItemType.RoundTable
                                  : ItemType.Table;
         }
+    }
+}
+
+/// <summary>
+/// The rules the table and accessory form looks up for its model: an item needs a name.
+/// </summary>
+public class ItemViewModelValidator : AbstractValidator<ItemViewModel>
+{
+    public ItemViewModelValidator()
+    {
+        RuleFor(i => i.Name).NotEmpty();
     }
 }
