@@ -10,7 +10,7 @@ using MudBlazor;
 
 namespace DalleRio.Web.Components.Store.Vehicle;
 
-[Route("/vehicles/{VehicleId}")]
+[Route("/vehicles/{VehicleId:guid}")]
 public class Vehicle : VehicleBase
 {
     protected override void BuildRenderTree(RenderTreeBuilder builder)
@@ -418,10 +418,10 @@ public class Vehicle : VehicleBase
             grid.AddAttribute(183, "Text", IsExpandedAdditionalInformation
                 ? (string)L["DalleRio.Web.Client.Pages.Vehicle.InsertVehicle.HideAdditionalInformation"]
                 : (string)L["DalleRio.Web.Client.Pages.Vehicle.InsertVehicle.ShowAdditionalInformation"]);
-            grid.AddAttribute(184, "IsExpanded", IsExpandedAdditionalInformation);
+            grid.AddAttribute(184, "Expanded", IsExpandedAdditionalInformation);
             // The expanded state is kept in the component, not only inside the panel. This lets it
             // survive re-renders and drive the title text above.
-            grid.AddAttribute(185, "IsExpandedChanged", EventCallback.Factory.Create<bool>(this, value => IsExpandedAdditionalInformation = value));
+            grid.AddAttribute(185, "ExpandedChanged", EventCallback.Factory.Create<bool>(this, value => IsExpandedAdditionalInformation = value));
             grid.AddAttribute(186, "ChildContent", (RenderFragment)(panel =>
             {
                 panel.OpenComponent<MudGrid>(187);
