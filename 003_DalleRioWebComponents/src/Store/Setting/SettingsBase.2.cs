@@ -412,8 +412,9 @@ public partial class SettingsBase : MudComponentBase
 
 	protected IEnumerable<string?> ValidateSmsSenderName(string name)
 	{
-		// Null, empty and one-character names fail. Yielding nothing means the name is valid, and
-		// there is no upper length limit here.
+		// Null, empty and one-character names fail, and only while SMS is on. Yielding nothing
+		// means the name is valid, and there is no upper length limit here.
+		if (!SettingsModel.SmsManagementSettings.IsSmsEnable) yield break;
 		if (name.IsNullOrEmpty() || name.Length < 2)
 			yield return L["DalleRio.Web.Components.Store.Settings.Validation.SenderNameValidation"];
 	}
