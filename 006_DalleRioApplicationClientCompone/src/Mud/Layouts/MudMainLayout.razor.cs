@@ -34,12 +34,7 @@ namespace DalleRio.Application.Client.Components.Mud.Layouts
             // Whitespace markup only keeps the output aligned with the markup layout. It has no
             // visual effect.
             builder.AddMarkupContent(2, "\n");
-            builder.OpenComponent<MudDialogProvider>(3);
-            builder.CloseComponent();
-            builder.AddMarkupContent(4, "\n");
             builder.OpenComponent<MudSnackbarProvider>(5);
-            builder.CloseComponent();
-            builder.OpenComponent<MudPopoverProvider>(5);
             builder.CloseComponent();
             builder.AddMarkupContent(6, "\n\n");
 
@@ -63,10 +58,17 @@ namespace DalleRio.Application.Client.Components.Mud.Layouts
 
         private void RenderErrorHandler(RenderTreeBuilder builder)
         {
-            // The error handler wraps only the layout. The theme, dialog and snackbar providers
-            // sit outside it and keep working when content below throws.
+            // The dialog and popover providers sit inside the error handler, so dialogs and menus
+            // receive it as IErrorHandler like the pages do.
             builder.OpenComponent<MudErrorHandler>(13);
-            builder.AddAttribute(14, "ChildContent", (RenderFragment)RenderLayout);
+            builder.AddAttribute(14, "ChildContent", (RenderFragment)(handler =>
+            {
+                handler.OpenComponent<MudDialogProvider>(3);
+                handler.CloseComponent();
+                handler.OpenComponent<MudPopoverProvider>(4);
+                handler.CloseComponent();
+                RenderLayout(handler);
+            }));
             builder.CloseComponent();
         }
 
