@@ -57,7 +57,8 @@ namespace DalleRio.Application.Client.Components.Discount
 
             // A single discount replaces the one there, so it is weighed against the whole total.
             var others = IsSingleDiscount ? new List<AddDiscountModel>() : Discounts;
-            var discount = type == DiscountType.Value ? Value : TotalAmount * Value / 100;
+            // A percentage is rounded to the store currency's cents, as the basket's amounts are.
+            var discount = type == DiscountType.Value ? Value : decimal.Round(TotalAmount * Value / 100, StoreCultureInfo.NumberFormat.CurrencyDecimalDigits);
             if (discount > TotalAmount - others.Sum(x => x.Discount))
             {
                 Snackbar.Add(L["DalleRio.Application.Client.Components.Discount.AddDiscountDialog.DiscountAmountCantGreaterTotalAmount"], Severity.Warning);
