@@ -126,8 +126,19 @@ window.mapBlazor = (() => {
         (markers ?? []).forEach(m => map.markers.push({ id: m.id ?? m.Id, p: markerPoint(m), color: m.colorHex ?? m.ColorHex ?? m.color ?? color, title: m.title ?? m.Title ?? '', kind: color }));
         draw(mapId);
     };
+    // The stored route's coordinates (GeoJSON, or a router's first route), else the straight line to the route point.
+    const routeLine = (from, route, routeData) => {
+        let data = routeData;
+        try { if (typeof data === 'string') data = JSON.parse(data); } catch { data = null; }
+        const coordinates = data?.routes?.[0]?.geometry?.coordinates ?? data?.geometry?.coordinates ?? data?.coordinates ?? data;
+        return Array.isArray(coordinates) && coordinates.length > 1 ? coordinates.map(point) : [from, point(route)];
+    };
     return {
-        create: (mapId, showFullscreen, marker, route, routeData) => { const map = get(mapId); map.markers = []; map.lines = []; add(mapId, false, [marker], '#000000'); },
+        create: (mapId, showFullscreen, marker, route, routeData) => {
+            const map = get(mapId); map.markers = []; map.lines = [];
+            if (route) map.lines.push(routeLine(markerPoint(marker), route, routeData));
+            add(mapId, false, [marker], '#000000');
+        },
         showMap: (mapId) => draw(mapId),
         locateTo: (mapId, value) => { add(mapId, false, [{ id: 'located', point: value }], '#d32f2f'); },
         drawShape: (mapId, shapeType, shape) => {
@@ -136,7 +147,7 @@ window.mapBlazor = (() => {
             get(mapId).lines.push(flat(coordinates.coordinates ?? coordinates).map(point));
             draw(mapId);
         },
-        showRoute: (mapId, route, routeData) => { const map = get(mapId); map.lines.push([markerPoint(map.markers[0] ?? {}), point(route)]); draw(mapId); },
+        showRoute: (mapId, route, routeData) => { const map = get(mapId); map.lines.push(routeLine(markerPoint(map.markers[0] ?? {}), route, routeData)); draw(mapId); },
         showOptimalRoute: (mapId, coordinates) => { get(mapId).lines = [(coordinates ?? []).map(point)]; draw(mapId); },
         showStreetView: (streetViewId, base64Image) => {
             const element = document.getElementById(streetViewId);

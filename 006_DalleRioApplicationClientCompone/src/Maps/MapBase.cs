@@ -125,8 +125,8 @@ namespace DalleRio.Application.Client.Components.Maps
                 {
                     var marker = new MapMarkerModel(Guid.Empty, Point.Value, Icon, "#000000", false, "", "");
                     // The route is drawn only when there is a route point, non-blank route data
-                    // and the Navigation view.
-                    if (Route.HasValue && RouteData.IsNotNullOrWhiteSpace() && ViewType == MapViewType.Navigation)
+                    // and the Navigation or Route view.
+                    if (Route.HasValue && RouteData.IsNotNullOrWhiteSpace() && ViewType is MapViewType.Navigation or MapViewType.Route)
                         await JsRuntime.InvokeVoidAsync("window.mapBlazor.create", MapId, ShowFullscreen, marker, Route.Value, RouteData);
                     else
                         await JsRuntime.InvokeVoidAsync("window.mapBlazor.create", MapId, ShowFullscreen, marker);
