@@ -157,10 +157,11 @@ public partial class NewOrderBase : WebPageComponentBase
         SalesAreas = SelectedMenu.MasterData.SalesArea.SalesAreas;
 
         //NOTE: restore the selected sales area for powering menu
-        if (IsEditMode && SelectedSalesArea != null && DefaultSalesArea == null)
+        if (IsEditMode && SelectedSalesArea != null && SalesAreas.Any(i => i.Id == SelectedSalesArea.Id))
         {
-            // In edit mode the sales area already loaded from the order is kept the first time.
-            // Otherwise the menu's default sales area is used, falling back to the first one.
+            // In edit mode the sales area already loaded from the order is kept, however often the
+            // menu reports its change, as long as the menu holds it. Otherwise the menu's default
+            // sales area is used, falling back to the first one.
             DefaultSalesArea = SelectedSalesArea;
         }
         else
