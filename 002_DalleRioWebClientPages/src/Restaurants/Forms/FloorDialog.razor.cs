@@ -168,9 +168,8 @@ public class FloorDialog : FloorDialogBase
         general.AddMarkupContent(77, "\n                    ");
 
         general.OpenComponent<MudColorPicker>(78);
-        // "@bind" is passed as a plain attribute name here. It is not the Razor bind directive, so
-        // no ValueChanged callback is wired for the colour.
-        general.AddAttribute(79, "@bind", Model.BackgroundColor);
+        general.AddAttribute(79, "Text", Model.BackgroundColor);
+        general.AddAttribute(143, "TextChanged", EventCallback.Factory.Create<string>(this, value => Model.BackgroundColor = value));
         general.AddAttribute(80, "Immediate", "true");
         general.AddAttribute(81, "Class", "mb-1");
         general.AddAttribute(82, "Margin", Margin.Dense);
