@@ -75,6 +75,24 @@ public class SettingsTests : BunitContext, IAsyncLifetime
         Assert.Empty(settings.Validate("https://cm.test/orders"));
     }
 
+    /// <summary>
+    /// With SMS off an empty sender name doesn't hold the save back; with SMS on it needs two
+    /// characters.
+    /// </summary>
+    [Fact]
+    public void TheSenderNameIsCheckedOnlyWhileSmsIsOn()
+    {
+        var page = RenderPage<SmsSettings>();
+        var settings = page.FindComponent<SmsSettings>().Instance;
+        page.WaitForAssertion(() => Assert.NotNull(settings.SettingsModel), TimeSpan.FromSeconds(10));
+
+        Assert.Empty(settings.Validate(""));
+        settings.SettingsModel.SmsManagementSettings.IsSmsEnable = true;
+        Assert.NotEmpty(settings.Validate(""));
+        Assert.NotEmpty(settings.Validate("D"));
+        Assert.Empty(settings.Validate("DalleRio"));
+    }
+
     public Task InitializeAsync() => Task.CompletedTask;
 
     Task IAsyncLifetime.DisposeAsync() => DisposeAsync().AsTask();
@@ -82,6 +100,11 @@ public class SettingsTests : BunitContext, IAsyncLifetime
     private class CmcomSettings : Settings
     {
         public string Validate(string link) => ValidateCMcomLink(link);
+    }
+
+    private class SmsSettings : Settings
+    {
+        public IEnumerable<string> Validate(string name) => ValidateSmsSenderName(name).ToList();
     }
 
     private IRenderedComponent<IComponent> RenderPage<TPage>() where TPage : SettingsBase => Render(builder =>
