@@ -1,7 +1,8 @@
 namespace DalleRio.Web.Domain;
 
 /// <summary>
-/// The stages an external order passes through, from new to completed or cancelled.
+/// The stages an external order passes through, from new to completed or cancelled. The stages on
+/// the road come before ReadyForDelivery, as the courier page keeps the orders below it open.
 /// </summary>
 public enum ExternalOrderStatusTypes
 {
@@ -19,11 +20,11 @@ public enum ExternalOrderStatusTypes
     Procured,
     Ready,
     ReadyToServe,
-    ReadyForDelivery,
     InDelivery,
     OnDelivery,
     OutForDelivery,
     Underway,
+    ReadyForDelivery,
     Delivered,
     Completing,
     Completed,
