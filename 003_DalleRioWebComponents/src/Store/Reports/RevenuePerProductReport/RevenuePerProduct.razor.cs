@@ -696,21 +696,21 @@ namespace __Blazor.DalleRio.Web.Components.Store.Reports.RevenuePerProductReport
         __builder.CloseComponent();
         }
         /// <summary>
-        /// This sort label sets only SortLabel and the header content, so no initial direction
+        /// This sort label sets only SortBy and the header content, so no initial direction
         /// applies.
         /// </summary>
         public static void CreateMudTableSortLabel_2<T>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Func<T, object> __arg0, int __seq1, global::Microsoft.AspNetCore.Components.RenderFragment __arg1)
         {__builder.OpenComponent<global::MudBlazor.MudTableSortLabel<T>>(seq);
-        __builder.AddAttribute(__seq0, "SortLabel", __arg0);
+        __builder.AddAttribute(__seq0, "SortBy", __arg0);
         __builder.AddAttribute(__seq1, "ChildContent", __arg1);
         __builder.CloseComponent();
         }
         /// <summary>
-        /// This one also sets only SortLabel and content, and is used for the order-count column.
+        /// This one also sets only SortBy and content, and is used for the order-count column.
         /// </summary>
         public static void CreateMudTableSortLabel_4<T>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Func<T, object> __arg0, int __seq1, global::Microsoft.AspNetCore.Components.RenderFragment __arg1)
         {__builder.OpenComponent<global::MudBlazor.MudTableSortLabel<T>>(seq);
-        __builder.AddAttribute(__seq0, "SortLabel", __arg0);
+        __builder.AddAttribute(__seq0, "SortBy", __arg0);
         __builder.AddAttribute(__seq1, "ChildContent", __arg1);
         __builder.CloseComponent();
         }
@@ -719,18 +719,18 @@ namespace __Blazor.DalleRio.Web.Components.Store.Reports.RevenuePerProductReport
         /// </summary>
         public static void CreateMudTableSortLabel_1<T>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Func<T, object> __arg0, int __seq1, global::Microsoft.AspNetCore.Components.RenderFragment __arg1)
         {__builder.OpenComponent<global::MudBlazor.MudTableSortLabel<T>>(seq);
-        __builder.AddAttribute(__seq0, "SortLabel", __arg0);
+        __builder.AddAttribute(__seq0, "SortBy", __arg0);
         __builder.AddAttribute(__seq1, "ChildContent", __arg1);
         __builder.CloseComponent();
         }
         /// <summary>
         /// This is the only helper that also sets InitialDirection. InitialDirection is written
-        /// before SortLabel, and the caller's sequence numbers follow that order.
+        /// before SortBy, and the caller's sequence numbers follow that order.
         /// </summary>
         public static void CreateMudTableSortLabel_3<T>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::MudBlazor.SortDirection __arg0, int __seq1, global::System.Func<T, object> __arg1, int __seq2, global::Microsoft.AspNetCore.Components.RenderFragment __arg2)
         {__builder.OpenComponent<global::MudBlazor.MudTableSortLabel<T>>(seq);
         __builder.AddAttribute(__seq0, "InitialDirection", __arg0);
-        __builder.AddAttribute(__seq1, "SortLabel", __arg1);
+        __builder.AddAttribute(__seq1, "SortBy", __arg1);
         __builder.AddAttribute(__seq2, "ChildContent", __arg2);
         __builder.CloseComponent();
         }
