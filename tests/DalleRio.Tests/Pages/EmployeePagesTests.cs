@@ -63,8 +63,35 @@ public class EmployeePagesTests : PagesContext
         Assert.DoesNotContain("Casimir", provider.Markup);
     }
 
+    /// <summary>
+    /// Saving an employee sends back the colour its picker shows, #0b13c0, as the same packed ARGB
+    /// value: the picker's text carries no alpha part to be read into it.
+    /// </summary>
+    [Fact]
+    public async Task SavingAnEmployeeKeepsItsChosenColour()
+    {
+        var provider = RenderWithDialogs();
+        await provider.InvokeAsync(() => Services.GetRequiredService<IDialogService>().ShowAsync<Employee>("", new DialogParameters
+        {
+            { nameof(Employee.EmployeeId), _employeeId },
+            { nameof(Employee.Employees), new List<StoreEmployeeListViewModel>() },
+        }));
+        Click(provider, L["Edit"]);
+        provider.WaitForAssertion(() => Assert.Contains("#0b13c0", provider.FindAll("input").Select(i => i.GetAttribute("value"))));
+
+        await provider.Find("form").SubmitAsync();
+
+        provider.WaitForAssertion(() => Assert.Contains("\"displayColor\":-16051264,", _savedEmployee));
+    }
+
+    private readonly Guid _employeeId = Guid.NewGuid();
+    private string _savedEmployee;
+
     protected override string Answer(HttpMethod method, string path, string body) =>
         path == $"/api/stores/{StoreId}" ? "{}"
+        : path == $"/api/employees/{_employeeId}" ? $$"""{"id":"{{_employeeId}}","firstName":"Dirk","surname":"Kleur","displayColor":-16051264,"employeeType":{{1L << 17}}}"""
+        : path == "/api/employees" && method == HttpMethod.Put ? _savedEmployee = body
+        : path == $"/api/users/{_employeeId}" ? $$"""{"id":"{{_employeeId}}","email":"dirk@dallerio.test"}"""
         : path == $"/api/stores/{StoreId}/employees"
             ? $$"""
               [{"id":"{{Guid.NewGuid()}}","firstName":"Annelies","primairyRole":{{1L << 17}},"isActive":true,"currentShift":null},

@@ -5,8 +5,10 @@ using DalleRio.Application.Client.Authorization;
 using DalleRio.Application.Identity;
 using DalleRio.Web.Client.Pages.Reports;
 using DalleRio.Web.Components.Store.Reports;
+using DalleRio.Web.Domain.Enums;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
+using MudBlazor;
 
 namespace DalleRio.Tests.Pages;
 
@@ -42,6 +44,43 @@ public class ReportPagesTests : PagesContext
         provider.WaitForAssertion(() => Assert.Equal(StoreId, provider.FindComponent<ReportsPage>().Instance.StoreId));
     }
 
+    /// <summary>
+    /// Revenue per product shows its sortable header over the store's products, opening sorted by
+    /// their share of the revenue, largest first.
+    /// </summary>
+    [Fact]
+    public async Task RevenuePerProductShowsItsHeaderOverTheProductsLargestShareFirst()
+    {
+        Services.GetRequiredService<DalleRioAuthenticationService>().SignIn(
+        [
+            new Claim(ApplicationClaimsPrincipal.UserIdClaimType, Guid.NewGuid().ToString()),
+            new Claim(ApplicationClaims.Finance.Reports.Type, ApplicationClaims.Finance.Reports.Value)
+        ]);
+        var provider = RenderWithDialogs(builder =>
+        {
+            builder.OpenComponent<Reports>(0);
+            builder.CloseComponent();
+        });
+        provider.WaitForAssertion(() => Assert.Equal(StoreId, provider.FindComponent<ReportsPage>().Instance.StoreId));
+        var select = provider.FindComponent<MudSelect<ReportTypes>>();
+        await select.InvokeAsync(() => select.Instance.ValueChanged.InvokeAsync(ReportTypes.RevenuePerProduct));
+
+        Click(provider, L["Generate"]);
+
+        const string texts = "DalleRio.Web.Components.Store.Reports.RevenuePerProduct.";
+        provider.WaitForAssertion(() => Assert.Equal(
+            [$"{L[texts + "Product"]} {L[texts + "PercentageOfRevenue"]} {L[texts + "NumberOfTimesOrdered"]}", "Margherita 40 4", "Tiramisu 35 5", "Calzone 25 2"],
+            provider.FindAll("thead tr, tbody tr").Select(r => r.QuerySelectorAll("th, td").Select(c => c.TextContent.Trim()).ToList()).Select(c => $"{c[0]} {c[2]} {c[3]}")));
+    }
+
     protected override string Answer(HttpMethod method, string path, string body) =>
-        path == "/api/stores" ? $$"""[{"id":"{{StoreId}}","name":"Centre"}]""" : null;
+        path == "/api/stores" ? $$"""[{"id":"{{StoreId}}","name":"Centre"}]"""
+        : path.StartsWith($"/api/stores/{StoreId}/reports/product/range/")
+            ? """
+              {"productGroupedDataViewModels":[
+               {"productName":"Calzone","productDataViewModels":[{"orderedAmount":2,"revenue":25}]},
+               {"productName":"Margherita","productDataViewModels":[{"orderedAmount":3,"revenue":30},{"orderedAmount":1,"revenue":10}]},
+               {"productName":"Tiramisu","productDataViewModels":[{"orderedAmount":5,"revenue":35}]}]}
+              """
+            : null;
 }
