@@ -12,6 +12,9 @@ namespace DalleRio.Tests.Pages;
 
 public class SignInStoreTests : PagesContext
 {
+    // The user data saved; the sign-in keeps its own item too.
+    private IEnumerable<JSRuntimeInvocation> SavedUserData => JSInterop.Invocations["localStorage.setItem"].Where(i => $"{i.Arguments[0]}".StartsWith("userdata-"));
+
     private readonly Guid _userId = Guid.NewGuid();
     private readonly Guid _storeId = Guid.NewGuid();
     private readonly List<Guid> _organisationStoreIds = new();
@@ -45,7 +48,7 @@ public class SignInStoreTests : PagesContext
         var login = SignIn();
 
         login.WaitForAssertion(() => Assert.EndsWith("/direct", Services.GetRequiredService<NavigationManager>().Uri));
-        var saved = Assert.Single(JSInterop.Invocations["localStorage.setItem"]);
+        var saved = Assert.Single(SavedUserData);
         Assert.Equal($"userdata-{_userId}", saved.Arguments[0]);
         Assert.Equal(new[] { _storeId }, Services.GetRequiredService<ICurrentClaimsPrincipal>().ClaimsPrincipal.StoreIds);
 
@@ -70,13 +73,13 @@ public class SignInStoreTests : PagesContext
         var login = SignIn();
 
         login.WaitForAssertion(() => Assert.Contains(L["DalleRio.Identity.Components.Login.Step.Titles.SelectStore"].Value, login.Markup));
-        Assert.False(JSInterop.Invocations["localStorage.setItem"].Any());
+        Assert.False(SavedUserData.Any());
         var select = login.FindComponent<MudSelect<Store>>();
         login.InvokeAsync(() => select.Instance.ValueChanged.InvokeAsync(login.FindComponents<MudSelectItem<Store>>().Last().Instance.Value));
         login.Find("button").Click();
 
         login.WaitForAssertion(() => Assert.EndsWith("/direct", Services.GetRequiredService<NavigationManager>().Uri));
-        Assert.Contains(picked.ToString(), (string)Assert.Single(JSInterop.Invocations["localStorage.setItem"]).Arguments[1]);
+        Assert.Contains(picked.ToString(), (string)Assert.Single(SavedUserData).Arguments[1]);
     }
 
     protected override string Answer(HttpMethod method, string path, string body)
