@@ -7,6 +7,7 @@ using Microsoft.AspNetCore.Components;
 
 namespace DalleRio.Tests.Pages;
 
+[Collection(nameof(DefaultCulture))]
 public class LayoutPagesTests : PagesContext
 {
     private readonly Guid _messageId = Guid.NewGuid();

@@ -98,3 +98,9 @@ public abstract class PagesContext : BunitContext, IAsyncLifetime
         }
     }
 }
+
+/// <summary>
+/// The program's default culture is the process's: the tests that set it run alone.
+/// </summary>
+[CollectionDefinition(nameof(DefaultCulture), DisableParallelization = true)]
+public class DefaultCulture;

@@ -10,6 +10,7 @@ using MudBlazor;
 
 namespace DalleRio.Tests.Pages;
 
+[Collection(nameof(DefaultCulture))]
 public class SignInStoreTests : PagesContext
 {
     // The user data saved; the sign-in keeps its own item too.
