@@ -50,15 +50,47 @@ app.MapGet("/api/systeminfos/cultureinfos", () => System.Globalization.CultureIn
 // The map router: the road between the points "lon,lat;lon,lat", taken as the straight line driven at 30 km/h.
 app.MapGet("/route/{**coordinates}", (string coordinates) =>
 {
-    var points = coordinates.Split(';').Select(p => p.Split(',').Select(v => double.Parse(v, System.Globalization.CultureInfo.InvariantCulture) * Math.PI / 180).ToArray()).ToArray();
-    var distance = points.Zip(points.Skip(1), (a, b) => 2 * 6371000 * Math.Asin(Math.Sqrt(
-        Math.Pow(Math.Sin((b[1] - a[1]) / 2), 2) + Math.Cos(a[1]) * Math.Cos(b[1]) * Math.Pow(Math.Sin((b[0] - a[0]) / 2), 2)))).Sum();
+    var distance = Metres(coordinates.Split(';').Select(p => p.Split(',').Select(v => double.Parse(v, System.Globalization.CultureInfo.InvariantCulture)).ToArray()).ToArray());
     return Results.Json(new { routes = new[] { new { distance, duration = distance / (30000 / 3600.0) } } });
 });
 
 // The order list: each stored external order with the values its rows read under their own names.
 app.MapGet("/api/stores/{storeId}/orders/external", (string storeId, ResourceStore store) =>
     Results.Json(new JsonArray(store.List($"stores/{storeId}/orders/external").Select(i => AsListed(store, storeId, i.DeepClone().AsObject())).ToArray())));
+
+// A posted external order gets the store's next ticket number as its receipt number, and its named
+// customer joins the store's customers, active.
+app.MapPost("/api/stores/{storeId}/orders/external", async (string storeId, HttpRequest request, ResourceStore store) =>
+{
+    var order = await ReadAsync(request);
+    if (order["order"] is JsonObject inner)
+    {
+        var ticketNumber = store.List($"stores/{storeId}/orders/external").Select(i => (int?)i["order"]?["ticketNumber"] ?? 0).DefaultIfEmpty().Max() + 1;
+        Set(Set(inner, "ticketNumber", ticketNumber), "displayTicketNumber", ticketNumber);
+    }
+    store.Add($"stores/{storeId}/orders/external", order);
+    if (order["customer"] is JsonObject customer && !string.IsNullOrWhiteSpace((string)customer["name"])
+        && store.Get($"stores/{storeId}/customers/{customer["id"]}") is null)
+    {
+        store.Add($"stores/{storeId}/customers", Set(customer.DeepClone().AsObject(), "active", true));
+    }
+    return Results.Json(order);
+});
+
+// An order's route: the straight line from the store to its customer, as GeoJSON, and its length in metres.
+app.MapGet("/api/stores/{storeId}/orders/external/{id}/routes/{vehicleType}", (string storeId, string id, ResourceStore store) =>
+{
+    if (store.Get($"stores/{storeId}/orders/external/{id}") is not JsonObject order) return Results.NotFound();
+    var listed = AsListed(store, storeId, order.DeepClone().AsObject());
+    var line = new[] { new[] { (double?)listed["storeLong"] ?? 0, (double?)listed["storeLat"] ?? 0 }, new[] { (double?)listed["orderLong"] ?? 0, (double?)listed["orderLat"] ?? 0 } };
+    return Results.Json(new { orderId = order["orderId"]?.ToString(), routeData = JsonSerializer.Serialize(new { type = "LineString", coordinates = line }), distance = Metres(line), expiresAt = DateTime.UtcNow.AddHours(1) });
+});
+
+// The geocoder: the street, city and point that its address list (the seed's "geocode") holds for the postcode.
+app.MapGet("/api/stores/{storeId}/geocode", (string postCode, ResourceStore store) =>
+    store.List("geocode").FirstOrDefault(a => Postcode((string)a["zipCode"]) == Postcode(postCode)) is { } location
+        ? Results.Json(location)
+        : Results.NotFound());
 
 // Order actions: the status (the body) and the order's comment are set on the stored external order.
 app.MapPut("/api/stores/{storeId}/orders/external/{id}/actions/set-status", async (string storeId, string id, HttpRequest request, ResourceStore store) =>
@@ -124,16 +156,43 @@ static JsonObject WithoutPassword(JsonObject user)
     return copy;
 }
 
-// A listed order's id, promised time, sales area type, sales channel's name and payments, as the
-// order list's rows read them.
+// A listed order's id, times, sales area type, sales channel, payments, amount and ticket numbers,
+// its customer's name, phone and address with the point, the store's point and the courier, as the
+// order list's, map's and route's rows read them.
 static JsonObject AsListed(ResourceStore store, string storeId, JsonObject order)
 {
+    var inner = order["order"];
+    var customer = order["customer"];
+    var salesChannel = store.Get($"sales-channels/{order["salesChannelId"]}");
+    var location = store.Get($"stores/{storeId}")?["location"];
+    var courier = order["courierId"] is { } courierId ? store.Get($"employees/{courierId}") : null;
     var listed = new Dictionary<string, JsonNode>
     {
         ["externalOrderId"] = order["id"],
         ["endTime"] = order["promisedAt"],
-        ["salesAreaType"] = order["order"]?["salesAreaType"],
-        ["salesChannel"] = store.Get($"sales-channels/{order["salesChannelId"]}")?["name"],
+        ["deliveryTime"] = order["promisedAt"],
+        ["orderTime"] = order["createdAt"],
+        ["productLineId"] = inner?["productLineId"],
+        ["orderType"] = inner?["orderType"],
+        ["salesAreaType"] = inner?["salesAreaType"],
+        ["amount"] = inner?["amount"],
+        ["comment"] = inner?["comment"],
+        ["ticketNumber"] = inner?["ticketNumber"],
+        ["displayTicketNumber"] = inner?["displayTicketNumber"],
+        ["salesChannel"] = salesChannel?["name"],
+        ["salesChannelClientIdentifier"] = salesChannel?["clientIdentifier"],
+        ["name"] = customer?["name"],
+        ["phoneNumber"] = customer?["phoneNumber"],
+        ["street"] = customer?["street"],
+        ["flatNumber"] = customer?["flatNumber"],
+        ["zipCode"] = customer?["zipCode"],
+        ["city"] = customer?["city"],
+        ["orderLat"] = customer?["lat"],
+        ["orderLong"] = customer?["long"],
+        ["storeLat"] = location?["lat"],
+        ["storeLong"] = location?["long"],
+        ["courierName"] = courier is null ? null : (JsonNode)$"{courier["firstName"]} {courier["surname"]}",
+        ["courierDisplayColor"] = courier?["displayColor"],
         ["payments"] = store.Get($"stores/{storeId}/orders/{order["orderId"]}/payments") ?? new JsonArray()
     };
     foreach (var (member, value) in listed.Where(i => i.Value is not null))
@@ -159,6 +218,16 @@ static async Task<JsonNode> PublishAsync(IHubContext<NotificationHub> hub, strin
     });
     return content;
 }
+
+// The length in metres of the line through the points [longitude, latitude], in degrees.
+static double Metres(double[][] points)
+{
+    var radians = points.Select(p => p.Select(v => v * Math.PI / 180).ToArray()).ToArray();
+    return radians.Zip(radians.Skip(1), (a, b) => 2 * 6371000 * Math.Asin(Math.Sqrt(
+        Math.Pow(Math.Sin((b[1] - a[1]) / 2), 2) + Math.Cos(a[1]) * Math.Cos(b[1]) * Math.Pow(Math.Sin((b[0] - a[0]) / 2), 2)))).Sum();
+}
+
+static string Postcode(string zipCode) => zipCode?.Replace(" ", string.Empty).ToUpperInvariant();
 
 static async Task<JsonNode> ReadAsync(HttpRequest request)
 {
