@@ -102,6 +102,29 @@ app.MapPut("/api/stores/{storeId}/orders/external/{id}/actions/set-comment/{orde
         ? Results.Json(Set(order["order"] as JsonObject ?? order, "comment", await ReadAsync(request)).Root)
         : Results.NotFound());
 
+// Courier actions on the stored external orders of every store (ExternalOrderStatusTypes by number):
+// assign and deassign set and clear the courier of the listed orders, underway puts the courier's
+// orders not yet on the road on delivery, and completed closes the courier's orders on the road.
+const int OnDelivery = 15, ReadyForDelivery = 18, Completed = 21;
+app.MapPost("/api/employees/{employeeId}/actions/assign-order", async (string employeeId, HttpRequest request, ResourceStore store) =>
+{
+    var ids = ((await ReadAsync(request))["externalOrderIds"] as JsonArray ?? []).Select(i => (string)i).ToHashSet(StringComparer.OrdinalIgnoreCase);
+    return Results.Json(new JsonArray(ExternalOrders(store).Where(o => ids.Contains((string)o["id"])).Select(o => Set(o, "courierId", employeeId).DeepClone()).ToArray()));
+});
+app.MapPost("/api/employees/{employeeId}/actions/deassign-order", async (string employeeId, HttpRequest request, ResourceStore store) =>
+{
+    var ids = ((await ReadAsync(request))["externalOrderIds"] as JsonArray ?? []).Select(i => (string)i).ToHashSet(StringComparer.OrdinalIgnoreCase);
+    var orders = ExternalOrders(store).Where(o => ids.Contains((string)o["id"]) && CourierIs(o, employeeId)).ToList();
+    orders.ForEach(o => o.Remove("courierId"));
+    return Results.Json(new JsonArray(orders.Select(o => o.DeepClone()).ToArray()));
+});
+app.MapPost("/api/employees/{employeeId}/actions/underway-order", (string employeeId, ResourceStore store) =>
+    Results.Json(new JsonArray(ExternalOrders(store).Where(o => CourierIs(o, employeeId) && (int?)o["status"] < OnDelivery)
+        .Select(o => Set(Set(o, "status", OnDelivery), "enrouteAt", DateTime.UtcNow).DeepClone()).ToArray())));
+app.MapPost("/api/employees/{employeeId}/actions/completed-order", (string employeeId, ResourceStore store) =>
+    Results.Json(new JsonArray(ExternalOrders(store).Where(o => CourierIs(o, employeeId) && (int?)o["status"] is >= OnDelivery and < ReadyForDelivery)
+        .Select(o => Set(Set(o, "status", Completed), "completedAt", DateTime.UtcNow).DeepClone()).ToArray())));
+
 // Phone calls: a new call and a changed one are published through the hub, as the phone integration's server does.
 app.MapPost("/api/stores/{storeId}/phone-calls", async (string storeId, HttpRequest request, ResourceStore store, IHubContext<NotificationHub> hub) =>
     Results.Json(await PublishAsync(hub, "phone-call.created", store.Add($"stores/{storeId}/phone-calls", await ReadAsync(request)))));
@@ -201,6 +224,11 @@ static JsonObject AsListed(ResourceStore store, string storeId, JsonObject order
     }
     return order;
 }
+
+static IEnumerable<JsonObject> ExternalOrders(ResourceStore store) =>
+    store.List("stores").SelectMany(s => store.List($"stores/{s["id"]}/orders/external")).OfType<JsonObject>();
+
+static bool CourierIs(JsonObject order, string employeeId) => string.Equals((string)order["courierId"], employeeId, StringComparison.OrdinalIgnoreCase);
 
 static JsonObject Set(JsonObject item, string member, JsonNode value)
 {
