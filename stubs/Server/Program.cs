@@ -125,6 +125,43 @@ app.MapPost("/api/employees/{employeeId}/actions/completed-order", (string emplo
     Results.Json(new JsonArray(ExternalOrders(store).Where(o => CourierIs(o, employeeId) && (int?)o["status"] is >= OnDelivery and < ReadyForDelivery)
         .Select(o => Set(Set(o, "status", Completed), "completedAt", DateTime.UtcNow).DeepClone()).ToArray())));
 
+// Employees: one added to a store is answered under employees/{id} too, and one put to employees
+// replaces it in every store that lists it.
+app.MapPost("/api/stores/{storeId}/employees", async (string storeId, HttpRequest request, ResourceStore store) =>
+{
+    var employee = store.Add($"stores/{storeId}/employees", await ReadAsync(request));
+    store.Put("employees", employee.DeepClone());
+    return Results.Json(employee);
+});
+app.MapPut("/api/employees", async (HttpRequest request, ResourceStore store) =>
+{
+    var employee = store.Put("employees", await ReadAsync(request));
+    foreach (var path in store.List("stores").Select(s => $"stores/{s["id"]}/employees/{employee["id"]}").Where(p => store.Get(p) is not null))
+    {
+        store.Put(path, employee.DeepClone());
+    }
+    return Results.Json(employee);
+});
+
+// Shifts: the changed start, end and remark of each posted shift are set on the employee's stored
+// shift, and the last one changed is answered.
+app.MapPut("/api/shifts/{employeeId}/update-shift", async (string employeeId, HttpRequest request, ResourceStore store) =>
+{
+    JsonObject changed = null;
+    foreach (var shift in (await ReadAsync(request)).AsArray().OfType<JsonObject>())
+    {
+        if (store.Get($"shifts/{employeeId}/shiftsById/{shift["id"]}") is JsonObject stored)
+        {
+            foreach (var member in new[] { "shiftStart", "shiftEnd", "remark" }.Where(m => shift[m] is not null))
+            {
+                stored[member] = shift[member].DeepClone();
+            }
+            changed = stored;
+        }
+    }
+    return changed is null ? Results.NotFound() : Results.Json(changed);
+});
+
 // Phone calls: a new call and a changed one are published through the hub, as the phone integration's server does.
 app.MapPost("/api/stores/{storeId}/phone-calls", async (string storeId, HttpRequest request, ResourceStore store, IHubContext<NotificationHub> hub) =>
     Results.Json(await PublishAsync(hub, "phone-call.created", store.Add($"stores/{storeId}/phone-calls", await ReadAsync(request)))));
