@@ -59,7 +59,7 @@ app.MapGet("/api/stores/{storeId}/orders/external", (string storeId, ResourceSto
     Results.Json(new JsonArray(store.List($"stores/{storeId}/orders/external").Select(i => AsListed(store, storeId, i.DeepClone().AsObject())).ToArray())));
 
 // A posted external order gets the store's next ticket number as its receipt number, and its named
-// customer joins the store's customers, active.
+// customer joins the store's customers, active, with the order as its last.
 app.MapPost("/api/stores/{storeId}/orders/external", async (string storeId, HttpRequest request, ResourceStore store) =>
 {
     var order = await ReadAsync(request);
@@ -69,10 +69,11 @@ app.MapPost("/api/stores/{storeId}/orders/external", async (string storeId, Http
         Set(Set(inner, "ticketNumber", ticketNumber), "displayTicketNumber", ticketNumber);
     }
     store.Add($"stores/{storeId}/orders/external", order);
-    if (order["customer"] is JsonObject customer && !string.IsNullOrWhiteSpace((string)customer["name"])
-        && store.Get($"stores/{storeId}/customers/{customer["id"]}") is null)
+    if (order["customer"] is JsonObject customer && !string.IsNullOrWhiteSpace((string)customer["name"]))
     {
-        store.Add($"stores/{storeId}/customers", Set(customer.DeepClone().AsObject(), "active", true));
+        var stored = store.Get($"stores/{storeId}/customers/{customer["id"]}") as JsonObject
+            ?? (JsonObject)store.Add($"stores/{storeId}/customers", Set(Set(customer.DeepClone().AsObject(), "active", true), "orderCount", 0));
+        Set(Set(Set(stored, "lastOrderAt", order["createdAt"]?.DeepClone()), "lastOrderSalesChannelId", order["salesChannelId"]?.DeepClone()), "orderCount", ((int?)stored["orderCount"] ?? 0) + 1);
     }
     return Results.Json(order);
 });
@@ -161,6 +162,27 @@ app.MapPut("/api/shifts/{employeeId}/update-shift", async (string employeeId, Ht
     }
     return changed is null ? Results.NotFound() : Results.Json(changed);
 });
+
+// Customers: the active and inactive actions set the stored customer's active flag.
+foreach (var (action, active) in new[] { ("active", true), ("inactive", false) })
+{
+    app.MapPost($"/api/stores/{{storeId}}/customers/{{id}}/actions/{action}", (string storeId, string id, ResourceStore store) =>
+        store.Get($"stores/{storeId}/customers/{id}") is JsonObject customer ? Results.Json(Set(customer, "active", active)) : Results.NotFound());
+}
+
+// Notifications: the list holds the asked employee's only; read and archived are set on the stored
+// ones, by the id posted or the ids of the notifications posted.
+app.MapGet("/api/notifications", (string employeeId, ResourceStore store) =>
+    Results.Json(new JsonArray(store.List("notifications").Where(n => string.Equals((string)n["employeeId"], employeeId, StringComparison.OrdinalIgnoreCase)).Select(n => n.DeepClone()).ToArray())));
+foreach (var (action, member) in new[] { ("update-mark-as-read", "isRead"), ("update-mark-all-as-read", "isRead"), ("update-all-archived", "isArchived") })
+{
+    app.MapPut($"/api/notifications/{{employeeId}}/actions/{action}", async (HttpRequest request, ResourceStore store) =>
+    {
+        var body = await ReadAsync(request);
+        var ids = body is JsonArray list ? list.Select(n => (string)n?["id"]) : [(string)body];
+        return Results.Json(new JsonArray(ids.Select(id => store.Get($"notifications/{id}")).OfType<JsonObject>().Select(n => Set(n, member, true).DeepClone()).ToArray()));
+    });
+}
 
 // Phone calls: a new call and a changed one are published through the hub, as the phone integration's server does.
 app.MapPost("/api/stores/{storeId}/phone-calls", async (string storeId, HttpRequest request, ResourceStore store, IHubContext<NotificationHub> hub) =>
