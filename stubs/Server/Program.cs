@@ -50,15 +50,48 @@ app.MapGet("/api/systeminfos/cultureinfos", () => System.Globalization.CultureIn
 // The map router: the road between the points "lon,lat;lon,lat", taken as the straight line driven at 30 km/h.
 app.MapGet("/route/{**coordinates}", (string coordinates) =>
 {
-    var points = coordinates.Split(';').Select(p => p.Split(',').Select(v => double.Parse(v, System.Globalization.CultureInfo.InvariantCulture) * Math.PI / 180).ToArray()).ToArray();
-    var distance = points.Zip(points.Skip(1), (a, b) => 2 * 6371000 * Math.Asin(Math.Sqrt(
-        Math.Pow(Math.Sin((b[1] - a[1]) / 2), 2) + Math.Cos(a[1]) * Math.Cos(b[1]) * Math.Pow(Math.Sin((b[0] - a[0]) / 2), 2)))).Sum();
+    var distance = Metres(coordinates.Split(';').Select(p => p.Split(',').Select(v => double.Parse(v, System.Globalization.CultureInfo.InvariantCulture)).ToArray()).ToArray());
     return Results.Json(new { routes = new[] { new { distance, duration = distance / (30000 / 3600.0) } } });
 });
 
 // The order list: each stored external order with the values its rows read under their own names.
 app.MapGet("/api/stores/{storeId}/orders/external", (string storeId, ResourceStore store) =>
     Results.Json(new JsonArray(store.List($"stores/{storeId}/orders/external").Select(i => AsListed(store, storeId, i.DeepClone().AsObject())).ToArray())));
+
+// A posted external order gets the store's next ticket number as its receipt number, and its named
+// customer joins the store's customers, active, with the order as its last.
+app.MapPost("/api/stores/{storeId}/orders/external", async (string storeId, HttpRequest request, ResourceStore store) =>
+{
+    var order = await ReadAsync(request);
+    if (order["order"] is JsonObject inner)
+    {
+        var ticketNumber = store.List($"stores/{storeId}/orders/external").Select(i => (int?)i["order"]?["ticketNumber"] ?? 0).DefaultIfEmpty().Max() + 1;
+        Set(Set(inner, "ticketNumber", ticketNumber), "displayTicketNumber", ticketNumber);
+    }
+    store.Add($"stores/{storeId}/orders/external", order);
+    if (order["customer"] is JsonObject customer && !string.IsNullOrWhiteSpace((string)customer["name"]))
+    {
+        var stored = store.Get($"stores/{storeId}/customers/{customer["id"]}") as JsonObject
+            ?? (JsonObject)store.Add($"stores/{storeId}/customers", Set(Set(customer.DeepClone().AsObject(), "active", true), "orderCount", 0));
+        Set(Set(Set(stored, "lastOrderAt", order["createdAt"]?.DeepClone()), "lastOrderSalesChannelId", order["salesChannelId"]?.DeepClone()), "orderCount", ((int?)stored["orderCount"] ?? 0) + 1);
+    }
+    return Results.Json(order);
+});
+
+// An order's route: the straight line from the store to its customer, as GeoJSON, and its length in metres.
+app.MapGet("/api/stores/{storeId}/orders/external/{id}/routes/{vehicleType}", (string storeId, string id, ResourceStore store) =>
+{
+    if (store.Get($"stores/{storeId}/orders/external/{id}") is not JsonObject order) return Results.NotFound();
+    var listed = AsListed(store, storeId, order.DeepClone().AsObject());
+    var line = new[] { new[] { (double?)listed["storeLong"] ?? 0, (double?)listed["storeLat"] ?? 0 }, new[] { (double?)listed["orderLong"] ?? 0, (double?)listed["orderLat"] ?? 0 } };
+    return Results.Json(new { orderId = order["orderId"]?.ToString(), routeData = JsonSerializer.Serialize(new { type = "LineString", coordinates = line }), distance = Metres(line), expiresAt = DateTime.UtcNow.AddHours(1) });
+});
+
+// The geocoder: the street, city and point that its address list (the seed's "geocode") holds for the postcode.
+app.MapGet("/api/stores/{storeId}/geocode", (string postCode, ResourceStore store) =>
+    store.List("geocode").FirstOrDefault(a => Postcode((string)a["zipCode"]) == Postcode(postCode)) is { } location
+        ? Results.Json(location)
+        : Results.NotFound());
 
 // Order actions: the status (the body) and the order's comment are set on the stored external order.
 app.MapPut("/api/stores/{storeId}/orders/external/{id}/actions/set-status", async (string storeId, string id, HttpRequest request, ResourceStore store) =>
@@ -69,6 +102,87 @@ app.MapPut("/api/stores/{storeId}/orders/external/{id}/actions/set-comment/{orde
     store.Get($"stores/{storeId}/orders/external/{id}") is JsonObject order
         ? Results.Json(Set(order["order"] as JsonObject ?? order, "comment", await ReadAsync(request)).Root)
         : Results.NotFound());
+
+// Courier actions on the stored external orders of every store (ExternalOrderStatusTypes by number):
+// assign and deassign set and clear the courier of the listed orders, underway puts the courier's
+// orders not yet on the road on delivery, and completed closes the courier's orders on the road.
+const int OnDelivery = 15, ReadyForDelivery = 18, Completed = 21;
+app.MapPost("/api/employees/{employeeId}/actions/assign-order", async (string employeeId, HttpRequest request, ResourceStore store) =>
+{
+    var ids = ((await ReadAsync(request))["externalOrderIds"] as JsonArray ?? []).Select(i => (string)i).ToHashSet(StringComparer.OrdinalIgnoreCase);
+    return Results.Json(new JsonArray(ExternalOrders(store).Where(o => ids.Contains((string)o["id"])).Select(o => Set(o, "courierId", employeeId).DeepClone()).ToArray()));
+});
+app.MapPost("/api/employees/{employeeId}/actions/deassign-order", async (string employeeId, HttpRequest request, ResourceStore store) =>
+{
+    var ids = ((await ReadAsync(request))["externalOrderIds"] as JsonArray ?? []).Select(i => (string)i).ToHashSet(StringComparer.OrdinalIgnoreCase);
+    var orders = ExternalOrders(store).Where(o => ids.Contains((string)o["id"]) && CourierIs(o, employeeId)).ToList();
+    orders.ForEach(o => o.Remove("courierId"));
+    return Results.Json(new JsonArray(orders.Select(o => o.DeepClone()).ToArray()));
+});
+app.MapPost("/api/employees/{employeeId}/actions/underway-order", (string employeeId, ResourceStore store) =>
+    Results.Json(new JsonArray(ExternalOrders(store).Where(o => CourierIs(o, employeeId) && (int?)o["status"] < OnDelivery)
+        .Select(o => Set(Set(o, "status", OnDelivery), "enrouteAt", DateTime.UtcNow).DeepClone()).ToArray())));
+app.MapPost("/api/employees/{employeeId}/actions/completed-order", (string employeeId, ResourceStore store) =>
+    Results.Json(new JsonArray(ExternalOrders(store).Where(o => CourierIs(o, employeeId) && (int?)o["status"] is >= OnDelivery and < ReadyForDelivery)
+        .Select(o => Set(Set(o, "status", Completed), "completedAt", DateTime.UtcNow).DeepClone()).ToArray())));
+
+// Employees: one added to a store is answered under employees/{id} too, and one put to employees
+// replaces it in every store that lists it.
+app.MapPost("/api/stores/{storeId}/employees", async (string storeId, HttpRequest request, ResourceStore store) =>
+{
+    var employee = store.Add($"stores/{storeId}/employees", await ReadAsync(request));
+    store.Put("employees", employee.DeepClone());
+    return Results.Json(employee);
+});
+app.MapPut("/api/employees", async (HttpRequest request, ResourceStore store) =>
+{
+    var employee = store.Put("employees", await ReadAsync(request));
+    foreach (var path in store.List("stores").Select(s => $"stores/{s["id"]}/employees/{employee["id"]}").Where(p => store.Get(p) is not null))
+    {
+        store.Put(path, employee.DeepClone());
+    }
+    return Results.Json(employee);
+});
+
+// Shifts: the changed start, end and remark of each posted shift are set on the employee's stored
+// shift, and the last one changed is answered.
+app.MapPut("/api/shifts/{employeeId}/update-shift", async (string employeeId, HttpRequest request, ResourceStore store) =>
+{
+    JsonObject changed = null;
+    foreach (var shift in (await ReadAsync(request)).AsArray().OfType<JsonObject>())
+    {
+        if (store.Get($"shifts/{employeeId}/shiftsById/{shift["id"]}") is JsonObject stored)
+        {
+            foreach (var member in new[] { "shiftStart", "shiftEnd", "remark" }.Where(m => shift[m] is not null))
+            {
+                stored[member] = shift[member].DeepClone();
+            }
+            changed = stored;
+        }
+    }
+    return changed is null ? Results.NotFound() : Results.Json(changed);
+});
+
+// Customers: the active and inactive actions set the stored customer's active flag.
+foreach (var (action, active) in new[] { ("active", true), ("inactive", false) })
+{
+    app.MapPost($"/api/stores/{{storeId}}/customers/{{id}}/actions/{action}", (string storeId, string id, ResourceStore store) =>
+        store.Get($"stores/{storeId}/customers/{id}") is JsonObject customer ? Results.Json(Set(customer, "active", active)) : Results.NotFound());
+}
+
+// Notifications: the list holds the asked employee's only; read and archived are set on the stored
+// ones, by the id posted or the ids of the notifications posted.
+app.MapGet("/api/notifications", (string employeeId, ResourceStore store) =>
+    Results.Json(new JsonArray(store.List("notifications").Where(n => string.Equals((string)n["employeeId"], employeeId, StringComparison.OrdinalIgnoreCase)).Select(n => n.DeepClone()).ToArray())));
+foreach (var (action, member) in new[] { ("update-mark-as-read", "isRead"), ("update-mark-all-as-read", "isRead"), ("update-all-archived", "isArchived") })
+{
+    app.MapPut($"/api/notifications/{{employeeId}}/actions/{action}", async (HttpRequest request, ResourceStore store) =>
+    {
+        var body = await ReadAsync(request);
+        var ids = body is JsonArray list ? list.Select(n => (string)n?["id"]) : [(string)body];
+        return Results.Json(new JsonArray(ids.Select(id => store.Get($"notifications/{id}")).OfType<JsonObject>().Select(n => Set(n, member, true).DeepClone()).ToArray()));
+    });
+}
 
 // Phone calls: a new call and a changed one are published through the hub, as the phone integration's server does.
 app.MapPost("/api/stores/{storeId}/phone-calls", async (string storeId, HttpRequest request, ResourceStore store, IHubContext<NotificationHub> hub) =>
@@ -124,16 +238,43 @@ static JsonObject WithoutPassword(JsonObject user)
     return copy;
 }
 
-// A listed order's id, promised time, sales area type, sales channel's name and payments, as the
-// order list's rows read them.
+// A listed order's id, times, sales area type, sales channel, payments, amount and ticket numbers,
+// its customer's name, phone and address with the point, the store's point and the courier, as the
+// order list's, map's and route's rows read them.
 static JsonObject AsListed(ResourceStore store, string storeId, JsonObject order)
 {
+    var inner = order["order"];
+    var customer = order["customer"];
+    var salesChannel = store.Get($"sales-channels/{order["salesChannelId"]}");
+    var location = store.Get($"stores/{storeId}")?["location"];
+    var courier = order["courierId"] is { } courierId ? store.Get($"employees/{courierId}") : null;
     var listed = new Dictionary<string, JsonNode>
     {
         ["externalOrderId"] = order["id"],
         ["endTime"] = order["promisedAt"],
-        ["salesAreaType"] = order["order"]?["salesAreaType"],
-        ["salesChannel"] = store.Get($"sales-channels/{order["salesChannelId"]}")?["name"],
+        ["deliveryTime"] = order["promisedAt"],
+        ["orderTime"] = order["createdAt"],
+        ["productLineId"] = inner?["productLineId"],
+        ["orderType"] = inner?["orderType"],
+        ["salesAreaType"] = inner?["salesAreaType"],
+        ["amount"] = inner?["amount"],
+        ["comment"] = inner?["comment"],
+        ["ticketNumber"] = inner?["ticketNumber"],
+        ["displayTicketNumber"] = inner?["displayTicketNumber"],
+        ["salesChannel"] = salesChannel?["name"],
+        ["salesChannelClientIdentifier"] = salesChannel?["clientIdentifier"],
+        ["name"] = customer?["name"],
+        ["phoneNumber"] = customer?["phoneNumber"],
+        ["street"] = customer?["street"],
+        ["flatNumber"] = customer?["flatNumber"],
+        ["zipCode"] = customer?["zipCode"],
+        ["city"] = customer?["city"],
+        ["orderLat"] = customer?["lat"],
+        ["orderLong"] = customer?["long"],
+        ["storeLat"] = location?["lat"],
+        ["storeLong"] = location?["long"],
+        ["courierName"] = courier is null ? null : (JsonNode)$"{courier["firstName"]} {courier["surname"]}",
+        ["courierDisplayColor"] = courier?["displayColor"],
         ["payments"] = store.Get($"stores/{storeId}/orders/{order["orderId"]}/payments") ?? new JsonArray()
     };
     foreach (var (member, value) in listed.Where(i => i.Value is not null))
@@ -142,6 +283,11 @@ static JsonObject AsListed(ResourceStore store, string storeId, JsonObject order
     }
     return order;
 }
+
+static IEnumerable<JsonObject> ExternalOrders(ResourceStore store) =>
+    store.List("stores").SelectMany(s => store.List($"stores/{s["id"]}/orders/external")).OfType<JsonObject>();
+
+static bool CourierIs(JsonObject order, string employeeId) => string.Equals((string)order["courierId"], employeeId, StringComparison.OrdinalIgnoreCase);
 
 static JsonObject Set(JsonObject item, string member, JsonNode value)
 {
@@ -159,6 +305,16 @@ static async Task<JsonNode> PublishAsync(IHubContext<NotificationHub> hub, strin
     });
     return content;
 }
+
+// The length in metres of the line through the points [longitude, latitude], in degrees.
+static double Metres(double[][] points)
+{
+    var radians = points.Select(p => p.Select(v => v * Math.PI / 180).ToArray()).ToArray();
+    return radians.Zip(radians.Skip(1), (a, b) => 2 * 6371000 * Math.Asin(Math.Sqrt(
+        Math.Pow(Math.Sin((b[1] - a[1]) / 2), 2) + Math.Cos(a[1]) * Math.Cos(b[1]) * Math.Pow(Math.Sin((b[0] - a[0]) / 2), 2)))).Sum();
+}
+
+static string Postcode(string zipCode) => zipCode?.Replace(" ", string.Empty).ToUpperInvariant();
 
 static async Task<JsonNode> ReadAsync(HttpRequest request)
 {
