@@ -13,6 +13,12 @@ public class KPIReports : ReportsBase
 {
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
+        // The report's parts load their store's reports on their first render: it is made once the store is read.
+        if (StoreId == Guid.Empty)
+        {
+            return;
+        }
+
         builder.OpenComponent<KPIReport>(0);
         builder.AddAttribute(1, "OrganisationId", OrganisationId);
         builder.AddAttribute(2, "StoreId", StoreId);
