@@ -35,6 +35,21 @@ app.MapPost("/api/account/login", async (HttpRequest request, ResourceStore stor
         : Results.Json(new JsonObject { ["token"] = Guid.NewGuid().ToString(), ["user"] = WithoutPassword(user) });
 });
 
+// A user put to the identity server keeps what the put leaves out (its password, PIN, role and claims).
+app.MapPut("/api/users/{id}", async (string id, HttpRequest request, ResourceStore store) =>
+{
+    var user = await ReadAsync(request);
+    if (store.Get($"users/{id}") is not JsonObject stored)
+    {
+        return Results.Json(store.Put($"users/{id}", user));
+    }
+    foreach (var (member, value) in user.AsObject().Where(i => i.Value is not null).ToList())
+    {
+        stored[member] = value.DeepClone();
+    }
+    return Results.Json(WithoutPassword(stored));
+});
+
 // PIN check of the sign-in: the stored user's PIN.
 app.MapPost("/api/account/verify-pin", async (HttpRequest request, ResourceStore store) =>
 {
@@ -125,6 +140,21 @@ app.MapPost("/api/employees/{employeeId}/actions/underway-order", (string employ
 app.MapPost("/api/employees/{employeeId}/actions/completed-order", (string employeeId, ResourceStore store) =>
     Results.Json(new JsonArray(ExternalOrders(store).Where(o => CourierIs(o, employeeId) && (int?)o["status"] is >= OnDelivery and < ReadyForDelivery)
         .Select(o => Set(Set(o, "status", Completed), "completedAt", DateTime.UtcNow).DeepClone()).ToArray())));
+
+// Couriers: the store's active employees of a courier's role (Courier, CourierDriver, Driver), and the
+// store's orders on a courier that are not yet back (below ReadyForDelivery), as listed orders.
+const long CourierRoles = 1L << 28 | 1L << 29 | 1L << 30;
+app.MapGet("/api/stores/{storeId}/employees/available-couriers", (string storeId, ResourceStore store) =>
+    Results.Json(new JsonArray(store.List($"stores/{storeId}/employees").OfType<JsonObject>()
+        .Where(e => (bool?)e["isActive"] != false && new[] { "employeeType", "primairyRole", "secondaryEmployeeType" }.Any(r => ((long?)e[r] & CourierRoles) > 0))
+        .Select(e => WithColor(e.DeepClone().AsObject())).ToArray())));
+app.MapGet("/api/stores/{storeId}/orders/external/courier-owner-open-orders", (string storeId, ResourceStore store) =>
+    Results.Json(new JsonArray(store.List($"stores/{storeId}/orders/external").OfType<JsonObject>()
+        .Where(o => o["courierId"] is not null && (int?)o["status"] < ReadyForDelivery).Select(o => AsListed(store, storeId, o.DeepClone().AsObject())).ToArray())));
+
+// The store's employee list: each with its display colour as the list's colour.
+app.MapGet("/api/stores/{storeId}/employees", (string storeId, ResourceStore store) =>
+    Results.Json(new JsonArray(store.List($"stores/{storeId}/employees").Select(e => WithColor(e.DeepClone().AsObject())).ToArray())));
 
 // Employees: one added to a store is answered under employees/{id} too, and one put to employees
 // replaces it in every store that lists it.
@@ -283,6 +313,8 @@ static JsonObject AsListed(ResourceStore store, string storeId, JsonObject order
     }
     return order;
 }
+
+static JsonObject WithColor(JsonObject employee) => employee["displayColor"] is { } color ? Set(employee, "color", color.DeepClone()) : employee;
 
 static IEnumerable<JsonObject> ExternalOrders(ResourceStore store) =>
     store.List("stores").SelectMany(s => store.List($"stores/{s["id"]}/orders/external")).OfType<JsonObject>();
