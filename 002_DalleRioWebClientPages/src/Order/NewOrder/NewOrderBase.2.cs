@@ -256,6 +256,10 @@ public partial class NewOrderBase : WebPageComponentBase
         }
         else if (IncomingPhoneCall.IsNotNull() && IncomingPhoneCall.PhoneNumber.IsNotNullOrWhiteSpace())
         {
+            // The menus have not reported their selection yet, so the call takes the first menu
+            // and its sales areas, as loading an order does.
+            SelectedMenu = Menus.FirstOrDefault();
+            SalesAreas = SelectedMenu?.MasterData.SalesArea.SalesAreas;
             await NewDeliveryOrderForIncomingPhoneCall();
         }
 
@@ -325,6 +329,9 @@ public partial class NewOrderBase : WebPageComponentBase
                 await WebApiClient.Stores.PhoneCalls.Actions.Handled((Guid)StoreId, IncomingPhoneCall.Id);
             }
             IncomingPhoneCall = null;
+            // The answered event arrives outside a render, so the page shows the call's number
+            // only once it renders again.
+            await StateHasChangedAsync();
         }
         catch (Exception ex)
         {
