@@ -141,10 +141,11 @@ public partial class NewOrderBase : WebPageComponentBase
     {
         Discounts.Where(x => x.Type == OrderDiscountTypes.Percentage).ForEach(x =>
         {
-            // The amount is recomputed from the undiscounted total. For example, 40.00 × 10 / 100
+            // The amount is recomputed from the undiscounted total and rounded to the store
+            // currency's cents, as the discount dialog gives it. For example, 40.00 × 10 / 100
             // gives 4.00. A null percentage counts as 0, and fixed-amount discounts are left
             // unchanged.
-            x.Discount = OrderTotalWithoutDiscount * x.Percentage.GetValueOrDefault() / 100;
+            x.Discount = decimal.Round(OrderTotalWithoutDiscount * x.Percentage.GetValueOrDefault() / 100, StoreCultureInfo.NumberFormat.CurrencyDecimalDigits);
         });
     }
 
@@ -496,6 +497,7 @@ public partial class NewOrderBase : WebPageComponentBase
         }
         item.Quantity -= 1;
 
+        RefreshShoppingCartBasedDiscount();
         SetSaveButtonView();
         await SendCustomerScreenUpdateAsync();
     }
@@ -504,6 +506,7 @@ public partial class NewOrderBase : WebPageComponentBase
     {
         item.Quantity += 1;
 
+        RefreshShoppingCartBasedDiscount();
         SetSaveButtonView();
         await SendCustomerScreenUpdateAsync();
     }
@@ -512,6 +515,7 @@ public partial class NewOrderBase : WebPageComponentBase
     {
         await RemoveProduct(shoppingCart.ProductId);
 
+        RefreshShoppingCartBasedDiscount();
         SetSaveButtonView();
         await SendCustomerScreenUpdateAsync();
     }
