@@ -141,10 +141,11 @@ public partial class NewOrderBase : WebPageComponentBase
     {
         Discounts.Where(x => x.Type == OrderDiscountTypes.Percentage).ForEach(x =>
         {
-            // The amount is recomputed from the undiscounted total. For example, 40.00 × 10 / 100
+            // The amount is recomputed from the undiscounted total and rounded to the store
+            // currency's cents, as the discount dialog gives it. For example, 40.00 × 10 / 100
             // gives 4.00. A null percentage counts as 0, and fixed-amount discounts are left
             // unchanged.
-            x.Discount = OrderTotalWithoutDiscount * x.Percentage.GetValueOrDefault() / 100;
+            x.Discount = decimal.Round(OrderTotalWithoutDiscount * x.Percentage.GetValueOrDefault() / 100, StoreCultureInfo.NumberFormat.CurrencyDecimalDigits);
         });
     }
 
@@ -256,6 +257,10 @@ public partial class NewOrderBase : WebPageComponentBase
         }
         else if (IncomingPhoneCall.IsNotNull() && IncomingPhoneCall.PhoneNumber.IsNotNullOrWhiteSpace())
         {
+            // The menus have not reported their selection yet, so the call takes the first menu
+            // and its sales areas, as loading an order does.
+            SelectedMenu = Menus.FirstOrDefault();
+            SalesAreas = SelectedMenu?.MasterData.SalesArea.SalesAreas;
             await NewDeliveryOrderForIncomingPhoneCall();
         }
 
@@ -325,6 +330,9 @@ public partial class NewOrderBase : WebPageComponentBase
                 await WebApiClient.Stores.PhoneCalls.Actions.Handled((Guid)StoreId, IncomingPhoneCall.Id);
             }
             IncomingPhoneCall = null;
+            // The answered event arrives outside a render, so the page shows the call's number
+            // only once it renders again.
+            await StateHasChangedAsync();
         }
         catch (Exception ex)
         {
@@ -489,6 +497,7 @@ public partial class NewOrderBase : WebPageComponentBase
         }
         item.Quantity -= 1;
 
+        RefreshShoppingCartBasedDiscount();
         SetSaveButtonView();
         await SendCustomerScreenUpdateAsync();
     }
@@ -497,6 +506,7 @@ public partial class NewOrderBase : WebPageComponentBase
     {
         item.Quantity += 1;
 
+        RefreshShoppingCartBasedDiscount();
         SetSaveButtonView();
         await SendCustomerScreenUpdateAsync();
     }
@@ -505,6 +515,7 @@ public partial class NewOrderBase : WebPageComponentBase
     {
         await RemoveProduct(shoppingCart.ProductId);
 
+        RefreshShoppingCartBasedDiscount();
         SetSaveButtonView();
         await SendCustomerScreenUpdateAsync();
     }
