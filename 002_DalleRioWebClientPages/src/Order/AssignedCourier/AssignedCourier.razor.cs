@@ -662,7 +662,7 @@ public class AssignedCourierBase : WebPageComponentBase
         }
         else
         {
-            Snackbar.Add(L["DalleRio.Web.Client.Pages.Order.AssignedCourier.UnassignAllOrders.Failed"], Severity.Error);
+            Snackbar.Add(string.Format(L["DalleRio.Web.Client.Pages.Order.AssignedCourier.UnassignAllOrders.Failed"], ordersText, courier.CourierName), Severity.Error);
             await SetButtonProcessType(CourierViewButtonProcessType.NotProcess, courier);
         }
     }
