@@ -141,6 +141,37 @@ app.MapPost("/api/employees/{employeeId}/actions/completed-order", (string emplo
     Results.Json(new JsonArray(ExternalOrders(store).Where(o => CourierIs(o, employeeId) && (int?)o["status"] is >= OnDelivery and < ReadyForDelivery)
         .Select(o => Set(Set(o, "status", Completed), "completedAt", DateTime.UtcNow).DeepClone()).ToArray())));
 
+// Gift cards: found by their code (null when none has it); a reservation of no more than the card's
+// remaining amount is a pending transaction, which acknowledged is spent from the card and deleted is dropped.
+app.MapGet("/api/gift-cards/by-code/{code}", (string code, ResourceStore store) =>
+    Results.Json(store.List("gift-cards").FirstOrDefault(c => string.Equals((string)c["code"], code, StringComparison.OrdinalIgnoreCase))));
+app.MapPost("/api/gift-cards/{id}/actions/reservation", async (string id, HttpRequest request, ResourceStore store) =>
+{
+    var reservation = await ReadAsync(request);
+    if (store.Get($"gift-cards/{id}") is not JsonObject card || (decimal?)reservation["amount"] > (decimal?)card["remainingAmount"])
+    {
+        return Results.Json(new JsonObject { ["success"] = false, ["failedMessage"] = "The gift card's remaining amount is too low." });
+    }
+    var transaction = store.Add($"gift-cards/{id}/transactions", new JsonObject
+    {
+        ["giftCardId"] = id, ["storeId"] = reservation["storeId"]?.DeepClone(), ["amount"] = reservation["amount"]?.DeepClone(),
+        ["transactionSource"] = reservation["transactionSource"]?.DeepClone(), ["transactionAt"] = DateTime.UtcNow
+    });
+    return Results.Json(new JsonObject { ["success"] = true, ["giftCardTransaction"] = transaction.DeepClone() });
+});
+app.MapPost("/api/gift-cards/{id}/transactions/{transactionId}/actions/acknowledge", (string id, string transactionId, ResourceStore store) =>
+{
+    if (store.Get($"gift-cards/{id}") is not JsonObject card || store.Get($"gift-cards/{id}/transactions/{transactionId}") is not JsonObject transaction)
+    {
+        return Results.NotFound();
+    }
+    var amount = (decimal?)transaction["amount"] ?? 0;
+    Set(Set(card, "remainingAmount", ((decimal?)card["remainingAmount"] ?? 0) - amount), "spentAmount", ((decimal?)card["spentAmount"] ?? 0) + amount);
+    return Results.Json(Set(transaction, "acknowledged", true));
+});
+app.MapPost("/api/gift-cards/{id}/transactions/{transactionId}/actions/delete", (string id, string transactionId, ResourceStore store) =>
+    store.Delete($"gift-cards/{id}/transactions/{transactionId}") ? Results.NoContent() : Results.NotFound());
+
 // Couriers: the store's active employees of a courier's role (Courier, CourierDriver, Driver), and the
 // store's orders on a courier that are not yet back (below ReadyForDelivery), as listed orders.
 const long CourierRoles = 1L << 28 | 1L << 29 | 1L << 30;
@@ -275,7 +306,7 @@ static JsonObject AsListed(ResourceStore store, string storeId, JsonObject order
 {
     var inner = order["order"];
     var customer = order["customer"];
-    var salesChannel = store.Get($"sales-channels/{order["salesChannelId"]}");
+    var salesChannel = order["salesChannelId"] is { } salesChannelId ? store.Get($"sales-channels/{salesChannelId}") : null;
     var location = store.Get($"stores/{storeId}")?["location"];
     var courier = order["courierId"] is { } courierId ? store.Get($"employees/{courierId}") : null;
     var listed = new Dictionary<string, JsonNode>
