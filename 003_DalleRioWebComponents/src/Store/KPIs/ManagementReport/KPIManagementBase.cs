@@ -62,7 +62,8 @@ namespace DalleRio.Web.Components.Store.KPIs.ManagementReport
                 if (WebApiClient.IsNotNull())
                 {
                     // This call is not awaited and returns at its first await, so SetGaugeOptions
-                    // below works from the view model held before this request completes.
+                    // below works from the view model held before this request completes; the
+                    // request sets the gauges again once its view model is in.
                     GetKPIGeneralManagementAsync();
                     SetGaugeOptions();
                 }
@@ -135,6 +136,7 @@ namespace DalleRio.Web.Components.Store.KPIs.ManagementReport
             if (apiResult.Success)
             {
                 KPIManagementGeneralViewModel = apiResult.Content;
+                SetGaugeOptions();
                 IsLoading = false;
                 StateHasChanged();
             }
