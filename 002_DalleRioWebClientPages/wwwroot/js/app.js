@@ -140,7 +140,8 @@ window.mapBlazor = (() => {
             add(mapId, false, [marker], '#000000');
         },
         showMap: (mapId) => draw(mapId),
-        locateTo: (mapId, value) => { add(mapId, false, [{ id: 'located', point: value }], '#d32f2f'); },
+        // The drawing fits all its markers, so locating a point only redraws it.
+        locateTo: (mapId) => draw(mapId),
         drawShape: (mapId, shapeType, shape) => {
             const coordinates = (typeof shape === 'string' ? JSON.parse(shape || '[]') : shape ?? []);
             const flat = (c) => Array.isArray(c) && Array.isArray(c[0]) ? (Array.isArray(c[0][0]) ? c.flatMap(flat) : c) : [];
