@@ -73,6 +73,16 @@ app.MapGet("/route/{**coordinates}", (string coordinates) =>
 app.MapGet("/api/stores/{storeId}/orders/external", (string storeId, ResourceStore store) =>
     Results.Json(new JsonArray(store.List($"stores/{storeId}/orders/external").Select(i => AsListed(store, storeId, i.DeepClone().AsObject())).ToArray())));
 
+// An external order carries its order's payments; the other documents under the orders are answered as stored.
+app.MapGet("/api/stores/{storeId}/orders/external/{id}", (string storeId, string id, ResourceStore store) =>
+    store.Get($"stores/{storeId}/orders/external/{id}") switch
+    {
+        JsonObject { } order when order["order"] is JsonObject => Results.Json(Set(order.DeepClone().AsObject(), "order",
+            Set(order["order"].DeepClone().AsObject(), "payments", store.Get($"stores/{storeId}/orders/{order["orderId"]}/payments") ?? new JsonArray()))),
+        { } document => Results.Json(document),
+        null => Results.NotFound()
+    });
+
 // A posted external order gets the store's next ticket number as its receipt number, and its named
 // customer joins the store's customers, active, with the order as its last.
 app.MapPost("/api/stores/{storeId}/orders/external", async (string storeId, HttpRequest request, ResourceStore store) =>
@@ -300,8 +310,8 @@ static JsonObject WithoutPassword(JsonObject user)
 }
 
 // A listed order's id, times, sales area type, sales channel, payments, amount and ticket numbers,
-// its customer's name, phone and address with the point, the store's point and the courier, as the
-// order list's, map's and route's rows read them.
+// its customer's name, phone and address with the point, the store's point, the distance in metres
+// between the two points and the courier, as the order list's, map's and route's rows read them.
 static JsonObject AsListed(ResourceStore store, string storeId, JsonObject order)
 {
     var inner = order["order"];
@@ -336,7 +346,9 @@ static JsonObject AsListed(ResourceStore store, string storeId, JsonObject order
         ["storeLong"] = location?["long"],
         ["courierName"] = courier is null ? null : (JsonNode)$"{courier["firstName"]} {courier["surname"]}",
         ["courierDisplayColor"] = courier?["displayColor"],
-        ["payments"] = store.Get($"stores/{storeId}/orders/{order["orderId"]}/payments") ?? new JsonArray()
+        ["payments"] = store.Get($"stores/{storeId}/orders/{order["orderId"]}/payments") ?? new JsonArray(),
+        ["distance"] = location?["lat"] is null || customer?["lat"] is null ? null
+            : Math.Round(Metres([[(double)location["long"], (double)location["lat"]], [(double)customer["long"], (double)customer["lat"]]]))
     };
     foreach (var (member, value) in listed.Where(i => i.Value is not null))
     {
