@@ -1,3 +1,4 @@
+using System.Collections.Concurrent;
 using System.Security.Claims;
 using Bunit;
 using DalleRio.Application.Authorization.Claims;
@@ -30,11 +31,7 @@ public class ReportPagesTests : PagesContext
         });
         Assert.Equal(navigation.BaseUri, navigation.Uri);
 
-        Services.GetRequiredService<DalleRioAuthenticationService>().SignIn(
-        [
-            new Claim(ApplicationClaimsPrincipal.UserIdClaimType, Guid.NewGuid().ToString()),
-            new Claim(ApplicationClaims.Finance.Reports.Type, ApplicationClaims.Finance.Reports.Value)
-        ]);
+        SignInAsReportUser();
         var provider = RenderWithDialogs(builder =>
         {
             builder.OpenComponent<Reports>(0);
@@ -51,11 +48,7 @@ public class ReportPagesTests : PagesContext
     [Fact]
     public async Task RevenuePerProductShowsItsHeaderOverTheProductsLargestShareFirst()
     {
-        Services.GetRequiredService<DalleRioAuthenticationService>().SignIn(
-        [
-            new Claim(ApplicationClaimsPrincipal.UserIdClaimType, Guid.NewGuid().ToString()),
-            new Claim(ApplicationClaims.Finance.Reports.Type, ApplicationClaims.Finance.Reports.Value)
-        ]);
+        SignInAsReportUser();
         var provider = RenderWithDialogs(builder =>
         {
             builder.OpenComponent<Reports>(0);
@@ -73,14 +66,45 @@ public class ReportPagesTests : PagesContext
             provider.FindAll("thead tr, tbody tr").Select(r => r.QuerySelectorAll("th, td").Select(c => c.TextContent.Trim()).ToList()).Select(c => $"{c[0]} {c[2]} {c[3]}")));
     }
 
-    protected override string Answer(HttpMethod method, string path, string body) =>
-        path == "/api/stores" ? $$"""[{"id":"{{StoreId}}","name":"Centre"}]"""
-        : path.StartsWith($"/api/stores/{StoreId}/reports/product/range/")
-            ? """
-              {"productGroupedDataViewModels":[
-               {"productName":"Calzone","productDataViewModels":[{"orderedAmount":2,"revenue":25}]},
-               {"productName":"Margherita","productDataViewModels":[{"orderedAmount":3,"revenue":30},{"orderedAmount":1,"revenue":10}]},
-               {"productName":"Tiramisu","productDataViewModels":[{"orderedAmount":5,"revenue":35}]}]}
-              """
-            : null;
+    /// <summary>
+    /// The KPI reports page opens on the production report of the selected store, once it has read
+    /// from the browser's storage which store that is.
+    /// </summary>
+    [Fact]
+    public void TheKPIReportsPageOpensOnTheSelectedStoresProductionReport()
+    {
+        SignInAsReportUser();
+        var storage = JSInterop.Setup<string>("localStorage.getItem", i => $"{i.Arguments[0]}".StartsWith("userdata-"));
+        var provider = RenderWithDialogs(builder =>
+        {
+            builder.OpenComponent<KPIReports>(0);
+            builder.CloseComponent();
+        });
+        storage.SetResult($$"""{"SelectedStoreId":"{{StoreId}}"}""");
+
+        provider.WaitForAssertion(() => Assert.Contains($"/api/stores/{StoreId}/reports/kpi/production", _asked));
+        Assert.DoesNotContain($"/api/stores/{Guid.Empty}/reports/kpi/production", _asked);
+    }
+
+    private readonly ConcurrentQueue<string> _asked = new();
+
+    private void SignInAsReportUser() => Services.GetRequiredService<DalleRioAuthenticationService>().SignIn(
+    [
+        new Claim(ApplicationClaimsPrincipal.UserIdClaimType, Guid.NewGuid().ToString()),
+        new Claim(ApplicationClaims.Finance.Reports.Type, ApplicationClaims.Finance.Reports.Value)
+    ]);
+
+    protected override string Answer(HttpMethod method, string path, string body)
+    {
+        _asked.Enqueue(path);
+        return path == "/api/stores" ? $$"""[{"id":"{{StoreId}}","name":"Centre"}]"""
+            : path.StartsWith($"/api/stores/{StoreId}/reports/product/range/")
+                ? """
+                  {"productGroupedDataViewModels":[
+                   {"productName":"Calzone","productDataViewModels":[{"orderedAmount":2,"revenue":25}]},
+                   {"productName":"Margherita","productDataViewModels":[{"orderedAmount":3,"revenue":30},{"orderedAmount":1,"revenue":10}]},
+                   {"productName":"Tiramisu","productDataViewModels":[{"orderedAmount":5,"revenue":35}]}]}
+                  """
+                : null;
+    }
 }
