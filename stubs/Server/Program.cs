@@ -347,7 +347,7 @@ static JsonObject AsListed(ResourceStore store, string storeId, JsonObject order
         ["courierName"] = courier is null ? null : (JsonNode)$"{courier["firstName"]} {courier["surname"]}",
         ["courierDisplayColor"] = courier?["displayColor"],
         ["payments"] = store.Get($"stores/{storeId}/orders/{order["orderId"]}/payments") ?? new JsonArray(),
-        ["distance"] = location?["lat"] is null || customer?["lat"] is null ? null
+        ["distance"] = location?["lat"] is null || (double?)customer?["lat"] is null or 0 ? null
             : Math.Round(Metres([[(double)location["long"], (double)location["lat"]], [(double)customer["long"], (double)customer["lat"]]]))
     };
     foreach (var (member, value) in listed.Where(i => i.Value is not null))
