@@ -1,9 +1,13 @@
+using System.Security.Claims;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 using Bunit;
+using DalleRio.Application.Authorization.Claims;
+using DalleRio.Application.Client.Authorization;
 using DalleRio.Application.Client.Components.Mud.Errors;
 using DalleRio.Application.Client.Components.Menus;
 using DalleRio.Application.Client.Components.Menus.Model;
+using DalleRio.Application.Identity;
 using DalleRio.Application.Menu.Composition;
 using DalleRio.Application.Menu.Flat;
 using DalleRio.Web.Client.Pages.Order.NewOrder;
@@ -60,6 +64,41 @@ public class NewOrderTests : PagesContext
 
         await page.InvokeAsync(() => menus.OnProductClicked.InvokeAsync(Product("Salad", 5m)));
         Assert.Equal(25m.Currency(culture), page.Find(".pr-6").TextContent.Trim());
+    }
+
+    /// <summary>
+    /// 15% off a pizza of 9.95 is 1.49; a second pizza makes the basket 19.90, and the discount follows
+    /// it as 2.98, rounded to cents as the discount dialog gives it (not 2.985, nor the old 1.49).
+    /// </summary>
+    [Fact]
+    public async Task APercentageDiscountFollowsAQuantityChangeRoundedToCents()
+    {
+        Services.GetRequiredService<DalleRioAuthenticationService>().SignIn(
+        [
+            new Claim(ApplicationClaimsPrincipal.UserIdClaimType, Guid.NewGuid().ToString()),
+            new Claim(ApplicationClaimsPrincipal.RoleClaimType, "StoreAdmin"),
+            new Claim(ApplicationClaims.Finance.Overrule.DiscountSettings.Type, ApplicationClaims.Finance.Overrule.DiscountSettings.Value)
+        ]);
+        var provider = RenderWithDialogs(builder =>
+        {
+            builder.OpenComponent<NewOrder>(0);
+            builder.CloseComponent();
+        });
+        var page = provider.FindComponent<NewOrder>();
+        provider.WaitForAssertion(() => Assert.Contains(provider.FindAll("button"), b => b.TextContent.Trim() == "Bezorgen"));
+        var culture = Services.GetRequiredService<IStoreSettingsCollection>().StoreSettings.CurrentCultureInfo;
+        var menus = provider.FindComponent<Menus>().Instance;
+        await page.InvokeAsync(() => menus.OnProductClicked.InvokeAsync(Product("Pizza", 9.95m)));
+
+        Click(provider, L["DalleRio.Web.Client.Pages.Order.NewOrder.Discount"]);
+        Click(provider, "1");
+        Click(provider, "5");
+        Click(provider, L["DalleRio.Application.Client.Components.Discount.AddDiscountDialog.Percentage"]);
+        Click(provider, L["DalleRio.Application.Client.Components.Discount.AddDiscountDialog.Continue"]);
+        provider.WaitForAssertion(() => Assert.Contains("- " + 1.49m.Currency(culture), page.Markup));
+
+        await page.InvokeAsync(() => menus.OnProductClicked.InvokeAsync(Product("Pizza", 9.95m)));
+        Assert.Contains("- " + 2.98m.Currency(culture), page.Markup);
     }
 
     private readonly Dictionary<string, FlatProduct> _products = new();
