@@ -2,7 +2,9 @@ namespace DalleRio.Web.Domain;
 
 /// <summary>
 /// The stages an external order passes through, from new to completed or cancelled. The stages on
-/// the road come before ReadyForDelivery, as the courier page keeps the orders below it open.
+/// the road come before ReadyForDelivery, as the courier page keeps the orders below it open. The
+/// program reads them by number too: every stage before Completed is below 50 (not completed), and
+/// the order list's next-status button steps up to 40 (InDelivery) and stops above it (Delivered).
 /// </summary>
 public enum ExternalOrderStatusTypes
 {
@@ -25,9 +27,9 @@ public enum ExternalOrderStatusTypes
     OutForDelivery,
     Underway,
     ReadyForDelivery,
-    Delivered,
+    Delivered = 41,
     Completing,
-    Completed,
+    Completed = 50,
     Incomplete,
     Correction,
     Disfigured,

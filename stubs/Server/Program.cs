@@ -131,7 +131,7 @@ app.MapPut("/api/stores/{storeId}/orders/external/{id}/actions/set-comment/{orde
 // Courier actions on the stored external orders of every store (ExternalOrderStatusTypes by number):
 // assign and deassign set and clear the courier of the listed orders, underway puts the courier's
 // orders not yet on the road on delivery, and completed closes the courier's orders on the road.
-const int OnDelivery = 15, ReadyForDelivery = 18, Completed = 21;
+const int OnDelivery = 15, ReadyForDelivery = 18, Completed = 50;
 app.MapPost("/api/employees/{employeeId}/actions/assign-order", async (string employeeId, HttpRequest request, ResourceStore store) =>
 {
     var ids = ((await ReadAsync(request))["externalOrderIds"] as JsonArray ?? []).Select(i => (string)i).ToHashSet(StringComparer.OrdinalIgnoreCase);

@@ -57,7 +57,7 @@ public class CourierPagesTests : PagesContext
             ? $$"""
               [{"orderId":"{{Guid.NewGuid()}}","externalOrderId":"{{Guid.NewGuid()}}","status":4,"salesAreaType":1,"endTime":"2026-12-13T18:00:00Z","displayTicketNumber":101,"salesChannel":"Web","street":"Canal Street 1","payments":[]},
                {"orderId":"{{Guid.NewGuid()}}","externalOrderId":"{{Guid.NewGuid()}}","status":4,"salesAreaType":2,"endTime":"2026-12-13T18:00:00Z","displayTicketNumber":102,"salesChannel":"Web","street":"Dam Square 2","payments":[]},
-               {"orderId":"{{Guid.NewGuid()}}","externalOrderId":"{{Guid.NewGuid()}}","status":21,"salesAreaType":1,"endTime":"2026-12-13T18:00:00Z","displayTicketNumber":103,"salesChannel":"Web","street":"Bridge Road 3","payments":[]},
+               {"orderId":"{{Guid.NewGuid()}}","externalOrderId":"{{Guid.NewGuid()}}","status":{{(int)ExternalOrderStatusTypes.Completed}},"salesAreaType":1,"endTime":"2026-12-13T18:00:00Z","displayTicketNumber":103,"salesChannel":"Web","street":"Bridge Road 3","payments":[]},
                {"orderId":"{{Guid.NewGuid()}}","externalOrderId":"{{Guid.NewGuid()}}","status":{{(int)ExternalOrderStatusTypes.OnDelivery}},"courierId":"{{_courierId}}","salesAreaType":1,"endTime":"2026-12-13T18:00:00Z","displayTicketNumber":104,"salesChannel":"Web","street":"Harbour Lane 4","payments":[]}]
               """
             : null;
