@@ -136,6 +136,7 @@ namespace DalleRio.Web.Components.Store.Shifts
                         select.CloseComponent();
                     }
                 }));
+                item.AddAttribute(47, "ToStringFunc", (Func<Week, string>)(week => $"{L["DalleRio.Web.Components.Store.Shifts.Week"]} {week.WeekNumber}: {week.Start.ToString("MMMM dd", StoreCultureInfo)} - {week.End.ToString("MMMM dd", StoreCultureInfo)}"));
                 item.CloseComponent();
             }));
             grid.CloseComponent();

@@ -163,6 +163,7 @@ namespace DalleRio.Web.Components.Store.Vehicle
                     options.CloseComponent();
                 }
             }));
+            builder.AddAttribute(5, "ToStringFunc", new Func<Week, string>(week => $"{L[KeyPrefix + "Week"]} {week.WeekNumber}: {week.Start.ToString("MMMM dd", StoreCultureInfo)} - {week.End.ToString("MMMM dd", StoreCultureInfo)}"));
             builder.CloseComponent();
         }
 
