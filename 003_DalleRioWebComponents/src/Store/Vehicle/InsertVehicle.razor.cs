@@ -161,7 +161,7 @@ namespace DalleRio.Web.Components.Store.Vehicle
         private void RenderAdditionalInformation(RenderTreeBuilder builder)
         {
             builder.OpenComponent<MudExpansionPanel>(0);
-            builder.AddAttribute(1, "Class", "mx-n3");
+            builder.AddAttribute(1, "Class", "mt-6");
             // The header text follows the expanded state. ExpandedChanged writes the state back
             // so the label switches between show and hide.
             builder.AddAttribute(2, "Text", IsExpandedAdditionalInformation
