@@ -414,7 +414,7 @@ public class Vehicle : VehicleBase
         builder.AddAttribute(180, "ChildContent", (RenderFragment)(grid =>
         {
             grid.OpenComponent<MudExpansionPanel>(181);
-            grid.AddAttribute(182, "Class", "mx-n3");
+            grid.AddAttribute(182, "Class", "mt-6");
             grid.AddAttribute(183, "Text", IsExpandedAdditionalInformation
                 ? (string)L["DalleRio.Web.Client.Pages.Vehicle.InsertVehicle.HideAdditionalInformation"]
                 : (string)L["DalleRio.Web.Client.Pages.Vehicle.InsertVehicle.ShowAdditionalInformation"]);
