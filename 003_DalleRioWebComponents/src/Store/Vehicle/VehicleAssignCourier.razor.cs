@@ -32,7 +32,7 @@ public class VehicleAssignCourier : VehicleAssignCourierBase
                 grid.AddAttribute(9, "xs", 12);
                 grid.AddAttribute(10, "sm", 12);
                 grid.AddAttribute(11, "md", 12);
-                grid.AddAttribute(12, "Class", "py-0 pt-2");
+                grid.AddAttribute(12, "Class", "py-0 pt-5");
                 grid.AddAttribute(13, "ChildContent", (RenderFragment)(descriptionItem =>
                 {
                     descriptionItem.OpenComponent<MudText>(14);
