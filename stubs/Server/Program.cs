@@ -84,10 +84,15 @@ app.MapGet("/api/stores/{storeId}/orders/external/{id}", (string storeId, string
     });
 
 // A posted external order gets the store's next ticket number as its receipt number, and its named
-// customer joins the store's customers, active, with the order as its last.
+// customer joins the store's customers, active, with the order as its last; its customer is stored as
+// the data layer stores customers.
 app.MapPost("/api/stores/{storeId}/orders/external", async (string storeId, HttpRequest request, ResourceStore store) =>
 {
     var order = await ReadAsync(request);
+    if (order["customer"] is JsonObject posted)
+    {
+        AsStoredCustomer(posted);
+    }
     if (order["order"] is JsonObject inner)
     {
         var ticketNumber = store.List($"stores/{storeId}/orders/external").Select(i => (int?)i["order"]?["ticketNumber"] ?? 0).DefaultIfEmpty().Max() + 1;
@@ -234,7 +239,10 @@ app.MapPut("/api/shifts/{employeeId}/update-shift", async (string employeeId, Ht
     return changed is null ? Results.NotFound() : Results.Json(changed);
 });
 
-// Customers: the active and inactive actions set the stored customer's active flag.
+// Customers: one put is stored as the data layer stores customers, and the active and inactive
+// actions set the stored customer's active flag.
+app.MapPut("/api/stores/{storeId}/customers", async (string storeId, HttpRequest request, ResourceStore store) =>
+    Results.Json(store.Put($"stores/{storeId}/customers", AsStoredCustomer((await ReadAsync(request)).AsObject()))));
 foreach (var (action, active) in new[] { ("active", true), ("inactive", false) })
 {
     app.MapPost($"/api/stores/{{storeId}}/customers/{{id}}/actions/{action}", (string storeId, string id, ResourceStore store) =>
@@ -355,6 +363,16 @@ static JsonObject AsListed(ResourceStore store, string storeId, JsonObject order
         order[member] = value.DeepClone();
     }
     return order;
+}
+
+// A customer as the data layer stores it: a missing name, phone number or e-mail address is "".
+static JsonObject AsStoredCustomer(JsonObject customer)
+{
+    foreach (var member in new[] { "name", "phoneNumber", "emailAddress" })
+    {
+        customer[member] ??= string.Empty;
+    }
+    return customer;
 }
 
 static JsonObject WithColor(JsonObject employee) => employee["displayColor"] is { } color ? Set(employee, "color", color.DeepClone()) : employee;
