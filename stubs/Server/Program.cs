@@ -133,6 +133,26 @@ app.MapPut("/api/stores/{storeId}/orders/external/{id}/actions/set-comment/{orde
         ? Results.Json(Set(order["order"] as JsonObject ?? order, "comment", await ReadAsync(request)).Root)
         : Results.NotFound());
 
+// The kitchen: the store's external orders not yet ready to serve, with the members its page and cards
+// read; a line's process state is set on the stored order's lines, and the order may be set ready once
+// every line of it is done (OrderLineProcessState Done or later).
+const int ReadyToServe = 13, Done = 5;
+app.MapGet("/api/stores/{storeId}/orders/external/kitchen-orders", (string storeId, ResourceStore store) =>
+    Results.Json(new JsonArray(store.List($"stores/{storeId}/orders/external").OfType<JsonObject>()
+        .Where(o => (int?)o["status"] < ReadyToServe).Select(o => AsKitchenOrder(store, storeId, o)).ToArray())));
+app.MapPut("/api/stores/{storeId}/orders/external/{id}/actions/set-orderline-processstate", async (string storeId, string id, HttpRequest request, ResourceStore store) =>
+{
+    if (store.Get($"stores/{storeId}/orders/external/{id}") is not JsonObject order) return Results.NotFound();
+    var change = await ReadAsync(request);
+    var ids = (change["orderLineIds"] as JsonArray ?? []).Select(i => (string)i).ToHashSet(StringComparer.OrdinalIgnoreCase);
+    return Results.Json(new JsonArray(OrderLines(order).Where(l => ids.Contains((string)l["id"]))
+        .Select(l => Set(l, "processState", change["orderLineProcessState"]?.DeepClone()).DeepClone()).ToArray()));
+});
+app.MapGet("/api/stores/{storeId}/orders/external/{id}/actions/is-available-set-order-status", (string storeId, string id, ResourceStore store) =>
+    store.Get($"stores/{storeId}/orders/external/{id}") is JsonObject order
+        ? Results.Json(new { isAvailable = OrderLines(order).All(l => (int?)l["processState"] >= Done) })
+        : Results.NotFound());
+
 // Courier actions on the stored external orders of every store (ExternalOrderStatusTypes by number):
 // assign and deassign set and clear the courier of the listed orders, underway puts the courier's
 // orders not yet on the road on delivery, and completed closes the courier's orders on the road.
@@ -374,6 +394,53 @@ static JsonObject AsStoredCustomer(JsonObject customer)
     }
     return customer;
 }
+
+// A kitchen order: the members of the kitchen's view, from the order, its inner order and customer, with
+// the name of its sales area in its product line's published menu and its lines flat.
+static JsonObject AsKitchenOrder(ResourceStore store, string storeId, JsonObject order)
+{
+    var inner = order["order"];
+    var customer = order["customer"];
+    var menuId = store.Get($"stores/{storeId}/product-lines/{inner?["productLineId"]}")?["menuId"];
+    var salesArea = (store.Get($"menus/{menuId}/versions/latest-published")?["menuMasterData"]?["salesArea"]?["salesAreas"] as JsonArray ?? [])
+        .FirstOrDefault(a => (string)a["id"] == (string)inner?["salesAreaId"]);
+    var kitchen = new Dictionary<string, JsonNode>
+    {
+        ["orderId"] = order["orderId"],
+        ["externalOrderId"] = order["id"],
+        ["status"] = order["status"],
+        ["orderType"] = inner?["orderType"],
+        ["endTime"] = order["targetKitchenEndTime"],
+        ["targetKitchenEndTime"] = order["targetKitchenEndTime"],
+        ["name"] = customer?["name"],
+        ["customerName"] = customer?["name"],
+        ["phoneNumber"] = customer?["phoneNumber"],
+        ["street"] = customer?["street"],
+        ["flatNumber"] = customer?["flatNumber"],
+        ["zipCode"] = customer?["zipCode"],
+        ["city"] = customer?["city"],
+        ["salesArea"] = (salesArea?["name"] as JsonObject)?.FirstOrDefault().Value ?? "Unknown",
+        ["salesAreaType"] = inner?["salesAreaType"],
+        ["displayTicketNumber"] = inner?["displayTicketNumber"],
+        ["deliveryTime"] = order["promisedAt"],
+        ["orderTime"] = order["createdAt"],
+        ["startTime"] = order["orderSort"],
+        ["kitchenStartAt"] = order["kitchenStartAt"],
+        ["customerRemark"] = inner?["comment"],
+        ["currentKitchenSequenceType"] = order["currentKitchenSequenceType"],
+        ["completedKitchenStations"] = order["completedKitchenStations"],
+        ["orderLines"] = new JsonArray(FlatOrderLines(order).ToArray())
+    };
+    return new JsonObject(kitchen.Where(i => i.Value is not null).Select(i => KeyValuePair.Create(i.Key, i.Value.DeepClone())));
+}
+
+// The order's lines as posted; each holds its options as its "choices".
+static IEnumerable<JsonObject> OrderLines(JsonObject order) => (order["order"]?["orderLines"] as JsonArray ?? []).OfType<JsonObject>();
+
+// Copies of the order's lines as the data layer keeps them, flat: each option after its line, naming it as its parent.
+static IEnumerable<JsonObject> FlatOrderLines(JsonObject order) =>
+    OrderLines(order).SelectMany(l => (l["choices"] as JsonArray ?? []).OfType<JsonObject>()
+        .Select(c => Set(c.DeepClone().AsObject(), "parentId", l["id"]?.DeepClone())).Prepend(l.DeepClone().AsObject()));
 
 static JsonObject WithColor(JsonObject employee) => employee["displayColor"] is { } color ? Set(employee, "color", color.DeepClone()) : employee;
 
