@@ -153,6 +153,17 @@ app.MapGet("/api/stores/{storeId}/orders/external/{id}/actions/is-available-set-
         ? Results.Json(new { isAvailable = OrderLines(order).All(l => (int?)l["processState"] >= Done) })
         : Results.NotFound());
 
+// The day closure: the store's external orders with the members of its rows and the promised time its
+// query filters on, paid when their payments cover the amount; a day closure posted gets the store's
+// next sequence number and its creation time.
+app.MapGet("/api/stores/{storeId}/orders/external/dayclosure-orders", (string storeId, ResourceStore store) =>
+    Results.Json(new JsonArray(store.List($"stores/{storeId}/orders/external").OfType<JsonObject>().Select(o => AsDayClosureOrder(store, storeId, o)).ToArray())));
+app.MapPost("/api/stores/{storeId}/day-closures", async (string storeId, HttpRequest request, ResourceStore store) =>
+{
+    var sequence = store.List($"stores/{storeId}/day-closures").Select(c => (int?)c["sequence"] ?? 0).DefaultIfEmpty().Max() + 1;
+    return Results.Json(store.Add($"stores/{storeId}/day-closures", Set(Set((await ReadAsync(request)).AsObject(), "sequence", sequence), "createdAt", DateTime.UtcNow)));
+});
+
 // Courier actions on the stored external orders of every store (ExternalOrderStatusTypes by number):
 // assign and deassign set and clear the courier of the listed orders, underway puts the courier's
 // orders not yet on the road on delivery, and completed closes the courier's orders on the road.
@@ -431,8 +442,37 @@ static JsonObject AsKitchenOrder(ResourceStore store, string storeId, JsonObject
         ["completedKitchenStations"] = order["completedKitchenStations"],
         ["orderLines"] = new JsonArray(FlatOrderLines(order).ToArray())
     };
-    return new JsonObject(kitchen.Where(i => i.Value is not null).Select(i => KeyValuePair.Create(i.Key, i.Value.DeepClone())));
+    return WithValues(kitchen);
 }
+
+// A day closure's order: the members of its row from the order and its inner order, its payments and
+// whether they cover its amount.
+static JsonObject AsDayClosureOrder(ResourceStore store, string storeId, JsonObject order)
+{
+    var inner = order["order"];
+    var payments = store.Get($"stores/{storeId}/orders/{order["orderId"]}/payments") as JsonArray ?? [];
+    var row = new Dictionary<string, JsonNode>
+    {
+        ["orderId"] = order["orderId"],
+        ["externalOrderId"] = order["id"],
+        ["salesChannelId"] = order["salesChannelId"],
+        ["status"] = order["status"],
+        ["promisedAt"] = order["promisedAt"],
+        ["orderType"] = inner?["orderType"],
+        ["amount"] = inner?["amount"],
+        ["amountExTax"] = inner?["amountExTax"],
+        ["amountTax"] = inner?["amountTax"],
+        ["displayTicketNumber"] = inner?["displayTicketNumber"],
+        ["orderTime"] = order["createdAt"],
+        ["payments"] = payments,
+        ["isPaid"] = payments.Sum(p => (decimal?)p["value"] ?? 0) >= ((decimal?)inner?["amount"] ?? 0)
+    };
+    return WithValues(row);
+}
+
+// An object of copies of the members that have a value.
+static JsonObject WithValues(Dictionary<string, JsonNode> members) =>
+    new(members.Where(i => i.Value is not null).Select(i => KeyValuePair.Create(i.Key, i.Value.DeepClone())));
 
 // The order's lines as posted; each holds its options as its "choices".
 static IEnumerable<JsonObject> OrderLines(JsonObject order) => (order["order"]?["orderLines"] as JsonArray ?? []).OfType<JsonObject>();
