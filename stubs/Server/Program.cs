@@ -270,10 +270,14 @@ app.MapPut("/api/shifts/{employeeId}/update-shift", async (string employeeId, Ht
     return changed is null ? Results.NotFound() : Results.Json(changed);
 });
 
-// Customers: one put is stored as the data layer stores customers, and the active and inactive
-// actions set the stored customer's active flag.
+// Customers: one put is stored as the data layer stores customers, the active and inactive actions set
+// the stored customer's active flag, and a customer's orders are its external orders, with their lines
+// as products, each option naming the line it belongs to.
 app.MapPut("/api/stores/{storeId}/customers", async (string storeId, HttpRequest request, ResourceStore store) =>
     Results.Json(store.Put($"stores/{storeId}/customers", AsStoredCustomer((await ReadAsync(request)).AsObject()))));
+app.MapGet("/api/stores/{storeId}/customers/{id}/orders", (string storeId, string id, ResourceStore store) =>
+    Results.Json(new JsonArray(store.List($"stores/{storeId}/orders/external").OfType<JsonObject>()
+        .Where(o => string.Equals((string)o["customerId"], id, StringComparison.OrdinalIgnoreCase)).Select(AsCustomerOrder).ToArray())));
 foreach (var (action, active) in new[] { ("active", true), ("inactive", false) })
 {
     app.MapPost($"/api/stores/{{storeId}}/customers/{{id}}/actions/{action}", (string storeId, string id, ResourceStore store) =>
@@ -468,6 +472,23 @@ static JsonObject AsDayClosureOrder(ResourceStore store, string storeId, JsonObj
         ["isPaid"] = payments.Sum(p => (decimal?)p["value"] ?? 0) >= ((decimal?)inner?["amount"] ?? 0)
     };
     return WithValues(row);
+}
+
+// A customer's order: its id, amount and creation, and its lines flat as its products, each option
+// naming the line it belongs to.
+static JsonObject AsCustomerOrder(JsonObject order)
+{
+    var lines = FlatOrderLines(order).ToList();
+    var products = lines.Select(l => WithValues(new()
+    {
+        ["id"] = l["id"],
+        ["quantity"] = l["quantity"],
+        ["name"] = l["name"],
+        ["price"] = l["linePrice"],
+        ["parentId"] = l["parentId"],
+        ["parentName"] = (string)lines.FirstOrDefault(p => l["parentId"] is not null && (string)p["id"] == (string)l["parentId"])?["name"] ?? string.Empty
+    }));
+    return WithValues(new() { ["orderId"] = order["id"], ["amount"] = order["order"]?["amount"], ["orderDate"] = order["createdAt"], ["products"] = new JsonArray(products.ToArray()) });
 }
 
 // An object of copies of the members that have a value.
