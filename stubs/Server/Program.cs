@@ -73,15 +73,20 @@ app.MapGet("/route/{**coordinates}", (string coordinates) =>
 app.MapGet("/api/stores/{storeId}/orders/external", (string storeId, ResourceStore store) =>
     Results.Json(new JsonArray(store.List($"stores/{storeId}/orders/external").Select(i => AsListed(store, storeId, i.DeepClone().AsObject())).ToArray())));
 
-// An external order carries its order's payments; the other documents under the orders are answered as stored.
+// An external order carries its order's payments; a number is a receipt number, answered with the store's
+// order of that receipt number as listed; the other documents under the orders are answered as stored.
 app.MapGet("/api/stores/{storeId}/orders/external/{id}", (string storeId, string id, ResourceStore store) =>
-    store.Get($"stores/{storeId}/orders/external/{id}") switch
-    {
-        JsonObject { } order when order["order"] is JsonObject => Results.Json(Set(order.DeepClone().AsObject(), "order",
-            Set(order["order"].DeepClone().AsObject(), "payments", store.Get($"stores/{storeId}/orders/{order["orderId"]}/payments") ?? new JsonArray()))),
-        { } document => Results.Json(document),
-        null => Results.NotFound()
-    });
+    int.TryParse(id, out var receiptNumber)
+        ? store.List($"stores/{storeId}/orders/external").OfType<JsonObject>().FirstOrDefault(o => (int?)o["order"]?["ticketNumber"] == receiptNumber) is { } receipt
+            ? Results.Json(AsListed(store, storeId, receipt.DeepClone().AsObject()))
+            : Results.NotFound()
+        : store.Get($"stores/{storeId}/orders/external/{id}") switch
+        {
+            JsonObject { } order when order["order"] is JsonObject => Results.Json(Set(order.DeepClone().AsObject(), "order",
+                Set(order["order"].DeepClone().AsObject(), "payments", store.Get($"stores/{storeId}/orders/{order["orderId"]}/payments") ?? new JsonArray()))),
+            { } document => Results.Json(document),
+            null => Results.NotFound()
+        });
 
 // A posted external order gets the store's next ticket number as its receipt number, and its named
 // customer joins the store's customers, active, with the order as its last; its customer is stored as
