@@ -342,6 +342,23 @@ app.MapPost("/api/stores/{storeId}/pos-messages/{id}/set-seen", (string storeId,
 app.MapPost("/api/stores/{storeId}/operationstate/{id}/seen-customer", (string storeId, string id, ResourceStore store) =>
     store.Get($"stores/{storeId}/operationstate/histories/{id}") is JsonObject history ? Results.Json(Set(history, "seenByCustomer", true)) : Results.NotFound());
 
+// A table's status posted is set on the table among the stored restaurant's floors (its FloorsJson, as the
+// program writes it).
+app.MapPost("/api/stores/{storeId}/restaurants/table-status", async (string storeId, HttpRequest request, ResourceStore store) =>
+{
+    var status = await ReadAsync(request);
+    if (store.Get($"stores/{storeId}/restaurants") is not JsonObject restaurant || JsonNode.Parse((string)restaurant["floorsJson"] ?? "[]") is not JsonArray floors)
+    {
+        return Results.NotFound();
+    }
+    var table = floors.OfType<JsonObject>().Where(f => SameId(f["Id"], status["floorId"])).SelectMany(f => f["Items"] as JsonArray ?? [])
+        .OfType<JsonObject>().FirstOrDefault(t => SameId(t["Id"], status["tableId"]));
+    if (table is null) return Results.NotFound();
+    Set(table, "Status", status["tableStatus"]?.DeepClone());
+    restaurant["floorsJson"] = floors.ToJsonString();
+    return Results.Json(status);
+});
+
 app.MapGet("/api/{**path}", (string path, ResourceStore store) => store.Get(path) is { } node ? Results.Json(node) : Results.NotFound());
 app.MapPost("/api/{**path}", async (string path, HttpRequest request, ResourceStore store) => Results.Json(store.Add(path, await ReadAsync(request))));
 app.MapPut("/api/{**path}", async (string path, HttpRequest request, ResourceStore store) => Results.Json(store.Put(path, await ReadAsync(request))));
@@ -514,6 +531,8 @@ static IEnumerable<JsonObject> ExternalOrders(ResourceStore store) =>
     store.List("stores").SelectMany(s => store.List($"stores/{s["id"]}/orders/external")).OfType<JsonObject>();
 
 static bool CourierIs(JsonObject order, string employeeId) => string.Equals((string)order["courierId"], employeeId, StringComparison.OrdinalIgnoreCase);
+
+static bool SameId(JsonNode id, JsonNode other) => string.Equals((string)id, (string)other, StringComparison.OrdinalIgnoreCase);
 
 static JsonObject Set(JsonObject item, string member, JsonNode value)
 {
