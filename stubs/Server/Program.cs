@@ -234,9 +234,29 @@ app.MapGet("/api/stores/{storeId}/orders/external/courier-owner-open-orders", (s
     Results.Json(new JsonArray(store.List($"stores/{storeId}/orders/external").OfType<JsonObject>()
         .Where(o => o["courierId"] is not null && (int?)o["status"] < ReadyForDelivery).Select(o => AsListed(store, storeId, o.DeepClone().AsObject())).ToArray())));
 
-// The store's employee list: each with its display colour as the list's colour.
+// The store's employee list: each with its display colour as the list's colour, and its shifts.
 app.MapGet("/api/stores/{storeId}/employees", (string storeId, ResourceStore store) =>
-    Results.Json(new JsonArray(store.List($"stores/{storeId}/employees").Select(e => WithColor(e.DeepClone().AsObject())).ToArray())));
+    Results.Json(new JsonArray(store.List($"stores/{storeId}/employees").Select(e => WithShifts(store, storeId, WithColor(e.DeepClone().AsObject()))).ToArray())));
+
+// Clocking: clock-in opens a shift among the employee's shifts, and clock-out closes its open shifts; a
+// shift's wallet is the employee's wallet-ledger rows posted for it.
+app.MapPost("/api/employees/{employeeId}/actions/clock-in", async (string employeeId, HttpRequest request, ResourceStore store) =>
+{
+    var clockIn = await ReadAsync(request);
+    return Results.Json(store.Add($"shifts/{employeeId}/shiftsById", new JsonObject
+    {
+        ["employeeId"] = employeeId, ["storeId"] = clockIn["storeId"]?.DeepClone(), ["clockedInBy"] = clockIn["loggedInEmployeeId"]?.DeepClone(),
+        ["vehicleId"] = clockIn["vehicleId"]?.DeepClone(), ["shiftStart"] = DateTime.UtcNow, ["createdAt"] = DateTime.UtcNow
+    }));
+});
+app.MapPost("/api/employees/{employeeId}/actions/clock-out", async (string employeeId, HttpRequest request, ResourceStore store) =>
+{
+    var clockOut = await ReadAsync(request);
+    return Results.Json(new JsonArray(store.List($"shifts/{employeeId}/shiftsById").OfType<JsonObject>().Where(s => s["shiftEnd"] is null)
+        .Select(s => Set(Set(s, "shiftEnd", DateTime.UtcNow), "clockedOutBy", clockOut["loggedInEmployeeId"]?.DeepClone()).DeepClone()).ToArray()));
+});
+app.MapGet("/api/stores/{storeId}/employees/{employeeId}/wallet-ledger/{shiftId}", (string storeId, string employeeId, string shiftId, ResourceStore store) =>
+    Results.Json(new JsonArray(store.List($"stores/{storeId}/employees/{employeeId}/wallet-ledger").Where(w => SameId(w["shiftId"], shiftId)).Select(w => w.DeepClone()).ToArray())));
 
 // Employees: one added to a store is answered under employees/{id} too, and one put to employees
 // replaces it in every store that lists it.
@@ -524,6 +544,22 @@ static IEnumerable<JsonObject> OrderLines(JsonObject order) => (order["order"]?[
 static IEnumerable<JsonObject> FlatOrderLines(JsonObject order) =>
     OrderLines(order).SelectMany(l => (l["choices"] as JsonArray ?? []).OfType<JsonObject>()
         .Select(c => Set(c.DeepClone().AsObject(), "parentId", l["id"]?.DeepClone())).Prepend(l.DeepClone().AsObject()));
+
+// An employee's shifts as the employee list reads them: its last ten, its open one as its current shift,
+// and the wallet-ledger rows posted for that shift as its wallet.
+static JsonObject WithShifts(ResourceStore store, string storeId, JsonObject employee)
+{
+    var shifts = store.List($"shifts/{employee["id"]}/shiftsById").OrderByDescending(s => (DateTime?)s["shiftStart"]).ToList();
+    if (shifts.Count == 0) return employee;
+    employee["shifts"] = new JsonArray(shifts.Take(10).Select(s => s.DeepClone()).ToArray());
+    if (shifts.FirstOrDefault(s => s["shiftEnd"] is null) is { } current)
+    {
+        employee["currentShift"] = current.DeepClone();
+        employee["wallets"] = new JsonArray(store.List($"stores/{storeId}/employees/{employee["id"]}/wallet-ledger")
+            .Where(w => SameId(w["shiftId"], current["id"])).Select(w => w.DeepClone()).ToArray());
+    }
+    return employee;
+}
 
 static JsonObject WithColor(JsonObject employee) => employee["displayColor"] is { } color ? Set(employee, "color", color.DeepClone()) : employee;
 
