@@ -128,7 +128,8 @@ app.MapGet("/api/stores/{storeId}/geocode", (string postCode, ResourceStore stor
         ? Results.Json(location)
         : Results.NotFound());
 
-// Order actions: the status (the body) and the order's comment are set on the stored external order.
+// Order actions: the status (the body), the order's comment and its late SMS as sent are set on the
+// stored external order; its detail holds what the late SMS dialog reads of it.
 app.MapPut("/api/stores/{storeId}/orders/external/{id}/actions/set-status", async (string storeId, string id, HttpRequest request, ResourceStore store) =>
     store.Get($"stores/{storeId}/orders/external/{id}") is JsonObject order
         ? Results.Json(Set(order, "status", await ReadAsync(request)))
@@ -136,6 +137,18 @@ app.MapPut("/api/stores/{storeId}/orders/external/{id}/actions/set-status", asyn
 app.MapPut("/api/stores/{storeId}/orders/external/{id}/actions/set-comment/{orderId}", async (string storeId, string id, HttpRequest request, ResourceStore store) =>
     store.Get($"stores/{storeId}/orders/external/{id}") is JsonObject order
         ? Results.Json(Set(order["order"] as JsonObject ?? order, "comment", await ReadAsync(request)).Root)
+        : Results.NotFound());
+app.MapPost("/api/stores/{storeId}/orders/external/{id}/actions/send-order-late-sms", (string storeId, string id, ResourceStore store) =>
+    store.Get($"stores/{storeId}/orders/external/{id}") is JsonObject order ? Results.Json(Set(order, "isLateSmsSent", true)) : Results.NotFound());
+app.MapGet("/api/stores/{storeId}/orders/external/{id}/vehicleType/{vehicleType}/order-detail", (string storeId, string id, ResourceStore store) =>
+    store.Get($"stores/{storeId}/orders/external/{id}") is JsonObject order
+        ? Results.Json(WithValues(new()
+        {
+            ["externalOrderId"] = order["id"], ["storeId"] = order["storeId"], ["displayTicketNumber"] = order["order"]?["displayTicketNumber"],
+            ["salesAreaType"] = order["order"]?["salesAreaType"], ["salesChannelId"] = order["salesChannelId"], ["createdAt"] = order["createdAt"],
+            ["promisedAt"] = order["promisedAt"], ["completedAt"] = order["completedAt"], ["isLateSmsSent"] = order["isLateSmsSent"],
+            ["customer"] = order["customer"], ["lat"] = order["lat"], ["long"] = order["long"], ["storeLocation"] = store.Get($"stores/{storeId}")?["location"]
+        }))
         : Results.NotFound());
 
 // The kitchen: the store's external orders not yet ready to serve, with the members its page and cards
