@@ -73,21 +73,31 @@ app.MapGet("/route/{**coordinates}", (string coordinates) =>
 app.MapGet("/api/stores/{storeId}/orders/external", (string storeId, ResourceStore store) =>
     Results.Json(new JsonArray(store.List($"stores/{storeId}/orders/external").Select(i => AsListed(store, storeId, i.DeepClone().AsObject())).ToArray())));
 
-// An external order carries its order's payments; the other documents under the orders are answered as stored.
+// An external order carries its order's payments; a number is a receipt number, answered with the store's
+// order of that receipt number as listed; the other documents under the orders are answered as stored.
 app.MapGet("/api/stores/{storeId}/orders/external/{id}", (string storeId, string id, ResourceStore store) =>
-    store.Get($"stores/{storeId}/orders/external/{id}") switch
-    {
-        JsonObject { } order when order["order"] is JsonObject => Results.Json(Set(order.DeepClone().AsObject(), "order",
-            Set(order["order"].DeepClone().AsObject(), "payments", store.Get($"stores/{storeId}/orders/{order["orderId"]}/payments") ?? new JsonArray()))),
-        { } document => Results.Json(document),
-        null => Results.NotFound()
-    });
+    int.TryParse(id, out var receiptNumber)
+        ? store.List($"stores/{storeId}/orders/external").OfType<JsonObject>().FirstOrDefault(o => (int?)o["order"]?["ticketNumber"] == receiptNumber) is { } receipt
+            ? Results.Json(AsListed(store, storeId, receipt.DeepClone().AsObject()))
+            : Results.NotFound()
+        : store.Get($"stores/{storeId}/orders/external/{id}") switch
+        {
+            JsonObject { } order when order["order"] is JsonObject => Results.Json(Set(order.DeepClone().AsObject(), "order",
+                Set(order["order"].DeepClone().AsObject(), "payments", store.Get($"stores/{storeId}/orders/{order["orderId"]}/payments") ?? new JsonArray()))),
+            { } document => Results.Json(document),
+            null => Results.NotFound()
+        });
 
 // A posted external order gets the store's next ticket number as its receipt number, and its named
-// customer joins the store's customers, active, with the order as its last.
+// customer joins the store's customers, active, with the order as its last; its customer is stored as
+// the data layer stores customers.
 app.MapPost("/api/stores/{storeId}/orders/external", async (string storeId, HttpRequest request, ResourceStore store) =>
 {
     var order = await ReadAsync(request);
+    if (order["customer"] is JsonObject posted)
+    {
+        AsStoredCustomer(posted);
+    }
     if (order["order"] is JsonObject inner)
     {
         var ticketNumber = store.List($"stores/{storeId}/orders/external").Select(i => (int?)i["order"]?["ticketNumber"] ?? 0).DefaultIfEmpty().Max() + 1;
@@ -118,7 +128,8 @@ app.MapGet("/api/stores/{storeId}/geocode", (string postCode, ResourceStore stor
         ? Results.Json(location)
         : Results.NotFound());
 
-// Order actions: the status (the body) and the order's comment are set on the stored external order.
+// Order actions: the status (the body), the order's comment and its late SMS as sent are set on the
+// stored external order; its detail holds what the late SMS dialog reads of it.
 app.MapPut("/api/stores/{storeId}/orders/external/{id}/actions/set-status", async (string storeId, string id, HttpRequest request, ResourceStore store) =>
     store.Get($"stores/{storeId}/orders/external/{id}") is JsonObject order
         ? Results.Json(Set(order, "status", await ReadAsync(request)))
@@ -127,6 +138,49 @@ app.MapPut("/api/stores/{storeId}/orders/external/{id}/actions/set-comment/{orde
     store.Get($"stores/{storeId}/orders/external/{id}") is JsonObject order
         ? Results.Json(Set(order["order"] as JsonObject ?? order, "comment", await ReadAsync(request)).Root)
         : Results.NotFound());
+app.MapPost("/api/stores/{storeId}/orders/external/{id}/actions/send-order-late-sms", (string storeId, string id, ResourceStore store) =>
+    store.Get($"stores/{storeId}/orders/external/{id}") is JsonObject order ? Results.Json(Set(order, "isLateSmsSent", true)) : Results.NotFound());
+app.MapGet("/api/stores/{storeId}/orders/external/{id}/vehicleType/{vehicleType}/order-detail", (string storeId, string id, ResourceStore store) =>
+    store.Get($"stores/{storeId}/orders/external/{id}") is JsonObject order
+        ? Results.Json(WithValues(new()
+        {
+            ["externalOrderId"] = order["id"], ["storeId"] = order["storeId"], ["displayTicketNumber"] = order["order"]?["displayTicketNumber"],
+            ["salesAreaType"] = order["order"]?["salesAreaType"], ["salesChannelId"] = order["salesChannelId"], ["createdAt"] = order["createdAt"],
+            ["promisedAt"] = order["promisedAt"], ["completedAt"] = order["completedAt"], ["isLateSmsSent"] = order["isLateSmsSent"],
+            ["customer"] = order["customer"], ["lat"] = order["lat"], ["long"] = order["long"], ["storeLocation"] = store.Get($"stores/{storeId}")?["location"]
+        }))
+        : Results.NotFound());
+
+// The kitchen: the store's external orders not yet ready to serve, with the members its page and cards
+// read; a line's process state is set on the stored order's lines, and the order may be set ready once
+// every line of it is done (OrderLineProcessState Done or later).
+const int ReadyToServe = 13, Done = 5;
+app.MapGet("/api/stores/{storeId}/orders/external/kitchen-orders", (string storeId, ResourceStore store) =>
+    Results.Json(new JsonArray(store.List($"stores/{storeId}/orders/external").OfType<JsonObject>()
+        .Where(o => (int?)o["status"] < ReadyToServe).Select(o => AsKitchenOrder(store, storeId, o)).ToArray())));
+app.MapPut("/api/stores/{storeId}/orders/external/{id}/actions/set-orderline-processstate", async (string storeId, string id, HttpRequest request, ResourceStore store) =>
+{
+    if (store.Get($"stores/{storeId}/orders/external/{id}") is not JsonObject order) return Results.NotFound();
+    var change = await ReadAsync(request);
+    var ids = (change["orderLineIds"] as JsonArray ?? []).Select(i => (string)i).ToHashSet(StringComparer.OrdinalIgnoreCase);
+    return Results.Json(new JsonArray(OrderLines(order).Where(l => ids.Contains((string)l["id"]))
+        .Select(l => Set(l, "processState", change["orderLineProcessState"]?.DeepClone()).DeepClone()).ToArray()));
+});
+app.MapGet("/api/stores/{storeId}/orders/external/{id}/actions/is-available-set-order-status", (string storeId, string id, ResourceStore store) =>
+    store.Get($"stores/{storeId}/orders/external/{id}") is JsonObject order
+        ? Results.Json(new { isAvailable = OrderLines(order).All(l => (int?)l["processState"] >= Done) })
+        : Results.NotFound());
+
+// The day closure: the store's external orders with the members of its rows and the promised time its
+// query filters on, paid when their payments cover the amount; a day closure posted gets the store's
+// next sequence number and its creation time.
+app.MapGet("/api/stores/{storeId}/orders/external/dayclosure-orders", (string storeId, ResourceStore store) =>
+    Results.Json(new JsonArray(store.List($"stores/{storeId}/orders/external").OfType<JsonObject>().Select(o => AsDayClosureOrder(store, storeId, o)).ToArray())));
+app.MapPost("/api/stores/{storeId}/day-closures", async (string storeId, HttpRequest request, ResourceStore store) =>
+{
+    var sequence = store.List($"stores/{storeId}/day-closures").Select(c => (int?)c["sequence"] ?? 0).DefaultIfEmpty().Max() + 1;
+    return Results.Json(store.Add($"stores/{storeId}/day-closures", Set(Set((await ReadAsync(request)).AsObject(), "sequence", sequence), "createdAt", DateTime.UtcNow)));
+});
 
 // Courier actions on the stored external orders of every store (ExternalOrderStatusTypes by number):
 // assign and deassign set and clear the courier of the listed orders, underway puts the courier's
@@ -193,9 +247,29 @@ app.MapGet("/api/stores/{storeId}/orders/external/courier-owner-open-orders", (s
     Results.Json(new JsonArray(store.List($"stores/{storeId}/orders/external").OfType<JsonObject>()
         .Where(o => o["courierId"] is not null && (int?)o["status"] < ReadyForDelivery).Select(o => AsListed(store, storeId, o.DeepClone().AsObject())).ToArray())));
 
-// The store's employee list: each with its display colour as the list's colour.
+// The store's employee list: each with its display colour as the list's colour, and its shifts.
 app.MapGet("/api/stores/{storeId}/employees", (string storeId, ResourceStore store) =>
-    Results.Json(new JsonArray(store.List($"stores/{storeId}/employees").Select(e => WithColor(e.DeepClone().AsObject())).ToArray())));
+    Results.Json(new JsonArray(store.List($"stores/{storeId}/employees").Select(e => WithShifts(store, storeId, WithColor(e.DeepClone().AsObject()))).ToArray())));
+
+// Clocking: clock-in opens a shift among the employee's shifts, and clock-out closes its open shifts; a
+// shift's wallet is the employee's wallet-ledger rows posted for it.
+app.MapPost("/api/employees/{employeeId}/actions/clock-in", async (string employeeId, HttpRequest request, ResourceStore store) =>
+{
+    var clockIn = await ReadAsync(request);
+    return Results.Json(store.Add($"shifts/{employeeId}/shiftsById", new JsonObject
+    {
+        ["employeeId"] = employeeId, ["storeId"] = clockIn["storeId"]?.DeepClone(), ["clockedInBy"] = clockIn["loggedInEmployeeId"]?.DeepClone(),
+        ["vehicleId"] = clockIn["vehicleId"]?.DeepClone(), ["shiftStart"] = DateTime.UtcNow, ["createdAt"] = DateTime.UtcNow
+    }));
+});
+app.MapPost("/api/employees/{employeeId}/actions/clock-out", async (string employeeId, HttpRequest request, ResourceStore store) =>
+{
+    var clockOut = await ReadAsync(request);
+    return Results.Json(new JsonArray(store.List($"shifts/{employeeId}/shiftsById").OfType<JsonObject>().Where(s => s["shiftEnd"] is null)
+        .Select(s => Set(Set(s, "shiftEnd", DateTime.UtcNow), "clockedOutBy", clockOut["loggedInEmployeeId"]?.DeepClone()).DeepClone()).ToArray()));
+});
+app.MapGet("/api/stores/{storeId}/employees/{employeeId}/wallet-ledger/{shiftId}", (string storeId, string employeeId, string shiftId, ResourceStore store) =>
+    Results.Json(new JsonArray(store.List($"stores/{storeId}/employees/{employeeId}/wallet-ledger").Where(w => SameId(w["shiftId"], shiftId)).Select(w => w.DeepClone()).ToArray())));
 
 // Employees: one added to a store is answered under employees/{id} too, and one put to employees
 // replaces it in every store that lists it.
@@ -234,7 +308,14 @@ app.MapPut("/api/shifts/{employeeId}/update-shift", async (string employeeId, Ht
     return changed is null ? Results.NotFound() : Results.Json(changed);
 });
 
-// Customers: the active and inactive actions set the stored customer's active flag.
+// Customers: one put is stored as the data layer stores customers, the active and inactive actions set
+// the stored customer's active flag, and a customer's orders are its external orders, with their lines
+// as products, each option naming the line it belongs to.
+app.MapPut("/api/stores/{storeId}/customers", async (string storeId, HttpRequest request, ResourceStore store) =>
+    Results.Json(store.Put($"stores/{storeId}/customers", AsStoredCustomer((await ReadAsync(request)).AsObject()))));
+app.MapGet("/api/stores/{storeId}/customers/{id}/orders", (string storeId, string id, ResourceStore store) =>
+    Results.Json(new JsonArray(store.List($"stores/{storeId}/orders/external").OfType<JsonObject>()
+        .Where(o => string.Equals((string)o["customerId"], id, StringComparison.OrdinalIgnoreCase)).Select(AsCustomerOrder).ToArray())));
 foreach (var (action, active) in new[] { ("active", true), ("inactive", false) })
 {
     app.MapPost($"/api/stores/{{storeId}}/customers/{{id}}/actions/{action}", (string storeId, string id, ResourceStore store) =>
@@ -293,6 +374,23 @@ app.MapPost("/api/stores/{storeId}/pos-messages/{id}/set-seen", (string storeId,
     store.Get($"stores/{storeId}/pos-messages/{id}") is JsonObject message ? Results.Json(Set(message, "seen", true)) : Results.NotFound());
 app.MapPost("/api/stores/{storeId}/operationstate/{id}/seen-customer", (string storeId, string id, ResourceStore store) =>
     store.Get($"stores/{storeId}/operationstate/histories/{id}") is JsonObject history ? Results.Json(Set(history, "seenByCustomer", true)) : Results.NotFound());
+
+// A table's status posted is set on the table among the stored restaurant's floors (its FloorsJson, as the
+// program writes it).
+app.MapPost("/api/stores/{storeId}/restaurants/table-status", async (string storeId, HttpRequest request, ResourceStore store) =>
+{
+    var status = await ReadAsync(request);
+    if (store.Get($"stores/{storeId}/restaurants") is not JsonObject restaurant || JsonNode.Parse((string)restaurant["floorsJson"] ?? "[]") is not JsonArray floors)
+    {
+        return Results.NotFound();
+    }
+    var table = floors.OfType<JsonObject>().Where(f => SameId(f["Id"], status["floorId"])).SelectMany(f => f["Items"] as JsonArray ?? [])
+        .OfType<JsonObject>().FirstOrDefault(t => SameId(t["Id"], status["tableId"]));
+    if (table is null) return Results.NotFound();
+    Set(table, "Status", status["tableStatus"]?.DeepClone());
+    restaurant["floorsJson"] = floors.ToJsonString();
+    return Results.Json(status);
+});
 
 app.MapGet("/api/{**path}", (string path, ResourceStore store) => store.Get(path) is { } node ? Results.Json(node) : Results.NotFound());
 app.MapPost("/api/{**path}", async (string path, HttpRequest request, ResourceStore store) => Results.Json(store.Add(path, await ReadAsync(request))));
@@ -357,12 +455,133 @@ static JsonObject AsListed(ResourceStore store, string storeId, JsonObject order
     return order;
 }
 
+// A customer as the data layer stores it: a missing name, phone number or e-mail address is "".
+static JsonObject AsStoredCustomer(JsonObject customer)
+{
+    foreach (var member in new[] { "name", "phoneNumber", "emailAddress" })
+    {
+        customer[member] ??= string.Empty;
+    }
+    return customer;
+}
+
+// A kitchen order: the members of the kitchen's view, from the order, its inner order and customer, with
+// the name of its sales area in its product line's published menu and its lines flat.
+static JsonObject AsKitchenOrder(ResourceStore store, string storeId, JsonObject order)
+{
+    var inner = order["order"];
+    var customer = order["customer"];
+    var menuId = store.Get($"stores/{storeId}/product-lines/{inner?["productLineId"]}")?["menuId"];
+    var salesArea = (store.Get($"menus/{menuId}/versions/latest-published")?["menuMasterData"]?["salesArea"]?["salesAreas"] as JsonArray ?? [])
+        .FirstOrDefault(a => (string)a["id"] == (string)inner?["salesAreaId"]);
+    var kitchen = new Dictionary<string, JsonNode>
+    {
+        ["orderId"] = order["orderId"],
+        ["externalOrderId"] = order["id"],
+        ["status"] = order["status"],
+        ["orderType"] = inner?["orderType"],
+        ["endTime"] = order["targetKitchenEndTime"],
+        ["targetKitchenEndTime"] = order["targetKitchenEndTime"],
+        ["name"] = customer?["name"],
+        ["customerName"] = customer?["name"],
+        ["phoneNumber"] = customer?["phoneNumber"],
+        ["street"] = customer?["street"],
+        ["flatNumber"] = customer?["flatNumber"],
+        ["zipCode"] = customer?["zipCode"],
+        ["city"] = customer?["city"],
+        ["salesArea"] = (salesArea?["name"] as JsonObject)?.FirstOrDefault().Value ?? "Unknown",
+        ["salesAreaType"] = inner?["salesAreaType"],
+        ["displayTicketNumber"] = inner?["displayTicketNumber"],
+        ["deliveryTime"] = order["promisedAt"],
+        ["orderTime"] = order["createdAt"],
+        ["startTime"] = order["orderSort"],
+        ["kitchenStartAt"] = order["kitchenStartAt"],
+        ["customerRemark"] = inner?["comment"],
+        ["currentKitchenSequenceType"] = order["currentKitchenSequenceType"],
+        ["completedKitchenStations"] = order["completedKitchenStations"],
+        ["orderLines"] = new JsonArray(FlatOrderLines(order).ToArray())
+    };
+    return WithValues(kitchen);
+}
+
+// A day closure's order: the members of its row from the order and its inner order, its payments and
+// whether they cover its amount.
+static JsonObject AsDayClosureOrder(ResourceStore store, string storeId, JsonObject order)
+{
+    var inner = order["order"];
+    var payments = store.Get($"stores/{storeId}/orders/{order["orderId"]}/payments") as JsonArray ?? [];
+    var row = new Dictionary<string, JsonNode>
+    {
+        ["orderId"] = order["orderId"],
+        ["externalOrderId"] = order["id"],
+        ["salesChannelId"] = order["salesChannelId"],
+        ["status"] = order["status"],
+        ["promisedAt"] = order["promisedAt"],
+        ["orderType"] = inner?["orderType"],
+        ["amount"] = inner?["amount"],
+        ["amountExTax"] = inner?["amountExTax"],
+        ["amountTax"] = inner?["amountTax"],
+        ["displayTicketNumber"] = inner?["displayTicketNumber"],
+        ["orderTime"] = order["createdAt"],
+        ["payments"] = payments,
+        ["isPaid"] = payments.Sum(p => (decimal?)p["value"] ?? 0) >= ((decimal?)inner?["amount"] ?? 0)
+    };
+    return WithValues(row);
+}
+
+// A customer's order: its id, amount and creation, and its lines flat as its products, each option
+// naming the line it belongs to.
+static JsonObject AsCustomerOrder(JsonObject order)
+{
+    var lines = FlatOrderLines(order).ToList();
+    var products = lines.Select(l => WithValues(new()
+    {
+        ["id"] = l["id"],
+        ["quantity"] = l["quantity"],
+        ["name"] = l["name"],
+        ["price"] = l["linePrice"],
+        ["parentId"] = l["parentId"],
+        ["parentName"] = (string)lines.FirstOrDefault(p => l["parentId"] is not null && (string)p["id"] == (string)l["parentId"])?["name"] ?? string.Empty
+    }));
+    return WithValues(new() { ["orderId"] = order["id"], ["amount"] = order["order"]?["amount"], ["orderDate"] = order["createdAt"], ["products"] = new JsonArray(products.ToArray()) });
+}
+
+// An object of copies of the members that have a value.
+static JsonObject WithValues(Dictionary<string, JsonNode> members) =>
+    new(members.Where(i => i.Value is not null).Select(i => KeyValuePair.Create(i.Key, i.Value.DeepClone())));
+
+// The order's lines as posted; each holds its options as its "choices".
+static IEnumerable<JsonObject> OrderLines(JsonObject order) => (order["order"]?["orderLines"] as JsonArray ?? []).OfType<JsonObject>();
+
+// Copies of the order's lines as the data layer keeps them, flat: each option after its line, naming it as its parent.
+static IEnumerable<JsonObject> FlatOrderLines(JsonObject order) =>
+    OrderLines(order).SelectMany(l => (l["choices"] as JsonArray ?? []).OfType<JsonObject>()
+        .Select(c => Set(c.DeepClone().AsObject(), "parentId", l["id"]?.DeepClone())).Prepend(l.DeepClone().AsObject()));
+
+// An employee's shifts as the employee list reads them: its last ten, its open one as its current shift,
+// and the wallet-ledger rows posted for that shift as its wallet.
+static JsonObject WithShifts(ResourceStore store, string storeId, JsonObject employee)
+{
+    var shifts = store.List($"shifts/{employee["id"]}/shiftsById").OrderByDescending(s => (DateTime?)s["shiftStart"]).ToList();
+    if (shifts.Count == 0) return employee;
+    employee["shifts"] = new JsonArray(shifts.Take(10).Select(s => s.DeepClone()).ToArray());
+    if (shifts.FirstOrDefault(s => s["shiftEnd"] is null) is { } current)
+    {
+        employee["currentShift"] = current.DeepClone();
+        employee["wallets"] = new JsonArray(store.List($"stores/{storeId}/employees/{employee["id"]}/wallet-ledger")
+            .Where(w => SameId(w["shiftId"], current["id"])).Select(w => w.DeepClone()).ToArray());
+    }
+    return employee;
+}
+
 static JsonObject WithColor(JsonObject employee) => employee["displayColor"] is { } color ? Set(employee, "color", color.DeepClone()) : employee;
 
 static IEnumerable<JsonObject> ExternalOrders(ResourceStore store) =>
     store.List("stores").SelectMany(s => store.List($"stores/{s["id"]}/orders/external")).OfType<JsonObject>();
 
 static bool CourierIs(JsonObject order, string employeeId) => string.Equals((string)order["courierId"], employeeId, StringComparison.OrdinalIgnoreCase);
+
+static bool SameId(JsonNode id, JsonNode other) => string.Equals((string)id, (string)other, StringComparison.OrdinalIgnoreCase);
 
 static JsonObject Set(JsonObject item, string member, JsonNode value)
 {
