@@ -4,7 +4,8 @@ namespace DalleRio.Web.Domain;
 /// The stages an external order passes through, from new to completed or cancelled. The stages on
 /// the road come before ReadyForDelivery, as the courier page keeps the orders below it open. The
 /// program reads them by number too: every stage before Completed is below 50 (not completed), and
-/// the order list's next-status button steps up to 40 (InDelivery) and stops above it (Delivered).
+/// the order list's next-status button steps through stages of 40 or less, up to InDelivery, and stops
+/// above 40, from Delivered on.
 /// </summary>
 public enum ExternalOrderStatusTypes
 {

@@ -251,8 +251,8 @@ app.MapGet("/api/stores/{storeId}/orders/external/courier-owner-open-orders", (s
 app.MapGet("/api/stores/{storeId}/employees", (string storeId, ResourceStore store) =>
     Results.Json(new JsonArray(store.List($"stores/{storeId}/employees").Select(e => WithShifts(store, storeId, WithColor(e.DeepClone().AsObject()))).ToArray())));
 
-// Clocking: clock-in opens a shift among the employee's shifts, and clock-out closes its open shifts; a
-// shift's wallet is the employee's wallet-ledger rows posted for it.
+// Clocking: clock-in opens a shift among the employee's shifts, and clock-out closes its open shifts; the
+// employee's last shift is the latest started; a shift's wallet is the employee's wallet-ledger rows posted for it.
 app.MapPost("/api/employees/{employeeId}/actions/clock-in", async (string employeeId, HttpRequest request, ResourceStore store) =>
 {
     var clockIn = await ReadAsync(request);
@@ -268,6 +268,8 @@ app.MapPost("/api/employees/{employeeId}/actions/clock-out", async (string emplo
     return Results.Json(new JsonArray(store.List($"shifts/{employeeId}/shiftsById").OfType<JsonObject>().Where(s => s["shiftEnd"] is null)
         .Select(s => Set(Set(s, "shiftEnd", DateTime.UtcNow), "clockedOutBy", clockOut["loggedInEmployeeId"]?.DeepClone()).DeepClone()).ToArray()));
 });
+app.MapGet("/api/shifts/{employeeId}/shift", (string employeeId, ResourceStore store) =>
+    store.List($"shifts/{employeeId}/shiftsById").OrderByDescending(s => (DateTime?)s["shiftStart"]).FirstOrDefault() is { } shift ? Results.Json(shift) : Results.NotFound());
 app.MapGet("/api/stores/{storeId}/employees/{employeeId}/wallet-ledger/{shiftId}", (string storeId, string employeeId, string shiftId, ResourceStore store) =>
     Results.Json(new JsonArray(store.List($"stores/{storeId}/employees/{employeeId}/wallet-ledger").Where(w => SameId(w["shiftId"], shiftId)).Select(w => w.DeepClone()).ToArray())));
 
