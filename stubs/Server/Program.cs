@@ -270,6 +270,14 @@ app.MapPost("/api/employees/{employeeId}/actions/clock-out", async (string emplo
 });
 app.MapGet("/api/shifts/{employeeId}/shift", (string employeeId, ResourceStore store) =>
     store.List($"shifts/{employeeId}/shiftsById").OrderByDescending(s => (DateTime?)s["shiftStart"]).FirstOrDefault() is { } shift ? Results.Json(shift) : Results.NotFound());
+// A vehicle's history: the shifts of the store's employees clocked in on it, with the courier's name.
+app.MapGet("/api/stores/{storeId}/vehicles/{vehicleId}/history", (string storeId, string vehicleId, ResourceStore store) =>
+    Results.Json(new JsonArray(store.List($"stores/{storeId}/employees").SelectMany(e => store.List($"shifts/{e["id"]}/shiftsById")
+        .Where(s => SameId(s["vehicleId"], vehicleId)).Select(s => (JsonNode)new JsonObject
+        {
+            ["vehicleId"] = vehicleId, ["courierName"] = $"{e["firstName"]} {e["surname"]}", ["startDate"] = s["shiftStart"]?.DeepClone(),
+            ["endDate"] = s["shiftEnd"]?.DeepClone(), ["createdAt"] = s["createdAt"]?.DeepClone()
+        })).ToArray())));
 app.MapGet("/api/stores/{storeId}/employees/{employeeId}/wallet-ledger/{shiftId}", (string storeId, string employeeId, string shiftId, ResourceStore store) =>
     Results.Json(new JsonArray(store.List($"stores/{storeId}/employees/{employeeId}/wallet-ledger").Where(w => SameId(w["shiftId"], shiftId)).Select(w => w.DeepClone()).ToArray())));
 
