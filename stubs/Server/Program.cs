@@ -499,7 +499,7 @@ static JsonObject AsKitchenOrder(ResourceStore store, string storeId, JsonObject
         ["flatNumber"] = customer?["flatNumber"],
         ["zipCode"] = customer?["zipCode"],
         ["city"] = customer?["city"],
-        ["salesArea"] = (salesArea?["name"] as JsonObject)?.FirstOrDefault().Value ?? "Unknown",
+        ["salesArea"] = (salesArea?["name"] as JsonObject)?.FirstOrDefault().Value,
         ["salesAreaType"] = inner?["salesAreaType"],
         ["displayTicketNumber"] = inner?["displayTicketNumber"],
         ["deliveryTime"] = order["promisedAt"],
