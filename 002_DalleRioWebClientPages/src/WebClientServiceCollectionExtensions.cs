@@ -15,6 +15,7 @@ using DalleRio.Web.Components.Clients.StaticDataProviderApiClient;
 using FluentValidation;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Localization;
 using MudBlazor.Services;
 
 namespace DalleRio.Web.Client;
@@ -36,6 +37,7 @@ public static class WebClientServiceCollectionExtensions
         services.AddMudServices();
         services.AddBlazoredLocalStorage();
         services.AddLocalization();
+        services.AddSingleton<IStringLocalizerFactory, CaseInsensitiveStringLocalizerFactory>();
         services.AddBlazoredModal();
         services.AddBlazoredToast();
         services.AddAuthorizationCore();

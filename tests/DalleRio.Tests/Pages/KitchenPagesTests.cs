@@ -33,6 +33,8 @@ public class KitchenPagesTests : PagesContext
 
         provider.WaitForAssertion(() => Assert.Contains("#42", provider.Markup));
         Assert.Contains("Margherita", provider.Markup);
+        // the order types select names every sales area type by its text, DELIVERY too
+        Assert.DoesNotContain("SalesAreaTypes.", provider.Markup);
     }
 
     protected override string Answer(HttpMethod method, string path, string body) =>
