@@ -113,6 +113,25 @@ app.MapPost("/api/stores/{storeId}/orders/external", async (string storeId, Http
     return Results.Json(order);
 });
 
+// An external order put keeps the ticket and display ticket (receipt) numbers of the stored order where
+// the put gives none, and its customer is stored as the data layer stores customers.
+app.MapPut("/api/stores/{storeId}/orders/external", async (string storeId, HttpRequest request, ResourceStore store) =>
+{
+    var order = await ReadAsync(request);
+    if (order["customer"] is JsonObject customer)
+    {
+        AsStoredCustomer(customer);
+    }
+    if (order["order"] is JsonObject inner && store.Get($"stores/{storeId}/orders/external/{order["id"]}")?["order"] is JsonObject stored)
+    {
+        foreach (var member in new[] { "ticketNumber", "displayTicketNumber" }.Where(m => inner[m]?.ToString() is null or "0"))
+        {
+            inner[member] = stored[member]?.DeepClone();
+        }
+    }
+    return Results.Json(store.Put($"stores/{storeId}/orders/external", order));
+});
+
 // An order's route: the straight line from the store to its customer, as GeoJSON, and its length in metres.
 app.MapGet("/api/stores/{storeId}/orders/external/{id}/routes/{vehicleType}", (string storeId, string id, ResourceStore store) =>
 {
