@@ -271,7 +271,8 @@ app.MapGet("/api/stores/{storeId}/employees", (string storeId, ResourceStore sto
     Results.Json(new JsonArray(store.List($"stores/{storeId}/employees").Select(e => WithShifts(store, storeId, WithColor(e.DeepClone().AsObject()))).ToArray())));
 
 // Clocking: clock-in opens a shift among the employee's shifts, and clock-out closes its open shifts; the
-// employee's last shift is the latest started; a shift's wallet is the employee's wallet-ledger rows posted for it.
+// employee's last shift is the latest started; a shift's wallet is the employee's wallet-ledger rows posted for it,
+// each given its creation time when posted.
 app.MapPost("/api/employees/{employeeId}/actions/clock-in", async (string employeeId, HttpRequest request, ResourceStore store) =>
 {
     var clockIn = await ReadAsync(request);
@@ -297,6 +298,8 @@ app.MapGet("/api/stores/{storeId}/vehicles/{vehicleId}/history", (string storeId
             ["vehicleId"] = vehicleId, ["courierName"] = $"{e["firstName"]} {e["surname"]}", ["startDate"] = s["shiftStart"]?.DeepClone(),
             ["endDate"] = s["shiftEnd"]?.DeepClone(), ["createdAt"] = s["createdAt"]?.DeepClone()
         })).ToArray())));
+app.MapPost("/api/stores/{storeId}/employees/{employeeId}/wallet-ledger", async (string storeId, string employeeId, HttpRequest request, ResourceStore store) =>
+    Results.Json(store.Add($"stores/{storeId}/employees/{employeeId}/wallet-ledger", Set((await ReadAsync(request)).AsObject(), "createdAt", DateTime.UtcNow))));
 app.MapGet("/api/stores/{storeId}/employees/{employeeId}/wallet-ledger/{shiftId}", (string storeId, string employeeId, string shiftId, ResourceStore store) =>
     Results.Json(new JsonArray(store.List($"stores/{storeId}/employees/{employeeId}/wallet-ledger").Where(w => SameId(w["shiftId"], shiftId)).Select(w => w.DeepClone()).ToArray())));
 
