@@ -266,9 +266,12 @@ app.MapGet("/api/stores/{storeId}/orders/external/courier-owner-open-orders", (s
     Results.Json(new JsonArray(store.List($"stores/{storeId}/orders/external").OfType<JsonObject>()
         .Where(o => o["courierId"] is not null && (int?)o["status"] < ReadyForDelivery).Select(o => AsListed(store, storeId, o.DeepClone().AsObject())).ToArray())));
 
-// The store's employee list: each with its display colour as the list's colour, and its shifts.
+// The store's employee list: each with its display colour as the list's colour, and its shifts; the day
+// closure's employees are the store's employees with their shifts.
 app.MapGet("/api/stores/{storeId}/employees", (string storeId, ResourceStore store) =>
     Results.Json(new JsonArray(store.List($"stores/{storeId}/employees").Select(e => WithShifts(store, storeId, WithColor(e.DeepClone().AsObject()))).ToArray())));
+app.MapGet("/api/stores/{storeId}/employees/day-closure-employees", (string storeId, ResourceStore store) =>
+    Results.Json(new JsonArray(store.List($"stores/{storeId}/employees").Select(e => WithShifts(store, storeId, e.DeepClone().AsObject())).ToArray())));
 
 // Clocking: clock-in opens a shift among the employee's shifts, and clock-out closes its open shifts; the
 // employee's last shift is the latest started; a shift's wallet is the employee's wallet-ledger rows posted for it,
