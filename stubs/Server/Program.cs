@@ -191,10 +191,16 @@ app.MapGet("/api/stores/{storeId}/orders/external/{id}/actions/is-available-set-
         : Results.NotFound());
 
 // The day closure: the store's external orders with the members of its rows and the promised time its
-// query filters on, paid when their payments cover the amount; a day closure posted gets the store's
-// next sequence number and its creation time.
+// query filters on, paid when their payments cover the amount. Configuring it keeps its arguments and
+// opens the starting amount. A day closure posted gets the store's next sequence number and its creation time.
 app.MapGet("/api/stores/{storeId}/orders/external/dayclosure-orders", (string storeId, ResourceStore store) =>
     Results.Json(new JsonArray(store.List($"stores/{storeId}/orders/external").OfType<JsonObject>().Select(o => AsDayClosureOrder(store, storeId, o)).ToArray())));
+app.MapPost("/api/stores/{storeId}/day-closures/actions/configure", async (string storeId, HttpRequest request, ResourceStore store) =>
+{
+    var configuration = store.Put($"stores/{storeId}/day-closures/actions/configure", await ReadAsync(request));
+    OpenStartingAmount(store, storeId);
+    return Results.Json(configuration);
+});
 app.MapPost("/api/stores/{storeId}/day-closures", async (string storeId, HttpRequest request, ResourceStore store) =>
 {
     var sequence = store.List($"stores/{storeId}/day-closures").Select(c => (int?)c["sequence"] ?? 0).DefaultIfEmpty().Max() + 1;
@@ -562,6 +568,18 @@ static JsonObject AsDayClosureOrder(ResourceStore store, string storeId, JsonObj
         ["isPaid"] = payments.Sum(p => (decimal?)p["value"] ?? 0) >= ((decimal?)inner?["amount"] ?? 0)
     };
     return WithValues(row);
+}
+
+// The store's next starting amount, when one is configured: an open cash statement (of no day closure)
+// of type Income and ledger type StartingAmount (DayClosureCashStatementTypes and LedgerTypes by number).
+static void OpenStartingAmount(ResourceStore store, string storeId)
+{
+    if (store.Get($"stores/{storeId}/day-closures/actions/configure")?["startingAmount"] is not { } amount || (decimal)amount == 0) return;
+    store.Add($"stores/{storeId}/day-closures/cash-statements", new JsonObject
+    {
+        ["storeId"] = storeId, ["type"] = 0, ["ledgerType"] = 8, ["amountExTax"] = amount.DeepClone(), ["amountIncTax"] = amount.DeepClone(),
+        ["receiptDateTime"] = DateTime.UtcNow, ["createdAt"] = DateTime.UtcNow
+    });
 }
 
 // A customer's order: its id, amount and creation, and its lines flat as its products, each option
