@@ -113,8 +113,8 @@ app.MapPost("/api/stores/{storeId}/orders/external", async (string storeId, Http
     return Results.Json(order);
 });
 
-// An external order put keeps the ticket and display ticket (receipt) numbers of the stored order where
-// the put gives none, and its customer is stored as the data layer stores customers.
+// An external order put keeps the ticket and display ticket (receipt) numbers and the day closure of the
+// stored order where the put gives none, and its customer is stored as the data layer stores customers.
 app.MapPut("/api/stores/{storeId}/orders/external", async (string storeId, HttpRequest request, ResourceStore store) =>
 {
     var order = await ReadAsync(request);
@@ -124,7 +124,7 @@ app.MapPut("/api/stores/{storeId}/orders/external", async (string storeId, HttpR
     }
     if (order["order"] is JsonObject inner && store.Get($"stores/{storeId}/orders/external/{order["id"]}")?["order"] is JsonObject stored)
     {
-        foreach (var member in new[] { "ticketNumber", "displayTicketNumber" }.Where(m => inner[m]?.ToString() is null or "0"))
+        foreach (var member in new[] { "ticketNumber", "displayTicketNumber", "dayClosureId" }.Where(m => inner[m]?.ToString() is null or "0"))
         {
             inner[member] = stored[member]?.DeepClone();
         }
@@ -190,11 +190,14 @@ app.MapGet("/api/stores/{storeId}/orders/external/{id}/actions/is-available-set-
         ? Results.Json(new { isAvailable = OrderLines(order).All(l => (int?)l["processState"] >= Done) })
         : Results.NotFound());
 
-// The day closure: the store's external orders with the members of its rows and the promised time its
-// query filters on, paid when their payments cover the amount. Configuring it keeps its arguments and
-// opens the starting amount. A day closure posted gets the store's next sequence number and its creation time.
+// The day closure: the store's external orders not yet closed, with the members of its rows and the
+// promised time its query filters on, paid when their payments cover the amount. Configuring it keeps
+// its arguments and opens the starting amount. A day closure posted gets the store's next sequence
+// number and its creation time, sets its id on the store's open cash statements and on the orders
+// promised before its threshold, and opens the next day's starting amount.
 app.MapGet("/api/stores/{storeId}/orders/external/dayclosure-orders", (string storeId, ResourceStore store) =>
-    Results.Json(new JsonArray(store.List($"stores/{storeId}/orders/external").OfType<JsonObject>().Select(o => AsDayClosureOrder(store, storeId, o)).ToArray())));
+    Results.Json(new JsonArray(store.List($"stores/{storeId}/orders/external").OfType<JsonObject>()
+        .Where(o => o["order"]?["dayClosureId"] is null).Select(o => AsDayClosureOrder(store, storeId, o)).ToArray())));
 app.MapPost("/api/stores/{storeId}/day-closures/actions/configure", async (string storeId, HttpRequest request, ResourceStore store) =>
 {
     var configuration = store.Put($"stores/{storeId}/day-closures/actions/configure", await ReadAsync(request));
@@ -204,7 +207,15 @@ app.MapPost("/api/stores/{storeId}/day-closures/actions/configure", async (strin
 app.MapPost("/api/stores/{storeId}/day-closures", async (string storeId, HttpRequest request, ResourceStore store) =>
 {
     var sequence = store.List($"stores/{storeId}/day-closures").Select(c => (int?)c["sequence"] ?? 0).DefaultIfEmpty().Max() + 1;
-    return Results.Json(store.Add($"stores/{storeId}/day-closures", Set(Set((await ReadAsync(request)).AsObject(), "sequence", sequence), "createdAt", DateTime.UtcNow)));
+    var closure = store.Add($"stores/{storeId}/day-closures", Set(Set((await ReadAsync(request)).AsObject(), "sequence", sequence), "createdAt", DateTime.UtcNow));
+    var closed = store.List($"stores/{storeId}/orders/external").Where(o => (DateTime?)o["promisedAt"] < (DateTime?)closure["promisedAtThreshold"])
+        .Select(o => o["order"]).OfType<JsonObject>().Where(o => o["dayClosureId"] is null);
+    foreach (var item in store.List($"stores/{storeId}/day-closures/cash-statements").OfType<JsonObject>().Where(s => s["dayClosureId"] is null).Concat(closed).ToList())
+    {
+        Set(item, "dayClosureId", closure["id"]?.DeepClone());
+    }
+    OpenStartingAmount(store, storeId);
+    return Results.Json(closure);
 });
 
 // Courier actions on the stored external orders of every store (ExternalOrderStatusTypes by number):
