@@ -190,6 +190,16 @@ app.MapGet("/api/stores/{storeId}/orders/external/{id}/actions/is-available-set-
         ? Results.Json(new { isAvailable = OrderLines(order).All(l => (int?)l["processState"] >= Done) })
         : Results.NotFound());
 
+// The waiting screen: the store's external orders below ReadyToServe as being prepared and those at
+// ReadyToServe as done, by their display ticket number and with their customer's name.
+app.MapGet("/api/stores/{storeId}/customer-waiting", (string storeId, ResourceStore store) =>
+{
+    var orders = store.List($"stores/{storeId}/orders/external").OfType<JsonObject>().OrderBy(o => (int?)o["order"]?["displayTicketNumber"]).ToList();
+    JsonArray Waiting(Func<int?, bool> status) => new(orders.Where(o => status((int?)o["status"]))
+        .Select(o => (JsonNode)WithValues(new() { ["orderNumber"] = o["order"]?["displayTicketNumber"], ["customerFullName"] = o["customer"]?["name"] })).ToArray());
+    return Results.Json(new JsonObject { ["prepearingList"] = Waiting(s => s < ReadyToServe), ["doneList"] = Waiting(s => s == ReadyToServe) });
+});
+
 // The day closure: the store's external orders not yet closed, with the members of its rows and the
 // promised time its query filters on, paid when their payments cover the amount. Configuring it keeps
 // its arguments and opens the starting amount. A day closure posted gets the store's next sequence
