@@ -113,6 +113,25 @@ app.MapPost("/api/stores/{storeId}/orders/external", async (string storeId, Http
     return Results.Json(order);
 });
 
+// An external order put keeps the ticket and display ticket (receipt) numbers and the day closure of the
+// stored order where the put gives none, and its customer is stored as the data layer stores customers.
+app.MapPut("/api/stores/{storeId}/orders/external", async (string storeId, HttpRequest request, ResourceStore store) =>
+{
+    var order = await ReadAsync(request);
+    if (order["customer"] is JsonObject customer)
+    {
+        AsStoredCustomer(customer);
+    }
+    if (order["order"] is JsonObject inner && store.Get($"stores/{storeId}/orders/external/{order["id"]}")?["order"] is JsonObject stored)
+    {
+        foreach (var member in new[] { "ticketNumber", "displayTicketNumber", "dayClosureId" }.Where(m => inner[m]?.ToString() is null or "0"))
+        {
+            inner[member] = stored[member]?.DeepClone();
+        }
+    }
+    return Results.Json(store.Put($"stores/{storeId}/orders/external", order));
+});
+
 // An order's route: the straight line from the store to its customer, as GeoJSON, and its length in metres.
 app.MapGet("/api/stores/{storeId}/orders/external/{id}/routes/{vehicleType}", (string storeId, string id, ResourceStore store) =>
 {
@@ -171,15 +190,42 @@ app.MapGet("/api/stores/{storeId}/orders/external/{id}/actions/is-available-set-
         ? Results.Json(new { isAvailable = OrderLines(order).All(l => (int?)l["processState"] >= Done) })
         : Results.NotFound());
 
-// The day closure: the store's external orders with the members of its rows and the promised time its
-// query filters on, paid when their payments cover the amount; a day closure posted gets the store's
-// next sequence number and its creation time.
+// The waiting screen: the store's external orders below ReadyToServe as being prepared and those at
+// ReadyToServe as done, by their display ticket number and with their customer's name.
+app.MapGet("/api/stores/{storeId}/customer-waiting", (string storeId, ResourceStore store) =>
+{
+    var orders = store.List($"stores/{storeId}/orders/external").OfType<JsonObject>().OrderBy(o => (int?)o["order"]?["displayTicketNumber"]).ToList();
+    JsonArray Waiting(Func<int?, bool> status) => new(orders.Where(o => status((int?)o["status"]))
+        .Select(o => (JsonNode)WithValues(new() { ["orderNumber"] = o["order"]?["displayTicketNumber"], ["customerFullName"] = o["customer"]?["name"] })).ToArray());
+    return Results.Json(new JsonObject { ["prepearingList"] = Waiting(s => s < ReadyToServe), ["doneList"] = Waiting(s => s == ReadyToServe) });
+});
+
+// The day closure: the store's external orders not yet closed, with the members of its rows and the
+// promised time its query filters on, paid when their payments cover the amount. Configuring it keeps
+// its arguments and opens the starting amount. A day closure posted gets the store's next sequence
+// number and its creation time, sets its id on the store's open cash statements and on the orders
+// promised before its threshold, and opens the next day's starting amount.
 app.MapGet("/api/stores/{storeId}/orders/external/dayclosure-orders", (string storeId, ResourceStore store) =>
-    Results.Json(new JsonArray(store.List($"stores/{storeId}/orders/external").OfType<JsonObject>().Select(o => AsDayClosureOrder(store, storeId, o)).ToArray())));
+    Results.Json(new JsonArray(store.List($"stores/{storeId}/orders/external").OfType<JsonObject>()
+        .Where(o => o["order"]?["dayClosureId"] is null).Select(o => AsDayClosureOrder(store, storeId, o)).ToArray())));
+app.MapPost("/api/stores/{storeId}/day-closures/actions/configure", async (string storeId, HttpRequest request, ResourceStore store) =>
+{
+    var configuration = store.Put($"stores/{storeId}/day-closures/actions/configure", await ReadAsync(request));
+    OpenStartingAmount(store, storeId);
+    return Results.Json(configuration);
+});
 app.MapPost("/api/stores/{storeId}/day-closures", async (string storeId, HttpRequest request, ResourceStore store) =>
 {
     var sequence = store.List($"stores/{storeId}/day-closures").Select(c => (int?)c["sequence"] ?? 0).DefaultIfEmpty().Max() + 1;
-    return Results.Json(store.Add($"stores/{storeId}/day-closures", Set(Set((await ReadAsync(request)).AsObject(), "sequence", sequence), "createdAt", DateTime.UtcNow)));
+    var closure = store.Add($"stores/{storeId}/day-closures", Set(Set((await ReadAsync(request)).AsObject(), "sequence", sequence), "createdAt", DateTime.UtcNow));
+    var closed = store.List($"stores/{storeId}/orders/external").Where(o => (DateTime?)o["promisedAt"] < (DateTime?)closure["promisedAtThreshold"])
+        .Select(o => o["order"]).OfType<JsonObject>().Where(o => o["dayClosureId"] is null);
+    foreach (var item in store.List($"stores/{storeId}/day-closures/cash-statements").OfType<JsonObject>().Where(s => s["dayClosureId"] is null).Concat(closed).ToList())
+    {
+        Set(item, "dayClosureId", closure["id"]?.DeepClone());
+    }
+    OpenStartingAmount(store, storeId);
+    return Results.Json(closure);
 });
 
 // Courier actions on the stored external orders of every store (ExternalOrderStatusTypes by number):
@@ -247,12 +293,16 @@ app.MapGet("/api/stores/{storeId}/orders/external/courier-owner-open-orders", (s
     Results.Json(new JsonArray(store.List($"stores/{storeId}/orders/external").OfType<JsonObject>()
         .Where(o => o["courierId"] is not null && (int?)o["status"] < ReadyForDelivery).Select(o => AsListed(store, storeId, o.DeepClone().AsObject())).ToArray())));
 
-// The store's employee list: each with its display colour as the list's colour, and its shifts.
+// The store's employee list: each with its display colour as the list's colour, and its shifts; the day
+// closure's employees are the store's employees with their shifts.
 app.MapGet("/api/stores/{storeId}/employees", (string storeId, ResourceStore store) =>
     Results.Json(new JsonArray(store.List($"stores/{storeId}/employees").Select(e => WithShifts(store, storeId, WithColor(e.DeepClone().AsObject()))).ToArray())));
+app.MapGet("/api/stores/{storeId}/employees/day-closure-employees", (string storeId, ResourceStore store) =>
+    Results.Json(new JsonArray(store.List($"stores/{storeId}/employees").Select(e => WithShifts(store, storeId, e.DeepClone().AsObject())).ToArray())));
 
 // Clocking: clock-in opens a shift among the employee's shifts, and clock-out closes its open shifts; the
-// employee's last shift is the latest started; a shift's wallet is the employee's wallet-ledger rows posted for it.
+// employee's last shift is the latest started; a shift's wallet is the employee's wallet-ledger rows posted for it,
+// each given its creation time when posted.
 app.MapPost("/api/employees/{employeeId}/actions/clock-in", async (string employeeId, HttpRequest request, ResourceStore store) =>
 {
     var clockIn = await ReadAsync(request);
@@ -278,6 +328,8 @@ app.MapGet("/api/stores/{storeId}/vehicles/{vehicleId}/history", (string storeId
             ["vehicleId"] = vehicleId, ["courierName"] = $"{e["firstName"]} {e["surname"]}", ["startDate"] = s["shiftStart"]?.DeepClone(),
             ["endDate"] = s["shiftEnd"]?.DeepClone(), ["createdAt"] = s["createdAt"]?.DeepClone()
         })).ToArray())));
+app.MapPost("/api/stores/{storeId}/employees/{employeeId}/wallet-ledger", async (string storeId, string employeeId, HttpRequest request, ResourceStore store) =>
+    Results.Json(store.Add($"stores/{storeId}/employees/{employeeId}/wallet-ledger", Set((await ReadAsync(request)).AsObject(), "createdAt", DateTime.UtcNow))));
 app.MapGet("/api/stores/{storeId}/employees/{employeeId}/wallet-ledger/{shiftId}", (string storeId, string employeeId, string shiftId, ResourceStore store) =>
     Results.Json(new JsonArray(store.List($"stores/{storeId}/employees/{employeeId}/wallet-ledger").Where(w => SameId(w["shiftId"], shiftId)).Select(w => w.DeepClone()).ToArray())));
 
@@ -537,6 +589,18 @@ static JsonObject AsDayClosureOrder(ResourceStore store, string storeId, JsonObj
         ["isPaid"] = payments.Sum(p => (decimal?)p["value"] ?? 0) >= ((decimal?)inner?["amount"] ?? 0)
     };
     return WithValues(row);
+}
+
+// The store's next starting amount, when one is configured: an open cash statement (of no day closure)
+// of type Income and ledger type StartingAmount (DayClosureCashStatementTypes and LedgerTypes by number).
+static void OpenStartingAmount(ResourceStore store, string storeId)
+{
+    if (store.Get($"stores/{storeId}/day-closures/actions/configure")?["startingAmount"] is not { } amount || (decimal)amount == 0) return;
+    store.Add($"stores/{storeId}/day-closures/cash-statements", new JsonObject
+    {
+        ["storeId"] = storeId, ["type"] = 0, ["ledgerType"] = 8, ["amountExTax"] = amount.DeepClone(), ["amountIncTax"] = amount.DeepClone(),
+        ["receiptDateTime"] = DateTime.UtcNow, ["createdAt"] = DateTime.UtcNow
+    });
 }
 
 // A customer's order: its id, amount and creation, and its lines flat as its products, each option
