@@ -5,7 +5,7 @@ namespace DalleRio.Web.Domain;
 /// the road come before ReadyForDelivery, as the courier page keeps the orders below it open. The
 /// program reads them by number too: every stage before Completed is below 50 (not completed), and
 /// the order list's next-status button steps through stages of 40 or less, up to InDelivery, and stops
-/// above 40, from Delivered on.
+/// above 40. Delivered closes an order as Completed does, so it is numbered above it.
 /// </summary>
 public enum ExternalOrderStatusTypes
 {
@@ -28,9 +28,9 @@ public enum ExternalOrderStatusTypes
     OutForDelivery,
     Underway,
     ReadyForDelivery,
-    Delivered = 41,
-    Completing,
+    Completing = 42,
     Completed = 50,
+    Delivered,
     Incomplete,
     Correction,
     Disfigured,

@@ -270,6 +270,8 @@ public partial class NewOrderBase : WebPageComponentBase
 
         await UpdateDeliveryFee();
 
+        SetSaveButtonView();
+
         IsLoading = false;
     }
 
