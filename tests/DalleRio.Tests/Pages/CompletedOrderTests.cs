@@ -13,11 +13,12 @@ namespace DalleRio.Tests.Pages;
 public class CompletedOrderTests : PagesContext
 {
     /// <summary>
-    /// Of an open order and a completed one, the day closure counts only the open one as not
-    /// completed, and the order list's open orders leave the completed one out.
+    /// Of an open order and a delivered one (the status that the order detail's Complete sends), the
+    /// day closure counts only the open one as not completed, and the order list's open orders leave
+    /// the delivered one out.
     /// </summary>
     [Fact]
-    public void ACompletedOrderIsNeitherOpenInTheDayClosureNorInTheOrderList()
+    public void ADeliveredOrderIsNeitherOpenInTheDayClosureNorInTheOrderList()
     {
         Services.GetRequiredService<DalleRioAuthenticationService>().SignIn(
         [
@@ -48,6 +49,6 @@ public class CompletedOrderTests : PagesContext
         : path == "/api/sales-channels" ? $$"""[{"id":"{{Guid.NewGuid()}}","name":"Web"}]"""
         : path == $"/api/stores/{StoreId}" ? $$"""{"id":"{{StoreId}}","name":"Centre"}"""
         : path == $"/api/stores/{StoreId}/orders/external" || path == $"/api/stores/{StoreId}/orders/external/dayclosure-orders"
-            ? $"[{Order("Ann", ExternalOrderStatusTypes.New)},{Order("Bea", ExternalOrderStatusTypes.Completed)}]"
+            ? $"[{Order("Ann", ExternalOrderStatusTypes.New)},{Order("Bea", ExternalOrderStatusTypes.Delivered)}]"
             : null;
 }

@@ -40,8 +40,8 @@ public class NewOrderTests : PagesContext
     }
 
     /// <summary>
-    /// Two clicks on a pizza of 10 in the menu make one line of two; on a delivery the 2.50 fee is added until the
-    /// basket reaches the free-delivery threshold of 25.
+    /// The save button stays disabled while the basket is empty. Two clicks on a pizza of 10 in the menu make one
+    /// line of two; on a delivery the 2.50 fee is added until the basket reaches the free-delivery threshold of 25.
     /// </summary>
     [Fact]
     public async Task TheDeliveryFeeIsDroppedOnceTheBasketReachesTheFreeDeliveryThreshold()
@@ -56,10 +56,14 @@ public class NewOrderTests : PagesContext
         page.Instance.DeliveryFeeModel = new DeliveryFeeModel { DeliveryFee = 2.50m, FreeDeliveryThreshold = 25m };
         var culture = Services.GetRequiredService<IStoreSettingsCollection>().StoreSettings.CurrentCultureInfo;
 
+        var save = () => provider.FindAll("button").Single(b => b.TextContent.Trim() == L["DalleRio.Web.Client.Pages.Order.NewOrder.SaveOrder"]);
+        Assert.True(save().HasAttribute("disabled"));
+
         var menus = provider.FindComponent<Menus>().Instance;
         await page.InvokeAsync(() => menus.OnProductClicked.InvokeAsync(Product("Pizza", 10m)));
         await page.InvokeAsync(() => menus.OnProductClicked.InvokeAsync(Product("Pizza", 10m)));
         Assert.Equal(2, Assert.Single(page.Instance.ShoppingCarts).Quantity);
+        Assert.False(save().HasAttribute("disabled"));
         Assert.Equal(22.50m.Currency(culture), page.Find(".pr-6").TextContent.Trim());
 
         await page.InvokeAsync(() => menus.OnProductClicked.InvokeAsync(Product("Salad", 5m)));
