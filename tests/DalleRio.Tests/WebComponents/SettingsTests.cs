@@ -50,11 +50,15 @@ public class SettingsTests : BunitContext, IAsyncLifetime
     }
 
     [Fact]
-    public void ThePageShowsTheStoresStoredSettings()
+    public void ThePageShowsTheStoresStoredSettingsEachUnderItsLabel()
     {
         var page = RenderPage<Settings>();
 
         page.WaitForAssertion(() => Assert.Contains(page.FindAll("input"), input => input.GetAttribute("value") == "35"), TimeSpan.FromSeconds(10));
+        var unlabelled = page.FindAll("input:not([type=file]):not([type=hidden])")
+            .Where(input => (input.Closest(".mud-input-control, .mud-switch")?.QuerySelector("label, .mud-switch-label, p")?.TextContent.Trim() ?? "") == "")
+            .Select(input => input.OuterHtml).ToList();
+        Assert.Empty(unlabelled);
     }
 
     /// <summary>
