@@ -318,6 +318,16 @@ app.MapPost("/api/employees/{employeeId}/actions/clock-out", async (string emplo
     return Results.Json(new JsonArray(store.List($"shifts/{employeeId}/shiftsById").OfType<JsonObject>().Where(s => s["shiftEnd"] is null)
         .Select(s => Set(Set(s, "shiftEnd", DateTime.UtcNow), "clockedOutBy", clockOut["loggedInEmployeeId"]?.DeepClone()).DeepClone()).ToArray()));
 });
+// The open shifts: each shift that clock-in opened and clock-out has not closed, one row each, with its store,
+// day closure, employee, name, role, date and start (no end, as it is open) and its wallet-ledger rows as its wallet.
+app.MapGet("/api/shifts/get-open-shifts", (ResourceStore store) =>
+    Results.Json(new JsonArray(store.List("employees").SelectMany(e => store.List($"shifts/{e["id"]}/shiftsById").Where(s => s["shiftEnd"] is null)
+        .Select(s => (JsonNode)WithValues(new()
+        {
+            ["shiftId"] = s["id"], ["storeId"] = s["storeId"], ["dayClosureId"] = s["dayClosureId"], ["employee"] = e, ["name"] = $"{e["firstName"]} {e["surname"]}",
+            ["employeeType"] = e["employeeType"], ["date"] = s["shiftStart"], ["startTime"] = s["shiftStart"],
+            ["wallets"] = new JsonArray(store.List($"stores/{s["storeId"]}/employees/{e["id"]}/wallet-ledger").Where(w => SameId(w["shiftId"], s["id"])).Select(w => w.DeepClone()).ToArray())
+        }))).ToArray())));
 app.MapGet("/api/shifts/{employeeId}/shift", (string employeeId, ResourceStore store) =>
     store.List($"shifts/{employeeId}/shiftsById").OrderByDescending(s => (DateTime?)s["shiftStart"]).FirstOrDefault() is { } shift ? Results.Json(shift) : Results.NotFound());
 // A vehicle's history: the shifts of the store's employees clocked in on it, with the courier's name.
