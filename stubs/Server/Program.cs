@@ -251,6 +251,22 @@ app.MapPost("/api/employees/{employeeId}/actions/completed-order", (string emplo
     Results.Json(new JsonArray(ExternalOrders(store).Where(o => CourierIs(o, employeeId) && (int?)o["status"] is >= OnDelivery and < ReadyForDelivery)
         .Select(o => Set(Set(o, "status", Completed), "completedAt", DateTime.UtcNow).DeepClone()).ToArray())));
 
+// The app bar's counters: the store's external orders of no day closure by their stage (ExternalOrderStatusTypes
+// by number): at the counter before Processing, for the kitchen from Processing to before Procured, ready from
+// Procured to ReadyToServe, and en route from InDelivery to before ReadyForDelivery and at Completing.
+const int Processing = 7, Procured = 11, InDelivery = 14, Completing = 42;
+app.MapGet("/api/stores/{storeId}/orders/external/order-app-bar-views", (string storeId, ResourceStore store) =>
+{
+    var statuses = store.List($"stores/{storeId}/orders/external").Where(o => o["order"]?["dayClosureId"] is null).Select(o => (int?)o["status"] ?? 0).ToList();
+    return Results.Json(new
+    {
+        counterCount = statuses.Count(s => s < Processing),
+        readyForKitchenCount = statuses.Count(s => s is >= Processing and < Procured),
+        readyForDeliveryCount = statuses.Count(s => s is >= Procured and <= ReadyToServe),
+        enRouteCount = statuses.Count(s => s is >= InDelivery and < ReadyForDelivery or Completing)
+    });
+});
+
 // Gift cards: found by their code (null when none has it); a reservation of no more than the card's
 // remaining amount is a pending transaction, which acknowledged is spent from the card and deleted is dropped.
 app.MapGet("/api/gift-cards/by-code/{code}", (string code, ResourceStore store) =>
