@@ -90,13 +90,14 @@ app.MapGet("/api/stores/{storeId}/orders/external/{id}", (string storeId, string
 
 // A posted external order gets the store's next ticket number as its receipt number, and its named
 // customer joins the store's customers, active, with the order as its last; its customer is stored as
-// the data layer stores customers.
+// the data layer stores customers, and it takes its customer's point where it gives none.
 app.MapPost("/api/stores/{storeId}/orders/external", async (string storeId, HttpRequest request, ResourceStore store) =>
 {
     var order = await ReadAsync(request);
     if (order["customer"] is JsonObject posted)
     {
         AsStoredCustomer(posted);
+        TakeCustomersPoint(order, posted);
     }
     if (order["order"] is JsonObject inner)
     {
@@ -114,13 +115,15 @@ app.MapPost("/api/stores/{storeId}/orders/external", async (string storeId, Http
 });
 
 // An external order put keeps the ticket and display ticket (receipt) numbers and the day closure of the
-// stored order where the put gives none, and its customer is stored as the data layer stores customers.
+// stored order where the put gives none, and its customer is stored as the data layer stores customers;
+// the order takes its customer's point where it gives none.
 app.MapPut("/api/stores/{storeId}/orders/external", async (string storeId, HttpRequest request, ResourceStore store) =>
 {
     var order = await ReadAsync(request);
     if (order["customer"] is JsonObject customer)
     {
         AsStoredCustomer(customer);
+        TakeCustomersPoint(order, customer);
     }
     if (order["order"] is JsonObject inner && store.Get($"stores/{storeId}/orders/external/{order["id"]}")?["order"] is JsonObject stored)
     {
@@ -551,6 +554,16 @@ static JsonObject AsStoredCustomer(JsonObject customer)
         customer[member] ??= string.Empty;
     }
     return customer;
+}
+
+// An order that gives no point of its own takes its customer's, as the server fills it from the address.
+static void TakeCustomersPoint(JsonNode order, JsonObject customer)
+{
+    if ((decimal?)order["long"] is null or 0)
+    {
+        order["lat"] = customer["lat"]?.DeepClone();
+        order["long"] = customer["long"]?.DeepClone();
+    }
 }
 
 // A kitchen order: the members of the kitchen's view, from the order, its inner order and customer, with
