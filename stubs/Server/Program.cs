@@ -90,13 +90,14 @@ app.MapGet("/api/stores/{storeId}/orders/external/{id}", (string storeId, string
 
 // A posted external order gets the store's next ticket number as its receipt number, and its named
 // customer joins the store's customers, active, with the order as its last; its customer is stored as
-// the data layer stores customers.
+// the data layer stores customers, and it takes its customer's point where it gives none.
 app.MapPost("/api/stores/{storeId}/orders/external", async (string storeId, HttpRequest request, ResourceStore store) =>
 {
     var order = await ReadAsync(request);
     if (order["customer"] is JsonObject posted)
     {
         AsStoredCustomer(posted);
+        TakeCustomersPoint(order, posted);
     }
     if (order["order"] is JsonObject inner)
     {
@@ -114,13 +115,15 @@ app.MapPost("/api/stores/{storeId}/orders/external", async (string storeId, Http
 });
 
 // An external order put keeps the ticket and display ticket (receipt) numbers and the day closure of the
-// stored order where the put gives none, and its customer is stored as the data layer stores customers.
+// stored order where the put gives none, and its customer is stored as the data layer stores customers;
+// the order takes its customer's point where it gives none.
 app.MapPut("/api/stores/{storeId}/orders/external", async (string storeId, HttpRequest request, ResourceStore store) =>
 {
     var order = await ReadAsync(request);
     if (order["customer"] is JsonObject customer)
     {
         AsStoredCustomer(customer);
+        TakeCustomersPoint(order, customer);
     }
     if (order["order"] is JsonObject inner && store.Get($"stores/{storeId}/orders/external/{order["id"]}")?["order"] is JsonObject stored)
     {
@@ -251,6 +254,22 @@ app.MapPost("/api/employees/{employeeId}/actions/completed-order", (string emplo
     Results.Json(new JsonArray(ExternalOrders(store).Where(o => CourierIs(o, employeeId) && (int?)o["status"] is >= OnDelivery and < ReadyForDelivery)
         .Select(o => Set(Set(o, "status", Completed), "completedAt", DateTime.UtcNow).DeepClone()).ToArray())));
 
+// The app bar's counters: the store's external orders of no day closure by their stage (ExternalOrderStatusTypes
+// by number): at the counter before Processing, for the kitchen from Processing to before Procured, ready from
+// Procured to ReadyToServe, and en route from InDelivery to before ReadyForDelivery and at Completing.
+const int Processing = 7, Procured = 11, InDelivery = 14, Completing = 42;
+app.MapGet("/api/stores/{storeId}/orders/external/order-app-bar-views", (string storeId, ResourceStore store) =>
+{
+    var statuses = store.List($"stores/{storeId}/orders/external").Where(o => o["order"]?["dayClosureId"] is null).Select(o => (int?)o["status"] ?? 0).ToList();
+    return Results.Json(new
+    {
+        counterCount = statuses.Count(s => s < Processing),
+        readyForKitchenCount = statuses.Count(s => s is >= Processing and < Procured),
+        readyForDeliveryCount = statuses.Count(s => s is >= Procured and <= ReadyToServe),
+        enRouteCount = statuses.Count(s => s is >= InDelivery and < ReadyForDelivery or Completing)
+    });
+});
+
 // Gift cards: found by their code (null when none has it); a reservation of no more than the card's
 // remaining amount is a pending transaction, which acknowledged is spent from the card and deleted is dropped.
 app.MapGet("/api/gift-cards/by-code/{code}", (string code, ResourceStore store) =>
@@ -318,6 +337,16 @@ app.MapPost("/api/employees/{employeeId}/actions/clock-out", async (string emplo
     return Results.Json(new JsonArray(store.List($"shifts/{employeeId}/shiftsById").OfType<JsonObject>().Where(s => s["shiftEnd"] is null)
         .Select(s => Set(Set(s, "shiftEnd", DateTime.UtcNow), "clockedOutBy", clockOut["loggedInEmployeeId"]?.DeepClone()).DeepClone()).ToArray()));
 });
+// The open shifts: each shift that clock-in opened and clock-out has not closed, one row each, with its store,
+// day closure, employee, name, role, date and start (no end, as it is open) and its wallet-ledger rows as its wallet.
+app.MapGet("/api/shifts/get-open-shifts", (ResourceStore store) =>
+    Results.Json(new JsonArray(store.List("employees").SelectMany(e => store.List($"shifts/{e["id"]}/shiftsById").Where(s => s["shiftEnd"] is null)
+        .Select(s => (JsonNode)WithValues(new()
+        {
+            ["shiftId"] = s["id"], ["storeId"] = s["storeId"], ["dayClosureId"] = s["dayClosureId"], ["employee"] = e, ["name"] = $"{e["firstName"]} {e["surname"]}",
+            ["employeeType"] = e["employeeType"], ["date"] = s["shiftStart"], ["startTime"] = s["shiftStart"],
+            ["wallets"] = new JsonArray(store.List($"stores/{s["storeId"]}/employees/{e["id"]}/wallet-ledger").Where(w => SameId(w["shiftId"], s["id"])).Select(w => w.DeepClone()).ToArray())
+        }))).ToArray())));
 app.MapGet("/api/shifts/{employeeId}/shift", (string employeeId, ResourceStore store) =>
     store.List($"shifts/{employeeId}/shiftsById").OrderByDescending(s => (DateTime?)s["shiftStart"]).FirstOrDefault() is { } shift ? Results.Json(shift) : Results.NotFound());
 // A vehicle's history: the shifts of the store's employees clocked in on it, with the courier's name.
@@ -525,6 +554,16 @@ static JsonObject AsStoredCustomer(JsonObject customer)
         customer[member] ??= string.Empty;
     }
     return customer;
+}
+
+// An order that gives no point of its own takes its customer's, as the server fills it from the address.
+static void TakeCustomersPoint(JsonNode order, JsonObject customer)
+{
+    if ((decimal?)order["long"] is null or 0)
+    {
+        order["lat"] = customer["lat"]?.DeepClone();
+        order["long"] = customer["long"]?.DeepClone();
+    }
 }
 
 // A kitchen order: the members of the kitchen's view, from the order, its inner order and customer, with
