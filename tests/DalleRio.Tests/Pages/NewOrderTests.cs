@@ -40,8 +40,9 @@ public class NewOrderTests : PagesContext
     }
 
     /// <summary>
-    /// The save button stays disabled while the basket is empty. Two clicks on a pizza of 10 in the menu make one
-    /// line of two; on a delivery the 2.50 fee is added until the basket reaches the free-delivery threshold of 25.
+    /// The save button stays disabled while the basket is empty, and again once clearing the input empties it. Two
+    /// clicks on a pizza of 10 in the menu make one line of two; on a delivery the 2.50 fee is added until the basket
+    /// reaches the free-delivery threshold of 25.
     /// </summary>
     [Fact]
     public async Task TheDeliveryFeeIsDroppedOnceTheBasketReachesTheFreeDeliveryThreshold()
@@ -68,6 +69,9 @@ public class NewOrderTests : PagesContext
 
         await page.InvokeAsync(() => menus.OnProductClicked.InvokeAsync(Product("Salad", 5m)));
         Assert.Equal(25m.Currency(culture), page.Find(".pr-6").TextContent.Trim());
+
+        Click(provider, L["DalleRio.Web.Client.Pages.Order.NewOrder.ClearInput"]);
+        provider.WaitForAssertion(() => Assert.True(save().HasAttribute("disabled")));
     }
 
     /// <summary>

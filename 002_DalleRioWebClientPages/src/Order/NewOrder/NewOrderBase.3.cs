@@ -84,6 +84,7 @@ namespace DalleRio.Web.Client.Pages.Order.NewOrder
             // While selection is locked, this call only shows a warning, so the previous sales
             // area stays after the reset.
             SelectSalesArea(DefaultSalesArea);
+            SetSaveButtonView();
             await SendCustomerScreenUpdateAsync();
         }
 
