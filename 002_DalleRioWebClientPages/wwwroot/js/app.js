@@ -111,13 +111,15 @@ window.mapBlazor = (() => {
         const map = maps[mapId];
         if (!element || !map) return;
         const all = map.markers.map(m => m.p).concat(map.lines.flat());
-        if (!all.length) { element.innerHTML = ''; return; }
+        // Emptied first, so the picture takes the height its element is given; an element given none keeps 300px.
+        element.innerHTML = '';
+        if (!all.length) return;
         const xs = all.map(p => p.x), ys = all.map(p => p.y);
         const minX = Math.min(...xs), maxX = Math.max(...xs), minY = Math.min(...ys), maxY = Math.max(...ys);
         const sx = (x) => 20 + (x - minX) / ((maxX - minX) || 1) * 360, sy = (y) => 280 - (y - minY) / ((maxY - minY) || 1) * 260;
         const lines = map.lines.map(l => `<polyline fill="none" stroke="#1976d2" stroke-width="2" points="${l.map(p => sx(p.x) + ',' + sy(p.y)).join(' ')}"/>`).join('');
         const markers = map.markers.map(m => `<circle data-id="${m.id}" cx="${sx(m.p.x)}" cy="${sy(m.p.y)}" r="${map.selected[m.id] ? 9 : 6}" fill="${map.selected[m.id] ?? m.color ?? '#000'}"><title>${m.title ?? ''}</title></circle>`).join('');
-        element.innerHTML = `<svg viewBox="0 0 400 300" style="width:100%;height:100%;min-height:300px;background:#eef2f5">${lines}${markers}</svg>`;
+        element.innerHTML = `<svg viewBox="0 0 400 300" style="width:100%;height:100%;min-height:${element.clientHeight ? 0 : 300}px;background:#eef2f5">${lines}${markers}</svg>`;
         element.querySelectorAll('circle').forEach(c => c.onclick = () => GLOBAL_MAP.reference?.invokeMethodAsync('AddSelectedByMap', c.dataset.id));
     };
     const add = (mapId, clear, markers, color) => {
