@@ -206,8 +206,8 @@ app.MapGet("/api/stores/{storeId}/customer-waiting", (string storeId, ResourceSt
 // The day closure: the store's external orders not yet closed, with the members of its rows and the
 // promised time its query filters on, paid when their payments cover the amount. Configuring it keeps
 // its arguments and opens the starting amount. A day closure posted gets the store's next sequence
-// number and its creation time, sets its id on the store's open cash statements and on the orders
-// promised before its threshold, and opens the next day's starting amount.
+// number and its creation time, sets its id on the store's open cash statements, on the orders
+// promised before its threshold and on the store's clocked-out shifts, and opens the next day's starting amount.
 app.MapGet("/api/stores/{storeId}/orders/external/dayclosure-orders", (string storeId, ResourceStore store) =>
     Results.Json(new JsonArray(store.List($"stores/{storeId}/orders/external").OfType<JsonObject>()
         .Where(o => o["order"]?["dayClosureId"] is null).Select(o => AsDayClosureOrder(store, storeId, o)).ToArray())));
@@ -223,7 +223,9 @@ app.MapPost("/api/stores/{storeId}/day-closures", async (string storeId, HttpReq
     var closure = store.Add($"stores/{storeId}/day-closures", Set(Set((await ReadAsync(request)).AsObject(), "sequence", sequence), "createdAt", DateTime.UtcNow));
     var closed = store.List($"stores/{storeId}/orders/external").Where(o => (DateTime?)o["promisedAt"] < (DateTime?)closure["promisedAtThreshold"])
         .Select(o => o["order"]).OfType<JsonObject>().Where(o => o["dayClosureId"] is null);
-    foreach (var item in store.List($"stores/{storeId}/day-closures/cash-statements").OfType<JsonObject>().Where(s => s["dayClosureId"] is null).Concat(closed).ToList())
+    var shifts = store.List("employees").SelectMany(e => store.List($"shifts/{e["id"]}/shiftsById")).OfType<JsonObject>()
+        .Where(s => SameId(s["storeId"], storeId) && s["shiftEnd"] is not null && s["dayClosureId"] is null);
+    foreach (var item in store.List($"stores/{storeId}/day-closures/cash-statements").OfType<JsonObject>().Where(s => s["dayClosureId"] is null).Concat(closed).Concat(shifts).ToList())
     {
         Set(item, "dayClosureId", closure["id"]?.DeepClone());
     }
@@ -346,6 +348,16 @@ app.MapGet("/api/shifts/get-open-shifts", (ResourceStore store) =>
             ["shiftId"] = s["id"], ["storeId"] = s["storeId"], ["dayClosureId"] = s["dayClosureId"], ["employee"] = e, ["name"] = $"{e["firstName"]} {e["surname"]}",
             ["employeeType"] = e["employeeType"], ["date"] = s["shiftStart"], ["startTime"] = s["shiftStart"],
             ["wallets"] = new JsonArray(store.List($"stores/{s["storeId"]}/employees/{e["id"]}/wallet-ledger").Where(w => SameId(w["shiftId"], s["id"])).Select(w => w.DeepClone()).ToArray())
+        }))).ToArray())));
+// The store shifts: each shift that clock-in opened, one row each, with its store, day closure, employee, name,
+// role, start date and time, end date and time once clocked out, and the hours between start and end.
+app.MapGet("/api/shifts/store-shifts", (ResourceStore store) =>
+    Results.Json(new JsonArray(store.List("employees").SelectMany(e => store.List($"shifts/{e["id"]}/shiftsById")
+        .Select(s => (JsonNode)WithValues(new()
+        {
+            ["shiftId"] = s["id"], ["storeId"] = s["storeId"], ["dayClosureId"] = s["dayClosureId"], ["employeeId"] = e["id"], ["name"] = $"{e["firstName"]} {e["surname"]}",
+            ["employeeType"] = e["employeeType"], ["startDate"] = s["shiftStart"], ["endDate"] = s["shiftEnd"], ["startTime"] = s["shiftStart"], ["endTime"] = s["shiftEnd"],
+            ["hours"] = s["shiftEnd"] is null ? null : ((DateTime)s["shiftEnd"] - (DateTime)s["shiftStart"]).TotalHours
         }))).ToArray())));
 app.MapGet("/api/shifts/{employeeId}/shift", (string employeeId, ResourceStore store) =>
     store.List($"shifts/{employeeId}/shiftsById").OrderByDescending(s => (DateTime?)s["shiftStart"]).FirstOrDefault() is { } shift ? Results.Json(shift) : Results.NotFound());
