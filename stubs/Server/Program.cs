@@ -391,6 +391,19 @@ app.MapPut("/api/employees", async (HttpRequest request, ResourceStore store) =>
     }
     return Results.Json(employee);
 });
+// An employee's activate and deactivate actions set its active flag, and that of each store's row of it.
+foreach (var (action, active) in new[] { ("activate", true), ("deactivate", false) })
+{
+    app.MapPost($"/api/employees/{{id}}/actions/{action}", (string id, ResourceStore store) =>
+    {
+        if (store.Get($"employees/{id}") is not JsonObject employee) return Results.NotFound();
+        foreach (var row in store.List("stores").Select(s => store.Get($"stores/{s["id"]}/employees/{id}")).OfType<JsonObject>())
+        {
+            Set(row, "isActive", active);
+        }
+        return Results.Json(Set(employee, "isActive", active));
+    });
+}
 
 // Shifts: the changed start, end and remark of each posted shift are set on the employee's stored
 // shift, and the last one changed is answered.
