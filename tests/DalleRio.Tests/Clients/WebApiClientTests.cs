@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Net;
 using System.Net.Http.Headers;
 using System.Text;
@@ -113,6 +114,24 @@ public class WebApiClientTests
         await CreateClient(new HeaderProvider(1, "second"), new HeaderProvider(0, "first")).Menus.GetAsync();
 
         Assert.Equal(new[] { "first", "second" }, _exchange.Headers.GetValues("x-order"));
+    }
+
+    [Fact]
+    public async Task A_delivery_fee_lookup_sends_its_coordinates_with_a_decimal_point_in_any_culture()
+    {
+        _exchange.Answer(HttpStatusCode.OK, "{}");
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = CultureInfo.GetCultureInfo("nl-NL");
+        try
+        {
+            await CreateClient().Stores.DeliveryBlocks.Actions.GetDeliveryFee(Guid.NewGuid(), "1011AB", 52.37m, 4.89m);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
+
+        Assert.EndsWith("zipCode=1011AB&streetLatitude=52.37&streetLongitude=4.89", _exchange.Uri);
     }
 
     private class HeaderProvider(int priority, string value) : IDefaultHeaderProvider

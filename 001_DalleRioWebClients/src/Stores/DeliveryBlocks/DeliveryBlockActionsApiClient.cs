@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Net.Http;
 using System.Threading.Tasks;
 using DalleRio.Application.Clients;
@@ -14,11 +15,11 @@ public class DeliveryBlockActionsApiClient : ApiClient, IDeliveryBlockActionsApi
     }
 
     /// <summary>
-    /// Latitude and longitude are decimals formatted by string interpolation. All three values go
+    /// Latitude and longitude are decimals formatted with the invariant culture. All three values go
     /// into the query unencoded.
     /// </summary>
     public async Task<ApiClientResponse<DeliveryFeeModel>> GetDeliveryFee(System.Guid storeId, string zipCode, decimal streetLatitude, decimal streetLongitude)
     {
-        return await GetAsync<DeliveryFeeModel>($"/api/stores/{storeId}/delivery-blocks/actions/get-delivery-fee?zipCode={zipCode}&streetLatitude={streetLatitude}&streetLongitude={streetLongitude}");
+        return await GetAsync<DeliveryFeeModel>($"/api/stores/{storeId}/delivery-blocks/actions/get-delivery-fee?zipCode={zipCode}&streetLatitude={streetLatitude.ToString(CultureInfo.InvariantCulture)}&streetLongitude={streetLongitude.ToString(CultureInfo.InvariantCulture)}");
     }
 }
