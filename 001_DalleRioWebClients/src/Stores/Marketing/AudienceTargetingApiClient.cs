@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
@@ -36,13 +37,13 @@ internal class AudienceTargetingApiClient : ApiClient, IAudienceTargetingApiClie
     public async Task<ApiClientResponse<IEnumerable<CustomerMarketingAudienceTargetingModel>>> GetVeryImportantCustomersAverageOrderValue(
         System.Guid storeId, decimal orderAmount)
     {
-        return await GetAsync<IEnumerable<CustomerMarketingAudienceTargetingModel>>($"/api/stores/{storeId}/audience-targeting/very-important-customers-average-order-value?orderAmount={orderAmount}");
+        return await GetAsync<IEnumerable<CustomerMarketingAudienceTargetingModel>>($"/api/stores/{storeId}/audience-targeting/very-important-customers-average-order-value?orderAmount={orderAmount.ToString(CultureInfo.InvariantCulture)}");
     }
 
     public async Task<ApiClientResponse<IEnumerable<CustomerMarketingAudienceTargetingModel>>> GetVeryImportantCustomersHighestOrderValue(
         System.Guid storeId, decimal orderAmount)
     {
-        return await GetAsync<IEnumerable<CustomerMarketingAudienceTargetingModel>>($"/api/stores/{storeId}/audience-targeting/very-important-customers-highest-order-value?orderAmount={orderAmount}");
+        return await GetAsync<IEnumerable<CustomerMarketingAudienceTargetingModel>>($"/api/stores/{storeId}/audience-targeting/very-important-customers-highest-order-value?orderAmount={orderAmount.ToString(CultureInfo.InvariantCulture)}");
     }
 
     /// <summary>
@@ -85,7 +86,7 @@ internal class AudienceTargetingApiClient : ApiClient, IAudienceTargetingApiClie
     public async Task<ApiClientResponse<IEnumerable<CustomerMarketingAudienceTargetingModel>>> GetZipCodeHighestRevenue(
         System.Guid storeId, decimal orderAmount, string zipCodeRangeStart, string zipCodeRangeEnd)
     {
-        return await GetAsync<IEnumerable<CustomerMarketingAudienceTargetingModel>>($"/api/stores/{storeId}/audience-targeting/zip-code-highest-revenue?orderAmount={orderAmount}&zipCodeRangeStart={zipCodeRangeStart}&zipCodeRangeEnd={zipCodeRangeEnd}");
+        return await GetAsync<IEnumerable<CustomerMarketingAudienceTargetingModel>>($"/api/stores/{storeId}/audience-targeting/zip-code-highest-revenue?orderAmount={orderAmount.ToString(CultureInfo.InvariantCulture)}&zipCodeRangeStart={zipCodeRangeStart}&zipCodeRangeEnd={zipCodeRangeEnd}");
     }
 
     /// <summary>
@@ -101,7 +102,7 @@ internal class AudienceTargetingApiClient : ApiClient, IAudienceTargetingApiClie
         // preceded by the separator the ids part ends on. With no ids the string begins
         // "custom?&".
         return await GetAsync<IEnumerable<CustomerMarketingAudienceTargetingModel>>($"/api/stores/{storeId}/audience-targeting/custom?" + string.Join("&", clientIdentifierIds.Select(x => $"clientIdentifierIds={x}")) + "&" +
-                                                                                    $"minimumNumberOfWeeksNotOrdered={minimumNumberOfWeeksNotOrdered}&minimumNumberOfOrders={minimumNumberOfOrders}&minimumRevenue={minimumRevenue}&minimumAverageOrderValue={minimumAverageOrderValue}&" +
+                                                                                    $"minimumNumberOfWeeksNotOrdered={minimumNumberOfWeeksNotOrdered}&minimumNumberOfOrders={minimumNumberOfOrders}&minimumRevenue={minimumRevenue.ToString(CultureInfo.InvariantCulture)}&minimumAverageOrderValue={minimumAverageOrderValue.ToString(CultureInfo.InvariantCulture)}&" +
                                                                                     $"minutesOrderTooLate={minutesOrderTooLate}&zipCodeRangeStart={zipCodeRangeStart}&zipCodeRangeEnd={zipCodeRangeEnd}&companiesOnly={companiesOnly}&lastOrderDate={lastOrderDate}&notOrderedSinceDate={notOrderedSinceDate}&"
                                                                                     + string.Join("&", communicationPossibilities.Select(x => "communicationPossibilities=" + x)));
     }
