@@ -191,7 +191,12 @@ public partial class CourierBase : WebPageComponentBase
             // a reload and the explicit RefreshAsync below does the first load.
             SelectedOrderStatusTypes = OrderStatusTypes.ToHashSet();
 
-            AddEventHandler(ClientEventRoutingKeys.User.Store.Selected, async e => await RefreshAsync());
+            AddEventHandler(ClientEventRoutingKeys.User.Store.Selected, async e =>
+            {
+                StoreId = await CurrentStoreProvider.GetStoreIdAsync();
+                SelectedOrders.Clear();
+                await RefreshAsync();
+            });
 
             await RefreshAsync();
 
@@ -434,6 +439,12 @@ public partial class CourierBase : WebPageComponentBase
             Orders.ForEach(x =>
             {
                 x.Progressbar = OrderCommonService.GetProgressbarInfo(StoreOrderSettings, x.SalesAreaType, x.EndTime, x.CompletedAt);
+                // An order removed from the selection stays unassigned here until AssignOrder
+                // unassigns it on the server, so it can be picked again but is not re-selected.
+                if (x.CourierId == SelectedCourier.Id && OrdersToBeUnassinged.ContainsKey(x.ExternalOrderId))
+                {
+                    x.CourierId = null;
+                }
             });
 
             // Orders the server already has on this courier join the selection. Orders already
@@ -536,6 +547,8 @@ public partial class CourierBase : WebPageComponentBase
                 
                 return;
             }
+
+            OrdersToBeUnassinged.Clear();
         }
 
         var assignOrderResult = await WebApiClient.Employees.Actions.AssignOrder(
