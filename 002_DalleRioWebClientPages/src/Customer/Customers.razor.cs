@@ -287,10 +287,9 @@ public class Customers : CustomersBase
             __builder2.OpenComponent<MudBlazor.TemplateColumn<DalleRio.Web.Domain.Models.Resources.Order.Customer>>(132);
             __builder2.AddAttribute(133, "Field", "LastOrderAt");
             __builder2.AddAttribute(134, "Title", (object)Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.String>(L["DalleRio.Web.Client.Pages.Customer.Customers.LastOrderDate"]));
-            // Sorting uses the default string form of LastOrderAt, so rows are compared as text,
-            // not as points in time. A null LastOrderAt becomes the empty string and sorts first
-            // in ascending order.
-            __builder2.AddAttribute(135, "SortBy", new System.Func<DalleRio.Web.Domain.Models.Resources.Order.Customer, System.Object>((DalleRio.Web.Domain.Models.Resources.Order.Customer x) => (System.String)$"{x.LastOrderAt}"));
+            // Sorting uses the LastOrderAt value itself, so rows are compared as points in time,
+            // not as text.
+            __builder2.AddAttribute(135, "SortBy", new System.Func<DalleRio.Web.Domain.Models.Resources.Order.Customer, System.Object>((DalleRio.Web.Domain.Models.Resources.Order.Customer x) => x.LastOrderAt));
             __builder2.AddAttribute(136, "HeaderTemplate", (Microsoft.AspNetCore.Components.RenderFragment<MudBlazor.HeaderContext<DalleRio.Web.Domain.Models.Resources.Order.Customer>>)((MudBlazor.HeaderContext<DalleRio.Web.Domain.Models.Resources.Order.Customer> context) => (Microsoft.AspNetCore.Components.RenderFragment)((Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder3) =>
             {
                 __builder3.OpenComponent<MudBlazor.MudTooltip>(137);
