@@ -34,6 +34,8 @@ public class CustomerScreenBase : WebPageComponentBase
 
     private System.Timers.Timer _timer;
 
+    private string _subscribedGroupName;
+
     protected string HeaderStyle => $"font-family: {Settings.HeaderFontFamily}; font-size: {Settings.HeaderFontSize}pt; color: {Settings.HeaderFontColor}; font-weight: bold;";
     protected string ChoiceStyle => $"font-family: {Settings.ProductTextFontFamily}; font-size: {Settings.ProductTextFontSize}pt; color: {Settings.ProductTextFontColor};";
     protected string ProductStyle => ChoiceStyle + " font-weight: bold;";
@@ -84,6 +86,11 @@ public class CustomerScreenBase : WebPageComponentBase
         };
         _timer.Elapsed += OnTimerElapsed;
 
+        if (_subscribedGroupName != null && _subscribedGroupName != GetGroupName())
+        {
+            await ApplicationHubConnection.UnsubscribeFromGroupsAsync(_subscribedGroupName.AsList());
+        }
+        _subscribedGroupName = GetGroupName();
         await ApplicationHubConnection.SubscribeToGroupsAsync(GetGroupName().AsList());
 
         // Clear before adding so a second call does not register the order handlers twice.
@@ -130,8 +137,8 @@ public class CustomerScreenBase : WebPageComponentBase
     }
 
     /// <summary>
-    /// Must match between subscribe and unsubscribe; if Name changes in between, the old group
-    /// stays subscribed.
+    /// Must match between subscribe and unsubscribe, so the group joined is kept and left again
+    /// when Name changes.
     /// </summary>
     private string GetGroupName()
     {
@@ -143,7 +150,7 @@ public class CustomerScreenBase : WebPageComponentBase
         base.Dispose();
         _timer?.Dispose();
         _timer = null;
-        await ApplicationHubConnection.UnsubscribeFromGroupsAsync(GetGroupName().AsList());
+        await ApplicationHubConnection.UnsubscribeFromGroupsAsync((_subscribedGroupName ?? GetGroupName()).AsList());
         SignalRRouter.ClearSignalRMessageHandlers(_signalRKey);
         GC.SuppressFinalize(this);
     }
