@@ -20,7 +20,7 @@ namespace DalleRio.Web.Client.Pages.CustomerScreen;
 /// Pickup board for one store: polls orders every 30 seconds and reloads store settings when a
 /// settings-updated message arrives.
 /// </summary>
-public class CustomerWaitingScreenBase : LayoutComponentBase
+public class CustomerWaitingScreenBase : LayoutComponentBase, IDisposable
 {
     /// <summary>
     /// One handler key per store, so the handler is registered only once even if initialisation
@@ -32,6 +32,7 @@ public class CustomerWaitingScreenBase : LayoutComponentBase
 
     private IWebApiClient _webApiClient;
     private bool _doNotShowUpdateSettingsMessage;
+    private bool _disposed;
 
     [Inject]
     protected ICustomerWaitingScreenSettings Settings { get; set; }
@@ -129,7 +130,7 @@ public class CustomerWaitingScreenBase : LayoutComponentBase
 
     private async Task OnStoreSettingsUpdated(SignalRMessage signalRMessage)
     {
-        if (_webApiClient is null)
+        if (_webApiClient is null || _disposed)
         {
             return;
         }
@@ -184,6 +185,11 @@ public class CustomerWaitingScreenBase : LayoutComponentBase
     /// </summary>
     private async Task RefreshTask()
     {
+        if (_disposed)
+        {
+            return;
+        }
+
         _tokenSourceAutoReloadAndRefresh.Cancel();
         _tokenSourceAutoReloadAndRefresh = new CancellationTokenSource();
         await Task.Run(async () =>
@@ -212,6 +218,16 @@ public class CustomerWaitingScreenBase : LayoutComponentBase
         }
 
         StateHasChanged();
+    }
+
+    public void Dispose()
+    {
+        _disposed = true;
+        _tokenSourceAutoReloadAndRefresh.Cancel();
+        foreach (var signalRKey in _signalRMessageTable.Values)
+        {
+            SignalRRouter.ClearSignalRMessageHandlers(signalRKey);
+        }
     }
 
     [SuppressMessage("ReSharper", "NotAccessedPositionalProperty.Local")]
