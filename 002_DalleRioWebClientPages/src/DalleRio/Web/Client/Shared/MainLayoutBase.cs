@@ -150,9 +150,10 @@ public class MainLayoutBase : LayoutComponentBase, IDisposable
         // Role is compared by equality, not HasFlag. Manager combined with any other flag set,
         // except FinancialManager, does not match. A StoreOwner counts only when the organisation
         // has more than one store; a null environment or null store list yields false.
-        IsManagerOrStoreOwner = CurrentClaimsPrincipal.ClaimsPrincipal.Role == ApplicationRoleTypes.Manager ||
-                                CurrentClaimsPrincipal.ClaimsPrincipal.Role == (ApplicationRoleTypes.Manager | ApplicationRoleTypes.FinancialManager) ||
-                                (CurrentClaimsPrincipal.ClaimsPrincipal.Role == ApplicationRoleTypes.StoreOwner && organisationEnvironment?.Stores?.Count() > 1);
+        IsManagerOrStoreOwner = CurrentClaimsPrincipal.ClaimsPrincipal?.Role == ApplicationRoleTypes.Manager ||
+                                CurrentClaimsPrincipal.ClaimsPrincipal?.Role == (ApplicationRoleTypes.Manager | ApplicationRoleTypes.FinancialManager) ||
+                                (CurrentClaimsPrincipal.ClaimsPrincipal?.Role == ApplicationRoleTypes.StoreOwner && organisationEnvironment?.Stores?.Count() > 1);
+        await InvokeAsync(StateHasChanged);
     }
 
     public async Task HandlePortalNavigation()
@@ -287,7 +288,7 @@ public class MainLayoutBase : LayoutComponentBase, IDisposable
         // A store counts as on termination only once it is Terminated and its termination start is
         // already in the past, in UTC. Clock-in, clock-out and the shift prompt are blocked while
         // this holds.
-        IsStoreOnTermination = StoreOperationState == OperationState.Terminated && StoreMetaData.TerminationStartDate < DateTime.UtcNow;
+        IsStoreOnTermination = StoreOperationState == OperationState.Terminated && StoreMetaData?.TerminationStartDate < DateTime.UtcNow;
 
         await GetOperationStateHistory();
     }
