@@ -100,6 +100,7 @@ public class CashStatementDialogBase : WebPageComponentBase
                 var calculatedCashAmountDeleteResponse = await WebApiClient.Stores.DayClosures.CashStatements.DeleteAsync(StoreId!.Value, calculatedCashAmountStatement.Id);
                 if (calculatedCashAmountDeleteResponse.Success)
                 {
+                    CashStatements.Remove(calculatedCashAmountStatement);
                     calculatedCashAmountStatement = null;
                 }
             }

@@ -39,7 +39,21 @@ public class DayClosurePagesTests : PagesContext
     }
 
     /// <summary>
-    /// The store's open statements hold a start amount of 200; a created statement comes back as sent.
+    /// A calculated amount stored at 900 while the orders cash is 1000 is replaced, not added to:
+    /// counting 1230 still books 30 as the difference.
+    /// </summary>
+    [Fact]
+    public async Task AnOutdatedCalculatedAmountIsReplaced()
+    {
+        _stored = $$""",{"id":"{{Guid.NewGuid()}}","storeId":"{{StoreId}}","type":0,"ledgerType":{{(int)DayClosureCashStatementLedgerTypes.CalculatedRevenue}},"amountIncTax":900}""";
+        await CountingCashBooksTheDifferenceWithTheCalculatedAmount();
+    }
+
+    private string _stored = "";
+
+    /// <summary>
+    /// The store's open statements hold a start amount of 200 (and what _stored adds); a created
+    /// statement comes back as sent.
     /// </summary>
     protected override string Answer(HttpMethod method, string path, string body)
     {
@@ -49,7 +63,7 @@ public class DayClosurePagesTests : PagesContext
         }
         if (method == HttpMethod.Get)
         {
-            return $$"""[{"id":"{{Guid.NewGuid()}}","storeId":"{{StoreId}}","type":0,"ledgerType":{{(int)DayClosureCashStatementLedgerTypes.StartingAmount}},"amountIncTax":200}]""";
+            return $$"""[{"id":"{{Guid.NewGuid()}}","storeId":"{{StoreId}}","type":0,"ledgerType":{{(int)DayClosureCashStatementLedgerTypes.StartingAmount}},"amountIncTax":200}{{_stored}}]""";
         }
         lock (_created)
         {
