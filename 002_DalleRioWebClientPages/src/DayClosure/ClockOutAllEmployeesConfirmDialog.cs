@@ -463,6 +463,15 @@ namespace DalleRio.Web.Client.Pages.DayClosure
                     ));
                     __builder3.CloseComponent();
                     __builder3.AddMarkupContent(166, "\n                ");
+                    __builder3.OpenComponent<global::MudBlazor.MudTd>(211);
+                    __builder3.AddAttribute(212, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder4) => {
+                        // This placeholder fills the shift count column so the later cells stay
+                        // aligned with their headings.
+                        __builder4.AddContent(213, "-");
+                    }
+                    ));
+                    __builder3.CloseComponent();
+                    __builder3.AddMarkupContent(214, "\n                ");
                     __builder3.OpenComponent<global::MudBlazor.MudTd>(167);
                     __builder3.AddAttribute(168, "DataLabel", "StartTime");
                     __builder3.AddAttribute(169, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder4) => {
