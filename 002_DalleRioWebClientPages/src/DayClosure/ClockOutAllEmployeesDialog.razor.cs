@@ -252,7 +252,13 @@ namespace DalleRio.Web.Client.Pages.DayClosure
                             ExtraInfo = "Withdraw"
                         };
 
-                        await WebApiClient.Employees.WalletLedger.CreateAsync(StoreId, employee.Id, walletLedger);
+                        var ledgerResponse = await WebApiClient.Employees.WalletLedger.CreateAsync(StoreId, employee.Id, walletLedger);
+
+                        if (ledgerResponse.Success == false)
+                        {
+                            Snackbar.Add(L["DalleRio.Web.Client.Pages.DayClosure.ClockOutAllEmployeesDialog.ClockOutFailed"], Severity.Error);
+                            return;
+                        }
 
                         await ClockOutCall(employee.Id, clockOutModel, employee.EmployeeNumber);
                     }
@@ -313,9 +319,9 @@ namespace DalleRio.Web.Client.Pages.DayClosure
         {
             if (args.Key != "Enter") return;
 
-            // The end time comes from the first open shift that has one entered. That need not be
-            // the row where Enter was pressed. If no end time has been entered, nothing happens.
-            var changedShift = OpenShifts.FirstOrDefault(x => x.EndTime.HasValue);
+            // The end time comes from the row where Enter was pressed. If no end time has been
+            // entered there, nothing happens.
+            var changedShift = context.EndTime.HasValue ? context : null;
 
             if (changedShift == null) return;
 
@@ -350,7 +356,13 @@ namespace DalleRio.Web.Client.Pages.DayClosure
                         TransactionType = TransactionTypes.Withdraw,
                         ExtraInfo = "Withdraw"
                     };
-                    await WebApiClient.Employees.WalletLedger.CreateAsync(StoreId, context.Employee.Id, walletLedger);
+                    var ledgerResponse = await WebApiClient.Employees.WalletLedger.CreateAsync(StoreId, context.Employee.Id, walletLedger);
+
+                    if (ledgerResponse.Success == false)
+                    {
+                        Snackbar.Add(L["DalleRio.Web.Client.Pages.DayClosure.ClockOutAllEmployeesDialog.ClockOutFailed"], Severity.Error);
+                        return;
+                    }
 
                     await ManuallyClockOut(context, changedShift);
                 }

@@ -52,11 +52,47 @@ public class DayClosurePagesTests : PagesContext
     private string _stored = "";
 
     /// <summary>
+    /// With end times typed on two open shifts, Enter on the second shift's row ends that shift, not
+    /// the first one.
+    /// </summary>
+    [Fact]
+    public async Task EnterEndsTheShiftOfItsOwnRow()
+    {
+        var provider = RenderWithDialogs();
+        await provider.InvokeAsync(() => Services.GetRequiredService<IDialogService>().ShowAsync<ClockOutAllEmployeesDialog>("",
+            new DialogParameters { { nameof(ClockOutAllEmployeesDialog.StoreId), StoreId } }));
+
+        foreach (var (row, time) in new[] { (0, "18:00"), (1, "19:00") })
+        {
+            provider.WaitForAssertion(() => provider.FindAll("tbody tr")[row].Click());
+            provider.WaitForAssertion(() => provider.Find("input[type=time]").Input(time));
+        }
+        provider.Find("input[type=time]").KeyUp("Enter");
+
+        provider.WaitForAssertion(() => Assert.Equal($"/api/shifts/{_second}/update-shift", _updated));
+    }
+
+    private readonly Guid _second = Guid.NewGuid();
+    private string _updated;
+
+    /// <summary>
     /// The store's open statements hold a start amount of 200 (and what _stored adds); a created
     /// statement comes back as sent.
     /// </summary>
     protected override string Answer(HttpMethod method, string path, string body)
     {
+        if (path == "/api/shifts/get-open-shifts")
+        {
+            return $$"""[{"shiftId":"{{Guid.NewGuid()}}","storeId":"{{StoreId}}","employee":{"id":"{{Guid.NewGuid()}}"},"date":"2026-12-13T00:00:00"},{"shiftId":"{{Guid.NewGuid()}}","storeId":"{{StoreId}}","employee":{"id":"{{_second}}"},"date":"2026-12-13T00:00:00"}]""";
+        }
+        if (path.EndsWith("/shift"))
+        {
+            return """{"shiftStart":"2026-12-13T08:00:00Z"}""";
+        }
+        if (path.EndsWith("/update-shift"))
+        {
+            _updated = path;
+        }
         if (!path.EndsWith("/day-closures/cash-statements"))
         {
             return null;
