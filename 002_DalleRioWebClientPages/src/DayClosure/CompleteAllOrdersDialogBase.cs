@@ -105,7 +105,7 @@ public class CompleteAllOrdersDialogBase : WebPageComponentBase
             {
                 
                 Snackbar.Add($"{L["DalleRio.MainLayout.Employee.Action.IsSuccessful"]}", Severity.Success);
-                OrderList.FirstOrDefault(x => x.ExternalOrderId == externalOrderId).Status= ExternalOrderStatusTypes.Completed;
+                OrderList.FirstOrDefault(x => x.ExternalOrderId == externalOrderId).Status= externalOrderStatusTypes;
                 await LocalRefresh();
 
             }
@@ -237,18 +237,26 @@ public class CompleteAllOrdersDialogBase : WebPageComponentBase
         await StateHasChangedAsync();
         foreach (var order in ordersList.Where(x => x.Status < ExternalOrderStatusTypes.Completed))
         {
-            var response = await WebApiClient.Stores.Orders.External.Actions.SetStatusAsync(StoreId, order.ExternalOrderId, ExternalOrderStatusTypes.Completed);
-            if (response.Success)
+            try
             {
-                // The change is written back into OrderList, so the LocalRefresh at the end drops
-                // completed orders from the open view.
-                OrderList.FirstOrDefault(x => x.ExternalOrderId == order.ExternalOrderId).Status = ExternalOrderStatusTypes.Completed;
-                CurrentOrderCount++;
-                await StateHasChangedAsync();
+                var response = await WebApiClient.Stores.Orders.External.Actions.SetStatusAsync(StoreId, order.ExternalOrderId, ExternalOrderStatusTypes.Completed);
+                if (response.Success)
+                {
+                    // The change is written back into OrderList, so the LocalRefresh at the end drops
+                    // completed orders from the open view.
+                    OrderList.FirstOrDefault(x => x.ExternalOrderId == order.ExternalOrderId).Status = ExternalOrderStatusTypes.Completed;
+                    CurrentOrderCount++;
+                    await StateHasChangedAsync();
+                }
+                else
+                {
+                    ExceptionOrderCount++;
+                }
             }
-            else
+            catch (Exception ex)
             {
                 ExceptionOrderCount++;
+                ErrorHandler.ProcessError(ex);
             }
         }
 
