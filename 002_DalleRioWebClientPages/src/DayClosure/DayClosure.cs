@@ -482,16 +482,16 @@ namespace DalleRio.Web.Client.Pages.DayClosure
                     x => x.ProviderName ?? "", x => x.ProviderName));
                 columns.AddMarkupContent(39, "\n                                    ");
                 columns.AddContent(40, Column("DalleRio.Web.Client.DayClosure.Orders", "DalleRio.Web.Client.DayClosure.OrdersTooltip", "Count", CountAggregation,
-                    x => $"{x.Count}", x => x.Count));
+                    x => x.Count, x => x.Count));
                 columns.AddMarkupContent(41, "\n                                    ");
                 columns.AddContent(42, Column("DalleRio.Web.Client.DayClosure.Sales", "DalleRio.Web.Client.DayClosure.SalesTooltip", "AmountExTax", AmountExTaxAggregation,
-                    x => $"{x.AmountExTax}", x => CultureInfoExtensions.Currency(x.AmountExTax, StoreCultureInfo)));
+                    x => x.AmountExTax, x => CultureInfoExtensions.Currency(x.AmountExTax, StoreCultureInfo)));
                 columns.AddMarkupContent(43, "\n                                    ");
                 columns.AddContent(44, Column("DalleRio.Web.Client.DayClosure.Tax", "DalleRio.Web.Client.DayClosure.TaxTooltip", "AmountTax", AmountTaxAggregation,
-                    x => $"{x.AmountTax}", x => CultureInfoExtensions.Currency(x.AmountTax, StoreCultureInfo)));
+                    x => x.AmountTax, x => CultureInfoExtensions.Currency(x.AmountTax, StoreCultureInfo)));
                 columns.AddMarkupContent(45, "\n                                    ");
                 columns.AddContent(46, Column("DalleRio.Web.Client.DayClosure.OrderAmount", "DalleRio.Web.Client.DayClosure.OrderAmountTooltip", "Amount", AmountAggregation,
-                    x => $"{x.Amount}", x => CultureInfoExtensions.Currency(x.Amount, StoreCultureInfo)));
+                    x => x.Amount, x => CultureInfoExtensions.Currency(x.Amount, StoreCultureInfo)));
             }));
             builder.CloseComponent();
         };
