@@ -134,8 +134,16 @@ namespace DalleRio.Web.Client.Pages.DayClosure
             {
                 // On failure the response body is read as JSON and its Message member is appended
                 // to the error text.
-                dynamic? response = JsonConvert.DeserializeObject<dynamic>(responseMessage.HttpResponseMessage.Content.ReadAsStringAsync().GetAwaiter().GetResult());
-                Snackbar.Add($"{L["DalleRio.Web.Client.DayClosure.CreateDayClosureServiceMessage"]}{response.Message}", Severity.Error);
+                string? message = null;
+                try
+                {
+                    dynamic? response = JsonConvert.DeserializeObject<dynamic>(responseMessage.HttpResponseMessage.Content.ReadAsStringAsync().GetAwaiter().GetResult());
+                    message = response?.Message?.ToString();
+                }
+                catch (Exception)
+                {
+                }
+                Snackbar.Add($"{L["DalleRio.Web.Client.DayClosure.CreateDayClosureServiceMessage"]}{message}", Severity.Error);
             }
 
             MudDialog?.Close();
