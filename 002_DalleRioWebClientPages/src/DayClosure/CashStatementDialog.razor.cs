@@ -265,7 +265,8 @@ public class CashStatementDialogBase : WebPageComponentBase
 
     protected async Task EditCashStatement(DayClosureCashStatement dayClosureCashStatement)
     {
-        var dialogResult = await DisplayUpsertCashStatementDialog(dayClosureCashStatement);
+        // The dialog edits a copy, so a cancelled edit leaves the listed statement as it was.
+        var dialogResult = await DisplayUpsertCashStatementDialog(dayClosureCashStatement.ToJson().FromJson<DayClosureCashStatement>());
         if (dialogResult.IsNull())
         {
             return;

@@ -86,7 +86,7 @@ namespace DalleRio.Web.Client.Pages.DayClosure
         protected override void OnParametersSet()
         {
             // Stored amounts may be negative for debits; the dialog works with absolute values.
-            CashStatement.AmountExTax = Math.Abs(CashStatement.AmountExTax);
+            CashStatement.AmountIncTax = Math.Abs(CashStatement.AmountIncTax);
             TaxValues = CashStatement.TaxList.IsNotNullOrEmpty() ? CashStatement.TaxList?.FromJson<List<DayClosureCashStatementTaxValue>>()! : new List<DayClosureCashStatementTaxValue>();
             TaxValues.ForEach(x => x.TaxAmount = Math.Abs(x.TaxAmount));
             ReceiptDateTime = CashStatement.ReceiptDateTime;
