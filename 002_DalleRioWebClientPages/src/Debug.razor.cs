@@ -51,6 +51,7 @@ public class DebugBase : DalleRio.Application.Client.Components.Mud.MudComponent
   private async Task SetCurrentStore()
   {
     StoreId = await CurrentStoreProvider.GetStoreIdAsync();
+    await InvokeAsync(StateHasChanged);
   }
 
   /// <summary>
