@@ -148,6 +148,10 @@ public class EmployeeBase : WebPageComponentBase
     {
         await GetEmployee();
         await StateHasChangedAsync();
+        if (Employee is null)
+        {
+            return;
+        }
         _colorValue = GetColor(Employee.DisplayColor);
         SetBreadcrumbs();
         if (PrinoraSettings.IsConnected)
@@ -181,7 +185,7 @@ public class EmployeeBase : WebPageComponentBase
                 SelectedEmployeeTypes = $"{Employee.SecondaryEmployeeType}".Split(',').Select(x => Enum.Parse<ApplicationRoleTypes>(x)).ToList();
             }
             // The identity lookup runs only until a login has been found once; after that HasLogin
-            // stays true until RemoveLogin clears it.
+            // stays true until RemoveLogin clears it or another employee is selected.
             if (HasLogin == false)
             {
                 var loginResponse = await IdentityApiClient.Users.GetAsync(Employee.Id);
@@ -297,6 +301,8 @@ public class EmployeeBase : WebPageComponentBase
 
     public async Task ChangeEmployee()
     {
+        HasLogin = false;
+        _loginEmail = string.Empty;
         await GetEmployee();
         await InvokeAsync(StateHasChanged);
         _colorValue = GetColor(Employee.DisplayColor);
