@@ -163,8 +163,8 @@ public class InsertEmployeeBase : WebPageComponentBase
                     // Id, which becomes the user Id.
                     Employee = apiResponse.Content;
 
-                    if (NewLoginRequested)
-                        await CreateLogin();
+                    if (NewLoginRequested && !await CreateLogin())
+                        Snackbar.Add(L["DalleRio.Web.Client.Pages.Employees.Employee.EmployeeLoginCreationFailed"], Severity.Error);
 
                     MudDialog.Close(DialogResult.Ok(true));
                 }
