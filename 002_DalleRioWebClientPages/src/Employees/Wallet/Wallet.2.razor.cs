@@ -270,7 +270,7 @@ namespace DalleRio.Web.Client.Pages.Employees.Wallet
                         // its start and end times. The labels use two separate region sequences,
                         // so swapping one kind for the other rebuilds that item rather than
                         // patching it.
-                        if (shift.Id == SelectedCourier.Shifts.First().Id || SelectedShiftId == Guid.Empty)
+                        if (shift.Id == SelectedCourier.Shifts.First().Id)
                         {
                             AddShiftItem(builder, 0, shift.Id, Localize("DalleRio.Web.Client.Pages.Employees.Wallet.Latest"));
                         }
@@ -344,7 +344,7 @@ namespace DalleRio.Web.Client.Pages.Employees.Wallet
 
         private void BuildHistoryRow(RenderTreeBuilder builder, WalletDetailViewModel walletInfo)
         {
-            AddTableCell(builder, 0, null, text =>
+            AddTableDataCell(builder, 0, null, text =>
             {
                 // Date and time are shown in the store's time zone and culture rather than the
                 // browser's.
@@ -352,7 +352,7 @@ namespace DalleRio.Web.Client.Pages.Employees.Wallet
                 text.AddContent(1, " ");
                 text.AddContent(2, walletInfo.CreatedAt.ShortTime(StoreCultureInfo, StoreTimeZone));
             });
-            AddTableCell(builder, 1, "TableCellNumber", amount =>
+            AddTableDataCell(builder, 1, "TableCellNumber", amount =>
             {
                 amount.OpenComponent<DalleRio.Web.Components.PaymentIcons>(0);
                 amount.AddAttribute(1, "PaymentType", walletInfo.PaymentType);
@@ -361,8 +361,8 @@ namespace DalleRio.Web.Client.Pages.Employees.Wallet
             });
             // The row's transaction type is turned into a resource key and then localized, so
             // every enum value needs a matching entry.
-            AddTableCell(builder, 2, null, text => text.AddContent(0, Localize(walletInfo.TransactionType.GetFullyQualifiedName())));
-            AddTableCell(builder, 3, null, text => text.AddContent(0, walletInfo.ExtraInfo));
+            AddTableDataCell(builder, 2, null, text => text.AddContent(0, Localize(walletInfo.TransactionType.GetFullyQualifiedName())));
+            AddTableDataCell(builder, 3, null, text => text.AddContent(0, walletInfo.ExtraInfo));
         }
 
         private static void AddTableCell(RenderTreeBuilder builder, int sequence, string cssClass, RenderFragment content)
@@ -371,6 +371,19 @@ namespace DalleRio.Web.Client.Pages.Employees.Wallet
             builder.OpenComponent<MudTh>(0);
             // The Class attribute is left out entirely when cssClass is null. Sequence 1 is then
             // skipped, and the remaining numbers still rise.
+            if (cssClass != null)
+            {
+                builder.AddAttribute(1, "Class", cssClass);
+            }
+            builder.AddAttribute(2, "ChildContent", content);
+            builder.CloseComponent();
+            builder.CloseRegion();
+        }
+
+        private static void AddTableDataCell(RenderTreeBuilder builder, int sequence, string cssClass, RenderFragment content)
+        {
+            builder.OpenRegion(sequence);
+            builder.OpenComponent<MudTd>(0);
             if (cssClass != null)
             {
                 builder.AddAttribute(1, "Class", cssClass);
