@@ -30,9 +30,9 @@ public class WalletNumpadBase : WebPageComponentBase
 
     public void CloseDialog(TransactionTypes? type)
     {
-        if (NumpadOptions.AmountValue == decimal.Zero)
+        if (type is not null && AmountValue == decimal.Zero)
         {
-            NumpadOptions.AmountValue = NumpadOptions.CashBalanceValue;
+            AmountValue = NumpadOptions.CashBalanceValue;
         }
 
         var data = new WalletTransactionViewModel()
