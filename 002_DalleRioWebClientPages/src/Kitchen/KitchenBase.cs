@@ -214,12 +214,17 @@ namespace DalleRio.Web.Client.Pages.Kitchen
         private async Task GetKitchenStationsAsync()
         {
             var menus = await MenuService.GetMenusAsync(StoreId.Value);
+            KitchenStationMenus.Clear();
             foreach (var menuCollection in menus)
             {
                 // Only menus with printer routing activated contribute stations.
                 if (menuCollection.MasterData.KitchenStation?.ActivatePrinterRouting == true)
                 {
                     var response = await WebApiClient.Menus.Versions.GetLatestPublishedAsync(menuCollection.Id);
+                    if (!response.Success || response.Content == null)
+                    {
+                        continue;
+                    }
                     var menu = new DalleRio.Application.Menu.Engine.Menu
                     {
                         Id = menuCollection.Id,
