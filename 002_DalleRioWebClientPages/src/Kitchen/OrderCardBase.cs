@@ -151,11 +151,17 @@ public class OrderCardBase: WebPageComponentBase
                 CalculateTime();
 
                 // Fires every 60000 ms, one minute, matching the minute resolution of Time.
+                _refreshTimer?.Stop();
+                _refreshTimer?.Dispose();
                 _refreshTimer = new Timer(60000);
                 _refreshTimer.Elapsed += (_, _) =>
                 {
                     // Elapsed runs outside the renderer, so the update goes through InvokeAsync.
-                    InvokeAsync(CalculateTime);
+                    InvokeAsync(async () =>
+                    {
+                        CalculateTime();
+                        await StateHasChangedAsync();
+                    });
                 };
                 _refreshTimer.Start();
             }
@@ -184,6 +190,14 @@ public class OrderCardBase: WebPageComponentBase
         });
         
         await StateHasChangedAsync();
+    }
+
+    public override void Dispose()
+    {
+        _refreshTimer?.Stop();
+        _refreshTimer?.Dispose();
+        SignalRRouter.ClearSignalRMessageHandlers(_signalRKey);
+        base.Dispose();
     }
 
     protected void CalculateTime()
