@@ -86,7 +86,7 @@ public partial class NewOrderBase : WebPageComponentBase
     {
         if (IsEditMode)
         {
-            return TimeSpan.FromTicks(OrderDate.Ticks);
+            return OrderDate.TimeOfDay;
         }
 
         if (IsSalesAreaSelectedOfType(SalesAreaTypes.Delivery))
