@@ -101,7 +101,7 @@ namespace DalleRio.Web.Client.Pages.Order.NewOrder
                         // Both lookups match the order line to a menu product by PublicId. The
                         // first keeps the whole product group and the second goes down to the
                         // product itself. If the product is not in this menu version, both are
-                        // null, and the property reads in the initializer below fail.
+                        // null, and the reads in the initializer below fall back to default values.
                         var subProductGroup = flatMenu.ProductGroups.FirstOrDefault(pg => pg.SubProductGroups.Any(spg => spg.Products.Any(p => p.PublicId == el.PublicId)));
                         var product = flatMenu.ProductGroups.FirstOrDefault(pg => pg.SubProductGroups.Any(spg => spg.Products.Any(p => p.PublicId == el.PublicId)))?.SubProductGroups.FirstOrDefault(spg => spg.Products.Any(p => p.PublicId == el.PublicId))?.Products.FirstOrDefault(p=>p.PublicId == el.PublicId);
 
@@ -115,20 +115,20 @@ namespace DalleRio.Web.Client.Pages.Order.NewOrder
                             {
                                 ProductGroup = new FlatSubProductGroup
                                 {
-                                    Id = subProductGroup.Id,
-                                    PublicId = subProductGroup.PublicId,
+                                    Id = subProductGroup?.Id ?? default,
+                                    PublicId = subProductGroup?.PublicId ?? default,
                                     Name = el.GroupName,
-                                    Available =subProductGroup.Available,
+                                    Available =subProductGroup?.Available ?? default,
                                     Products = new List<FlatProduct> { product },
-                                    SubProductGroups = subProductGroup.SubProductGroups,
-                                    MinChoice = subProductGroup.MinChoice,
-                                    MaxChoice = subProductGroup.MaxChoice,
-                                    DisplayOrder = subProductGroup.DisplayOrder,
-                                    PrintProductGroupDescription = subProductGroup.PrintProductGroupDescription,
-                                    OpenDefinedAmount = subProductGroup.OpenDefinedAmount,
-                                    PublicationType = subProductGroup.PublicationType,
-                                    TranslatedMinChoice = subProductGroup.TranslatedMinChoice,
-                                    TranslatedMaxChoice = subProductGroup.TranslatedMaxChoice,
+                                    SubProductGroups = subProductGroup?.SubProductGroups,
+                                    MinChoice = subProductGroup?.MinChoice ?? default,
+                                    MaxChoice = subProductGroup?.MaxChoice ?? default,
+                                    DisplayOrder = subProductGroup?.DisplayOrder ?? default,
+                                    PrintProductGroupDescription = subProductGroup?.PrintProductGroupDescription ?? default,
+                                    OpenDefinedAmount = subProductGroup?.OpenDefinedAmount ?? default,
+                                    PublicationType = subProductGroup?.PublicationType ?? default,
+                                    TranslatedMinChoice = subProductGroup?.TranslatedMinChoice ?? default,
+                                    TranslatedMaxChoice = subProductGroup?.TranslatedMaxChoice ?? default,
                                 },
                                 ChoiseProduct = new ChoiceProduct()
                                 {
@@ -142,37 +142,37 @@ namespace DalleRio.Web.Client.Pages.Order.NewOrder
                                     Product = new FlatProduct
                                     {
                                         Accounts = new List<ExternalAccount>(),
-                                        Allocation = product.Allocation,
+                                        Allocation = product?.Allocation ?? default,
                                         Id = el.Id,
                                         Discounts = el.Discounts?.Select(x => new FlatItemDiscount { Discount = x.Discount, Percentage = x.Percentage, Id = el.Id, PublicId = el.PublicId }).ToList(),
                                         FixedAmount = el.Amount,
                                         IsFixed = el.AmountFixed,
-                                        SoldOutIfAnyChoiceGroupZeroAmount = product.SoldOutIfAnyChoiceGroupZeroAmount,
-                                        IsRecommendedProduct = product.IsRecommendedProduct,
-                                        ChoiceGroups = product.ChoiceGroups,
-                                        Available = product.Available,
-                                        DefaultAmount = product.DefaultAmount,
-                                        DisableAutoLocationPricing = product.DisableAutoLocationPricing,
+                                        SoldOutIfAnyChoiceGroupZeroAmount = product?.SoldOutIfAnyChoiceGroupZeroAmount ?? default,
+                                        IsRecommendedProduct = product?.IsRecommendedProduct ?? default,
+                                        ChoiceGroups = product?.ChoiceGroups,
+                                        Available = product?.Available ?? default,
+                                        DefaultAmount = product?.DefaultAmount ?? default,
+                                        DisableAutoLocationPricing = product?.DisableAutoLocationPricing ?? default,
                                         Description = el.Description,
                                         DisplayOrder = el.LinePosition,
-                                        Tax = product.Tax,
+                                        Tax = product?.Tax,
                                         BarcodeInfo = el.BarcodeInfo,
                                         Name = el.Name,
-                                        GroupOnReceipt = product.GroupOnReceipt,
+                                        GroupOnReceipt = product?.GroupOnReceipt ?? default,
                                         IsDeleted = el.IsDeleted,
                                         IsDisabled = el.IsDisabled,
                                         KitchenReceiptText = el.KitchenReceiptText,
                                         MinChoice = el.MinChoice,
                                         MaxChoice = el.MaxChoice,
-                                        Namespaces = product.Namespaces,
-                                        ProductGroupId= product.ProductGroupId,
-                                        SubProductGroupRequirement = product.SubProductGroupRequirement,
-                                        OpenDefinedAmount = product.OpenDefinedAmount,
+                                        Namespaces = product?.Namespaces,
+                                        ProductGroupId= product?.ProductGroupId ?? default,
+                                        SubProductGroupRequirement = product?.SubProductGroupRequirement ?? default,
+                                        OpenDefinedAmount = product?.OpenDefinedAmount ?? default,
                                         Price = el.Price,
-                                        PrintIndividualKitchenReceipt = product.PrintIndividualKitchenReceipt,
+                                        PrintIndividualKitchenReceipt = product?.PrintIndividualKitchenReceipt ?? default,
                                         PrintLabel = el.PrintLabel,
                                         PublicId = el.PublicId,
-                                        ShowTaxOnReceipt = product.ShowTaxOnReceipt
+                                        ShowTaxOnReceipt = product?.ShowTaxOnReceipt ?? default
                                     },
                                     ChoiceGroups = el.ChildOrderLines?.Where(x => !x.Name.Contains(this.L["DalleRio.Web.Client.Pages.Order.NewOrder.NewOrder.Deposit"])).Select(cg => new FlatChoiceGroup
                                     {
@@ -180,7 +180,7 @@ namespace DalleRio.Web.Client.Pages.Order.NewOrder
                                         Available = true,
                                         Id = cg.ParentId.Value,
                                         PublicId = Guid.Parse("00000000-0000-0000-0000-000000000000"),
-                                        DisplayOrder = existingExternalOrder.Order.OrderLines.SelectMany(x => x.ChildOrderLines?.Where(y => y.ParentId == cg.ParentId.Value)).Where(x => !x.Name.Contains(this.L["DalleRio.Web.Client.Pages.Order.NewOrder.NewOrder.Deposit"])).Min(x => x.LinePosition) / 1000,
+                                        DisplayOrder = existingExternalOrder.Order.OrderLines.Where(x => x.ChildOrderLines != null).SelectMany(x => x.ChildOrderLines.Where(y => y.ParentId == cg.ParentId.Value)).Where(x => !x.Name.Contains(this.L["DalleRio.Web.Client.Pages.Order.NewOrder.NewOrder.Deposit"])).Min(x => x.LinePosition) / 1000,
                                         Choices = new List<FlatChoiceItem>
                                         {
                                             new FlatChoiceItem
@@ -205,7 +205,7 @@ namespace DalleRio.Web.Client.Pages.Order.NewOrder
                                                 Price = cg.Price,
                                                 PrintOnKitchenReceipt = cg.PrintOnKitchenReceipt,
                                                 PublicId = cg.PublicId,
-                                                DisplayOrder = existingExternalOrder.Order.OrderLines.SelectMany(x => x.ChildOrderLines?.Where(y => y.ParentId == cg.ParentId.Value)).Where(x => !x.Name.Contains(this.L["DalleRio.Web.Client.Pages.Order.NewOrder.NewOrder.Deposit"])).Min(x => x.LinePosition) / 1000,
+                                                DisplayOrder = existingExternalOrder.Order.OrderLines.Where(x => x.ChildOrderLines != null).SelectMany(x => x.ChildOrderLines.Where(y => y.ParentId == cg.ParentId.Value)).Where(x => !x.Name.Contains(this.L["DalleRio.Web.Client.Pages.Order.NewOrder.NewOrder.Deposit"])).Min(x => x.LinePosition) / 1000,
                                                 SelectedQuantity = cg.Quantity ?? 0,
                                                 Tax = cg.Tax,
                                                 TaxRate = cg.Tax?.TaxRates?.FirstOrDefault(x => x.TaxId == cg.Tax.Id)?.Percentage ?? 0,
