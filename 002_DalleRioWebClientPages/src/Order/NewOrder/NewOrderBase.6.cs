@@ -86,6 +86,12 @@ namespace DalleRio.Web.Client.Pages.Order.NewOrder
 
 			var menuVersionResponse = await WebApiClient.Menus.Versions.GetLatestPublishedAsync(menu.Id);
 
+			if (!menuVersionResponse.Success || menuVersionResponse.Content.IsNull())
+			{
+				Snackbar.Add(L["DalleRio.Web.Client.Pages.Order.NewOrder.MenuCanNotBeFound"], Severity.Error);
+				return;
+			}
+
 			Menu selectedMenu = new()
 			{
 				Id = menu.Id,
