@@ -109,6 +109,34 @@ public class NewOrderTests : PagesContext
         Assert.Contains("- " + 2.98m.Currency(culture), page.Markup);
     }
 
+    /// <summary>
+    /// A pizza with a menu discount of 1 and no choices still opens the discount dialog.
+    /// </summary>
+    [Fact]
+    public async Task TheDiscountDialogOpensForAProductDiscountWithoutChoices()
+    {
+        Services.GetRequiredService<DalleRioAuthenticationService>().SignIn(
+        [
+            new Claim(ApplicationClaimsPrincipal.UserIdClaimType, Guid.NewGuid().ToString()),
+            new Claim(ApplicationClaimsPrincipal.RoleClaimType, "StoreAdmin"),
+            new Claim(ApplicationClaims.Finance.Overrule.DiscountSettings.Type, ApplicationClaims.Finance.Overrule.DiscountSettings.Value)
+        ]);
+        var provider = RenderWithDialogs(builder =>
+        {
+            builder.OpenComponent<NewOrder>(0);
+            builder.CloseComponent();
+        });
+        var page = provider.FindComponent<NewOrder>();
+        provider.WaitForAssertion(() => Assert.Contains(provider.FindAll("button"), b => b.TextContent.Trim() == "Bezorgen"));
+        var pizza = Product("Pizza", 10m);
+        pizza.ChoiseProduct.Product.Discounts = [new FlatItemDiscount { Discount = 1m }];
+        await page.InvokeAsync(() => provider.FindComponent<Menus>().Instance.OnProductClicked.InvokeAsync(pizza));
+
+        Click(provider, L["DalleRio.Web.Client.Pages.Order.NewOrder.Discount"]);
+        provider.WaitForAssertion(() => Assert.Contains(provider.FindAll("button"),
+            b => b.TextContent.Trim() == L["DalleRio.Application.Client.Components.Discount.AddDiscountDialog.Continue"]));
+    }
+
     private readonly Dictionary<string, FlatProduct> _products = new();
 
     private ProductSelectedEventArguments Product(string name, decimal price)

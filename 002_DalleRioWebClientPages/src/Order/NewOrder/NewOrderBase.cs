@@ -298,9 +298,14 @@ public partial class NewOrderBase : WebPageComponentBase
 			}
 
 			// Product discounts are taken as a percentage of the choice-group items only. Example:
-			// 3.00 discount on 30.00 of such items gives 10.000000. If none of the carts have
-			// choice groups the divisor is zero and decimal division throws.
-			return decimal.Round(TotalProductBasedDiscount / ShoppingCarts.Where(x => x.HasChoiceGroups).Sum(x => x.TotalPrice) * 100, 6);
+			// 3.00 discount on 30.00 of such items gives 10.000000. If the choice-group items
+			// total zero, for example when none of the carts have choice groups, the result is 0.
+			var choiceGroupTotal = ShoppingCarts.Where(x => x.HasChoiceGroups).Sum(x => x.TotalPrice);
+			if (choiceGroupTotal == 0)
+			{
+				return 0;
+			}
+			return decimal.Round(TotalProductBasedDiscount / choiceGroupTotal * 100, 6);
 		}
 	}
 
