@@ -184,7 +184,7 @@ public class GiftCardChargeDialogBase : WebPageComponentBase
         }
         else
         {
-            Snackbar.Add(charge.Content.Message??"", Severity.Error);
+            Snackbar.Add(charge.Content?.Message??"", Severity.Error);
         }
     }
 }
