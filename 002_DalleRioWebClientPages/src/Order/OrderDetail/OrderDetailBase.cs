@@ -57,6 +57,7 @@ namespace DalleRio.Web.Client.Pages.Order.OrderDetail
         [Parameter] public bool IsDisplayModeActive { get; set; } = false;
         private Store _store{ get; set; }
         private bool isOrderLogsFetched;
+        private bool isStatusSetSucceeded;
 
         /// <summary>
         /// Order-level discounts and discounts on every line are added together; when either list
@@ -418,12 +419,17 @@ namespace DalleRio.Web.Client.Pages.Order.OrderDetail
                 {
                     await this.ShowPaymentModal(ExternalOrder.Order.Amount,
                         ExternalOrder.Order.DisplayTicketNumber.ToString(), ExternalOrder.Order.SalesAreaType);
+                    if (!this.OrderAmount.IsPaid)
+                    {
+                        return;
+                    }
                 }
 
                 // On success SetStatusAsync closes this dialog, yet the cancel clean-up below
-                // still runs because it only depends on the requested status.
+                // still runs when the server accepted the status change.
+                isStatusSetSucceeded = false;
                 await SetStatusAsync(externalOrderStatusType, processType);
-                if (externalOrderStatusType == ExternalOrderStatusTypes.Cancelled)
+                if (externalOrderStatusType == ExternalOrderStatusTypes.Cancelled && isStatusSetSucceeded)
                 {
                     // Payments marked Immutable stay on a cancelled order; every other payment is
                     // deleted one request at a time, and a failed delete is not checked.
@@ -463,6 +469,7 @@ namespace DalleRio.Web.Client.Pages.Order.OrderDetail
 
                 if (response.Success)
                 {
+                    isStatusSetSucceeded = true;
                     Snackbar.Add(L["DalleRio.Web.Client.Pages.Order.OrderDetail.IsSuccessful"], Severity.Success);
                     // After a payment was taken here the dialog returns true instead of the new
                     // status, so the caller can tell that payment data changed.
