@@ -98,7 +98,9 @@ public class AdvancedSearchDialogBase : WebPageComponentBase
         // result.ExternalOrderFilterModel is the same instance as ExternalOrderFilterModel, so
         // this also changes the object the caller passed in.
         result.ExternalOrderFilterModel.PeriodType = PeriodType;
-        // Content is used without checking Success.
+        // Content is used only after a successful request; on failure the dialog stays open.
+        if (!response.Success)
+            return;
         result.ExternalOrderListViewModel = response.Content.ToList();
 
         // Closing with a result hands the caller both the filter and the matching orders; OnCancel
