@@ -30,14 +30,15 @@ public class FilterModalBase : WebPageComponentBase
     protected List<StoreFilterMetaData> FilterMetaData { get; set; }
 
     /// <summary>
-    /// Narrows the visible values of the selected group by text. An empty value, or a null group,
-    /// restores the full list; fewer than three characters also shows every value.
+    /// Narrows the visible values of the selected group by text. An empty value restores the
+    /// group's full list, and without a group nothing changes; fewer than three characters also
+    /// shows every value.
     /// </summary>
     public async Task FilterChangedAsync(string value)
     {
         if (SelectedFilterMetaData == null || value.IsNullOrEmpty())
         {
-            if (FilterMetaData.Any())
+            if (SelectedFilterMetaData != null)
             {
                 FilterMetaData = SelectedFilterMetaData.ToList();
                 await StateHasChangedAsync();
