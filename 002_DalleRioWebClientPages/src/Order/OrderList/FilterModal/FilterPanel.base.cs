@@ -100,10 +100,13 @@ public class FilterPanelBase : WebPageComponentBase
     {
         SearchTerm = searchTerm;
 
-        // An empty search returns before any filter is applied, so clearing the box leaves the
-        // last search text in the filter.
+        // An empty search removes the search text entry and applies the filter again.
         if (SearchTerm.IsNullOrEmpty())
+        {
+            NewStoreFilter.MetaData?.RemoveAll(x => x.PropertyType == StoreFilterPropertyType.SearchTerm);
+            await OnApplyFilterEvent.InvokeAsync(NewStoreFilter);
             return;
+        }
 
         NewStoreFilter.MetaData ??= new();
         
