@@ -19,7 +19,12 @@ public class SaveFilterDialogBase : WebPageComponentBase
     /// </summary>
     protected void CancelBtnClick() => MudDialog.Cancel();
 
-    protected void ContinueBtnClick() => MudDialog.Close(Name);
+    protected void ContinueBtnClick()
+    {
+        if (string.IsNullOrWhiteSpace(Name))
+            return;
+        MudDialog.Close(Name);
+    }
 
     /// <summary>
     /// Shows the name dialog with the current name filled in. Escape, the close button and backdrop
