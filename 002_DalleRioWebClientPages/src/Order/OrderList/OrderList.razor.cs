@@ -190,8 +190,8 @@ namespace DalleRio.Web.Client.Pages.Order.OrderList
             columns.AddAttribute(7, "Title", L["DalleRio.Web.Client.Pages.Order.OrderList.PromisedAt.Title"].Value);
             columns.AddAttribute(8, "HeaderClass", "state-PromisedAt TableCellNumber pr-0");
             columns.AddAttribute(9, "CellClass", "TableCellNumber");
-            // The column sorts by the text form of PromisedAt rather than by the value itself.
-            columns.AddAttribute(10, "SortBy", (Func<ExternalOrderListViewModel, object>)(x => $"{x.PromisedAt}"));
+            // The column sorts by the PromisedAt value itself.
+            columns.AddAttribute(10, "SortBy", (Func<ExternalOrderListViewModel, object>)(x => x.PromisedAt));
             columns.AddAttribute(11, "HeaderTemplate", HeaderWithToolTip("DalleRio.Web.Client.Pages.Order.OrderList.PromisedAtToolTip", "DalleRio.Web.Client.Pages.Order.OrderList.PromisedAt.Title"));
             columns.AddAttribute(12, "CellTemplate", (RenderFragment<CellContext<ExternalOrderListViewModel>>)(context => cell =>
             {
@@ -287,8 +287,8 @@ namespace DalleRio.Web.Client.Pages.Order.OrderList
             columns.AddAttribute(52, "Title", L["OrderAmount"].Value);
             columns.AddAttribute(53, "HeaderClass", "state-OrderAmount TableCellNumber  pr-0");
             columns.AddAttribute(54, "CellClass", "TableCellNumber");
-            // As with PromisedAt, sorting uses the formatted text of the amount.
-            columns.AddAttribute(55, "SortBy", (Func<ExternalOrderListViewModel, object>)(x => $"{x.Amount}"));
+            // As with PromisedAt, sorting uses the amount value itself.
+            columns.AddAttribute(55, "SortBy", (Func<ExternalOrderListViewModel, object>)(x => x.Amount));
             columns.AddAttribute(56, "HeaderTemplate", HeaderWithToolTip("DalleRio.Web.Client.Pages.Order.OrderList.TotalOrderAmountToolTip", "OrderAmount"));
             columns.AddAttribute(57, "CellTemplate", TextCell(item => CultureInfoExtensions.Currency(item.Amount, StoreCultureInfo)));
             columns.CloseComponent();
@@ -297,7 +297,7 @@ namespace DalleRio.Web.Client.Pages.Order.OrderList
             columns.AddAttribute(59, "Title", L["DalleRio.Web.Client.Pages.OrderList.OrderDistance"].Value);
             columns.AddAttribute(60, "HeaderClass", "state-OrderDistance TableCellNumber  pr-0");
             columns.AddAttribute(61, "CellClass", "TableCellNumber");
-            columns.AddAttribute(62, "SortBy", (Func<ExternalOrderListViewModel, object>)(x => $"{x.Distance}"));
+            columns.AddAttribute(62, "SortBy", (Func<ExternalOrderListViewModel, object>)(x => x.Distance));
             columns.AddAttribute(63, "HeaderTemplate", HeaderWithToolTip("DalleRio.Web.Client.Pages.Order.OrderList.DistanceToolTip", "DalleRio.Web.Client.Pages.OrderList.OrderDistance"));
             // Distance is divided by 1000 and shown with two decimals: 2500 is shown as 2.50.
             columns.AddAttribute(64, "CellTemplate", TextCell(item => CultureInfoExtensions.NumbersTwoDecimal(item.Distance / 1000m, StoreCultureInfo)));
@@ -340,7 +340,7 @@ namespace DalleRio.Web.Client.Pages.Order.OrderList
             columns.AddAttribute(84, "Title", L["OrderReceiptNumber"].Value);
             columns.AddAttribute(85, "HeaderClass", "state-OrderReceiptNumber TableCellNumber pr-0");
             columns.AddAttribute(86, "CellClass", "TableCellNumber");
-            columns.AddAttribute(87, "SortBy", (Func<ExternalOrderListViewModel, object>)(x => $"{x.DisplayTicketNumber}"));
+            columns.AddAttribute(87, "SortBy", (Func<ExternalOrderListViewModel, object>)(x => x.DisplayTicketNumber));
             columns.AddAttribute(88, "HeaderTemplate", HeaderWithToolTip("DalleRio.Web.Client.Pages.Order.OrderList.OrderReceiptNumberToolTip", "OrderReceiptNumber"));
             columns.AddAttribute(89, "CellTemplate", (RenderFragment<CellContext<ExternalOrderListViewModel>>)(context => cell => cell.AddContent(0, context.Item.DisplayTicketNumber)));
             columns.CloseComponent();
@@ -481,9 +481,9 @@ namespace DalleRio.Web.Client.Pages.Order.OrderList
 
             menu.OpenComponent<MudMenuItem>(8);
             menu.AddAttribute(9, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, _ => ViewRoute(item)));
-            // Route viewing needs both the order and the store longitude to be strictly positive.
-            // Zero or negative values disable the item.
-            menu.AddAttribute(10, "Disabled", IsStoreOnTerminating || item.OrderLong <= decimal.Zero || item.StoreLong <= decimal.Zero);
+            // Route viewing needs both the order and the store longitude to be set.
+            // A zero value disables the item.
+            menu.AddAttribute(10, "Disabled", IsStoreOnTerminating || item.OrderLong == decimal.Zero || item.StoreLong == decimal.Zero);
             menu.AddAttribute(11, "ChildContent", (RenderFragment)(content =>
             {
                 content.OpenComponent<MudIcon>(0);

@@ -664,10 +664,10 @@ public class OrderMapBase : WebPageComponentBase
             Longitude = x.OrderLong
         }).ToList();
 
-        // A zero store coordinate, no picked orders, or any order with a zero or negative
-        // coordinate stops the route request.
+        // A zero store coordinate, no picked orders, or any order with a zero coordinate stops
+        // the route request.
         if (storePoint.Latitude == 0 || storePoint.Longitude == 0 || targetPoints.IsEmpty() ||
-            targetPoints.Any(x => x.Latitude <= 0 || x.Longitude <= 0))
+            targetPoints.Any(x => x.Latitude == 0 || x.Longitude == 0))
         {
             Snackbar.Add(L["DalleRio.Web.Client.Pages.Order.OrderMap.Orders.OrdersInvalidAddress"], MudBlazor.Severity.Warning);
             return;
