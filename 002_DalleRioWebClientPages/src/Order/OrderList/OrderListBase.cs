@@ -459,7 +459,7 @@ public class OrderListBase : WebPageComponentBase
 
             if (result.Data is OrderDetailViewModel orderDetailViewModel)
             {
-                orderDetailViewModel.CommentCount = await GetCustomerInternalRemarksCount(order.CustomerId);
+                order.CommentCount = await GetCustomerInternalRemarksCount(order.CustomerId);
                 orderDetailViewModel = null;
                 order.CommentCount +=
                     (StringExtensions.IsNotNullOrEmpty(order.FixedComment) ? 1 : 0) +
@@ -468,8 +468,8 @@ public class OrderListBase : WebPageComponentBase
 
             if (result.Canceled == false)
             {
-                // A bool result asks for a full reload. Any other result is taken as the order's
-                // new status.
+                // A bool result asks for a full reload. A status result is taken as the order's new
+                // status.
                 if (result.Data is bool data)
                 {
                     await RefreshAsync();
@@ -477,7 +477,10 @@ public class OrderListBase : WebPageComponentBase
                     return;
                 }
 
-                order.Status = (ExternalOrderStatusTypes)result.Data;
+                if (result.Data is ExternalOrderStatusTypes newStatus)
+                {
+                    order.Status = newStatus;
+                }
                 // Delivered and Cancelled trigger a reload so the server-side query decides
                 // whether the row stays in the list.
                 if (order.Status is ExternalOrderStatusTypes.Delivered or ExternalOrderStatusTypes.Cancelled)
@@ -1201,6 +1204,7 @@ public class OrderListBase : WebPageComponentBase
     protected async Task GetMenuProducts()
     {
         var orderMenus = await MenuService.GetMenusAsync(StoreId!.Value);
+        MenuItems = new();
         foreach (var storeMenu in orderMenus)
         {
             var latestVersionResponse = await WebApiClient.Menus.Versions.GetLatestPublishedAsync(storeMenu.Id);
@@ -1240,7 +1244,7 @@ public class OrderListBase : WebPageComponentBase
                             ProductGroupId = collection.Id,
                             ProductId = item.Id
                         })).ToList();
-                MenuItems = groupCategory.Concat(productGroup).ToList();
+                MenuItems.AddRange(groupCategory.Concat(productGroup));
             }
         }
     }
