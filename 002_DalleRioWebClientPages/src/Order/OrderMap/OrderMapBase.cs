@@ -53,6 +53,8 @@ public class OrderMapBase : WebPageComponentBase
 
     private CancellationTokenSource _tokenSourceAutoReloadAndRefresh = new CancellationTokenSource();
 
+    private bool _disposed;
+
     public RouteSolutionViewModel SelectedRouteSolution { get; set; }
 
     protected DalleRio.Web.Domain.Models.Resources.StoreFilters.StoreFilter ActiveFilter { get; set; }
@@ -251,8 +253,9 @@ public class OrderMapBase : WebPageComponentBase
     }
 
     /// <summary>
-    /// Picking an order that already has a courier or is already picked asks whether to unassign or
-    /// reassign; the order is unassigned on the server in both cases.
+    /// Picking an order that already has a courier asks whether to unassign or reassign; the order
+    /// is unassigned on the server in both cases. An order already picked without a courier stays
+    /// as it is.
     /// </summary>
     public async Task AddSelectedOrder(DalleRio.Web.Domain.Models.Views.ExternalOrderListViewModel order)
     {
@@ -260,6 +263,8 @@ public class OrderMapBase : WebPageComponentBase
 
         if (order.CourierId.HasValue || SelectedOrders.Any<DalleRio.Web.Domain.Models.Views.ExternalOrderListViewModel>(x => x.OrderId == order.OrderId))
         {
+            if (!order.CourierId.HasValue)
+                return;
             DialogOptions options = new DialogOptions()
             {
                 CloseButton = new bool?(false),
@@ -356,6 +361,8 @@ public class OrderMapBase : WebPageComponentBase
 
     private async Task RefreshTask()
     {
+        if (_disposed)
+            return;
         // Cancelling and replacing the token source first means only one 30-second reload loop is
         // pending at a time; any earlier pending delay is abandoned.
         _tokenSourceAutoReloadAndRefresh.Cancel();
@@ -642,6 +649,7 @@ public class OrderMapBase : WebPageComponentBase
     /// </summary>
     public override void Dispose()
     {
+        _disposed = true;
         _tokenSourceAutoReloadAndRefresh.Cancel();
         GC.SuppressFinalize((object)this);
         base.Dispose();
