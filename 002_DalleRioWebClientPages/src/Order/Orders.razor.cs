@@ -46,15 +46,19 @@ namespace DalleRio.Web.Client.Pages.Order
                 return;
             }
 
-            IsStoreOnTerminating = await base.IsStoreOnTerminating();
-
             await SetCurrentStore();
 
-            AddEventHandler(ClientEventRoutingKeys.User.Store.Selected, async (_) => await SetCurrentStore());
+            AddEventHandler(ClientEventRoutingKeys.User.Store.Selected, async (_) =>
+            {
+                await SetCurrentStore();
+                await StateHasChangedAsync();
+            });
         }
 
         private async Task SetCurrentStore()
         {
+            IsStoreOnTerminating = await base.IsStoreOnTerminating();
+
             await SetBreadcrumbsAsync(new BreadcrumbItem(L["DalleRio.Web.Client.Pages.Order.OrderManagementBreadCrumb"], null, true));
         }
 

@@ -347,6 +347,7 @@ public partial class NewOrderBase : WebPageComponentBase
         AddEventHandler(ClientEventRoutingKeys.User.Store.Selected, async _ =>
         {
             StoreId = await CurrentStoreProvider.GetStoreIdAsync();
+            IsStoreOnTerminating = await IsStoreOnTerminating();
             await GetMenusAsync();
         });
 

@@ -214,6 +214,7 @@ public class OrderListBase : WebPageComponentBase
         EventService.AddEventHandler(_newOrderEventHandlerId,
             DalleRio.Application.Events.ClientEventRoutingKeys.User.Store.Selected, async e =>
             {
+                IsStoreOnTerminating = await base.IsStoreOnTerminating();
                 await RefreshAsync();
                 ShowLateOrderNotifications();
             });
