@@ -35,12 +35,12 @@ public class LastPhoneCallsBase : WebPageComponentBase
             if (StoreId.HasValue)
             {
                 // A page load appends the next PageSize items after those already shown; a refresh
-                // refetches the same number already shown from the start, e.g. 10 loaded gives
-                // skip 0, take 10.
+                // refetches the number already shown, but at least PageSize, from the start, e.g.
+                // 10 loaded gives skip 0, take 10.
                 int skip = refresh ? 0 : LastPhoneCalls.Count;
-                // When nothing is loaded yet a refresh takes 0 items, so events before the first
-                // page leave the list empty.
-                int take = refresh ? LastPhoneCalls.Count : PageSize;
+                // When nothing is loaded yet a refresh still takes PageSize items, so new calls
+                // appear in an empty list.
+                int take = refresh ? Math.Max(LastPhoneCalls.Count, PageSize) : PageSize;
                 var result = await WebApiClient.Stores.PhoneCalls.GetAsync(StoreId.Value,
                     q => q
                         .Where(x => x.CreatedAt >= DateTime.UtcNow.AddHours(-6))
