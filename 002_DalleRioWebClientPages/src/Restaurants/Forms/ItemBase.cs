@@ -33,7 +33,15 @@ public class ItemBase : MudComponentBase
 
     protected override void OnInitialized()
     {
-        Service.OnChange += () => InvokeAsync(StateHasChanged);
+        Service.OnChange += OnServiceChange;
+    }
+
+    private void OnServiceChange() => InvokeAsync(StateHasChanged);
+
+    public override void Dispose()
+    {
+        Service.OnChange -= OnServiceChange;
+        base.Dispose();
     }
 
     /// <summary>

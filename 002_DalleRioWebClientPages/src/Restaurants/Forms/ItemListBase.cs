@@ -16,7 +16,15 @@ public class ItemListBase : MudComponentBase
 
     protected override void OnInitialized()
     {
-        Service.OnChange += () => InvokeAsync(StateHasChanged);
+        Service.OnChange += OnServiceChange;
+    }
+
+    private void OnServiceChange() => InvokeAsync(StateHasChanged);
+
+    public override void Dispose()
+    {
+        Service.OnChange -= OnServiceChange;
+        base.Dispose();
     }
 
     protected string FloorStyle(FloorViewModel floor)
