@@ -28,7 +28,7 @@ public class TableSelectedDialog : TableSelectedDialogBase
 		// all its attributes. Attributes added after a child frame or a markup frame throw at
 		// render time.
 		__builder.OpenComponent<global::MudBlazor.MudDialog>(1);
-		__builder.AddAttribute(2, "Style", (object?)"width: 6000px;");
+		__builder.AddAttribute(2, "Style", (object?)"width: 100%;");
 		// DialogContent is a RenderFragment. It runs on each render with its own builder, so the
 		// nested builders are separate scopes and must not be mixed up.
 		__builder.AddAttribute(3, "DialogContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder2) => {
