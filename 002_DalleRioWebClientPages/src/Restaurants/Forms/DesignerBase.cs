@@ -24,8 +24,16 @@ public class DesignerBase : WebPageComponentBase
     {
         await SetBreadcrumbsAsync(new BreadcrumbItem(L["DalleRio.Portal.Client.Pages.Stores.RestaurantDesigner"], null, true));
 
-        Service.OnChange += () => InvokeAsync(StateHasChanged);
+        Service.OnChange += OnServiceChanged;
         await LoadRestaurantAsync();
+    }
+
+    private void OnServiceChanged() => InvokeAsync(StateHasChanged);
+
+    public override void Dispose()
+    {
+        Service.OnChange -= OnServiceChanged;
+        base.Dispose();
     }
 
     /// <summary>

@@ -192,5 +192,11 @@ namespace DalleRio.Web.Client.Pages.Restaurants.Forms
         {
             await OnSave.InvokeAsync();
         }
+
+        public override void Dispose()
+        {
+            Service.OnChange -= OnServiceChanged;
+            base.Dispose();
+        }
     }
 }
