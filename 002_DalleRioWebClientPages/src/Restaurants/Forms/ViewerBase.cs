@@ -31,6 +31,12 @@ namespace DalleRio.Web.Client.Pages.Restaurants.Forms
             InvokeAsync(StateHasChanged);
         }
 
+        public override void Dispose()
+        {
+            Service.OnChange -= OnServiceChanged;
+            base.Dispose();
+        }
+
         private async Task LoadRestaurantAsync()
         {
             try
