@@ -72,6 +72,7 @@ public class ScheduledTasksBase : DalleRio.Application.Client.Components.Mud.Mud
         }
         catch (Exception ex)
         {
+            ErrorHandler.ProcessError(ex);
         }
 
         IsLoading = false;
