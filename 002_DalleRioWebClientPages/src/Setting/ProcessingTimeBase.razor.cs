@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Threading.Tasks;
 using DalleRio.Application.SignalR.Message;
 using DalleRio.Web.Client.Shared;
@@ -183,10 +184,10 @@ namespace DalleRio.Web.Client.Pages.Setting
             
             try
             {
-                // Commas become dots so that "12,5" parses, in whatever form the current culture's
-                // parsing accepts.
+                // Commas become dots so that "12,5" parses, with the dot read as the decimal
+                // separator in every culture.
                 value = value.Replace(",", ".");
-                if (decimal.TryParse(value, out var result))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out var result))
                 {
                     // The fraction is truncated, e.g. 12.9 becomes 12.
                     var time = (int)result;
@@ -244,7 +245,7 @@ namespace DalleRio.Web.Client.Pages.Setting
             try
             {
                 value = value.Replace(",", ".");
-                if (decimal.TryParse(value, out var result))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out var result))
                 {
                     // Same truncation and bounds as preparation time, with a minimum of 10.
                     var time = (int)result;
