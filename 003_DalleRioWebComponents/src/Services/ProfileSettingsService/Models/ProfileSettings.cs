@@ -10,6 +10,7 @@ namespace DalleRio.Web.Components.Services.ProfileSettingsService.Models
     {
         private string _profileName;
         private Guid? _selectedCustomerPrinterId;
+        private bool _selectedCustomerPrinterAssigned;
 
         public Guid StoreId { get; set; }
 
@@ -45,13 +46,17 @@ namespace DalleRio.Web.Components.Services.ProfileSettingsService.Models
             {
                 if (_selectedCustomerPrinterId != value)
                 {
-                    if (_selectedCustomerPrinterId != null)
+                    // The first assignment, such as the object initializer when loading, does not
+                    // mark the row modified, even when it is null. Later changes do.
+                    if (_selectedCustomerPrinterAssigned)
                     {
                         MarkAsModified();
                     }
 
                     _selectedCustomerPrinterId = value;
                 }
+
+                _selectedCustomerPrinterAssigned = true;
             }
         }
 
