@@ -130,6 +130,7 @@ namespace DalleRio.Web.Components.Store.Account
         protected string ValidatePassword(string confirmedPassword)
         {
             var newPassword = ChangePasswordRequest.NewPassword!;
+            ChangePasswordButtonDisabled = true;
 
             if (newPassword != confirmedPassword)
             {
