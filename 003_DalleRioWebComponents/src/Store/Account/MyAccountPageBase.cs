@@ -518,6 +518,8 @@ namespace DalleRio.Web.Components.Store.Account
             return model.Payments.Where(x => x.Type != PaymentTypes.NotPaid).Select(x => x.Type).FirstOrDefault().ToString();
         }
 
+        private static string CsvField(string value) => $"\"{value?.Replace("\"", "\"\"")}\"";
+
         protected async Task ExportCsvAsync()
         {
 
@@ -535,15 +537,16 @@ namespace DalleRio.Web.Components.Store.Account
                            $"{L[$"{ApplicationConstants.Translations.Account}.MyAccountPage.Shifts.ExportData.Remark"]}";
 
 
-                    // Fields are joined with a comma and a space, so every value after the first
-                    // starts with a space.
+                    // Fields up to the hours are joined with a comma and a space, so those values
+                    // after the first start with a space. Vehicle and remark are quoted and follow
+                    // the comma directly.
                     var items = Shifts.Select(items => $"{items.StartDate}, " +
                                                         $"{items.EndDate}, " +
                                                         $"{items.StartTime}, " +
                                                         $"{items.EndTime}, " +
-                                                        $"{items.Hour}, " +
-                                                        $"{items.VehicleName}, " +
-                                                        $"{items.Remark}").ToArray();
+                                                        $"{items.Hour}," +
+                                                        $"{CsvField(items.VehicleName)}," +
+                                                        $"{CsvField(items.Remark)}").ToArray();
                     var reportFileName = $"{L[$"{ApplicationConstants.Translations.Account}.MyAccountPage.Shifts.ExportData.ShiftReportNameCSV"]}".Trim().Replace(" ", "_");
                     var fileContent = ReportExporter.ExportCsvToByteArray(header, items);
                     await JsRuntime.InvokeVoidAsync("downloadFileFromStream", reportFileName, new DotNetStreamReference(new MemoryStream(fileContent)));
