@@ -504,7 +504,7 @@ namespace DalleRio.Web.Components.Store.KPIs.CourierReport
                 footer.AddMarkupContent(260, "\n                                    ");
                 footer.OpenComponent<MudTd>(261);
                 footer.AddAttribute(262, "DataLabel", Text("DalleRio.Web.Components.Store.KPIs.CourierReport.KPICourierReportBase.Table.MinOrder"));
-                footer.AddAttribute(263, "ChildContent", (RenderFragment)(cell => cell.AddContent(264, FilteredKPICouriers.Sum(x => x.AverageOfMinutesPerOrder))));
+                footer.AddAttribute(263, "ChildContent", (RenderFragment)(cell => cell.AddContent(264, FilteredKPICouriers.Sum(x => x.NumberOfDeliveredOrder) > 0 ? FilteredKPICouriers.Sum(x => x.TotalOrderDeliveredMins) / FilteredKPICouriers.Sum(x => x.NumberOfDeliveredOrder) : 0)));
                 footer.CloseComponent();
                 footer.AddMarkupContent(265, "\n                                    ");
                 footer.OpenComponent<MudTd>(266);
