@@ -76,11 +76,11 @@ namespace DalleRio.Web.Components.Store.KPIs.ManagementReport
                 BuildKpiCardItem(grid,
                     "DalleRio.Web.Components.Store.KPIs.ManagementReport.Labor.Title",
                     SetPercentColor(LaborGaugeOptions.SetValue),
-                    KPIManagementGeneralViewModel.PercentageOfLabor.ToString("0.##") + "% | " +
-                    KPIManagementGeneralViewModel.Labor.ToString("c2"),
+                    KPIManagementGeneralViewModel.PercentageOfLabor.ToString("0.##", StoreCultureInfo) + "% | " +
+                    KPIManagementGeneralViewModel.Labor.Currency(StoreCultureInfo),
                     string.Format(L[PreviousWeekKey].Value,
-                        (KPIManagementGeneralViewModel.PreviousWeekPercentageOfLabor.ToString("0.##") + "% | " +
-                         KPIManagementGeneralViewModel.PreviousWeekLabor.ToString("c2"))),
+                        (KPIManagementGeneralViewModel.PreviousWeekPercentageOfLabor.ToString("0.##", StoreCultureInfo) + "% | " +
+                         KPIManagementGeneralViewModel.PreviousWeekLabor.Currency(StoreCultureInfo))),
                     LaborGaugeOptions,
                     "justify-center",
                     null);
