@@ -115,10 +115,10 @@ public class RevenuePerHour : RevenuePerHourBase
             CultureInfoExtensions.Currency(KPIRevenuePerHours.Sum(x => x.RevenueToday), StoreCultureInfo));
         AddCell(builder, 20, NumberCellClass, null,
             CultureInfoExtensions.Currency(KPIRevenuePerHours.Sum(x => x.AvgRevenuePastFourWeeks), StoreCultureInfo));
-        // The footer adds up the hourly labour shares rather than averaging them, so this total
-        // can go past 100%.
+        // The footer averages the hourly labour shares rather than adding them up, so this total
+        // stays on the same scale as the rows.
         AddCell(builder, 30, NumberCellClass, null,
-            KPIRevenuePerHours.Sum(x => x.Labor).ToString("0.##") + "%");
+            KPIRevenuePerHours.Select(x => x.Labor).DefaultIfEmpty().Average().ToString("0.##") + "%");
     }
 
     private void AddHeaderCell(RenderTreeBuilder builder, int sequence, string cssClass,
