@@ -129,15 +129,27 @@ namespace DalleRio.Web.Components.Store.KPIs.ManagementReport
 
         protected async void GetKPIGeneralManagementAsync()
         {
-            IsLoading = true;
-            var apiResult = await WebApiClient.Stores.Reports.GetKPIManagementGeneralReportAsync(StoreId, (int)SelectedKPIManagementCompareDataWithType);
-
-            // On failure IsLoading stays true and the previous view model is kept.
-            if (apiResult.Success)
+            try
             {
-                KPIManagementGeneralViewModel = apiResult.Content;
-                SetGaugeOptions();
+                IsLoading = true;
+                var apiResult = await WebApiClient.Stores.Reports.GetKPIManagementGeneralReportAsync(StoreId, (int)SelectedKPIManagementCompareDataWithType);
+
+                // On failure the previous view model is kept and an error is shown.
+                if (apiResult.Success)
+                {
+                    KPIManagementGeneralViewModel = apiResult.Content;
+                    SetGaugeOptions();
+                }
+                else
+                    ErrorHandler.ProcessError(new InvalidOperationException("The management report could not be loaded."));
+
                 IsLoading = false;
+                StateHasChanged();
+            }
+            catch (Exception ex)
+            {
+                IsLoading = false;
+                ErrorHandler.ProcessError(ex);
                 StateHasChanged();
             }
         }

@@ -80,8 +80,7 @@ namespace DalleRio.Web.Components.Store.KPIs.ProductionReport
         {
             try
             {
-                // IsLoading is only cleared on a successful response. After a failed response or
-                // an exception it stays true.
+                // IsLoading is cleared once the request ends, whether it succeeded, failed or threw.
                 this.IsLoading = true;
 
                 // Fetches the report for the StoreId parameter using the organisation-specific
@@ -95,11 +94,9 @@ namespace DalleRio.Web.Components.Store.KPIs.ProductionReport
                     this.KPIProductionReportViewModel = response.Content;
                     this.SetGaugeOptionsKitchenWorkload(this.KPIProductionReportViewModel.KitchenWorkload);
                     this.SetGaugeOptionsDeliveryWorkload(this.KPIProductionReportViewModel.DeliveryWorkload);
-
-                    this.IsLoading = false;
-
-                    await this.StateHasChangedAsync();
                 }
+                else
+                    this.ErrorHandler.ProcessError(new InvalidOperationException("The production report could not be loaded."));
             }
             catch (ArgumentNullException argumentNullException)
             {
@@ -108,6 +105,12 @@ namespace DalleRio.Web.Components.Store.KPIs.ProductionReport
             catch (Exception ex)
             {
                 this.ErrorHandler.ProcessError(ex);
+            }
+            finally
+            {
+                this.IsLoading = false;
+
+                await this.StateHasChangedAsync();
             }
         }
 

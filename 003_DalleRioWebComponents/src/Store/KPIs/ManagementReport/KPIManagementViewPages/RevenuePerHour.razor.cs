@@ -22,6 +22,7 @@ namespace DalleRio.Web.Components.Store.KPIs.ManagementReport.KPIManagementViewP
         [Parameter] public CultureInfo StoreCultureInfo { get; set; } = null!;
         [Parameter] public KPIManagementCompareDataWithTypes SelectedKPIManagementCompareDataWithType { get; set; }
         protected IWebApiClient WebApiClient { get; set; } = null!;
+        private bool reportRequested;
 
         /// <summary>
         /// Initialize parameter loading.
@@ -39,10 +40,11 @@ namespace DalleRio.Web.Components.Store.KPIs.ManagementReport.KPIManagementViewP
         /// <param name="firstRender"><see cref="bool"/> first render.</param>
         protected override void OnAfterRender(bool firstRender)
         {
-            // Loading starts only once, after the first render, so parameter changes later do not
-            // refetch.
-            if (firstRender)
+            // Loading starts only once, after the first render at which the client is available,
+            // so parameter changes later do not refetch.
+            if (!reportRequested && !WebApiClient.IsNull())
             {
+                reportRequested = true;
                 try
                 {
                     // The first render can occur while OnInitializedAsync is still awaiting the
@@ -61,17 +63,32 @@ namespace DalleRio.Web.Components.Store.KPIs.ManagementReport.KPIManagementViewP
 
         protected async void GetKPIManagementRevenuePerHourReportAsync()
         {
-            IsLoading = true;
-            // Re-render before the request so the loading state is visible while it runs.
-            await StateHasChangedAsync();
-
-            // The comparison type is sent as its integer value, and the store culture's LCID is
-            // passed along with it.
-            var response = await WebApiClient.Stores.Reports.GetKPIManagementRevenuePerHourReportAsync(StoreId, (int)SelectedKPIManagementCompareDataWithType, StoreCultureInfo.LCID);
-            if (response.Success)
+            try
             {
-                KPIRevenuePerHours = response.Content;
+                IsLoading = true;
+                // Re-render before the request so the loading state is visible while it runs.
+                await StateHasChangedAsync();
+
+                // The comparison type is sent as its integer value, and the store culture's LCID is
+                // passed along with it.
+                var response = await WebApiClient.Stores.Reports.GetKPIManagementRevenuePerHourReportAsync(StoreId, (int)SelectedKPIManagementCompareDataWithType, StoreCultureInfo.LCID);
+                if (response.Success)
+                {
+                    KPIRevenuePerHours = response.Content;
+                    IsLoading = false;
+                    await StateHasChangedAsync();
+                }
+                else
+                {
+                    IsLoading = false;
+                    await StateHasChangedAsync();
+                    ErrorHandler.ProcessError(new InvalidOperationException("The revenue per hour report could not be loaded."));
+                }
+            }
+            catch (Exception ex)
+            {
                 IsLoading = false;
+                ErrorHandler.ProcessError(ex);
                 await StateHasChangedAsync();
             }
         }
