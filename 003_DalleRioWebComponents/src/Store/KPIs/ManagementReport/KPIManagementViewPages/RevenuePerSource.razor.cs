@@ -22,6 +22,7 @@ namespace DalleRio.Web.Components.Store.KPIs.ManagementReport.KPIManagementViewP
         [Parameter] public CultureInfo StoreCultureInfo { get; set; } = null!;
         [Parameter] public KPIManagementCompareDataWithTypes SelectedKPIManagementCompareDataWithType { get; set; }
         protected IWebApiClient WebApiClient { get; set; } = null!;
+        private bool _reportLoadStarted;
 
         /// <summary>
         /// Initialize parameter loading.
@@ -39,14 +40,15 @@ namespace DalleRio.Web.Components.Store.KPIs.ManagementReport.KPIManagementViewP
         /// <param name="firstRender"><see cref="bool"/> first render.</param>
         protected override void OnAfterRender(bool firstRender)
         {
-            // Loading starts only once, after the first render, so later parameter changes do not
-            // refetch.
-            if (firstRender)
+            // Loading starts only once, after the first render where the client is assigned, so
+            // later parameter changes do not refetch.
+            if (!_reportLoadStarted && !WebApiClient.IsNull())
             {
+                _reportLoadStarted = true;
                 try
                 {
                     // The first render can occur while OnInitializedAsync is still awaiting the
-                    // client, so it may not be assigned yet.
+                    // client; loading waits for a later render once it is assigned.
                     if (WebApiClient.IsNull())
                         throw new ArgumentNullException(nameof(WebApiClient));
 
@@ -61,18 +63,29 @@ namespace DalleRio.Web.Components.Store.KPIs.ManagementReport.KPIManagementViewP
 
         protected async void GetKPIManagementRevenuePerSourceReportAsync()
         {
-            IsLoading = true;
-            // Re-render before the request so the loading state is visible while it runs.
-            await StateHasChangedAsync();
-
-            // The comparison type is sent as its integer value; no culture is passed for this
-            // report.
-            var response = await WebApiClient.Stores.Reports.GetKPIManagementRevenuePerSourceReportAsync(StoreId, (int)SelectedKPIManagementCompareDataWithType);
-            if (response.Success)
+            try
             {
-                KPIRevenuePerSources = response.Content;
+                IsLoading = true;
+                // Re-render before the request so the loading state is visible while it runs.
+                await StateHasChangedAsync();
+
+                // The comparison type is sent as its integer value; no culture is passed for this
+                // report.
+                var response = await WebApiClient.Stores.Reports.GetKPIManagementRevenuePerSourceReportAsync(StoreId, (int)SelectedKPIManagementCompareDataWithType);
+                if (response.Success)
+                {
+                    KPIRevenuePerSources = response.Content;
+                }
+                else
+                    ErrorHandler.ProcessError(new InvalidOperationException("The revenue per source report could not be loaded."));
 
                 IsLoading = false;
+                await StateHasChangedAsync();
+            }
+            catch (Exception ex)
+            {
+                IsLoading = false;
+                ErrorHandler.ProcessError(ex);
                 await StateHasChangedAsync();
             }
         }
