@@ -186,14 +186,14 @@ public class KPIProduction : KPIProductionBase
                                     __builder8.AddAttribute(76, "Style", "height:75px;");
                                     __builder8.AddAttribute(77, "ChildContent", (RenderFragment)(__builder9 => {
                                         __builder9.OpenElement(78, "b");
-                                        // The day name comes from DateTime.UtcNow's weekday,
-                                        // formatted in the store culture. The time range comes
+                                        // The day name comes from the current weekday in the store
+                                        // time zone, formatted in the store culture. The time range comes
                                         // from the first and last chart entries, converted to the
                                         // store time zone. That range assumes KitchenWorkloads is
                                         // ordered by GroupedDateTime. An empty list gives an empty
                                         // range string rather than calling First or Last on no
                                         // items.
-                                        __builder9.AddContent(79, string.Format(L["DalleRio.Web.Components.KPIs.ProductionReport.KitchenWorkload.Description.Right"], StoreSettings.CurrentCultureInfo.DateTimeFormat.GetDayName(DateTime.UtcNow.DayOfWeek) ?? "", KPIProductionReportViewModel.KitchenWorkloads.Any() ? KPIProductionReportViewModel.KitchenWorkloads.First().GroupedDateTime.ShortTime(StoreSettings.CurrentCultureInfo, StoreSettings.CurrentTimeZoneInfo) + "-" + KPIProductionReportViewModel.KitchenWorkloads.Last().GroupedDateTime.ShortTime(StoreSettings.CurrentCultureInfo, StoreSettings.CurrentTimeZoneInfo) : string.Empty));
+                                        __builder9.AddContent(79, string.Format(L["DalleRio.Web.Components.KPIs.ProductionReport.KitchenWorkload.Description.Right"], StoreSettings.CurrentCultureInfo.DateTimeFormat.GetDayName(TimeZoneInfo.ConvertTimeFromUtc(DateTime.UtcNow, StoreSettings.CurrentTimeZoneInfo).DayOfWeek) ?? "", KPIProductionReportViewModel.KitchenWorkloads.Any() ? KPIProductionReportViewModel.KitchenWorkloads.First().GroupedDateTime.ShortTime(StoreSettings.CurrentCultureInfo, StoreSettings.CurrentTimeZoneInfo) + "-" + KPIProductionReportViewModel.KitchenWorkloads.Last().GroupedDateTime.ShortTime(StoreSettings.CurrentCultureInfo, StoreSettings.CurrentTimeZoneInfo) : string.Empty));
                                         __builder9.CloseElement();
 
                                     }));
@@ -386,11 +386,11 @@ public class KPIProduction : KPIProductionBase
                                     __builder8.AddAttribute(163, "Style", "height:75px;");
                                     __builder8.AddAttribute(164, "ChildContent", (RenderFragment)(__builder9 => {
                                         __builder9.OpenElement(165, "b");
-                                        // As with the kitchen card, this uses the UTC weekday and
+                                        // As with the kitchen card, this uses the store-local weekday and
                                         // the first and last delivery entries, and it relies on
                                         // DeliveryWorkloads being in time order. An empty list
                                         // leaves the range blank.
-                                        __builder9.AddContent(166, string.Format(L["DalleRio.Web.Components.KPIs.ProductionReport.DeliveryWorkload.Description.Right"], StoreSettings.CurrentCultureInfo.DateTimeFormat.GetDayName(DateTime.UtcNow.DayOfWeek) ?? "", KPIProductionReportViewModel.DeliveryWorkloads.Any() ? KPIProductionReportViewModel.DeliveryWorkloads.First().GroupedDateTime.ShortTime(StoreSettings.CurrentCultureInfo, StoreSettings.CurrentTimeZoneInfo) + "-" + KPIProductionReportViewModel.DeliveryWorkloads.Last().GroupedDateTime.ShortTime(StoreSettings.CurrentCultureInfo, StoreSettings.CurrentTimeZoneInfo) : string.Empty));
+                                        __builder9.AddContent(166, string.Format(L["DalleRio.Web.Components.KPIs.ProductionReport.DeliveryWorkload.Description.Right"], StoreSettings.CurrentCultureInfo.DateTimeFormat.GetDayName(TimeZoneInfo.ConvertTimeFromUtc(DateTime.UtcNow, StoreSettings.CurrentTimeZoneInfo).DayOfWeek) ?? "", KPIProductionReportViewModel.DeliveryWorkloads.Any() ? KPIProductionReportViewModel.DeliveryWorkloads.First().GroupedDateTime.ShortTime(StoreSettings.CurrentCultureInfo, StoreSettings.CurrentTimeZoneInfo) + "-" + KPIProductionReportViewModel.DeliveryWorkloads.Last().GroupedDateTime.ShortTime(StoreSettings.CurrentCultureInfo, StoreSettings.CurrentTimeZoneInfo) : string.Empty));
                                         __builder9.CloseElement();
 
                                     }));
