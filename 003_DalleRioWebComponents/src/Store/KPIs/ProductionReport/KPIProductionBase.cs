@@ -48,6 +48,8 @@ namespace DalleRio.Web.Components.Store.KPIs.ProductionReport
 
         protected IWebApiClient WebApiClient { get; set; }
 
+        private bool kpiProductionRequested;
+
 
         /* Override instance methods */
 
@@ -65,10 +67,11 @@ namespace DalleRio.Web.Components.Store.KPIs.ProductionReport
 
         protected override async Task OnAfterRenderAsync(bool firstRender)
         {
-            // Loading waits until after the first render so the component is already on screen
-            // when StateHasChangedAsync is called. Later renders do not fetch again.
-            if (firstRender)
+            // Loading waits until the first render after the client is assigned, so the component
+            // is already on screen when StateHasChangedAsync is called. Later renders do not fetch again.
+            if (!this.kpiProductionRequested && !this.WebApiClient.IsNull())
             {
+                this.kpiProductionRequested = true;
                 await this.GetKPIProductionAsync();
             }
         }
