@@ -147,9 +147,10 @@ public class CardPaymentProcessorDialogBase : MudComponentBase
 
     protected async Task Cancel()
     {
-        // When the provider cannot cancel, or a cancel was already requested, the local wait is
-        // stopped and the cashier decides how to close instead of asking the terminal again.
-        if (CanCancelRequest() == false || CancellationRequested)
+        // When no transaction exists yet, the provider cannot cancel, or a cancel was already
+        // requested, the local wait is stopped and the cashier decides how to close instead of
+        // asking the terminal again.
+        if (_transaction.IsNull() || CanCancelRequest() == false || CancellationRequested)
         {
             _cancellationTokenSource.Cancel();
             var response = await YesNoPromptBase.ShowDialogAsync(DialogService, L["DalleRio.Web.Components.Store.Payments.CardPaymentProcessorDialog.Prompt.Title"].Value,
@@ -167,8 +168,8 @@ public class CardPaymentProcessorDialogBase : MudComponentBase
             return;
         }
 
-        // Reached only when a transaction exists, since CanCancelRequest returns true without one
-        // and the first branch then does not apply only if the flag is set on a real transaction.
+        // Reached only when a transaction exists, since the first branch handles the case without
+        // one.
         var requestResponse = await PaymentApiClient.Transactions.Actions.CancelAsync(OrganisationId, StoreId, _transaction!.Id);
         if (requestResponse.Success)
         {
