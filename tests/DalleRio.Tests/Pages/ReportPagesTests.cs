@@ -86,6 +86,27 @@ public class ReportPagesTests : PagesContext
         Assert.DoesNotContain($"/api/stores/{Guid.Empty}/reports/kpi/production", _asked);
     }
 
+    /// <summary>
+    /// Worked hours show as hours and minutes rounded to the minute: 71 minutes read "1:11".
+    /// </summary>
+    [Fact]
+    public async Task EmployeeWorkedHoursShowHoursAndMinutesRoundedToTheMinute()
+    {
+        SignInAsReportUser();
+        var provider = RenderWithDialogs(builder =>
+        {
+            builder.OpenComponent<Reports>(0);
+            builder.CloseComponent();
+        });
+        provider.WaitForAssertion(() => Assert.Equal(StoreId, provider.FindComponent<ReportsPage>().Instance.StoreId));
+        var select = provider.FindComponent<MudSelect<ReportTypes>>();
+        await select.InvokeAsync(() => select.Instance.ValueChanged.InvokeAsync(ReportTypes.EmployeeWorkedHours));
+
+        Click(provider, L["Generate"]);
+
+        provider.WaitForAssertion(() => Assert.Contains("1:11", provider.FindAll("tbody td").Select(c => c.TextContent.Trim())));
+    }
+
     private readonly ConcurrentQueue<string> _asked = new();
 
     private void SignInAsReportUser() => Services.GetRequiredService<DalleRioAuthenticationService>().SignIn(
@@ -105,6 +126,8 @@ public class ReportPagesTests : PagesContext
                    {"productName":"Margherita","productDataViewModels":[{"orderedAmount":3,"revenue":30},{"orderedAmount":1,"revenue":10}]},
                    {"productName":"Tiramisu","productDataViewModels":[{"orderedAmount":5,"revenue":35}]}]}
                   """
-                : null;
+                : path.StartsWith($"/api/stores/{StoreId}/reports/employee/worked-hours/")
+                    ? """[{"name":"Ann","totalWorkedHours":1.1833333333333333333333333333,"data":[]}]"""
+                    : null;
     }
 }

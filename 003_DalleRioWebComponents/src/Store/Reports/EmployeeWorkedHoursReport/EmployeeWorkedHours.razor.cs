@@ -496,11 +496,12 @@ namespace DalleRio.Web.Components.Store.Reports.EmployeeWorkedHoursReport
                                 __builder4.AddAttribute(224, "Class", "TableCellNumber");
                                 __builder4.AddAttribute(225, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder5) =>
                                 {
-                                    // Hours are split into whole hours and minutes by truncation,
-                                    // not rounding. For example, 7.75 shows "7:45", 7.999 shows
-                                    // "7:59" and 0.5 shows "0:30". The minute part is padded to
-                                    // two digits by the "00" format, so 8.05 shows "8:03".
-                                    __builder5.AddContent(226, $"{(int)item.TotalWorkedHours}:{(int)((item.TotalWorkedHours - (int)item.TotalWorkedHours) * 60):00}");
+                                    // Hours are converted to minutes rounded to the nearest whole
+                                    // minute, then split into hours and minutes. For example, 7.75
+                                    // shows "7:45", 7.999 shows "8:00" and 0.5 shows "0:30". The
+                                    // minute part is padded to two digits by the "00" format, so
+                                    // 8.05 shows "8:03".
+                                    __builder5.AddContent(226, $"{(int)System.Math.Round(item.TotalWorkedHours * 60) / 60}:{(int)System.Math.Round(item.TotalWorkedHours * 60) % 60:00}");
                                 }
                                 ));
                                 __builder4.CloseComponent();
@@ -638,9 +639,9 @@ namespace DalleRio.Web.Components.Store.Reports.EmployeeWorkedHoursReport
                                             __builder6.AddAttribute(286, "Class", "TableCellNumber");
                                             __builder6.AddAttribute(287, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder7) =>
                                             {
-                                                // Same truncating hours:minutes format as the parent
+                                                // Same hours:minutes format as the parent
                                                 // row, applied to a single shift. 3.25 shows "3:15".
-                                                __builder7.AddContent(288, $"{(int)subItem.WorkedHours}:{(int)((subItem.WorkedHours - (int)subItem.WorkedHours) * 60):00}");
+                                                __builder7.AddContent(288, $"{(int)System.Math.Round(subItem.WorkedHours * 60) / 60}:{(int)System.Math.Round(subItem.WorkedHours * 60) % 60:00}");
                                             }
                                             ));
                                             __builder6.CloseComponent();
@@ -711,9 +712,9 @@ namespace DalleRio.Web.Components.Store.Reports.EmployeeWorkedHoursReport
                                 __builder4.AddAttribute(314, "Class", "TableCellNumber");
                                 __builder4.AddAttribute(315, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder5) =>
                                 {
-                                    // Same hours:minutes truncation as the rows, applied to
+                                    // Same hours:minutes rounding as the rows, applied to
                                     // TotalWorkedHours. A total of 40.5 shows "40:30".
-                                    __builder5.AddContent(316, $"{(int)TotalWorkedHours}:{(int)((TotalWorkedHours - (int)TotalWorkedHours) * 60):00}");
+                                    __builder5.AddContent(316, $"{(int)System.Math.Round(TotalWorkedHours * 60) / 60}:{(int)System.Math.Round(TotalWorkedHours * 60) % 60:00}");
                                 }
                                 ));
                                 __builder4.CloseComponent();

@@ -118,8 +118,8 @@ public class EmployeeWorkedHoursBase : MudComponentBase
             // used only for the sheet name in day_month_year form.
             var startDate = new DateTime(Start);
             var endDate   = new DateTime(End);
-            // Worked hours are written as h:mm, with the fraction of an hour turned into whole
-            // minutes and truncated. For example, 7.75 becomes "7:45" and 7.999 becomes "7:59".
+            // Worked hours are written as h:mm, rounded to the nearest whole minute. For example,
+            // 7.75 becomes "7:45" and 7.999 becomes "8:00".
             // Kilometres are the sum over the employee's shifts, formatted with two decimals in
             // the store culture.
             var content = ReportExporter.ExportExcelToByteArray(new ExcelFileModel
@@ -149,7 +149,7 @@ public class EmployeeWorkedHoursBase : MudComponentBase
                             new () { Value = data.Name },
                             new () { Value = data.EmployeeType.NotNullAs(x => L[x.GetFullyQualifiedName()].Value, string.Empty) },
                             new () { Value = data.ShiftCount, DataType = ExcelDataTypes.Number },
-                            new () { Value = $"{(int) data.TotalWorkedHours}:{(int) ((data.TotalWorkedHours - (int) data.TotalWorkedHours) * 60):00}" },
+                            new () { Value = $"{(int) System.Math.Round(data.TotalWorkedHours * 60) / 60}:{(int) System.Math.Round(data.TotalWorkedHours * 60) % 60:00}" },
                             new () { Value = data.HourlyWage, DataType = ExcelDataTypes.Currency }, 
                             new () { Value = data.Salary,     DataType = ExcelDataTypes.Currency },
                             new () { Value = data.Data.Sum(x => x.KilometersDriven).ToString("N2", StoreCultureInfo), DataType = ExcelDataTypes.Number }
@@ -178,7 +178,7 @@ public class EmployeeWorkedHoursBase : MudComponentBase
                                     {
                                         new () { Value = subData.ShiftStart.ShortDateTime(StoreCultureInfo, TimeZoneInfo) },
                                         new () { Value = subData.ShiftEnd.NotNullAs(x => x.Value.ShortDateTime(StoreCultureInfo, TimeZoneInfo), string.Empty) },
-                                        new () { Value = $"{(int) subData.WorkedHours}:{(int) ((subData.WorkedHours - (decimal) (int) subData.WorkedHours) * 60):00}" },
+                                        new () { Value = $"{(int) System.Math.Round(subData.WorkedHours * 60) / 60}:{(int) System.Math.Round(subData.WorkedHours * 60) % 60:00}" },
                                         new () { Value = subData.BrutoWage, DataType = ExcelDataTypes.Currency },
                                         new () { Value = subData.KilometersDriven.ToString("N2", StoreCultureInfo), DataType = ExcelDataTypes.Number }
                                     }
