@@ -81,7 +81,9 @@ public class EmployeeWorkedHoursBase : MudComponentBase
         }
         catch (Exception ex)
         {
+            IsLoading = false;
             ErrorHandler.ProcessError(ex, ex.Message);
+            await StateHasChangedAsync();
         }
     }
 
@@ -212,7 +214,7 @@ public class EmployeeWorkedHoursBase : MudComponentBase
             // Unlike the Excel export, worked hours go out as the plain decimal value, not h:mm.
             // Money and kilometres are formatted with the invariant culture, so the output does
             // not depend on the store culture.
-            var lines   = DataList.Select(item => $"{item.Name}, {item.EmployeeType}, {item.ShiftCount}, {item.TotalWorkedHours}, {item.HourlyWage.Currency(CultureInfo.InvariantCulture).Replace(",", ".")}, {item.Salary.Currency(CultureInfo.InvariantCulture).Replace(",", ".")}, {item.Data.Sum(x => x.KilometersDriven).ToString("N2", CultureInfo.InvariantCulture).Replace(",", ".")}").ToArray();
+            var lines   = DataList.Select(item => $"{EscapeCsvField(item.Name)}, {item.EmployeeType}, {item.ShiftCount}, {item.TotalWorkedHours}, {item.HourlyWage.Currency(CultureInfo.InvariantCulture).Replace(",", "")}, {item.Salary.Currency(CultureInfo.InvariantCulture).Replace(",", "")}, {item.Data.Sum(x => x.KilometersDriven).ToString("N2", CultureInfo.InvariantCulture).Replace(",", "")}").ToArray();
             
             var fileName = $"{StoreName}{L["DalleRio.Web.Components.Store.Reports.EmployeeWorkedHoursReport.ExportCsv.ReportName"]}{new DateTime(Start).ShortDate(StoreCultureInfo, TimeZoneInfo)}_{new DateTime(End).ShortDate(StoreCultureInfo, TimeZoneInfo)}.csv";
             var content  = ReportExporter.ExportCsvToByteArray(heading, lines);
@@ -233,5 +235,13 @@ public class EmployeeWorkedHoursBase : MudComponentBase
     public bool IsEnabledReportsExport()
     {
         return AuthorizationControl(ApplicationClaims.Finance.ReportsExport);
+    }
+
+    private static string EscapeCsvField(string? value)
+    {
+        if (value is null) return string.Empty;
+        return value.Contains(',') || value.Contains('"') || value.Contains('\n') || value.Contains('\r')
+            ? $"\"{value.Replace("\"", "\"\"")}\""
+            : value;
     }
 }
