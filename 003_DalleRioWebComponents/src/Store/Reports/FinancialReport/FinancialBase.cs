@@ -140,7 +140,9 @@ public async Task InitializeAsync(Guid storeId, DateTime? startDate, DateTime? e
         catch (Exception e)
         {
             // A failure anywhere above, including a missing start or end date, ends up here.
+            IsLoading = false;
             ErrorHandler.ProcessError(e, e.Message);
+            await StateHasChangedAsync();
         }
     }
 
@@ -439,9 +441,9 @@ public async Task InitializeAsync(Guid storeId, DateTime? startDate, DateTime? e
             var streamFile = FinancialDataList.GroupedFinancialDataOrders
                 .Select(items => $"{items.ProviderName}," +
                                  $"{items.FinancialDataOrders.Count().ToString()}," +
-                                 $"{items.FinancialDataOrders.Sum(x => x.AmountExTax).Currency(StoreCultureInfo).Replace(",", ".")}," +
-                                 $"{items.FinancialDataOrders.Sum(x => x.AmountTax).Currency(StoreCultureInfo).Replace(",", ".")}," +
-                                 $"{items.FinancialDataOrders.Sum(x => x.Amount).Currency(StoreCultureInfo).Replace(",", ".")}")
+                                 $"\"{items.FinancialDataOrders.Sum(x => x.AmountExTax).Currency(StoreCultureInfo)}\"," +
+                                 $"\"{items.FinancialDataOrders.Sum(x => x.AmountTax).Currency(StoreCultureInfo)}\"," +
+                                 $"\"{items.FinancialDataOrders.Sum(x => x.Amount).Currency(StoreCultureInfo)}\"")
                 .ToArray();
 
             // The menu part appears only when a specific menu was chosen, with spaces turned into
@@ -476,10 +478,17 @@ public async Task InitializeAsync(Guid storeId, DateTime? startDate, DateTime? e
     {
         // The external order is looked up by the order id of the clicked row. First() throws
         // unless at least one order matches.
-        var result = await (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId)).Stores.Orders.External.GetAsync(FinancialDataList.StoreId,
-            q => q.Where(i => i.OrderId == row.Item.Order.Id));
-        // Only the first match is passed on to the parent's RowClick handler.
-        await RowClick.InvokeAsync(result.Content.First());
+        try
+        {
+            var result = await (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId)).Stores.Orders.External.GetAsync(FinancialDataList.StoreId,
+                q => q.Where(i => i.OrderId == row.Item.Order.Id));
+            // Only the first match is passed on to the parent's RowClick handler.
+            await RowClick.InvokeAsync(result.Content.First());
+        }
+        catch (Exception e)
+        {
+            ErrorHandler.ProcessError(e);
+        }
     }
 
     /// <summary>   Export pdf. </summary>

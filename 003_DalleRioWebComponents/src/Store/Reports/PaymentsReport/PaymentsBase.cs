@@ -337,12 +337,10 @@ public class PaymentsBase : DalleRio.Application.Client.Components.Mud.MudCompon
 
             var headerRow =
                 $"{L["DalleRio.Web.Components.Store.Reports.PaymentsReport.ExportData.Provider"]},{L["DalleRio.Web.Components.Store.Reports.PaymentsReport.ExportData.Orders"]},{L["DalleRio.Web.Components.Store.Reports.PaymentsReport.ExportData.Cash"]},{L["DalleRio.Web.Components.Store.Reports.PaymentsReport.ExportData.Bankcard"]},{L["DalleRio.Web.Components.Store.Reports.PaymentsReport.ExportData.Online"]},{L["DalleRio.Web.Components.Store.Reports.PaymentsReport.ExportData.Invoice"]},{L["DalleRio.Web.Components.Store.Reports.PaymentsReport.ExportData.Coupon"]},{L["DalleRio.Web.Components.Store.Reports.PaymentsReport.ExportData.Total"]}";
-            // Each amount is formatted as store-culture currency and every comma in it is turned
-            // into a dot so it does not split the field. For example, "1.234,50 €" becomes
-            // "1.234.50 €". Values are joined with ", ", so every field after the first starts
-            // with a space, and provider names are not quoted.
+            // Each amount is formatted as store-culture currency and quoted so its commas do not
+            // split the field. Values are joined with ",", and provider names are not quoted.
             var dataRows = FinancialDataList.GroupedFinancialDataOrders.Select(items =>
-                    $"{items.ProviderName}, {items.FinancialDataOrders.Count()}, {items.FinancialDataOrders.Sum(x => x.TotalCash()).Currency(StoreCultureInfo).Replace(",", ".")}, {items.FinancialDataOrders.Sum(x => x.TotalBankcard()).Currency(StoreCultureInfo).Replace(",", ".")}, {items.FinancialDataOrders.Sum(x => x.TotalOnline()).Currency(StoreCultureInfo).Replace(",", ".")}, {items.FinancialDataOrders.Sum(x => x.TotalInvoice()).Currency(StoreCultureInfo).Replace(",", ".")}, {items.FinancialDataOrders.Sum(x => x.TotalCoupon()).Currency(StoreCultureInfo).Replace(",", ".")}, {items.FinancialDataOrders.Sum(x => x.TotalPayment()).Currency(StoreCultureInfo).Replace(",", ".")}")
+                    $"{items.ProviderName},{items.FinancialDataOrders.Count()},\"{items.FinancialDataOrders.Sum(x => x.TotalCash()).Currency(StoreCultureInfo)}\",\"{items.FinancialDataOrders.Sum(x => x.TotalBankcard()).Currency(StoreCultureInfo)}\",\"{items.FinancialDataOrders.Sum(x => x.TotalOnline()).Currency(StoreCultureInfo)}\",\"{items.FinancialDataOrders.Sum(x => x.TotalInvoice()).Currency(StoreCultureInfo)}\",\"{items.FinancialDataOrders.Sum(x => x.TotalCoupon()).Currency(StoreCultureInfo)}\",\"{items.FinancialDataOrders.Sum(x => x.TotalPayment()).Currency(StoreCultureInfo)}\"")
                 .ToArray();
             
             var menuName = FinancialDataList.MenuId == Guid.Empty ? string.Empty : "_" + MenuName.Replace(" ", "_");
