@@ -77,7 +77,9 @@ public class OrderPaidByInvoiceBase : DalleRio.Application.Client.Components.Mud
         }
         catch (Exception ex)
         {
+            IsLoading = false;
             ErrorHandler.ProcessError(ex, ex.Message);
+            await StateHasChangedAsync();
         }
     }
 
@@ -184,8 +186,8 @@ public class OrderPaidByInvoiceBase : DalleRio.Application.Client.Components.Mud
                 $"{L["DalleRio.Web.Components.Store.Reports.OrderPaidByInvoice.ExportData.Customer"]},{L["DalleRio.Web.Components.Store.Reports.OrderPaidByInvoice.ExportData.Company"]},{L["DalleRio.Web.Components.Store.Reports.OrderPaidByInvoice.ExportData.OrderAddress"]}, {L["DalleRio.Web.Components.Store.Reports.OrderPaidByInvoice.ExportData.TotalTax"]}, {L["DalleRio.Web.Components.Store.Reports.OrderPaidByInvoice.ExportData.OrderAmount"]},{L["DalleRio.Web.Components.Store.Reports.OrderPaidByInvoice.ExportData.PaidByInvoice"]},{L["DalleRio.Web.Components.Store.Reports.OrderPaidByInvoice.ExportData.Email"]},";
 
             // Money values are formatted with the store culture, not the browser's. Each value is
-            // joined with ", ", so every column after the first starts with a space.
-            var cvsRows = DataList.Select(items => $"{items.CustomerName}, {items.CompanyName}, {items.OrderAddress}, {items.TotalTax.Currency(StoreCultureInfo)}, {items.OrderAmount.Currency(StoreCultureInfo)}, {items.PaidByInvoice.Currency(StoreCultureInfo)}, {items.Email}").ToArray();
+            // quoted and joined with ",".
+            var cvsRows = DataList.Select(items => string.Join(",", CsvField(items.CustomerName), CsvField(items.CompanyName), CsvField(items.OrderAddress), CsvField(items.TotalTax.Currency(StoreCultureInfo)), CsvField(items.OrderAmount.Currency(StoreCultureInfo)), CsvField(items.PaidByInvoice.Currency(StoreCultureInfo)), CsvField(items.Email))).ToArray();
             
             var fileNameData = $"{StoreName}{L["DalleRio.Web.Components.Store.Reports.OrderPaidByInvoice.ReportName"]}{StartDate}_{EndDate}.csv";
             
@@ -197,6 +199,12 @@ public class OrderPaidByInvoiceBase : DalleRio.Application.Client.Components.Mud
         {
             ErrorHandler.ProcessError(e);
         }
+    }
+
+    private static string CsvField(object value)
+    {
+        var text = value?.ToString() ?? "";
+        return $"\"{text.Replace("\"", "\"\"")}\"";
     }
 
     public void ChangeSelectedProvider(OrderPaidByInvoiceModel orderPaidByInvoice)
