@@ -176,12 +176,10 @@ public class RevenuePerProductBase : MudComponentBase
 
             var headerRows =
                 $"{L["DalleRio.Web.Components.Store.Reports.RevenuePerProductReport.ExportData.Product"]},{L["DalleRio.Web.Components.Store.Reports.RevenuePerProductReport.ExportData.Revenue"]},{L["DalleRio.Web.Components.Store.Reports.RevenuePerProductReport.ExportData.PercentageOfRevenue"]},{L["DalleRio.Web.Components.Store.Reports.RevenuePerProductReport.ExportData.NumberOfTimesOrdered"]}";
-            // Fields are joined with ", " and nothing is quoted or escaped. A product name
-            // containing a comma therefore shifts the columns. Commas in the formatted currency
-            // become dots so that the amount stays in one field; for example "1.234,50" becomes
-            // "1.234.50".
+            // Fields are joined with "," and the name, amount and percentage are quoted, so commas
+            // in a product name or in the formatted currency stay within one field.
             var dataRows = ProductDataList.ProductGroupedDataViewModels!.Select(items =>
-                $"{items.ProductName}, {items.Revenue.Currency(StoreCultureInfo).Replace(",", ".")}, {items.PercentageOfTotalRevenue(ProductDataList.ProductGroupedDataViewModels.Sum(x => x.Revenue))} %, {items.OrderedAmount}").ToArray();
+                $"{CsvField(items.ProductName)},{CsvField(items.Revenue.Currency(StoreCultureInfo))},{CsvField(items.PercentageOfTotalRevenue(ProductDataList.ProductGroupedDataViewModels.Sum(x => x.Revenue)) + " %")},{items.OrderedAmount}").ToArray();
 
             var menu = ProductDataList.MenuId == Guid.Empty ? string.Empty : "_" + MenuName;
 
@@ -200,6 +198,11 @@ public class RevenuePerProductBase : MudComponentBase
         {
             ErrorHandler.ProcessError(e);
         }
+    }
+
+    private static string CsvField(string? value)
+    {
+        return "\"" + (value ?? string.Empty).Replace("\"", "\"\"") + "\"";
     }
 
     public Task OpenGraphOnDialog()
