@@ -231,15 +231,14 @@ namespace DalleRio.Web.Components.Store.Reports.RevenuePerProviderReport
                     return;
                 }
 
-                // Fields are joined by a comma followed by a space, matching the row format below.
-                var header = $"{L["Provider"]}, {L["Orders"]}, {L["Revenue"]}, {L["PercentageOfTotalRevenue"]}, {L["CountOfUniqueCustomers"]}";
+                // Fields are joined by a comma, matching the row format below.
+                var header = $"{L["Provider"]},{L["Orders"]},{L["Revenue"]},{L["PercentageOfTotalRevenue"]},{L["CountOfUniqueCustomers"]}";
 
-                // Commas inside the formatted currency are replaced with dots so the amount does
-                // not split into extra CSV columns; with a culture writing 1.234,56 this becomes
-                // 1.234.56.
+                // Text fields are quoted so commas inside names or formatted amounts do not split
+                // into extra CSV columns.
                 var rows = ProviderDataList.ProviderGroupedDataViewModels
                     .Select(items =>
-                            $"{items.ProviderName}, {items.ProviderDataViewModels.Count()}, {items.Revenue.Currency(StoreCultureInfo).Replace(",", ".")}, {items.PercentageOfTotalRevenue(ProviderDataList.ProviderGroupedDataViewModels.Sum(i => i.Revenue))}%, {items.UniqueCustomers}")
+                            $"{CsvField(items.ProviderName)},{items.ProviderDataViewModels.Count()},{CsvField(items.Revenue.Currency(StoreCultureInfo))},{CsvField($"{items.PercentageOfTotalRevenue(ProviderDataList.ProviderGroupedDataViewModels.Sum(i => i.Revenue))}%")},{items.UniqueCustomers}")
                     .ToArray();
 
                 // Same naming rule as the Excel export: an empty menu id adds no menu part.
@@ -299,6 +298,11 @@ namespace DalleRio.Web.Components.Store.Reports.RevenuePerProviderReport
                     $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.RevenuePerProviderReport.ExportPDFName"]}",
                     new DotNetStreamReference(stream: new MemoryStream(response.Content), false));
             }
+        }
+
+        private static string CsvField(string value)
+        {
+            return "\"" + (value ?? string.Empty).Replace("\"", "\"\"") + "\"";
         }
 
         /// <summary>
