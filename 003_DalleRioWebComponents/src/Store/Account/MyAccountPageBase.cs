@@ -590,7 +590,7 @@ namespace DalleRio.Web.Components.Store.Account
                                $" {items.Street}," +
                                $" {items.ZipCode}," +
                                $" {items.City}," +
-                               $" {items.Amount.Currency(StoreCultureInfo).Replace(",", ".")}," +
+                               $" {items.Amount.Currency(StoreCultureInfo).Replace(StoreCultureInfo.NumberFormat.CurrencyGroupSeparator, string.Empty).Replace(",", ".")}," +
                                $" {items.Distance}," +
                                $" {items.SalesChannel}," +
                                $" {paymentString}";

@@ -166,9 +166,11 @@ namespace DalleRio.Web.Components.Store.Reports.RevenueReport
                     }
                     else
                     {
-                        // Returning here skips the reset below, so IsLoading stays true after a
-                        // failed request; the catch block also leaves it unchanged.
+                        // Returning here skips the reset below, so IsLoading is cleared before
+                        // returning; the catch block clears it as well.
                         Snackbar.Add(L["DalleRio.Web.Components.Store.Reports.GeneralReportCouldntGenerateMessage"], Severity.Error);
+                        IsLoading = false;
+                        await StateHasChangedAsync();
                         return;
                     }
                 }
@@ -177,6 +179,8 @@ namespace DalleRio.Web.Components.Store.Reports.RevenueReport
             }
             catch (Exception ex)
             {
+                IsLoading = false;
+                StateHasChanged();
                 ErrorHandler.ProcessError(ex, ex.Message);
             }
         }
@@ -263,7 +267,7 @@ namespace DalleRio.Web.Components.Store.Reports.RevenueReport
                 // replaced with dots so that a decimal comma does not split one field into two
                 // columns.
                 var values = PerHourDataModelList.Select(items =>
-                               $"{items.DisplayName}, {items.OrderCount}, {items.PercentageOfOrders.ToString("0.##").Replace(",", ".")} %, {items.Revenue.Currency(StoreCultureInfo).Replace(",", ".")}, {items.PercentageOfRevenue.ToString("0.##").Replace(",", ".")} %")
+                               $"{items.DisplayName}, {items.OrderCount}, {items.PercentageOfOrders.ToString("0.##").Replace(",", ".")} %, {items.Revenue.Currency(StoreCultureInfo).Replace(StoreCultureInfo.NumberFormat.CurrencyGroupSeparator, string.Empty).Replace(",", ".")}, {items.PercentageOfRevenue.ToString("0.##").Replace(",", ".")} %")
                                .ToArray();
 
                 // StartDate.Value throws if a date was never set; the catch below routes that to

@@ -236,9 +236,10 @@ public class PerWeekdayBase: MudComponentBase
                 $"{L["DalleRio.Web.Components.Store.Reports.RevenueReport.PerWeekday.ExportData.Day"]},{L["DalleRio.Web.Components.Store.Reports.RevenueReport.PerWeekday.ExportData.Orders"]},{L["DalleRio.Web.Components.Store.Reports.RevenueReport.PerWeekday.ExportData.PercentageOfOrders"]},{L["DalleRio.Web.Components.Store.Reports.RevenueReport.PerWeekday.ExportData.Revenue"]},{L["DalleRio.Web.Components.Store.Reports.RevenueReport.PerWeekday.ExportData.PercentageOfRevenue"]}";
         
             // Commas inside numbers are replaced with dots so they are not read as column
-            // separators; the revenue goes through the store currency format first.
+            // separators; the revenue goes through the store currency format first, without its
+            // group separators.
             var items = PerWeekdayDataModelList.Select(items =>
-                                                           $"{items.DisplayName}, {items.OrderCount}, {items.PercentageOfOrders.ToString("0.##").Replace(",", ".")} %, {items.Revenue.Currency(StoreCultureInfo).Replace(",", ".")}, {items.PercentageOfRevenue.ToString("0.##").Replace(",", ".")} %")
+                                                           $"{items.DisplayName}, {items.OrderCount}, {items.PercentageOfOrders.ToString("0.##").Replace(",", ".")} %, {items.Revenue.Currency(StoreCultureInfo).Replace(StoreCultureInfo.NumberFormat.CurrencyGroupSeparator, string.Empty).Replace(",", ".")}, {items.PercentageOfRevenue.ToString("0.##").Replace(",", ".")} %")
                                                .ToArray();
 
             var menuName = MenuId == Guid.Empty ? String.Empty : "_" + MenuName.Replace(" ", "_");
