@@ -147,8 +147,10 @@ public class PerWeekdayBase: MudComponentBase
                     Snackbar.Add(
                         L["DalleRio.Web.Components.Store.Reports.GeneralReportCouldntGenerateMessage"],
                         Severity.Error);
-                    // Returning here skips resetting IsLoading and the re-render, so the loading
-                    // state stays set after a failed request.
+                    // The loading state is reset and the component re-rendered before returning
+                    // after a failed request.
+                    IsLoading = false;
+                    await StateHasChangedAsync();
                     return;
                 }
             }
@@ -159,6 +161,8 @@ public class PerWeekdayBase: MudComponentBase
         catch (Exception e)
         {
             ErrorHandler.ProcessError(e, e.Message);
+            IsLoading = false;
+            await StateHasChangedAsync();
         }
     }
 
