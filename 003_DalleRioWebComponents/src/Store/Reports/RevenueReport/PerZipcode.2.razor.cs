@@ -316,7 +316,7 @@ public class PerZipcode : PerZipcodeBase
         builder.AddAttribute(3, "Hover", true);
         // Height budget for the table. With FilterRowCount = 2 it is 100vh minus the app bar minus
         // (2 × 86px) minus 194px, so 366px below the app bar are reserved.
-        builder.AddAttribute(4, "Style", $"calc(100vh - var(--mud-appbar-height) - ({FilterRowCount} * 86px) - 194px)");
+        builder.AddAttribute(4, "Height", $"calc(100vh - var(--mud-appbar-height) - ({FilterRowCount} * 86px) - 194px)");
         builder.AddAttribute(5, "FixedHeader", true);
         builder.AddAttribute(6, "FixedFooter", true);
         builder.AddAttribute(7, "ColGroup", (RenderFragment)(colGroup =>
