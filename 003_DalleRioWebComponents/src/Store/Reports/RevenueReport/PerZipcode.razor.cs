@@ -144,7 +144,7 @@ namespace DalleRio.Web.Components.Store.Reports.RevenueReport
 
                 var webApiClient = await WebApiClientProvider.GetWebApiClientAsync(OrganisationId);
                 ApiClientResponse<IEnumerable<PerZipcodeDataModel>> response = await webApiClient.Stores.Reports.GetAsZipcodeReport(storeId, startDate.GetValueOrDefault().Ticks, endDate.GetValueOrDefault().Ticks,
-                    StoreCultureInfo.Name, parsedZipcode, Guid.Empty);
+                    StoreCultureInfo.Name, parsedZipcode, menuId);
 
                 if (!response.Success)
                 {
@@ -252,10 +252,11 @@ namespace DalleRio.Web.Components.Store.Reports.RevenueReport
                     $"{L["DalleRio.Web.Components.Store.Reports.RevenueReport.PerZipcode.ExportData.Revenue"]}," +
                     $"{L["DalleRio.Web.Components.Store.Reports.RevenueReport.PerZipcode.ExportData.PercentageOfRevenue"]}";
 
-                // Commas inside values are turned into dots so they do not split CSV columns. For
+                // Values use a dot as decimal separator and no grouping so they do not split CSV columns. For
                 // example "1,5" becomes "1.5", and a percentage of 12.345 prints as "12.35 %".
+                var csvCurrencyFormat = CsvCurrencyFormat();
                 var reportExportData = PerZipcodeDataModelList
-                    .Select(items => $"{items.Zipcode}, {items.Amount}, {items.Revenue.Currency(StoreCultureInfo).Replace(",", ".")}, {items.PercentageOfRevenue.ToString("0.##").Replace(",", ".")} %")
+                    .Select(items => $"{items.Zipcode}, {items.Amount}, {items.Revenue.ToString("C", csvCurrencyFormat)}, {items.PercentageOfRevenue.ToString("0.##").Replace(",", ".")} %")
                     .ToArray();
 
                 // Empty when no menu is chosen; otherwise an underscore followed by the menu name
@@ -284,7 +285,7 @@ namespace DalleRio.Web.Components.Store.Reports.RevenueReport
         protected async Task ExportPdfAsync()
         {
             var webApiClient = await WebApiClientProvider.GetWebApiClientAsync(OrganisationId);
-            ApiClientResponse<byte[]> response = await webApiClient.Stores.Reports.GetAsZipcodeReportPdfAsync(StoreId, _startDate.GetValueOrDefault().Ticks, _endDate.GetValueOrDefault().Ticks, StoreCultureInfo.Name, _parsedZipcode, Guid.Empty);
+            ApiClientResponse<byte[]> response = await webApiClient.Stores.Reports.GetAsZipcodeReportPdfAsync(StoreId, _startDate.GetValueOrDefault().Ticks, _endDate.GetValueOrDefault().Ticks, StoreCultureInfo.Name, _parsedZipcode, _menuId);
             if (response.Success)
             {
                 // The file name starts with today's local date as yyyy-MM-dd.
@@ -297,5 +298,13 @@ namespace DalleRio.Web.Components.Store.Reports.RevenueReport
         /// </summary>
         public bool IsEnabledReportsExport()
             => AuthorizationControl(ApplicationClaims.Finance.ReportsExport);
+
+        private NumberFormatInfo CsvCurrencyFormat()
+        {
+            var format = (NumberFormatInfo)StoreCultureInfo.NumberFormat.Clone();
+            format.CurrencyGroupSeparator = string.Empty;
+            format.CurrencyDecimalSeparator = ".";
+            return format;
+        }
     }
 }
