@@ -102,10 +102,17 @@ public class EmployeeWorkedHoursBase : MudComponentBase
         // The PDF is rendered server-side from StoreId, Start and End, not from DataList, so it
         // does not require rows to be loaded. Before any InitializeAsync call, Start and End are
         // both zero.
-        var response = await (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId)).Stores.Reports.GetEmployeeWorkedHoursReportPdfAsync(StoreId, Start, End);
-        if (response.Success)
+        try
         {
-            await JSRuntime.InvokeVoidAsync("downloadFileFromStream", $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Server.Application.Interactions.Stores.Reports.GetEmployeeWorkedHoursReportPdf.ReportTitle"]}.pdf", new DotNetStreamReference(new MemoryStream(response.Content)));
+            var response = await (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId)).Stores.Reports.GetEmployeeWorkedHoursReportPdfAsync(StoreId, Start, End);
+            if (response.Success)
+            {
+                await JSRuntime.InvokeVoidAsync("downloadFileFromStream", $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Server.Application.Interactions.Stores.Reports.GetEmployeeWorkedHoursReportPdf.ReportTitle"]}.pdf", new DotNetStreamReference(new MemoryStream(response.Content)));
+            }
+        }
+        catch (Exception ex)
+        {
+            ErrorHandler.ProcessError(ex);
         }
     }
 

@@ -498,15 +498,22 @@ public async Task InitializeAsync(Guid storeId, DateTime? startDate, DateTime? e
     public async Task ExportPdfAsync()
     {
         // The server renders the PDF from the currently loaded model, filters included.
-        var result = await (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId)).Stores.Reports.GetTotalReportPdfAsync(FinancialDataList);
-
-        if (result.Success)
+        try
         {
-            await JSRuntime.InvokeVoidAsync(
-                "downloadFileFromStream", 
-                $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.FinancialReport.ExportPDF.ReportName"]}",
-                new DotNetStreamReference(
-                    new MemoryStream(result.Content)));
+            var result = await (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId)).Stores.Reports.GetTotalReportPdfAsync(FinancialDataList);
+
+            if (result.Success)
+            {
+                await JSRuntime.InvokeVoidAsync(
+                    "downloadFileFromStream", 
+                    $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.FinancialReport.ExportPDF.ReportName"]}",
+                    new DotNetStreamReference(
+                        new MemoryStream(result.Content)));
+            }
+        }
+        catch (Exception ex)
+        {
+            ErrorHandler.ProcessError(ex);
         }
     }
 

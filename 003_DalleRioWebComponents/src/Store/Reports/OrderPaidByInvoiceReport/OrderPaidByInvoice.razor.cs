@@ -220,13 +220,20 @@ public class OrderPaidByInvoiceBase : DalleRio.Application.Client.Components.Mud
         // The PDF is built from the Start and End ticks stored by the last InitializeAsync that
         // passed the date check, not from DataList. Unlike the other exports, it does not stop
         // when the list is empty.
-        var response = await (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId)).Stores.Reports.GetOrderPaidByInvoiceReportAsPdfAsync(StoreId, Start, End);
-        if (response.Success)
+        try
         {
-            // The file name uses the current date and the localized report name, not the selected
-            // range.
-            await JSRuntime.InvokeVoidAsync("downloadFileFromStream", $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.OrderPaidByInvoice.ExportPDF.ReportName"]}",
-                new DotNetStreamReference(stream: new MemoryStream(response.Content)));
+            var response = await (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId)).Stores.Reports.GetOrderPaidByInvoiceReportAsPdfAsync(StoreId, Start, End);
+            if (response.Success)
+            {
+                // The file name uses the current date and the localized report name, not the selected
+                // range.
+                await JSRuntime.InvokeVoidAsync("downloadFileFromStream", $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.OrderPaidByInvoice.ExportPDF.ReportName"]}",
+                    new DotNetStreamReference(stream: new MemoryStream(response.Content)));
+            }
+        }
+        catch (Exception ex)
+        {
+            ErrorHandler.ProcessError(ex);
         }
     }
 

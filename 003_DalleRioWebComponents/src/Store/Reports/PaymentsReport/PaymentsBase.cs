@@ -383,14 +383,21 @@ public class PaymentsBase : DalleRio.Application.Client.Components.Mud.MudCompon
     /// </summary>
     public async Task ExportPdfAsync()
     {
-        var webApiClient = await WebApiClientProvider.GetWebApiClientAsync(OrganisationId);
-        var response = await webApiClient.Stores.Reports.GetPaymentReportPdfAsync(FinancialDataList);
-
-        if (response.Success)
+        try
         {
-            await JSRuntime.InvokeVoidAsync("downloadFileFromStream",
-                $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.PaymentsReportPDF.ReportName"]}",
-                new DotNetStreamReference(new MemoryStream(response.Content)));
+            var webApiClient = await WebApiClientProvider.GetWebApiClientAsync(OrganisationId);
+            var response = await webApiClient.Stores.Reports.GetPaymentReportPdfAsync(FinancialDataList);
+
+            if (response.Success)
+            {
+                await JSRuntime.InvokeVoidAsync("downloadFileFromStream",
+                    $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.PaymentsReportPDF.ReportName"]}",
+                    new DotNetStreamReference(new MemoryStream(response.Content)));
+            }
+        }
+        catch (Exception ex)
+        {
+            ErrorHandler.ProcessError(ex);
         }
     }
 

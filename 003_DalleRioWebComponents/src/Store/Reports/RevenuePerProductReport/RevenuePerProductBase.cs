@@ -231,18 +231,24 @@ public class RevenuePerProductBase : MudComponentBase
     public async Task ExportPdfAsync()
     {
         // Reuses the store, range and menu from the last InitializeAsync call, so the PDF covers
-        // the same filter as the screen. Unlike the other exports, this has no try/catch and no
-        // null check.
-        var pdfReportResponse =
-            await (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId)).Stores.Reports.GetProductReportPdfAsync(ProductDataList!.StoreId, ProductDataList.Start,
-                ProductDataList.End,
-                ProductDataList.MenuId);
-        if (pdfReportResponse.Success)
+        // the same filter as the screen. Unlike the other exports, this has no null check.
+        try
         {
-            // The file name uses the local server date, not the store's time zone, and the code
-            // adds no file extension.
-            await JsRuntime.InvokeVoidAsync("downloadFileFromStream", $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.RevenuePerProductReport.ExportPDFName"]}",
-                new DotNetStreamReference(new MemoryStream(pdfReportResponse.Content)));
+            var pdfReportResponse =
+                await (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId)).Stores.Reports.GetProductReportPdfAsync(ProductDataList!.StoreId, ProductDataList.Start,
+                    ProductDataList.End,
+                    ProductDataList.MenuId);
+            if (pdfReportResponse.Success)
+            {
+                // The file name uses the local server date, not the store's time zone, and the code
+                // adds no file extension.
+                await JsRuntime.InvokeVoidAsync("downloadFileFromStream", $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.RevenuePerProductReport.ExportPDFName"]}",
+                    new DotNetStreamReference(new MemoryStream(pdfReportResponse.Content)));
+            }
+        }
+        catch (Exception ex)
+        {
+            ErrorHandler.ProcessError(ex);
         }
     }
 

@@ -285,18 +285,25 @@ namespace DalleRio.Web.Components.Store.Reports.RevenuePerProviderReport
 
         public async Task ExportPdfAsync()
         {
-            // Unlike the other exports there is no empty-data check and no try/catch here, so the
-            // current filter is always sent and failures propagate to the caller.
-            var webApiClient = await WebApiClientProvider.GetWebApiClientAsync(OrganisationId);
-            var response = await webApiClient.Stores.Reports.GetProviderReportPdfAsync(ProviderDataList);
-
-            if (response.Success)
+            // Unlike the other exports there is no empty-data check here, so the current filter is
+            // always sent.
+            try
             {
-                // The file name is prefixed with the local date of the browser or server running
-                // this code, not the store's time zone.
-                await JSRuntime.InvokeVoidAsync("downloadFileFromStream",
-                    $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.RevenuePerProviderReport.ExportPDFName"]}",
-                    new DotNetStreamReference(stream: new MemoryStream(response.Content), false));
+                var webApiClient = await WebApiClientProvider.GetWebApiClientAsync(OrganisationId);
+                var response = await webApiClient.Stores.Reports.GetProviderReportPdfAsync(ProviderDataList);
+
+                if (response.Success)
+                {
+                    // The file name is prefixed with the local date of the browser or server running
+                    // this code, not the store's time zone.
+                    await JSRuntime.InvokeVoidAsync("downloadFileFromStream",
+                        $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.RevenuePerProviderReport.ExportPDFName"]}",
+                        new DotNetStreamReference(stream: new MemoryStream(response.Content), false));
+                }
+            }
+            catch (Exception ex)
+            {
+                ErrorHandler.ProcessError(ex);
             }
         }
 

@@ -286,21 +286,28 @@ namespace DalleRio.Web.Components.Store.Reports.RevenueReport
         }
 
         /// <summary>
-        /// Unlike the Excel and CSV exports, this has no empty-list check and no try/catch; the
-        /// server builds the PDF from the stored range and menu.
+        /// Unlike the Excel and CSV exports, this has no empty-list check; the server builds the
+        /// PDF from the stored range and menu.
         /// </summary>
         public async Task ExportPdfAsync()
         {
             // Null dates are sent as zero ticks, matching InitializeAsync.
-            var exportItself = await (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId)).Stores.Reports.GetAsHourlyPdfAsync(StoreId, StartDate!.GetValueOrDefault().Ticks, EndDate!.GetValueOrDefault().Ticks, StoreCultureInfo.Name, MenuId);
-
-            if (exportItself.Success)
+            try
             {
-                // The file name uses the client's current date rather than the report range, so
-                // two exports on the same day get the same name.
-                await JSRuntime.InvokeVoidAsync("downloadFileFromStream",
-                    $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.RevenueReport.PerHour.ExportPDFName"]}",
-                    new DotNetStreamReference(new MemoryStream(exportItself.Content)));
+                var exportItself = await (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId)).Stores.Reports.GetAsHourlyPdfAsync(StoreId, StartDate!.GetValueOrDefault().Ticks, EndDate!.GetValueOrDefault().Ticks, StoreCultureInfo.Name, MenuId);
+
+                if (exportItself.Success)
+                {
+                    // The file name uses the client's current date rather than the report range, so
+                    // two exports on the same day get the same name.
+                    await JSRuntime.InvokeVoidAsync("downloadFileFromStream",
+                        $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.RevenueReport.PerHour.ExportPDFName"]}",
+                        new DotNetStreamReference(new MemoryStream(exportItself.Content)));
+                }
+            }
+            catch (Exception ex)
+            {
+                ErrorHandler.ProcessError(ex);
             }
         }
 

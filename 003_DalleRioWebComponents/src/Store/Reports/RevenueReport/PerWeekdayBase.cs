@@ -273,19 +273,25 @@ public class PerWeekdayBase: MudComponentBase
     {
         // The PDF is built on the server from the last loaded date range and menu, not from the
         // rows held here, so it works even before a local list exists.
-        var response = await
-                           (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId))
-                                               .Stores.Reports
-                                               .GetAsWeeklyReportPdfAsync(StoreId,
-                                                                          StartDate.GetValueOrDefault().Ticks,
-                                                                          EndDate.GetValueOrDefault().Ticks,
-                                                                          StoreCultureInfo.Name, MenuId);
-        // A failed PDF request gives no download and no message, and this method has no exception
-        // handler of its own.
-        if (response.Success)
-            await JSRuntime.InvokeVoidAsync("downloadFileFromStream",
-                                            $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.RevenueReport.PerWeekday.ExportPDFName"]}",
-                                            new DotNetStreamReference(stream: new MemoryStream(response.Content), false));
+        try
+        {
+            var response = await
+                               (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId))
+                                                   .Stores.Reports
+                                                   .GetAsWeeklyReportPdfAsync(StoreId,
+                                                                              StartDate.GetValueOrDefault().Ticks,
+                                                                              EndDate.GetValueOrDefault().Ticks,
+                                                                              StoreCultureInfo.Name, MenuId);
+            // A failed PDF request gives no download and no message.
+            if (response.Success)
+                await JSRuntime.InvokeVoidAsync("downloadFileFromStream",
+                                                $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.RevenueReport.PerWeekday.ExportPDFName"]}",
+                                                new DotNetStreamReference(stream: new MemoryStream(response.Content), false));
+        }
+        catch (Exception ex)
+        {
+            ErrorHandler.ProcessError(ex);
+        }
     }
     /// <summary>
     /// Export actions are offered only to users who hold the finance reports export claim.

@@ -280,17 +280,24 @@ namespace DalleRio.Web.Components.Store.Reports.RevenueReport
         }
         /// <summary>
         /// Uses the range and area stored by the last InitializeAsync call. A failed response
-        /// downloads nothing, and thrown errors are not caught here.
+        /// downloads nothing.
         /// </summary>
         protected async Task ExportPdfAsync()
         {
-            var webApiClient = await WebApiClientProvider.GetWebApiClientAsync(OrganisationId);
-            ApiClientResponse<byte[]> response = await webApiClient.Stores.Reports.GetAsZipcodeReportPdfAsync(StoreId, _startDate.GetValueOrDefault().Ticks, _endDate.GetValueOrDefault().Ticks, StoreCultureInfo.Name, _parsedZipcode, _menuId);
-            if (response.Success)
+            try
             {
-                // The file name starts with today's local date as yyyy-MM-dd.
-                await JsRuntime.InvokeVoidAsync("downloadFileFromStream", $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.RevenueReport.PerZipcode.ExportPDFName"]}",
-                    new DotNetStreamReference(new MemoryStream(response.Content)));
+                var webApiClient = await WebApiClientProvider.GetWebApiClientAsync(OrganisationId);
+                ApiClientResponse<byte[]> response = await webApiClient.Stores.Reports.GetAsZipcodeReportPdfAsync(StoreId, _startDate.GetValueOrDefault().Ticks, _endDate.GetValueOrDefault().Ticks, StoreCultureInfo.Name, _parsedZipcode, _menuId);
+                if (response.Success)
+                {
+                    // The file name starts with today's local date as yyyy-MM-dd.
+                    await JsRuntime.InvokeVoidAsync("downloadFileFromStream", $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.RevenueReport.PerZipcode.ExportPDFName"]}",
+                        new DotNetStreamReference(new MemoryStream(response.Content)));
+                }
+            }
+            catch (Exception ex)
+            {
+                ErrorHandler.ProcessError(ex);
             }
         }
         /// <summary>

@@ -198,17 +198,24 @@ public class TaxRevenueOverviewBase : MudComponentBase
         }
     }
     /// <summary>
-    /// Unlike the other exports this has no try/catch and no empty-data check, so a failure
-    /// propagates to the caller; the server builds the PDF from the stored Start, End and MenuId.
+    /// Unlike the other exports this has no empty-data check; the server builds the PDF from the
+    /// stored Start, End and MenuId.
     /// </summary>
     public async Task ExportPdfAsync()
     {
-        var webApiClient = await WebApiClientProvider.GetWebApiClientAsync(OrganisationId);
-        var response = await webApiClient.Stores.Reports.GetTaxRevenueReportAsPdfAsync(StoreId, Start, End, MenuId);
-        // The file name carries the client's current local date, not the report range, and nothing
-        // happens when the request fails.
-        if (response.Success)
-            await JSRuntime.InvokeVoidAsync("downloadFileFromStream", $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.TaxRevenueOverviewReport.TaxRevenueOverview.ExportPDFName"]}", new DotNetStreamReference(new MemoryStream(response.Content)));
+        try
+        {
+            var webApiClient = await WebApiClientProvider.GetWebApiClientAsync(OrganisationId);
+            var response = await webApiClient.Stores.Reports.GetTaxRevenueReportAsPdfAsync(StoreId, Start, End, MenuId);
+            // The file name carries the client's current local date, not the report range, and nothing
+            // happens when the request fails.
+            if (response.Success)
+                await JSRuntime.InvokeVoidAsync("downloadFileFromStream", $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.TaxRevenueOverviewReport.TaxRevenueOverview.ExportPDFName"]}", new DotNetStreamReference(new MemoryStream(response.Content)));
+        }
+        catch (Exception ex)
+        {
+            ErrorHandler.ProcessError(ex);
+        }
     }
 
     /// <summary>

@@ -375,10 +375,11 @@ namespace DalleRio.Web.Components.Store.Reports.RevenueReport.ProductGroup
 
                 // CSV rows hold only the top-level groups; subgroups go only to Excel. Commas in
                 // culture-formatted numbers become dots so they are not read as column breaks,
-                // e.g. 12,5 becomes 12.5.
+                // e.g. 12,5 becomes 12.5. Currency group separators are dropped first.
+                var groupSeparator = StoreCultureInfo.NumberFormat.CurrencyGroupSeparator;
                 var values =
                     ProductGroups.Select(items =>
-                            $"{items.Name}, {items.Quantity}, {items.Revenue.Currency(StoreCultureInfo).Replace(",", ".")}, {items.PercentageOfRevenue.ToString("0.##", StoreCultureInfo).Replace(",", ".")} %, {items.RevenueExTax.Currency(StoreCultureInfo).Replace(",", ".")}, {items.Tax.Currency(StoreCultureInfo).Replace(",", ".")}")
+                            $"{items.Name}, {items.Quantity}, {items.Revenue.Currency(StoreCultureInfo).Replace(groupSeparator, "").Replace(",", ".")}, {items.PercentageOfRevenue.ToString("0.##", StoreCultureInfo).Replace(",", ".")} %, {items.RevenueExTax.Currency(StoreCultureInfo).Replace(groupSeparator, "").Replace(",", ".")}, {items.Tax.Currency(StoreCultureInfo).Replace(groupSeparator, "").Replace(",", ".")}")
                         .ToArray();
 
                 string fileName = $"{StoreName}_{MenuName}" +
@@ -406,16 +407,23 @@ namespace DalleRio.Web.Components.Store.Reports.RevenueReport.ProductGroup
             // Unlike InitializeAsync, this call takes the period and menu from the saved fields
             // and the store from the StoreId parameter. Nothing is downloaded unless the response
             // reports success.
-            var responseModel = await (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId)).Stores.Reports
-                .GetReportOfProductGroupPdfAsync(StoreId, _startDate.GetValueOrDefault().Ticks,
-                    _endDate.GetValueOrDefault().Ticks,
-                    StoreCultureInfo.TwoLetterISOLanguageName, _menuId);
+            try
+            {
+                var responseModel = await (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId)).Stores.Reports
+                    .GetReportOfProductGroupPdfAsync(StoreId, _startDate.GetValueOrDefault().Ticks,
+                        _endDate.GetValueOrDefault().Ticks,
+                        StoreCultureInfo.TwoLetterISOLanguageName, _menuId);
 
-            if (responseModel.Success)
-                await JsRuntime.InvokeVoidAsync(
-                    "downloadFileFromStream",
-                    $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.RevenueReport.ProductGroup.ExportPDFName"]}",
-                    new DotNetStreamReference(stream: new MemoryStream(responseModel.Content)));
+                if (responseModel.Success)
+                    await JsRuntime.InvokeVoidAsync(
+                        "downloadFileFromStream",
+                        $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.RevenueReport.ProductGroup.ExportPDFName"]}",
+                        new DotNetStreamReference(stream: new MemoryStream(responseModel.Content)));
+            }
+            catch (Exception ex)
+            {
+                ErrorHandler.ProcessError(ex);
+            }
         }
         /// <summary>
         /// Export actions are shown only when the user holds the finance reports-export claim.
