@@ -20,8 +20,8 @@ public class TaxRevenueOverview : TaxRevenueOverviewBase
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
         // An empty list returns here, before the header, export buttons and spinner are built, so
-        // only the hint shows even while IsLoading is set.
-        if (DataList.Count() == 0)
+        // only the hint shows unless IsLoading is set.
+        if (DataList.Count() == 0 && !IsLoading)
         {
             builder.OpenComponent<MudGrid>(0);
             builder.AddAttribute(1, "Justify", Justify.SpaceAround);
