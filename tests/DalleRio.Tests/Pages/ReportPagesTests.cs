@@ -9,6 +9,7 @@ using DalleRio.Web.Components.Store.Reports;
 using DalleRio.Web.Domain.Enums;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.JSInterop;
 using MudBlazor;
 
 namespace DalleRio.Tests.Pages;
@@ -107,6 +108,35 @@ public class ReportPagesTests : PagesContext
         provider.WaitForAssertion(() => Assert.Contains("1:11", provider.FindAll("tbody td").Select(c => c.TextContent.Trim())));
     }
 
+    /// <summary>
+    /// The tax revenue CSV keeps a category whose name holds a comma in one column.
+    /// </summary>
+    [Fact]
+    public async Task TaxRevenueCsvKeepsACategoryWithACommaInOneColumn()
+    {
+        Services.GetRequiredService<DalleRioAuthenticationService>().SignIn(
+        [
+            new Claim(ApplicationClaimsPrincipal.UserIdClaimType, Guid.NewGuid().ToString()),
+            new Claim(ApplicationClaims.Finance.Reports.Type, ApplicationClaims.Finance.Reports.Value),
+            new Claim(ApplicationClaims.Finance.ReportsExport.Type, ApplicationClaims.Finance.ReportsExport.Value)
+        ]);
+        var provider = RenderWithDialogs(builder =>
+        {
+            builder.OpenComponent<Reports>(0);
+            builder.CloseComponent();
+        });
+        provider.WaitForAssertion(() => Assert.Equal(StoreId, provider.FindComponent<ReportsPage>().Instance.StoreId));
+        var select = provider.FindComponent<MudSelect<ReportTypes>>();
+        await select.InvokeAsync(() => select.Instance.ValueChanged.InvokeAsync(ReportTypes.TaxRevenueOverview));
+        Click(provider, L["Generate"]);
+
+        Click(provider, L["ExportToCSV"]);
+
+        provider.WaitForAssertion(() => Assert.Single(JSInterop.Invocations["downloadFileFromStream"]));
+        var file = (DotNetStreamReference)JSInterop.Invocations["downloadFileFromStream"].Single().Arguments[1];
+        Assert.StartsWith("\"Food, hot\",", new StreamReader(file.Stream).ReadToEnd().Split("\r\n")[1]);
+    }
+
     private readonly ConcurrentQueue<string> _asked = new();
 
     private void SignInAsReportUser() => Services.GetRequiredService<DalleRioAuthenticationService>().SignIn(
@@ -128,6 +158,8 @@ public class ReportPagesTests : PagesContext
                   """
                 : path.StartsWith($"/api/stores/{StoreId}/reports/employee/worked-hours/")
                     ? """[{"name":"Ann","totalWorkedHours":1.1833333333333333333333333333,"data":[]}]"""
-                    : null;
+                    : path.StartsWith($"/api/stores/{StoreId}/reports/tax-revenue/")
+                        ? """[{"category":"Food, hot","totalAmount":12.5,"revenue":10,"tax":2.5}]"""
+                        : null;
     }
 }

@@ -171,19 +171,18 @@ public class TaxRevenueOverviewBase : MudComponentBase
 
             var lines = DataList.Select(item =>
                     $"" +
-                    $"{item.Category}, " +
-                    $"{item.TotalAmount.Currency(StoreCultureInfo)}, " +
-                    $"{item.Revenue.Currency(StoreCultureInfo)}, " +
-                    $"{item.Tax.Currency(StoreCultureInfo)}")
+                    $"{CsvField(item.Category)}," +
+                    $"{CsvField(item.TotalAmount.Currency(StoreCultureInfo))}," +
+                    $"{CsvField(item.Revenue.Currency(StoreCultureInfo))}," +
+                    $"{CsvField(item.Tax.Currency(StoreCultureInfo))}")
                 .ToArray();
 
-            // Only the totals row swaps commas for dots, so a culture using a comma decimal
-            // separator writes "12,50" in detail rows but "12.50" in the total. Detail values are
-            // not quoted, so such commas also split cells in the file.
-            lines = lines.Append("Total, " +
-                         $"{DataList.Sum(x => x.TotalAmount).Currency(StoreCultureInfo).Replace(",", ".")}, " +
-                         $"{DataList.Sum(x => x.Revenue).Currency(StoreCultureInfo).Replace(",", ".")}, " +
-                         $"{DataList.Sum(x => x.Tax).Currency(StoreCultureInfo).Replace(",", ".")}")
+            // Detail and total values share the store culture format and are quoted, so commas in
+            // them stay inside their cell.
+            lines = lines.Append("Total," +
+                         $"{CsvField(DataList.Sum(x => x.TotalAmount).Currency(StoreCultureInfo))}," +
+                         $"{CsvField(DataList.Sum(x => x.Revenue).Currency(StoreCultureInfo))}," +
+                         $"{CsvField(DataList.Sum(x => x.Tax).Currency(StoreCultureInfo))}")
                 .ToArray();
 
             var name = $"{StoreName}{L["DalleRio.Web.Components.Store.Reports.TaxRevenueOverviewReport.TaxRevenueOverview.ReportName"]}" +
@@ -225,6 +224,8 @@ public class TaxRevenueOverviewBase : MudComponentBase
     {
         return AuthorizationControl(ApplicationClaims.Finance.ReportsExport);
     }
+
+    private static string CsvField(string? value) => $"\"{value?.Replace("\"", "\"\"")}\"";
 
     #endregion
 }
