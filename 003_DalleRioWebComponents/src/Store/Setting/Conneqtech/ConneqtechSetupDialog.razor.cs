@@ -268,7 +268,7 @@ public class ConneqtechSetupDialog : ConneqtechSetupDialogBase
     }
 
     /// <summary>
-    /// Uses twelve sequence numbers, sequence to sequence + 11. With 74 that is 74 to 85, which is
+    /// Uses thirteen sequence numbers, sequence to sequence + 12. With 74 that is 74 to 86, which is
     /// why the next label starts at 87. The localized key serves as the placeholder.
     /// </summary>
     private void AddInput(RenderTreeBuilder builder, int sequence, string key, string value, Action<string> setValue)
@@ -291,6 +291,7 @@ public class ConneqtechSetupDialog : ConneqtechSetupDialogBase
             // The setter runs through an EventCallback bound to this component, so each change
             // also triggers a re-render. That re-render is what updates the status line below.
             item.AddAttribute(sequence + 11, "ValueChanged", EventCallback.Factory.Create<string>(this, setValue));
+            item.AddAttribute(sequence + 12, "InputType", key == "Password" ? InputType.Password : InputType.Text);
             item.CloseComponent();
         }));
         builder.CloseComponent();
