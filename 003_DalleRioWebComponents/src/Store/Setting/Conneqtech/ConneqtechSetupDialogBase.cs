@@ -93,7 +93,7 @@ namespace DalleRio.Web.Components.Store.Setting.Conneqtech
                 PreviousButton = new MudWizardStepButtonConfiguration
                 {
                     Text = L["DalleRio.Web.Components.Store.Settings.ConneqtechSetupDialog.Step.Setup.Cancel"],
-                    OnClick = Close,
+                    OnClick = () => MudDialog?.Cancel(),
                     Color = MudBlazor.Color.Error,
                 },
                 NextButton = new(Color.Success)

@@ -64,7 +64,7 @@ public class PiggySetupDialogBase : MudComponentBase
             PreviousButton = new MudWizardStepButtonConfiguration
             {
                 Text = L["DalleRio.Web.Components.Store.Settings.PiggySetupDialog.Step.Setup.Cancel"],
-                OnClick = Close,
+                OnClick = () => MudDialog.Cancel(),
                 Color = Color.Error
             },
             NextButton = new MudWizardStepButtonConfiguration(Color.Success)
