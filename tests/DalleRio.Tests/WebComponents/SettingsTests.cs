@@ -11,6 +11,7 @@ using DalleRio.Application.Identity;
 using DalleRio.Web.Domain.Options;
 using DalleRio.Web.Client;
 using DalleRio.Web.Components.Store.Setting;
+using DalleRio.Web.Components.Store.Setting.Model;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
@@ -95,6 +96,28 @@ public class SettingsTests : BunitContext, IAsyncLifetime
         Assert.NotEmpty(settings.Validate(""));
         Assert.NotEmpty(settings.Validate("D"));
         Assert.Empty(settings.Validate("DalleRio"));
+    }
+
+    /// <summary>
+    /// The band order lets success start above the first warning's end and the last warning start
+    /// above success's end.
+    /// </summary>
+    [Fact]
+    public void KpiThresholdsWithGapsBetweenTheBandsPass()
+    {
+        var kpi = new KPISettings
+        {
+            KitchenWorkloadThresholdValueDangerBelow = 10, KitchenWorkloadThresholdValueFirstWarningPercentStartLimit = 10,
+            KitchenWorkloadThresholdValueFirstWarningPercentEndLimit = 30, KitchenWorkloadThresholdValueSuccessStartLimit = 40,
+            KitchenWorkloadThresholdValueSuccessEndLimit = 60, KitchenWorkloadThresholdValueLastWarningPercentStartLimit = 70,
+            KitchenWorkloadThresholdValueLastWarningPercentEndLimit = 85, KitchenWorkloadThresholdValueDangerAbove = 100,
+            DeliveryWorkloadThresholdValueDangerBelow = 10, DeliveryWorkloadThresholdValueFirstWarningPercentStartLimit = 10,
+            DeliveryWorkloadThresholdValueFirstWarningPercentEndLimit = 30, DeliveryWorkloadThresholdValueSuccessStartLimit = 40,
+            DeliveryWorkloadThresholdValueSuccessEndLimit = 60, DeliveryWorkloadThresholdValueLastWarningPercentStartLimit = 70,
+            DeliveryWorkloadThresholdValueLastWarningPercentEndLimit = 85, DeliveryWorkloadThresholdValueDangerAbove = 100
+        };
+
+        Assert.Empty(new KPISettings.Validator().Validate(kpi).Errors);
     }
 
     public Task InitializeAsync() => Task.CompletedTask;

@@ -188,9 +188,9 @@ public class KPISettings
             RuleFor(x => x.KitchenWorkloadThresholdValueLastWarningPercentStartLimit)
                 .Must((rootObject, obj, context) =>
             {
-                if (obj >= rootObject.KitchenWorkloadThresholdValueLastWarningPercentEndLimit && obj > rootObject.KitchenWorkloadThresholdValueSuccessEndLimit)
+                if (obj >= rootObject.KitchenWorkloadThresholdValueLastWarningPercentEndLimit && obj < rootObject.KitchenWorkloadThresholdValueSuccessEndLimit)
                 {
-                    context.MessageFormatter.AppendArgument("Message", $"mustn't higher than or equal Warning Percentage({rootObject.KitchenWorkloadThresholdValueLastWarningPercentEndLimit}%) and mustn't higher than Success Percentage({rootObject.KitchenWorkloadThresholdValueSuccessEndLimit}%)");
+                    context.MessageFormatter.AppendArgument("Message", $"mustn't higher than or equal Warning Percentage({rootObject.KitchenWorkloadThresholdValueLastWarningPercentEndLimit}%) and mustn't lower than Success Percentage({rootObject.KitchenWorkloadThresholdValueSuccessEndLimit}%)");
                     return false;
                 }
                 if (obj >= rootObject.KitchenWorkloadThresholdValueLastWarningPercentEndLimit)
@@ -198,9 +198,9 @@ public class KPISettings
                     context.MessageFormatter.AppendArgument("Message", $"mustn't higher than or equal Warning Percentage({rootObject.KitchenWorkloadThresholdValueLastWarningPercentEndLimit}%)");
                     return false;
                 }
-                if (obj > rootObject.KitchenWorkloadThresholdValueSuccessEndLimit)
+                if (obj < rootObject.KitchenWorkloadThresholdValueSuccessEndLimit)
                 {
-                    context.MessageFormatter.AppendArgument("Message", $"mustn't higher than Success Percentage({rootObject.KitchenWorkloadThresholdValueSuccessEndLimit}%)");
+                    context.MessageFormatter.AppendArgument("Message", $"mustn't lower than Success Percentage({rootObject.KitchenWorkloadThresholdValueSuccessEndLimit}%)");
                     return false;
                 }
                 return true;
@@ -234,14 +234,14 @@ public class KPISettings
             .WithMessage("{PropertyName} {Message}.");
 
             // Equal to SuccessEnd is allowed, so the success band may be a single value. It may
-            // not exceed FirstWarningEnd, which is the mirror of the FirstWarningEnd rule's check
+            // not be below FirstWarningEnd, which is the mirror of the FirstWarningEnd rule's check
             // against SuccessStart.
             RuleFor(x => x.KitchenWorkloadThresholdValueSuccessStartLimit)
                 .Must((rootObject, obj, context) =>
             {
-                if (obj > rootObject.KitchenWorkloadThresholdValueSuccessEndLimit && obj > rootObject.KitchenWorkloadThresholdValueFirstWarningPercentEndLimit)
+                if (obj > rootObject.KitchenWorkloadThresholdValueSuccessEndLimit && obj < rootObject.KitchenWorkloadThresholdValueFirstWarningPercentEndLimit)
                 {
-                    context.MessageFormatter.AppendArgument("Message", $"mustn't higher than Success Percentage({rootObject.KitchenWorkloadThresholdValueSuccessEndLimit}%) and mustn't higher than Warning Percentage({rootObject.KitchenWorkloadThresholdValueFirstWarningPercentEndLimit}%)");
+                    context.MessageFormatter.AppendArgument("Message", $"mustn't higher than Success Percentage({rootObject.KitchenWorkloadThresholdValueSuccessEndLimit}%) and mustn't lower than Warning Percentage({rootObject.KitchenWorkloadThresholdValueFirstWarningPercentEndLimit}%)");
                     return false;
                 }
                 if (obj > rootObject.KitchenWorkloadThresholdValueSuccessEndLimit)
@@ -249,9 +249,9 @@ public class KPISettings
                     context.MessageFormatter.AppendArgument("Message", $"mustn't higher than Success Percentage({rootObject.KitchenWorkloadThresholdValueSuccessEndLimit}%)");
                     return false;
                 }
-                if (obj > rootObject.KitchenWorkloadThresholdValueFirstWarningPercentEndLimit)
+                if (obj < rootObject.KitchenWorkloadThresholdValueFirstWarningPercentEndLimit)
                 {
-                    context.MessageFormatter.AppendArgument("Message", $"mustn't higher than Warning Percentage({rootObject.KitchenWorkloadThresholdValueFirstWarningPercentEndLimit}%)");
+                    context.MessageFormatter.AppendArgument("Message", $"mustn't lower than Warning Percentage({rootObject.KitchenWorkloadThresholdValueFirstWarningPercentEndLimit}%)");
                     return false;
                 }
                 return true;
@@ -388,13 +388,13 @@ public class KPISettings
             })
             .WithMessage("{PropertyName} {Message}.");
 
-            // Strictly below LastWarningEnd, and at most SuccessEnd.
+            // Strictly below LastWarningEnd, and at least SuccessEnd.
             RuleFor(x => x.DeliveryWorkloadThresholdValueLastWarningPercentStartLimit)
                 .Must((rootObject, obj, context) =>
             {
-                if (obj >= rootObject.DeliveryWorkloadThresholdValueLastWarningPercentEndLimit && obj > rootObject.DeliveryWorkloadThresholdValueSuccessEndLimit)
+                if (obj >= rootObject.DeliveryWorkloadThresholdValueLastWarningPercentEndLimit && obj < rootObject.DeliveryWorkloadThresholdValueSuccessEndLimit)
                 {
-                    context.MessageFormatter.AppendArgument("Message", $"mustn't higher than or equal Warning Percentage({rootObject.DeliveryWorkloadThresholdValueLastWarningPercentEndLimit}%) and mustn't higher than Success Percentage({rootObject.DeliveryWorkloadThresholdValueSuccessEndLimit}%)");
+                    context.MessageFormatter.AppendArgument("Message", $"mustn't higher than or equal Warning Percentage({rootObject.DeliveryWorkloadThresholdValueLastWarningPercentEndLimit}%) and mustn't lower than Success Percentage({rootObject.DeliveryWorkloadThresholdValueSuccessEndLimit}%)");
                     return false;
                 }
                 if (obj >= rootObject.DeliveryWorkloadThresholdValueLastWarningPercentEndLimit)
@@ -402,9 +402,9 @@ public class KPISettings
                     context.MessageFormatter.AppendArgument("Message", $"mustn't higher than or equal Warning Percentage({rootObject.DeliveryWorkloadThresholdValueLastWarningPercentEndLimit}%)");
                     return false;
                 }
-                if (obj > rootObject.DeliveryWorkloadThresholdValueSuccessEndLimit)
+                if (obj < rootObject.DeliveryWorkloadThresholdValueSuccessEndLimit)
                 {
-                    context.MessageFormatter.AppendArgument("Message", $"mustn't higher than Success Percentage({rootObject.DeliveryWorkloadThresholdValueSuccessEndLimit}%)");
+                    context.MessageFormatter.AppendArgument("Message", $"mustn't lower than Success Percentage({rootObject.DeliveryWorkloadThresholdValueSuccessEndLimit}%)");
                     return false;
                 }
                 return true;
@@ -434,14 +434,14 @@ public class KPISettings
             })
             .WithMessage("{PropertyName} {Message}.");
 
-            // At most SuccessEnd and at most FirstWarningEnd. Equal values pass, so the success
+            // At most SuccessEnd and at least FirstWarningEnd. Equal values pass, so the success
             // band can be a single value.
             RuleFor(x => x.DeliveryWorkloadThresholdValueSuccessStartLimit)
                 .Must((rootObject, obj, context) =>
             {
-                if (obj > rootObject.DeliveryWorkloadThresholdValueSuccessEndLimit && obj > rootObject.DeliveryWorkloadThresholdValueFirstWarningPercentEndLimit)
+                if (obj > rootObject.DeliveryWorkloadThresholdValueSuccessEndLimit && obj < rootObject.DeliveryWorkloadThresholdValueFirstWarningPercentEndLimit)
                 {
-                    context.MessageFormatter.AppendArgument("Message", $"mustn't higher than Success Percentage({rootObject.DeliveryWorkloadThresholdValueSuccessEndLimit}%) and mustn't higher than Warning Percentage({rootObject.DeliveryWorkloadThresholdValueFirstWarningPercentEndLimit}%)");
+                    context.MessageFormatter.AppendArgument("Message", $"mustn't higher than Success Percentage({rootObject.DeliveryWorkloadThresholdValueSuccessEndLimit}%) and mustn't lower than Warning Percentage({rootObject.DeliveryWorkloadThresholdValueFirstWarningPercentEndLimit}%)");
                     return false;
                 }
                 if (obj > rootObject.DeliveryWorkloadThresholdValueSuccessEndLimit)
@@ -449,9 +449,9 @@ public class KPISettings
                     context.MessageFormatter.AppendArgument("Message", $"mustn't higher than Success Percentage({rootObject.DeliveryWorkloadThresholdValueSuccessEndLimit}%)");
                     return false;
                 }
-                if (obj > rootObject.DeliveryWorkloadThresholdValueFirstWarningPercentEndLimit)
+                if (obj < rootObject.DeliveryWorkloadThresholdValueFirstWarningPercentEndLimit)
                 {
-                    context.MessageFormatter.AppendArgument("Message", $"mustn't higher than Warning Percentage({rootObject.DeliveryWorkloadThresholdValueFirstWarningPercentEndLimit}%)");
+                    context.MessageFormatter.AppendArgument("Message", $"mustn't lower than Warning Percentage({rootObject.DeliveryWorkloadThresholdValueFirstWarningPercentEndLimit}%)");
                     return false;
                 }
                 return true;
