@@ -234,7 +234,7 @@ public class MultiSafePayDialogBase: MudComponentBase
 				}
 			};
 			
-			SecondStep.IsValid = true;
+			SecondStep.IsValid = validationErrors.IsNullOrEmpty();
 		}
 
 		await StateHasChangedAsync();
