@@ -196,15 +196,25 @@ public partial class SettingsBase : MudComponentBase
 	{		
 		var deletedFile = DeletedFiles.FirstOrDefault(m => m.FileType == logoType && m.ProductLineId == SelectedProductLineId);
 		
-		// A delete is already queued for this logo type and product line, so the lists and the
-		// shown URL stay as they are.
-		if (deletedFile != null) return;
-		// A CDN delete is queued only when no upload is pending for the same logo type and product
-		// line. A pending upload is simply dropped below.
-		if(!AddedFiles.Any(m => m.FileType == logoType && m.ProductLineId == SelectedProductLineId))
+		// A delete already queued for this logo type and product line is not queued again.
+		// A CDN delete is queued when no upload is pending, or when a stored logo exists, for the
+		// same logo type and product line. A pending upload is simply dropped below.
+		if(deletedFile == null && (!AddedFiles.Any(m => m.FileType == logoType && m.ProductLineId == SelectedProductLineId)
+			|| GetStoredLogoUrl(logoType).IsNotNullOrWhiteSpace()))
 			DeletedFiles.Add(new DeleteFileModel { FileType = logoType, ProductLineId = SelectedProductLineId });
 		AddedFiles.RemoveAll(x => x.FileType == logoType && x.ProductLineId == SelectedProductLineId);
 		SetImageUrl(logoType, string.Empty);
+	}
+	
+	private string? GetStoredLogoUrl(LogoTypes logoType)
+	{
+		var settings = ProductLineSettings[SelectedProductLineId];
+		return logoType switch
+		{
+			LogoTypes.Receipt => settings.ReceiptLogoUrl,
+			LogoTypes.AllPurpose => settings.AllPurposeLogoUrl,
+			_ => settings.ProviderIconLogoUrl
+		};
 	}
 	
 	private async Task SaveLogosToCdnAsync()
