@@ -309,6 +309,11 @@ namespace DalleRio.Web.Components.Store.Setting
                     },
                 };
             }
+            else
+            {
+                IsLoadingPaymentSettings = false;
+                return;
+            }
 
             // Get clientId to allow for overriding the default terminal for this client
             var clientId = await ClientIdProvider.GetClientIdAsync();
@@ -567,12 +572,6 @@ namespace DalleRio.Web.Components.Store.Setting
 
             var folderPath = $"organisations/{OrganisationId}/stores/{StoreId}/images/customerWaitingScreen";
 
-            // The current image is deleted by the last segment of its URL before the new one is
-            // uploaded.
-            var currentFileUrlParts = SettingsModel.CustomerWaitingScreenSettings.BackgroundImage.Split("/");
-            await webApiClient.CdnStorages.DeleteAsync(folderPath, currentFileUrlParts.Last(), "png", StorageAccessTypes.Public);
-
-
             // A new GUID in every name gives each upload a file name and URL that have not been
             // used before.
             var newFileName = $"customer-waiting-screen-image{Guid.NewGuid()}";
@@ -583,6 +582,11 @@ namespace DalleRio.Web.Components.Store.Setting
                 Snackbar.Add(L["DalleRio.Web.Components.Store.Settings.CustomerWaitingScreenDisplay.BackGroundImage.FailedToloadSuccessfully"], Severity.Error);
                 return;
             }
+
+            // The current image is deleted by the last segment of its URL after the new one is
+            // uploaded.
+            var currentFileUrlParts = SettingsModel.CustomerWaitingScreenSettings.BackgroundImage.Split("/");
+            await webApiClient.CdnStorages.DeleteAsync(folderPath, currentFileUrlParts.Last(), "png", StorageAccessTypes.Public);
 
             // The stored URL is the public CDN base followed by the folder, the file name and
             // ".png".
