@@ -340,6 +340,8 @@ public partial class SettingsBase : MudComponentBase
 
         SettingsModel.DayClosureSettings.DayClosureConfigured = false;
 
+        Processing = false;
+
         // The change lands after awaits that began in a property setter, so a render is requested
         // here to update the switch.
         StateHasChanged();
@@ -377,6 +379,8 @@ public partial class SettingsBase : MudComponentBase
         }
 
         SettingsModel.AudienceTargetingSettings.CustomSelectionActive = true;
+
+        Processing = false;
 
         StateHasChanged();
     }
@@ -426,6 +430,8 @@ public partial class SettingsBase : MudComponentBase
 
         SettingsModel.ThirdPartyIntegrationsSettings.IsCmcomIntegrationActive = true;
 
+        Processing = false;
+
         StateHasChanged();
     }
 
@@ -467,6 +473,8 @@ public partial class SettingsBase : MudComponentBase
         }
 
         SettingsModel.KPISettings.KPIIsEnabled = true;
+
+        Processing = false;
 
         StateHasChanged();
     }
