@@ -211,8 +211,10 @@ namespace DalleRio.Web.Components.Store.Shifts
             // Parsing depends on StoreCultureInfo and must use the same formats as the ShortDate
             // and ShortTime output.
             DateTime shiftStartDate = Convert.ToDateTime(updatedShift.StartDate + " " + updatedShift.StartTime, StoreCultureInfo);
-            DateTime shiftEndDate = Convert.ToDateTime(updatedShift.EndDate + " " + updatedShift.EndTime, StoreCultureInfo);
-            int ret = DateTime.Compare(shiftStartDate, shiftEndDate);
+            DateTime? shiftEndDate = string.IsNullOrWhiteSpace(updatedShift.EndDate) && string.IsNullOrWhiteSpace(updatedShift.EndTime)
+                ? null
+                : Convert.ToDateTime(updatedShift.EndDate + " " + updatedShift.EndTime, StoreCultureInfo);
+            int ret = shiftEndDate.HasValue ? DateTime.Compare(shiftStartDate, shiftEndDate.Value) : -1;
 
             // Throws if the row's id is not among the loaded shifts.
             Shift rr = _unchangedShifts.First(x => x.Id == updatedShift.ShiftId);
@@ -254,9 +256,9 @@ namespace DalleRio.Web.Components.Store.Shifts
             updatedShift.Remark = remark;
 
             shift.Id = updatedShift.ShiftId;
-            // The parsed local values are sent as UTC.
-            shift.ShiftStart = shiftStartDate.ToUniversalTime();
-            shift.ShiftEnd = shiftEndDate.ToUniversalTime();
+            // The parsed store-local values are sent as UTC.
+            shift.ShiftStart = TimeZoneInfo.ConvertTimeToUtc(shiftStartDate, StoreTimeZoneInfo);
+            shift.ShiftEnd = shiftEndDate.HasValue ? TimeZoneInfo.ConvertTimeToUtc(shiftEndDate.Value, StoreTimeZoneInfo) : null;
             shift.Remark = updatedShift.Remark;
 
             // Each commit appends a new entry, so editing the same shift twice queues it twice.
