@@ -195,7 +195,7 @@ namespace DalleRio.Web.Components.Store.Vehicle
                 yearBuilder.OpenComponent<MudDatePicker>(0);
                 yearBuilder.AddAttribute(1, "Label", L["DalleRio.Web.Client.Pages.Vehicle.InsertVehicle.ConstructionYear"].Value);
                 yearBuilder.AddAttribute(2, "HelperText", Vehicle.ConstructionYear?.ToShortDateString());
-                yearBuilder.AddAttribute(3, "OpenTo", OpenTo.Month);
+                yearBuilder.AddAttribute(3, "OpenTo", OpenTo.Year);
                 yearBuilder.AddAttribute(4, "FixMonth", (int?)DateTime.Today.Month);
                 yearBuilder.AddAttribute(5, "FixDay", (int?)DateTime.Today.Day);
                 yearBuilder.AddAttribute(6, "DateFormat", "yyyy");
