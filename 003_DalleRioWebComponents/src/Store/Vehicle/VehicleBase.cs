@@ -143,7 +143,7 @@ namespace DalleRio.Web.Components.Store.Vehicle
             else
             {
                 // On failure the dialog stays open with its edits intact, so staff can retry.
-                IsLoading = false;
+                IsButtonProcess = false;
                 Snackbar.Add(L["DalleRio.Web.Client.Pages.Vehicle.Vehicle.Submit.Failed"],Severity.Error);
                 await InvokeAsync(StateHasChanged);
             }
