@@ -8,8 +8,8 @@ namespace DalleRio.Web.Domain;
 public class LaborCalculator
 {
     /// <summary>
-    /// Every employee on a shift must have a wage entry, otherwise First throws; shifts need
-    /// ShiftEnd set when they overlap the window start.
+    /// Every employee on a shift must have a wage entry, otherwise First throws; a shift without
+    /// ShiftEnd is counted as running until now.
     /// </summary>
     public decimal TotalLaborCost(IEnumerable<Shift> shifts, Dictionary<Guid, decimal> employeeIdsAndHourlyWages, DateTime startDateTime, DateTime endDateTime)
     {
@@ -35,14 +35,15 @@ public class LaborCalculator
                 {
                     // Only shifts overlapping the window count; a shift 08:00-12:00 against a
                     // window 10:00-14:00 contributes 120 minutes.
+                    var shiftEnd = i.ShiftEnd ?? DateTime.UtcNow;
                     if (i.ShiftStart < endDateTime)
-                        if (i.ShiftEnd!.Value > startDateTime)
+                        if (shiftEnd > startDateTime)
                         {
                             //bereken de begintijd van de shift. Om niet het gehele aantal uren op te tellen als een shift half in zit en half buiten, maar alleen het aantal uren in.
                             var calculatedStartTime = i.ShiftStart < startDateTime && i.ShiftStart < endDateTime ? startDateTime : i.ShiftStart;
 
                             //bereken de eidntijd van de shift.   
-                            var calculatedEndTime = i.ShiftEnd.Value > endDateTime ? endDateTime : (DateTime)i.ShiftEnd;
+                            var calculatedEndTime = shiftEnd > endDateTime ? endDateTime : shiftEnd;
 
                             return (calculatedEndTime - calculatedStartTime).TotalMinutes;
                         }
