@@ -58,13 +58,14 @@ public class ShiftDataViewModel
                 return;
             }
 
-            // Puts the parsed time on today's UTC date, whatever the shift date.
-            var endTimeDate = new DateTime(DateTime.UtcNow.Year, DateTime.UtcNow.Month, DateTime.UtcNow.Day,
-                endTime.Hour, endTime.Minute, endTime.Second, DateTimeKind.Utc);
+            // Puts the parsed time on the shift date, as store-local time.
+            var endTimeDate = new DateTime(Date.Year, Date.Month, Date.Day,
+                endTime.Hour, endTime.Minute, endTime.Second, DateTimeKind.Unspecified);
 
-            // Converts store-local time to UTC using the base offset only, so daylight saving is
-            // not applied; for example 18:00 at +01:00 becomes 17:00.
-            EndTime = endTimeDate.Subtract(_timeZoneInfo.BaseUtcOffset);
+            // Converts store-local time to UTC using the offset in effect on that date, so daylight
+            // saving is applied; for example 18:00 at +01:00 becomes 17:00.
+            EndTime = DateTime.SpecifyKind(endTimeDate.Subtract(_timeZoneInfo.GetUtcOffset(endTimeDate)),
+                DateTimeKind.Utc);
         }
     }
 

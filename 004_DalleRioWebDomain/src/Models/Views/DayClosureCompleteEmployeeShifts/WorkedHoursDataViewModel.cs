@@ -56,7 +56,8 @@ public class WorkedHoursDataViewModel
     }
 
     /// <summary>
-    /// Puts a store-local time on today's UTC date, as UTC; blank or unparsable text gives null.
+    /// Puts a store-local time on the shift's start date, as UTC, with the offset in effect on that
+    /// date; blank or unparsable text gives null.
     /// </summary>
     private DateTime? ParseTime(string value)
     {
@@ -65,8 +66,7 @@ public class WorkedHoursDataViewModel
             return null;
         }
 
-        var today = DateTime.UtcNow;
-        return new DateTime(today.Year, today.Month, today.Day, time.Hour, time.Minute, time.Second, DateTimeKind.Utc)
-            .Subtract(_timeZoneInfo.BaseUtcOffset);
+        var localTime = new DateTime(StartDate.Year, StartDate.Month, StartDate.Day, time.Hour, time.Minute, time.Second, DateTimeKind.Unspecified);
+        return DateTime.SpecifyKind(localTime.Subtract(_timeZoneInfo.GetUtcOffset(localTime)), DateTimeKind.Utc);
     }
 }
