@@ -187,7 +187,7 @@ public class KPICourierViewModel
     /// </summary>
     public int TotalOrderDeliveredMins => DeliveredExternalOrders.Sum(x =>
     {
-        var timeDiff = (int)(x.CompletedAt - x.EnrouteAt)?.TotalMinutes;
+        var timeDiff = (int)((x.CompletedAt - x.EnrouteAt)?.TotalMinutes ?? 0);
         if (timeDiff > 0)
         {
             return (int)timeDiff;
