@@ -50,6 +50,7 @@ public class LoyaltyConfiguration
         {
             // Validate rules in the collection.
             RuleFor(i => i.AccretionRules)
+                .Cascade(CascadeMode.Stop)
                 .NotEmpty()
                 .Custom((rules, context) =>
                 {
