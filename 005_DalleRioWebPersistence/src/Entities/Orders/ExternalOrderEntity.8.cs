@@ -325,7 +325,7 @@ namespace DalleRio.Web.Persistence.Entities.Orders
                 .ForMember(dest => dest.ServedDate, opt => opt.MapFrom(e => e.ServingDate))
                 .ForMember(dest => dest.CookingStarted, opt => opt.MapFrom(e => e.KitchenStarted))
                 .ForMember(dest => dest.CookingEnded, opt => opt.MapFrom(e => e.KitchenCompleted))
-                .ForMember(dest => dest.ServedBy, opt => opt.MapFrom(e => e.TableServiceList.TableServices.Select(a => a.FirstName).First()))
+                .ForMember(dest => dest.ServedBy, opt => opt.MapFrom(e => e.TableServiceList.TableServices.Select(a => a.FirstName).FirstOrDefault()))
                 .ForMember(dest => dest.LocalDate, opt => opt.MapFrom(e => e.RemarkClosedDate))
                 .ForMember(dest => dest.SequenceType, opt => opt.MapFrom(e => e.KitchenSequenceType))
                 .ForMember(dest => dest.NumberOfPersons, opt => opt.MapFrom(e => e.NumberOfPersons))
@@ -534,7 +534,7 @@ namespace DalleRio.Web.Persistence.Entities.Orders
             {
                 Product product = new Product()
                 {
-                    IdOrderLine = Convert.ToInt32(item.OrderId),
+                    IdOrderLine = Convert.ToInt32(item.OrderLineId),
                     Quantity = item.Quantity,
                     ProductReference = Convert.ToInt32(item.ProductId),
                     UnitPrice = item.GrossPrice.HasValue ? item.GrossPrice.Value : 0,
