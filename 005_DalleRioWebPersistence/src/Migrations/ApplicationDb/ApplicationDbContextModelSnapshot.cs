@@ -1867,6 +1867,9 @@ namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
                     b.Property<Guid?>("OrderId")
                         .HasColumnType("uniqueidentifier");
 
+                    b.Property<Guid?>("OrderLineId")
+                        .HasColumnType("uniqueidentifier");
+
                     b.Property<Guid?>("PaymentId")
                         .HasColumnType("uniqueidentifier");
 
@@ -1890,6 +1893,8 @@ namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
                     SqlServerKeyBuilderExtensions.IsClustered(b.HasKey("Id"), false);
 
                     b.HasIndex("OrderId");
+
+                    b.HasIndex("OrderLineId");
 
                     b.HasIndex("PaymentId");
 
@@ -4006,7 +4011,7 @@ namespace DalleRio.Web.Persistence.Migrations.ApplicationDb
 
                     b.HasOne("DalleRio.Web.Persistence.Entities.Orders.OrderLineEntity", "OrderLine")
                         .WithMany()
-                        .HasForeignKey("PaymentId");
+                        .HasForeignKey("OrderLineId");
 
                     b.HasOne("DalleRio.Web.Persistence.Entities.Orders.OrderPaymentEntity", "Payment")
                         .WithMany()

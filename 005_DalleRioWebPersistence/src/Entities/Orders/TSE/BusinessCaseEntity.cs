@@ -13,10 +13,10 @@ namespace DalleRio.Web.Persistence.Entities.Orders.TSE
         public virtual OrderEntity Order { get; set; } = null!;
 
         /// <summary>
-        /// OrderLine and Payment both use PaymentId as their foreign key, so one column selects
-        /// either navigation.
+        /// OrderLine uses OrderLineId and Payment uses PaymentId as their foreign key, so each
+        /// navigation has its own column.
         /// </summary>
-        [ForeignKey("PaymentId")]
+        [ForeignKey("OrderLineId")]
         public virtual OrderLineEntity? OrderLine { get; set; }
 
         [ForeignKey("PaymentId")]
