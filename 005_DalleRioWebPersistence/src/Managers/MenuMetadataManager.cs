@@ -27,12 +27,13 @@ namespace DalleRio.Web.Persistence.Managers
         {
             // Starts from this menu's stored "apicbase" metadata, or from an empty value when no
             // row exists.
-            var menuApicBaseMetadata = _applicationDbContext.MenuMetadata.FirstOrDefault(x => x.Key == "apicbase" && x.MenuId == menuId)?.GetValue<MenuApicbaseMetadata>() ??
+            var existing = _applicationDbContext.MenuMetadata.FirstOrDefault(x => x.Key == "apicbase" && x.MenuId == menuId);
+            var menuApicBaseMetadata = existing?.GetValue<MenuApicbaseMetadata>() ??
                                        new MenuApicbaseMetadata();
 
-            var create = new MenuMetadataEntity();
-            // Menu id, key and creation time are set only while no details are recorded yet.
-            if (!menuApicBaseMetadata.ApicbaseDetails.Any())
+            var create = existing ?? new MenuMetadataEntity();
+            // Menu id, key and creation time are set only when no row exists yet.
+            if (existing == null)
             {
                 create.MenuId = menuId;
                 create.Key = "apicbase";
@@ -53,7 +54,10 @@ namespace DalleRio.Web.Persistence.Managers
 
             menuApicBaseMetadata.GetOrCreate(newApicbaseDetails);
             create.SetValue(menuApicBaseMetadata);
-            _applicationDbContext.MenuMetadata.Add(create);
+            if (existing == null)
+            {
+                _applicationDbContext.MenuMetadata.Add(create);
+            }
             await _applicationDbContext.SaveChangesAsync(cancellationToken);
         }
     }

@@ -111,6 +111,21 @@ public class ApplicationDbContextTests
     }
 
     [Fact]
+    public async Task MenuMetadataManager_keeps_one_apicbase_row_when_a_menu_gets_more_details()
+    {
+        using var services = CreateInMemoryServices();
+        using var scope = services.CreateScope();
+        var manager = scope.ServiceProvider.GetRequiredService<IMenuMetadataManager>();
+        var menuId = Guid.NewGuid();
+
+        await manager.CreateMenuApicbaseMetadataAsync(menuId, "apicbase-menu", new List<string> { "recipe-1" });
+        await manager.CreateMenuApicbaseMetadataAsync(menuId, "apicbase-menu-2", new List<string> { "recipe-2" });
+
+        var metadata = Assert.Single(scope.ServiceProvider.GetRequiredService<ApplicationDbContext>().MenuMetadata);
+        Assert.Equal(menuId, metadata.MenuId);
+    }
+
+    [Fact]
     public async Task MenuVersionManager_reads_a_version_layered_over_its_base_menu()
     {
         using var services = CreateInMemoryServices();
