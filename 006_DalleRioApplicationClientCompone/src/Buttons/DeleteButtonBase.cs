@@ -4,12 +4,12 @@ using Microsoft.JSInterop;
 namespace DalleRio.Application.Client.Components.Buttons;
 
 /// <summary>
-/// Confirmation delete button; unlike ConfirmButtonBase, its ids and key are fixed strings shared
+/// Confirmation delete button; unlike ConfirmButtonBase, its ids are fixed strings shared
 /// by all instances.
 /// </summary>
 public class DeleteButtonBase : ComponentBase
 {
-    private readonly string _dotNetReferenceKey = null!;
+    private readonly string _dotNetReferenceKey = $"{nameof(DeleteButtonBase)}-{Guid.NewGuid()}";
     [Inject] private IJSRuntime JsRuntime { get; set; } = null!;
     [Parameter]
     public EventCallback OnClick { get; set; }
@@ -29,7 +29,7 @@ public class DeleteButtonBase : ComponentBase
     [Parameter]
     public RenderFragment ButtonContent { get; set;  } = null!;
     /// <summary>
-    /// The field is never assigned, so the key is always the type's full name.
+    /// The field is assigned a unique value per instance.
     /// </summary>
     public string DotNetReferenceKey => _dotNetReferenceKey ?? GetType().FullName!;
     
