@@ -56,24 +56,24 @@ namespace DalleRio.Application.Client.BunnyCDN
 
         public string OpenLayerIcons(string fileName, string fileExtension = "png")
         {
-            // These builders prefix the file name with "/" after a folder that already ends in
-            // "/", producing a double slash, e.g. openLayer//pin.png.
-            return $"{_cdnBasePublicUrl}general/icons/openLayer/{fileName.AddStartWithCharIfDoesNotExist("/")}{fileExtension.AddStartWithCharIfDoesNotExist(".")}";
+            // These builders prefix the file name with "/" only if missing, after a folder without
+            // a trailing "/", e.g. openLayer/pin.png.
+            return $"{_cdnBasePublicUrl}general/icons/openLayer{fileName.AddStartWithCharIfDoesNotExist("/")}{fileExtension.AddStartWithCharIfDoesNotExist(".")}";
         }
 
         public string SpecialIcons(string fileName, string fileExtension = "png")
         {
-            return $"{_cdnBasePublicUrl}general/icons/specialicons/{fileName.AddStartWithCharIfDoesNotExist("/")}{fileExtension.AddStartWithCharIfDoesNotExist(".")}";
+            return $"{_cdnBasePublicUrl}general/icons/specialicons{fileName.AddStartWithCharIfDoesNotExist("/")}{fileExtension.AddStartWithCharIfDoesNotExist(".")}";
         }
 
         public string Icons(string fileName, string fileExtension = "png")
         {
-            return $"{_cdnBasePublicUrl}general/icons/{fileName.AddStartWithCharIfDoesNotExist("/")}{fileExtension.AddStartWithCharIfDoesNotExist(".")}";
+            return $"{_cdnBasePublicUrl}general/icons{fileName.AddStartWithCharIfDoesNotExist("/")}{fileExtension.AddStartWithCharIfDoesNotExist(".")}";
         }
 
         public string Images(string fileName, string fileExtension = "png")
         {
-            return $"{_cdnBasePublicUrl}general/images/{fileName.AddStartWithCharIfDoesNotExist("/")}{fileExtension.AddStartWithCharIfDoesNotExist(".")}";
+            return $"{_cdnBasePublicUrl}general/images{fileName.AddStartWithCharIfDoesNotExist("/")}{fileExtension.AddStartWithCharIfDoesNotExist(".")}";
         }
 
         public string MenuImages(string organisationId, string fileName, string subFolder, string fileExtension = "png")
@@ -85,7 +85,7 @@ namespace DalleRio.Application.Client.BunnyCDN
 
         public string PluingIcons(string fileName, string fileExtension = "png")
         {
-            return $"{_cdnBasePublicUrl}general/icons/pluginicons/{fileName.AddStartWithCharIfDoesNotExist("/")}{fileExtension.AddStartWithCharIfDoesNotExist(".")}";
+            return $"{_cdnBasePublicUrl}general/icons/pluginicons{fileName.AddStartWithCharIfDoesNotExist("/")}{fileExtension.AddStartWithCharIfDoesNotExist(".")}";
         }
         public string StorePath(Guid organisationId, Guid storeId, string folderName, string fileName, string fileExtension = "png")
         {
@@ -97,12 +97,12 @@ namespace DalleRio.Application.Client.BunnyCDN
 
         public string FlagIcons(string fileName, string fileExtension = "svg")
         {
-            return $"{_cdnBasePublicUrl}general/icons/Flag/{fileName.AddStartWithCharIfDoesNotExist("/")}{fileExtension.AddStartWithCharIfDoesNotExist(".")}";
+            return $"{_cdnBasePublicUrl}general/icons/Flag{fileName.AddStartWithCharIfDoesNotExist("/")}{fileExtension.AddStartWithCharIfDoesNotExist(".")}";
         }
 
         public string MedalIcons(MedalEnumTypes medalEnumType, string fileExtension = "svg")
         {
-            return $"{_cdnBasePublicUrl}general/icons/medals/{GetMedalFileName(medalEnumType).AddStartWithCharIfDoesNotExist("/")}{fileExtension.AddStartWithCharIfDoesNotExist(".")}";
+            return $"{_cdnBasePublicUrl}general/icons/medals{GetMedalFileName(medalEnumType).AddStartWithCharIfDoesNotExist("/")}{fileExtension.AddStartWithCharIfDoesNotExist(".")}";
         }
 
         /// <summary>
