@@ -188,6 +188,7 @@ namespace DalleRio.Application.Client.Components.Menus
                             PublicId = choiceItem.PublicId,
                             SelectedQuantity = 1,
                             Tax = choiceItem.Tax,
+                            QuickProductCode = choiceItem.QuickProductCode,
                             Image = choiceItem.Image,
                             GroupOnReceipt = choiceItem.GroupOnReceipt,
                             KitchenReceiptText = choiceItem.KitchenReceiptText
@@ -427,9 +428,9 @@ namespace DalleRio.Application.Client.Components.Menus
                             Value = firstDiscount.Discount,
                             IsNew = true
                         });
-                        UpdatePrices();
-                        StateHasChanged();
                     }
+                    UpdatePrices();
+                    StateHasChanged();
                 }
             }
             catch (Exception ex)
