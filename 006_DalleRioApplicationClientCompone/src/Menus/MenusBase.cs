@@ -297,7 +297,7 @@ public class MenusBase : Mud.MudComponentBase
     public ProductSelectedEventArguments SelectProductByQuickCode(string quickCode, string comment)
     {
         // check any group or subgroups and get selected group
-        var productGroupModel = ProductGroupModels
+        var productGroupModel = ProductGroupModels?
             .FirstOrDefault(x => x.Products.Any(e => e.QuickProductCode == quickCode));
         if (productGroupModel.IsNotNull())
         {
@@ -364,7 +364,8 @@ public class MenusBase : Mud.MudComponentBase
         // the top-level flat group. First throws if that id is not in FlatProductGroups.
         var flatProductGroup = FlatProductGroups.First(x => x.Id == (productGroupModel.ParentProductGroupId ??
                                                                     productGroupModel.Id));
-        var flatSubProductGroup = flatProductGroup.SubProductGroups?.FirstOrDefault(x => x.Id == productGroupModel.Id);
+        var flatSubProductGroup = FilteredFlatProductGroups?.FirstOrDefault(x => x.Id == flatProductGroup.Id)
+            ?.SubProductGroups?.FirstOrDefault(x => x.Id == productGroupModel.Id);
         productGroupModel = flatSubProductGroup.IsNotNull()
             ? SetSubProductGroup(flatSubProductGroup, flatProductGroup.Id, flatProductGroup.Name)
             : productGroupModel;
@@ -538,9 +539,17 @@ public class MenusBase : Mud.MudComponentBase
                             Products = FilterProducts(subGroup.Products.NullAsEnumerable(),
                                 MenuFilterTypes.Search),
                             GroupColor = subGroup.GroupColor,
+                            IsDisabled = subGroup.IsDisabled,
+                            IsDeleted = subGroup.IsDeleted,
+                            Image = subGroup.Image,
+                            PrintIndividualKitchenReceipt = subGroup.PrintIndividualKitchenReceipt,
                         }).Where(subGroup => subGroup.Products?.Any() is true)
                         .ToList()!,
                     GroupColor = productGroup.GroupColor,
+                    IsDisabled = productGroup.IsDisabled,
+                    IsDeleted = productGroup.IsDeleted,
+                    Image = productGroup.Image,
+                    PrintIndividualKitchenReceipt = productGroup.PrintIndividualKitchenReceipt,
                 }).Where(group => group.Products?.Any() is true ||
                                   group.SubProductGroups?.Any(subGroup => subGroup.Products?.Any() is true) is true)
                 .ToList();
@@ -601,6 +610,8 @@ public class MenusBase : Mud.MudComponentBase
             Description = flatProductGroup.Description,
             DisplayOrder = flatProductGroup.DisplayOrder,
             Image = flatProductGroup.Image,
+            IsDisabled = flatProductGroup.IsDisabled,
+            IsDeleted = flatProductGroup.IsDeleted,
             Name = flatProductGroup.Name,
             Products = FilterProducts(flatProductGroup.Products.NullAsEnumerable(), menuFilterType),
             SubProductGroups = flatProductGroup.SubProductGroups?.Select(x =>
@@ -625,6 +636,8 @@ public class MenusBase : Mud.MudComponentBase
             Description = flatSubProductGroup.Description,
             DisplayOrder = flatSubProductGroup.DisplayOrder,
             Image = flatSubProductGroup.Image,
+            IsDisabled = flatSubProductGroup.IsDisabled,
+            IsDeleted = flatSubProductGroup.IsDeleted,
             Name = flatSubProductGroup.Name,
             Products = FilterProducts(flatSubProductGroup.Products.NullAsEnumerable(), menuFilterType),
             GroupColor = flatSubProductGroup.GroupColor ?? new FlatColor(),
