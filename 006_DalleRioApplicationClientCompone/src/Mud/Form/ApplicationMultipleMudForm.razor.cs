@@ -31,7 +31,7 @@ namespace DalleRio.Application.Client.Components.Mud.Form
             __builder.AddAttribute(5, "ChildContent", (RenderFragment)(__builder2 =>
             {
                 // An empty Items list renders an empty grid with no forms.
-                foreach (var item in Items)
+                foreach (var item in Items ?? System.Linq.Enumerable.Empty<TItem>())
                 {
                     __builder2.OpenComponent<MudItem>(6);
                     __builder2.AddAttribute(7, "md", MudItemMdSize);
