@@ -57,6 +57,10 @@ public class MudNumpadBase : MudComponentBase
     public async void AmountValueChanged(decimal value)
     {
         Value = value;
+        if (!decimal.TryParse(ValueString, NumberStyles.Number, Culture, out decimal current) || current != value)
+        {
+            ValueString = value.ToString(Culture);
+        }
         await ValueChanged.InvokeAsync(Value);
         await StateHasChangedAsync();
     }
@@ -106,9 +110,9 @@ public class MudNumpadBase : MudComponentBase
         decimal result;
         bool valid = decimal.TryParse(input, out result);
         // When Value is zero, a digit replaces the text instead of being added. The exception is
-        // text ending in the decimal separator, such as "0,", so "0," plus 5 becomes "0,5". A
+        // text containing the decimal separator, such as "0," or "0,0", so "0," plus 5 becomes "0,5". A
         // separator key does not parse, so it is always appended.
-        ValueString = ((Value == decimal.Zero && valid && !ValueString.EndsWith(Culture.NumberFormat.CurrencyDecimalSeparator)) ? input : (ValueString + input)) ;
+        ValueString = ((Value == decimal.Zero && valid && !ValueString.Contains(Culture.NumberFormat.CurrencyDecimalSeparator)) ? input : (ValueString + input)) ;
         await MudAmountInputRef.InputValueHasChangedAsync(ValueString);
         await MudAmountInputRef.Input.FocusAsync();
         await MudAmountInputRef.Input.Validate();
