@@ -18,7 +18,7 @@ public class NumpadValidator : AbstractValidator<string>
     {
         // Rules run in chain order. The parse in the last rule relies on the earlier TryParse
         // having passed.
-        DefaultValidatorOptions.WithMessage(DefaultValidatorExtensions.Must(DefaultValidatorOptions.WithMessage(DefaultValidatorExtensions.Must(DefaultValidatorExtensions.NotEmpty(RuleFor((Expression<Func<string, string>>)((string i) => i))), (string i) => decimal.TryParse(i, NumberStyles.Currency, (IFormatProvider)culture, out _)), "Invalid number"), (string i) => decimal.Parse(i, NumberStyles.Currency, culture) > decimal.Zero), "Amount value must be greater than zero");
+        DefaultValidatorOptions.WithMessage(DefaultValidatorExtensions.Must(DefaultValidatorOptions.WithMessage(DefaultValidatorExtensions.Must(DefaultValidatorExtensions.NotEmpty(DefaultValidatorOptions.Cascade(RuleFor((Expression<Func<string, string>>)((string i) => i)), CascadeMode.Stop)), (string i) => decimal.TryParse(i, NumberStyles.Currency, (IFormatProvider)culture, out _)), "Invalid number"), (string i) => decimal.Parse(i, NumberStyles.Currency, culture) > decimal.Zero), "Amount value must be greater than zero");
     }
 
     private IEnumerable<string> ValidateValue(string arg)
