@@ -34,6 +34,7 @@ namespace DalleRio.Application.Client.Components.OnOffSwitch
             builder.OpenComponent<InputCheckbox>(12);
             builder.AddAttribute(13, "class", "onoffswitch-checkbox");
             builder.AddAttribute(14, "tabindex", "0");
+            builder.AddAttribute(23, "id", Id);
             builder.AddAttribute(15, "Value", Value);
             // The new state is stored locally only; no callback tells the parent.
             builder.AddAttribute(16, "ValueChanged", EventCallback.Factory.Create<bool>(this, value => Value = value));
@@ -42,7 +43,7 @@ namespace DalleRio.Application.Client.Components.OnOffSwitch
             builder.AddMarkupContent(18, "\n        ");
             builder.OpenElement(19, "label");
             builder.AddAttribute(20, "class", "onoffswitch-label");
-            // The label points to Id, but Id is not passed to InputCheckbox.
+            // The label points to Id, which is also passed to InputCheckbox.
             builder.AddAttribute(21, "for", Id);
             builder.AddMarkupContent(22, "<span class=\"onoffswitch-inner\"></span>\n            <span class=\"onoffswitch-switch\"></span>");
             builder.CloseElement();
