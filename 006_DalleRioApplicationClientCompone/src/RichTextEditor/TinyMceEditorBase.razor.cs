@@ -9,7 +9,7 @@ namespace DalleRio.Application.Client.Components.RichTextEditor
     /// Wraps a TinyMCE editor through JS interop. The JS side calls back into UpdateContent through
     /// ObjRef.
     /// </summary>
-    public class TinyMceEditorBase : ComponentBase
+    public class TinyMceEditorBase : ComponentBase, IAsyncDisposable
     {
         [Inject] private IJSRuntime JsRuntime { get; set; }
 
@@ -62,8 +62,8 @@ namespace DalleRio.Application.Client.Components.RichTextEditor
         }
 
         /// <summary>
-        /// The reference is released before the editor is destroyed. There is no IAsyncDisposable
-        /// on this class, so the framework does not call this automatically.
+        /// The reference is released before the editor is destroyed. The class implements
+        /// IAsyncDisposable, so the framework calls this when the component is removed.
         /// </summary>
         public async ValueTask DisposeAsync()
         {
