@@ -53,7 +53,7 @@ namespace DalleRio.Application.Client.Components.Tables
         {
             if (firstRender)
             {
-                await InvokeVoidAsync("window.onbeforeunload", "." + TableElementId);
+                await DataTableInitAsync();
             }
         }
         public async Task DataTableDestroyAsync()
