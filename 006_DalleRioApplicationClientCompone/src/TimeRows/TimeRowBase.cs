@@ -18,7 +18,7 @@ namespace DalleRio.Application.Client.Components.TimeRows
         [Parameter]
         public bool BottomTimeLine { get; set; } = true;
         [Parameter]
-        public List<HourViewModel> HourViewModels { get; set; } = Enumerable.Range(0, 23).Select(x => new HourViewModel { StartHour = x, EndHour = x += 1 }).ToList();
+        public List<HourViewModel> HourViewModels { get; set; } = Enumerable.Range(0, 24).Select(x => new HourViewModel { StartHour = x, EndHour = x += 1 }).ToList();
         public string CalculatorBackgroundPercent(int firstTimeHour, int lastTimeHour, TimeRowModel timeRowModel)
         {
             var color = "#" + timeRowModel.FrontColor + " 0";
