@@ -48,6 +48,8 @@ namespace DalleRio.Web.Components.Store.KPIs.ProductionReport
 
         protected IWebApiClient WebApiClient { get; set; }
 
+        private bool kpiProductionRequested;
+
 
         /* Override instance methods */
 
@@ -65,10 +67,11 @@ namespace DalleRio.Web.Components.Store.KPIs.ProductionReport
 
         protected override async Task OnAfterRenderAsync(bool firstRender)
         {
-            // Loading waits until after the first render so the component is already on screen
-            // when StateHasChangedAsync is called. Later renders do not fetch again.
-            if (firstRender)
+            // Loading waits until the first render after the client is assigned, so the component
+            // is already on screen when StateHasChangedAsync is called. Later renders do not fetch again.
+            if (!this.kpiProductionRequested && !this.WebApiClient.IsNull())
             {
+                this.kpiProductionRequested = true;
                 await this.GetKPIProductionAsync();
             }
         }
@@ -80,8 +83,7 @@ namespace DalleRio.Web.Components.Store.KPIs.ProductionReport
         {
             try
             {
-                // IsLoading is only cleared on a successful response. After a failed response or
-                // an exception it stays true.
+                // IsLoading is cleared once the request ends, whether it succeeded, failed or threw.
                 this.IsLoading = true;
 
                 // Fetches the report for the StoreId parameter using the organisation-specific
@@ -95,11 +97,9 @@ namespace DalleRio.Web.Components.Store.KPIs.ProductionReport
                     this.KPIProductionReportViewModel = response.Content;
                     this.SetGaugeOptionsKitchenWorkload(this.KPIProductionReportViewModel.KitchenWorkload);
                     this.SetGaugeOptionsDeliveryWorkload(this.KPIProductionReportViewModel.DeliveryWorkload);
-
-                    this.IsLoading = false;
-
-                    await this.StateHasChangedAsync();
                 }
+                else
+                    this.ErrorHandler.ProcessError(new InvalidOperationException("The production report could not be loaded."));
             }
             catch (ArgumentNullException argumentNullException)
             {
@@ -108,6 +108,12 @@ namespace DalleRio.Web.Components.Store.KPIs.ProductionReport
             catch (Exception ex)
             {
                 this.ErrorHandler.ProcessError(ex);
+            }
+            finally
+            {
+                this.IsLoading = false;
+
+                await this.StateHasChangedAsync();
             }
         }
 

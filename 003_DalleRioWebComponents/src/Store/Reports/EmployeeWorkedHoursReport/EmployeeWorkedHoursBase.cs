@@ -81,7 +81,9 @@ public class EmployeeWorkedHoursBase : MudComponentBase
         }
         catch (Exception ex)
         {
+            IsLoading = false;
             ErrorHandler.ProcessError(ex, ex.Message);
+            await StateHasChangedAsync();
         }
     }
 
@@ -100,10 +102,17 @@ public class EmployeeWorkedHoursBase : MudComponentBase
         // The PDF is rendered server-side from StoreId, Start and End, not from DataList, so it
         // does not require rows to be loaded. Before any InitializeAsync call, Start and End are
         // both zero.
-        var response = await (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId)).Stores.Reports.GetEmployeeWorkedHoursReportPdfAsync(StoreId, Start, End);
-        if (response.Success)
+        try
         {
-            await JSRuntime.InvokeVoidAsync("downloadFileFromStream", $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Server.Application.Interactions.Stores.Reports.GetEmployeeWorkedHoursReportPdf.ReportTitle"]}.pdf", new DotNetStreamReference(new MemoryStream(response.Content)));
+            var response = await (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId)).Stores.Reports.GetEmployeeWorkedHoursReportPdfAsync(StoreId, Start, End);
+            if (response.Success)
+            {
+                await JSRuntime.InvokeVoidAsync("downloadFileFromStream", $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Server.Application.Interactions.Stores.Reports.GetEmployeeWorkedHoursReportPdf.ReportTitle"]}.pdf", new DotNetStreamReference(new MemoryStream(response.Content)));
+            }
+        }
+        catch (Exception ex)
+        {
+            ErrorHandler.ProcessError(ex);
         }
     }
 
@@ -118,8 +127,8 @@ public class EmployeeWorkedHoursBase : MudComponentBase
             // used only for the sheet name in day_month_year form.
             var startDate = new DateTime(Start);
             var endDate   = new DateTime(End);
-            // Worked hours are written as h:mm, with the fraction of an hour turned into whole
-            // minutes and truncated. For example, 7.75 becomes "7:45" and 7.999 becomes "7:59".
+            // Worked hours are written as h:mm, rounded to the nearest whole minute. For example,
+            // 7.75 becomes "7:45" and 7.999 becomes "8:00".
             // Kilometres are the sum over the employee's shifts, formatted with two decimals in
             // the store culture.
             var content = ReportExporter.ExportExcelToByteArray(new ExcelFileModel
@@ -149,7 +158,7 @@ public class EmployeeWorkedHoursBase : MudComponentBase
                             new () { Value = data.Name },
                             new () { Value = data.EmployeeType.NotNullAs(x => L[x.GetFullyQualifiedName()].Value, string.Empty) },
                             new () { Value = data.ShiftCount, DataType = ExcelDataTypes.Number },
-                            new () { Value = $"{(int) data.TotalWorkedHours}:{(int) ((data.TotalWorkedHours - (int) data.TotalWorkedHours) * 60):00}" },
+                            new () { Value = $"{(int) System.Math.Round(data.TotalWorkedHours * 60) / 60}:{(int) System.Math.Round(data.TotalWorkedHours * 60) % 60:00}" },
                             new () { Value = data.HourlyWage, DataType = ExcelDataTypes.Currency }, 
                             new () { Value = data.Salary,     DataType = ExcelDataTypes.Currency },
                             new () { Value = data.Data.Sum(x => x.KilometersDriven).ToString("N2", StoreCultureInfo), DataType = ExcelDataTypes.Number }
@@ -178,7 +187,7 @@ public class EmployeeWorkedHoursBase : MudComponentBase
                                     {
                                         new () { Value = subData.ShiftStart.ShortDateTime(StoreCultureInfo, TimeZoneInfo) },
                                         new () { Value = subData.ShiftEnd.NotNullAs(x => x.Value.ShortDateTime(StoreCultureInfo, TimeZoneInfo), string.Empty) },
-                                        new () { Value = $"{(int) subData.WorkedHours}:{(int) ((subData.WorkedHours - (decimal) (int) subData.WorkedHours) * 60):00}" },
+                                        new () { Value = $"{(int) System.Math.Round(subData.WorkedHours * 60) / 60}:{(int) System.Math.Round(subData.WorkedHours * 60) % 60:00}" },
                                         new () { Value = subData.BrutoWage, DataType = ExcelDataTypes.Currency },
                                         new () { Value = subData.KilometersDriven.ToString("N2", StoreCultureInfo), DataType = ExcelDataTypes.Number }
                                     }
@@ -212,7 +221,7 @@ public class EmployeeWorkedHoursBase : MudComponentBase
             // Unlike the Excel export, worked hours go out as the plain decimal value, not h:mm.
             // Money and kilometres are formatted with the invariant culture, so the output does
             // not depend on the store culture.
-            var lines   = DataList.Select(item => $"{item.Name}, {item.EmployeeType}, {item.ShiftCount}, {item.TotalWorkedHours}, {item.HourlyWage.Currency(CultureInfo.InvariantCulture).Replace(",", ".")}, {item.Salary.Currency(CultureInfo.InvariantCulture).Replace(",", ".")}, {item.Data.Sum(x => x.KilometersDriven).ToString("N2", CultureInfo.InvariantCulture).Replace(",", ".")}").ToArray();
+            var lines   = DataList.Select(item => $"{EscapeCsvField(item.Name)}, {item.EmployeeType}, {item.ShiftCount}, {item.TotalWorkedHours}, {item.HourlyWage.Currency(CultureInfo.InvariantCulture).Replace(",", "")}, {item.Salary.Currency(CultureInfo.InvariantCulture).Replace(",", "")}, {item.Data.Sum(x => x.KilometersDriven).ToString("N2", CultureInfo.InvariantCulture).Replace(",", "")}").ToArray();
             
             var fileName = $"{StoreName}{L["DalleRio.Web.Components.Store.Reports.EmployeeWorkedHoursReport.ExportCsv.ReportName"]}{new DateTime(Start).ShortDate(StoreCultureInfo, TimeZoneInfo)}_{new DateTime(End).ShortDate(StoreCultureInfo, TimeZoneInfo)}.csv";
             var content  = ReportExporter.ExportCsvToByteArray(heading, lines);
@@ -233,5 +242,13 @@ public class EmployeeWorkedHoursBase : MudComponentBase
     public bool IsEnabledReportsExport()
     {
         return AuthorizationControl(ApplicationClaims.Finance.ReportsExport);
+    }
+
+    private static string EscapeCsvField(string? value)
+    {
+        if (value is null) return string.Empty;
+        return value.Contains(',') || value.Contains('"') || value.Contains('\n') || value.Contains('\r')
+            ? $"\"{value.Replace("\"", "\"\"")}\""
+            : value;
     }
 }

@@ -77,7 +77,9 @@ public class OrderPaidByInvoiceBase : DalleRio.Application.Client.Components.Mud
         }
         catch (Exception ex)
         {
+            IsLoading = false;
             ErrorHandler.ProcessError(ex, ex.Message);
+            await StateHasChangedAsync();
         }
     }
 
@@ -184,8 +186,8 @@ public class OrderPaidByInvoiceBase : DalleRio.Application.Client.Components.Mud
                 $"{L["DalleRio.Web.Components.Store.Reports.OrderPaidByInvoice.ExportData.Customer"]},{L["DalleRio.Web.Components.Store.Reports.OrderPaidByInvoice.ExportData.Company"]},{L["DalleRio.Web.Components.Store.Reports.OrderPaidByInvoice.ExportData.OrderAddress"]}, {L["DalleRio.Web.Components.Store.Reports.OrderPaidByInvoice.ExportData.TotalTax"]}, {L["DalleRio.Web.Components.Store.Reports.OrderPaidByInvoice.ExportData.OrderAmount"]},{L["DalleRio.Web.Components.Store.Reports.OrderPaidByInvoice.ExportData.PaidByInvoice"]},{L["DalleRio.Web.Components.Store.Reports.OrderPaidByInvoice.ExportData.Email"]},";
 
             // Money values are formatted with the store culture, not the browser's. Each value is
-            // joined with ", ", so every column after the first starts with a space.
-            var cvsRows = DataList.Select(items => $"{items.CustomerName}, {items.CompanyName}, {items.OrderAddress}, {items.TotalTax.Currency(StoreCultureInfo)}, {items.OrderAmount.Currency(StoreCultureInfo)}, {items.PaidByInvoice.Currency(StoreCultureInfo)}, {items.Email}").ToArray();
+            // quoted and joined with ",".
+            var cvsRows = DataList.Select(items => string.Join(",", CsvField(items.CustomerName), CsvField(items.CompanyName), CsvField(items.OrderAddress), CsvField(items.TotalTax.Currency(StoreCultureInfo)), CsvField(items.OrderAmount.Currency(StoreCultureInfo)), CsvField(items.PaidByInvoice.Currency(StoreCultureInfo)), CsvField(items.Email))).ToArray();
             
             var fileNameData = $"{StoreName}{L["DalleRio.Web.Components.Store.Reports.OrderPaidByInvoice.ReportName"]}{StartDate}_{EndDate}.csv";
             
@@ -197,6 +199,12 @@ public class OrderPaidByInvoiceBase : DalleRio.Application.Client.Components.Mud
         {
             ErrorHandler.ProcessError(e);
         }
+    }
+
+    private static string CsvField(object value)
+    {
+        var text = value?.ToString() ?? "";
+        return $"\"{text.Replace("\"", "\"\"")}\"";
     }
 
     public void ChangeSelectedProvider(OrderPaidByInvoiceModel orderPaidByInvoice)
@@ -212,13 +220,20 @@ public class OrderPaidByInvoiceBase : DalleRio.Application.Client.Components.Mud
         // The PDF is built from the Start and End ticks stored by the last InitializeAsync that
         // passed the date check, not from DataList. Unlike the other exports, it does not stop
         // when the list is empty.
-        var response = await (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId)).Stores.Reports.GetOrderPaidByInvoiceReportAsPdfAsync(StoreId, Start, End);
-        if (response.Success)
+        try
         {
-            // The file name uses the current date and the localized report name, not the selected
-            // range.
-            await JSRuntime.InvokeVoidAsync("downloadFileFromStream", $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.OrderPaidByInvoice.ExportPDF.ReportName"]}",
-                new DotNetStreamReference(stream: new MemoryStream(response.Content)));
+            var response = await (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId)).Stores.Reports.GetOrderPaidByInvoiceReportAsPdfAsync(StoreId, Start, End);
+            if (response.Success)
+            {
+                // The file name uses the current date and the localized report name, not the selected
+                // range.
+                await JSRuntime.InvokeVoidAsync("downloadFileFromStream", $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.OrderPaidByInvoice.ExportPDF.ReportName"]}",
+                    new DotNetStreamReference(stream: new MemoryStream(response.Content)));
+            }
+        }
+        catch (Exception ex)
+        {
+            ErrorHandler.ProcessError(ex);
         }
     }
 

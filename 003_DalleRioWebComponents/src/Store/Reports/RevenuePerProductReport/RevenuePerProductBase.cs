@@ -176,12 +176,10 @@ public class RevenuePerProductBase : MudComponentBase
 
             var headerRows =
                 $"{L["DalleRio.Web.Components.Store.Reports.RevenuePerProductReport.ExportData.Product"]},{L["DalleRio.Web.Components.Store.Reports.RevenuePerProductReport.ExportData.Revenue"]},{L["DalleRio.Web.Components.Store.Reports.RevenuePerProductReport.ExportData.PercentageOfRevenue"]},{L["DalleRio.Web.Components.Store.Reports.RevenuePerProductReport.ExportData.NumberOfTimesOrdered"]}";
-            // Fields are joined with ", " and nothing is quoted or escaped. A product name
-            // containing a comma therefore shifts the columns. Commas in the formatted currency
-            // become dots so that the amount stays in one field; for example "1.234,50" becomes
-            // "1.234.50".
+            // Fields are joined with "," and the name, amount and percentage are quoted, so commas
+            // in a product name or in the formatted currency stay within one field.
             var dataRows = ProductDataList.ProductGroupedDataViewModels!.Select(items =>
-                $"{items.ProductName}, {items.Revenue.Currency(StoreCultureInfo).Replace(",", ".")}, {items.PercentageOfTotalRevenue(ProductDataList.ProductGroupedDataViewModels.Sum(x => x.Revenue))} %, {items.OrderedAmount}").ToArray();
+                $"{CsvField(items.ProductName)},{CsvField(items.Revenue.Currency(StoreCultureInfo))},{CsvField(items.PercentageOfTotalRevenue(ProductDataList.ProductGroupedDataViewModels.Sum(x => x.Revenue)) + " %")},{items.OrderedAmount}").ToArray();
 
             var menu = ProductDataList.MenuId == Guid.Empty ? string.Empty : "_" + MenuName;
 
@@ -200,6 +198,11 @@ public class RevenuePerProductBase : MudComponentBase
         {
             ErrorHandler.ProcessError(e);
         }
+    }
+
+    private static string CsvField(string? value)
+    {
+        return "\"" + (value ?? string.Empty).Replace("\"", "\"\"") + "\"";
     }
 
     public Task OpenGraphOnDialog()
@@ -228,18 +231,24 @@ public class RevenuePerProductBase : MudComponentBase
     public async Task ExportPdfAsync()
     {
         // Reuses the store, range and menu from the last InitializeAsync call, so the PDF covers
-        // the same filter as the screen. Unlike the other exports, this has no try/catch and no
-        // null check.
-        var pdfReportResponse =
-            await (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId)).Stores.Reports.GetProductReportPdfAsync(ProductDataList!.StoreId, ProductDataList.Start,
-                ProductDataList.End,
-                ProductDataList.MenuId);
-        if (pdfReportResponse.Success)
+        // the same filter as the screen. Unlike the other exports, this has no null check.
+        try
         {
-            // The file name uses the local server date, not the store's time zone, and the code
-            // adds no file extension.
-            await JsRuntime.InvokeVoidAsync("downloadFileFromStream", $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.RevenuePerProductReport.ExportPDFName"]}",
-                new DotNetStreamReference(new MemoryStream(pdfReportResponse.Content)));
+            var pdfReportResponse =
+                await (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId)).Stores.Reports.GetProductReportPdfAsync(ProductDataList!.StoreId, ProductDataList.Start,
+                    ProductDataList.End,
+                    ProductDataList.MenuId);
+            if (pdfReportResponse.Success)
+            {
+                // The file name uses the local server date, not the store's time zone, and the code
+                // adds no file extension.
+                await JsRuntime.InvokeVoidAsync("downloadFileFromStream", $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.RevenuePerProductReport.ExportPDFName"]}",
+                    new DotNetStreamReference(new MemoryStream(pdfReportResponse.Content)));
+            }
+        }
+        catch (Exception ex)
+        {
+            ErrorHandler.ProcessError(ex);
         }
     }
 

@@ -231,15 +231,14 @@ namespace DalleRio.Web.Components.Store.Reports.RevenuePerProviderReport
                     return;
                 }
 
-                // Fields are joined by a comma followed by a space, matching the row format below.
-                var header = $"{L["Provider"]}, {L["Orders"]}, {L["Revenue"]}, {L["PercentageOfTotalRevenue"]}, {L["CountOfUniqueCustomers"]}";
+                // Fields are joined by a comma, matching the row format below.
+                var header = $"{L["Provider"]},{L["Orders"]},{L["Revenue"]},{L["PercentageOfTotalRevenue"]},{L["CountOfUniqueCustomers"]}";
 
-                // Commas inside the formatted currency are replaced with dots so the amount does
-                // not split into extra CSV columns; with a culture writing 1.234,56 this becomes
-                // 1.234.56.
+                // Text fields are quoted so commas inside names or formatted amounts do not split
+                // into extra CSV columns.
                 var rows = ProviderDataList.ProviderGroupedDataViewModels
                     .Select(items =>
-                            $"{items.ProviderName}, {items.ProviderDataViewModels.Count()}, {items.Revenue.Currency(StoreCultureInfo).Replace(",", ".")}, {items.PercentageOfTotalRevenue(ProviderDataList.ProviderGroupedDataViewModels.Sum(i => i.Revenue))}%, {items.UniqueCustomers}")
+                            $"{CsvField(items.ProviderName)},{items.ProviderDataViewModels.Count()},{CsvField(items.Revenue.Currency(StoreCultureInfo))},{CsvField($"{items.PercentageOfTotalRevenue(ProviderDataList.ProviderGroupedDataViewModels.Sum(i => i.Revenue))}%")},{items.UniqueCustomers}")
                     .ToArray();
 
                 // Same naming rule as the Excel export: an empty menu id adds no menu part.
@@ -286,19 +285,31 @@ namespace DalleRio.Web.Components.Store.Reports.RevenuePerProviderReport
 
         public async Task ExportPdfAsync()
         {
-            // Unlike the other exports there is no empty-data check and no try/catch here, so the
-            // current filter is always sent and failures propagate to the caller.
-            var webApiClient = await WebApiClientProvider.GetWebApiClientAsync(OrganisationId);
-            var response = await webApiClient.Stores.Reports.GetProviderReportPdfAsync(ProviderDataList);
-
-            if (response.Success)
+            // Unlike the other exports there is no empty-data check here, so the current filter is
+            // always sent.
+            try
             {
-                // The file name is prefixed with the local date of the browser or server running
-                // this code, not the store's time zone.
-                await JSRuntime.InvokeVoidAsync("downloadFileFromStream",
-                    $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.RevenuePerProviderReport.ExportPDFName"]}",
-                    new DotNetStreamReference(stream: new MemoryStream(response.Content), false));
+                var webApiClient = await WebApiClientProvider.GetWebApiClientAsync(OrganisationId);
+                var response = await webApiClient.Stores.Reports.GetProviderReportPdfAsync(ProviderDataList);
+
+                if (response.Success)
+                {
+                    // The file name is prefixed with the local date of the browser or server running
+                    // this code, not the store's time zone.
+                    await JSRuntime.InvokeVoidAsync("downloadFileFromStream",
+                        $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.RevenuePerProviderReport.ExportPDFName"]}",
+                        new DotNetStreamReference(stream: new MemoryStream(response.Content), false));
+                }
             }
+            catch (Exception ex)
+            {
+                ErrorHandler.ProcessError(ex);
+            }
+        }
+
+        private static string CsvField(string value)
+        {
+            return "\"" + (value ?? string.Empty).Replace("\"", "\"\"") + "\"";
         }
 
         /// <summary>

@@ -166,9 +166,11 @@ namespace DalleRio.Web.Components.Store.Reports.RevenueReport
                     }
                     else
                     {
-                        // Returning here skips the reset below, so IsLoading stays true after a
-                        // failed request; the catch block also leaves it unchanged.
+                        // Returning here skips the reset below, so IsLoading is cleared before
+                        // returning; the catch block clears it as well.
                         Snackbar.Add(L["DalleRio.Web.Components.Store.Reports.GeneralReportCouldntGenerateMessage"], Severity.Error);
+                        IsLoading = false;
+                        await StateHasChangedAsync();
                         return;
                     }
                 }
@@ -177,6 +179,8 @@ namespace DalleRio.Web.Components.Store.Reports.RevenueReport
             }
             catch (Exception ex)
             {
+                IsLoading = false;
+                StateHasChanged();
                 ErrorHandler.ProcessError(ex, ex.Message);
             }
         }
@@ -263,7 +267,7 @@ namespace DalleRio.Web.Components.Store.Reports.RevenueReport
                 // replaced with dots so that a decimal comma does not split one field into two
                 // columns.
                 var values = PerHourDataModelList.Select(items =>
-                               $"{items.DisplayName}, {items.OrderCount}, {items.PercentageOfOrders.ToString("0.##").Replace(",", ".")} %, {items.Revenue.Currency(StoreCultureInfo).Replace(",", ".")}, {items.PercentageOfRevenue.ToString("0.##").Replace(",", ".")} %")
+                               $"{items.DisplayName}, {items.OrderCount}, {items.PercentageOfOrders.ToString("0.##").Replace(",", ".")} %, {items.Revenue.Currency(StoreCultureInfo).Replace(StoreCultureInfo.NumberFormat.CurrencyGroupSeparator, string.Empty).Replace(",", ".")}, {items.PercentageOfRevenue.ToString("0.##").Replace(",", ".")} %")
                                .ToArray();
 
                 // StartDate.Value throws if a date was never set; the catch below routes that to
@@ -282,21 +286,28 @@ namespace DalleRio.Web.Components.Store.Reports.RevenueReport
         }
 
         /// <summary>
-        /// Unlike the Excel and CSV exports, this has no empty-list check and no try/catch; the
-        /// server builds the PDF from the stored range and menu.
+        /// Unlike the Excel and CSV exports, this has no empty-list check; the server builds the
+        /// PDF from the stored range and menu.
         /// </summary>
         public async Task ExportPdfAsync()
         {
             // Null dates are sent as zero ticks, matching InitializeAsync.
-            var exportItself = await (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId)).Stores.Reports.GetAsHourlyPdfAsync(StoreId, StartDate!.GetValueOrDefault().Ticks, EndDate!.GetValueOrDefault().Ticks, StoreCultureInfo.Name, MenuId);
-
-            if (exportItself.Success)
+            try
             {
-                // The file name uses the client's current date rather than the report range, so
-                // two exports on the same day get the same name.
-                await JSRuntime.InvokeVoidAsync("downloadFileFromStream",
-                    $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.RevenueReport.PerHour.ExportPDFName"]}",
-                    new DotNetStreamReference(new MemoryStream(exportItself.Content)));
+                var exportItself = await (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId)).Stores.Reports.GetAsHourlyPdfAsync(StoreId, StartDate!.GetValueOrDefault().Ticks, EndDate!.GetValueOrDefault().Ticks, StoreCultureInfo.Name, MenuId);
+
+                if (exportItself.Success)
+                {
+                    // The file name uses the client's current date rather than the report range, so
+                    // two exports on the same day get the same name.
+                    await JSRuntime.InvokeVoidAsync("downloadFileFromStream",
+                        $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.RevenueReport.PerHour.ExportPDFName"]}",
+                        new DotNetStreamReference(new MemoryStream(exportItself.Content)));
+                }
+            }
+            catch (Exception ex)
+            {
+                ErrorHandler.ProcessError(ex);
             }
         }
 

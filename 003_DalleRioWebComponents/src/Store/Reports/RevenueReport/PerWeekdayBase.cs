@@ -147,8 +147,10 @@ public class PerWeekdayBase: MudComponentBase
                     Snackbar.Add(
                         L["DalleRio.Web.Components.Store.Reports.GeneralReportCouldntGenerateMessage"],
                         Severity.Error);
-                    // Returning here skips resetting IsLoading and the re-render, so the loading
-                    // state stays set after a failed request.
+                    // The loading state is reset and the component re-rendered before returning
+                    // after a failed request.
+                    IsLoading = false;
+                    await StateHasChangedAsync();
                     return;
                 }
             }
@@ -159,6 +161,8 @@ public class PerWeekdayBase: MudComponentBase
         catch (Exception e)
         {
             ErrorHandler.ProcessError(e, e.Message);
+            IsLoading = false;
+            await StateHasChangedAsync();
         }
     }
 
@@ -236,9 +240,10 @@ public class PerWeekdayBase: MudComponentBase
                 $"{L["DalleRio.Web.Components.Store.Reports.RevenueReport.PerWeekday.ExportData.Day"]},{L["DalleRio.Web.Components.Store.Reports.RevenueReport.PerWeekday.ExportData.Orders"]},{L["DalleRio.Web.Components.Store.Reports.RevenueReport.PerWeekday.ExportData.PercentageOfOrders"]},{L["DalleRio.Web.Components.Store.Reports.RevenueReport.PerWeekday.ExportData.Revenue"]},{L["DalleRio.Web.Components.Store.Reports.RevenueReport.PerWeekday.ExportData.PercentageOfRevenue"]}";
         
             // Commas inside numbers are replaced with dots so they are not read as column
-            // separators; the revenue goes through the store currency format first.
+            // separators; the revenue goes through the store currency format first, without its
+            // group separators.
             var items = PerWeekdayDataModelList.Select(items =>
-                                                           $"{items.DisplayName}, {items.OrderCount}, {items.PercentageOfOrders.ToString("0.##").Replace(",", ".")} %, {items.Revenue.Currency(StoreCultureInfo).Replace(",", ".")}, {items.PercentageOfRevenue.ToString("0.##").Replace(",", ".")} %")
+                                                           $"{items.DisplayName}, {items.OrderCount}, {items.PercentageOfOrders.ToString("0.##").Replace(",", ".")} %, {items.Revenue.Currency(StoreCultureInfo).Replace(StoreCultureInfo.NumberFormat.CurrencyGroupSeparator, string.Empty).Replace(",", ".")}, {items.PercentageOfRevenue.ToString("0.##").Replace(",", ".")} %")
                                                .ToArray();
 
             var menuName = MenuId == Guid.Empty ? String.Empty : "_" + MenuName.Replace(" ", "_");
@@ -268,19 +273,25 @@ public class PerWeekdayBase: MudComponentBase
     {
         // The PDF is built on the server from the last loaded date range and menu, not from the
         // rows held here, so it works even before a local list exists.
-        var response = await
-                           (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId))
-                                               .Stores.Reports
-                                               .GetAsWeeklyReportPdfAsync(StoreId,
-                                                                          StartDate.GetValueOrDefault().Ticks,
-                                                                          EndDate.GetValueOrDefault().Ticks,
-                                                                          StoreCultureInfo.Name, MenuId);
-        // A failed PDF request gives no download and no message, and this method has no exception
-        // handler of its own.
-        if (response.Success)
-            await JSRuntime.InvokeVoidAsync("downloadFileFromStream",
-                                            $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.RevenueReport.PerWeekday.ExportPDFName"]}",
-                                            new DotNetStreamReference(stream: new MemoryStream(response.Content), false));
+        try
+        {
+            var response = await
+                               (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId))
+                                                   .Stores.Reports
+                                                   .GetAsWeeklyReportPdfAsync(StoreId,
+                                                                              StartDate.GetValueOrDefault().Ticks,
+                                                                              EndDate.GetValueOrDefault().Ticks,
+                                                                              StoreCultureInfo.Name, MenuId);
+            // A failed PDF request gives no download and no message.
+            if (response.Success)
+                await JSRuntime.InvokeVoidAsync("downloadFileFromStream",
+                                                $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.RevenueReport.PerWeekday.ExportPDFName"]}",
+                                                new DotNetStreamReference(stream: new MemoryStream(response.Content), false));
+        }
+        catch (Exception ex)
+        {
+            ErrorHandler.ProcessError(ex);
+        }
     }
     /// <summary>
     /// Export actions are offered only to users who hold the finance reports export claim.

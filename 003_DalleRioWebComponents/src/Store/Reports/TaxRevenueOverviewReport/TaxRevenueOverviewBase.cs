@@ -171,19 +171,18 @@ public class TaxRevenueOverviewBase : MudComponentBase
 
             var lines = DataList.Select(item =>
                     $"" +
-                    $"{item.Category}, " +
-                    $"{item.TotalAmount.Currency(StoreCultureInfo)}, " +
-                    $"{item.Revenue.Currency(StoreCultureInfo)}, " +
-                    $"{item.Tax.Currency(StoreCultureInfo)}")
+                    $"{CsvField(item.Category)}," +
+                    $"{CsvField(item.TotalAmount.Currency(StoreCultureInfo))}," +
+                    $"{CsvField(item.Revenue.Currency(StoreCultureInfo))}," +
+                    $"{CsvField(item.Tax.Currency(StoreCultureInfo))}")
                 .ToArray();
 
-            // Only the totals row swaps commas for dots, so a culture using a comma decimal
-            // separator writes "12,50" in detail rows but "12.50" in the total. Detail values are
-            // not quoted, so such commas also split cells in the file.
-            lines = lines.Append("Total, " +
-                         $"{DataList.Sum(x => x.TotalAmount).Currency(StoreCultureInfo).Replace(",", ".")}, " +
-                         $"{DataList.Sum(x => x.Revenue).Currency(StoreCultureInfo).Replace(",", ".")}, " +
-                         $"{DataList.Sum(x => x.Tax).Currency(StoreCultureInfo).Replace(",", ".")}")
+            // Detail and total values share the store culture format and are quoted, so commas in
+            // them stay inside their cell.
+            lines = lines.Append("Total," +
+                         $"{CsvField(DataList.Sum(x => x.TotalAmount).Currency(StoreCultureInfo))}," +
+                         $"{CsvField(DataList.Sum(x => x.Revenue).Currency(StoreCultureInfo))}," +
+                         $"{CsvField(DataList.Sum(x => x.Tax).Currency(StoreCultureInfo))}")
                 .ToArray();
 
             var name = $"{StoreName}{L["DalleRio.Web.Components.Store.Reports.TaxRevenueOverviewReport.TaxRevenueOverview.ReportName"]}" +
@@ -198,17 +197,24 @@ public class TaxRevenueOverviewBase : MudComponentBase
         }
     }
     /// <summary>
-    /// Unlike the other exports this has no try/catch and no empty-data check, so a failure
-    /// propagates to the caller; the server builds the PDF from the stored Start, End and MenuId.
+    /// Unlike the other exports this has no empty-data check; the server builds the PDF from the
+    /// stored Start, End and MenuId.
     /// </summary>
     public async Task ExportPdfAsync()
     {
-        var webApiClient = await WebApiClientProvider.GetWebApiClientAsync(OrganisationId);
-        var response = await webApiClient.Stores.Reports.GetTaxRevenueReportAsPdfAsync(StoreId, Start, End, MenuId);
-        // The file name carries the client's current local date, not the report range, and nothing
-        // happens when the request fails.
-        if (response.Success)
-            await JSRuntime.InvokeVoidAsync("downloadFileFromStream", $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.TaxRevenueOverviewReport.TaxRevenueOverview.ExportPDFName"]}", new DotNetStreamReference(new MemoryStream(response.Content)));
+        try
+        {
+            var webApiClient = await WebApiClientProvider.GetWebApiClientAsync(OrganisationId);
+            var response = await webApiClient.Stores.Reports.GetTaxRevenueReportAsPdfAsync(StoreId, Start, End, MenuId);
+            // The file name carries the client's current local date, not the report range, and nothing
+            // happens when the request fails.
+            if (response.Success)
+                await JSRuntime.InvokeVoidAsync("downloadFileFromStream", $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.TaxRevenueOverviewReport.TaxRevenueOverview.ExportPDFName"]}", new DotNetStreamReference(new MemoryStream(response.Content)));
+        }
+        catch (Exception ex)
+        {
+            ErrorHandler.ProcessError(ex);
+        }
     }
 
     /// <summary>
@@ -218,6 +224,8 @@ public class TaxRevenueOverviewBase : MudComponentBase
     {
         return AuthorizationControl(ApplicationClaims.Finance.ReportsExport);
     }
+
+    private static string CsvField(string? value) => $"\"{value?.Replace("\"", "\"\"")}\"";
 
     #endregion
 }
