@@ -14,5 +14,5 @@ public interface IDeliveryBlockActionsApiClient
     /// The fee is found from the zip code together with the street coordinates, both given as
     /// decimals.
     /// </summary>
-    Task<ApiClientResponse<DeliveryFeeModel>> GetDeliveryFee(Guid storeId, string zipCode, decimal streetLatitude, decimal streetLongitute);
+    Task<ApiClientResponse<DeliveryFeeModel>> GetDeliveryFee(Guid storeId, string zipCode, decimal streetLatitude, decimal streetLongitude);
 }
