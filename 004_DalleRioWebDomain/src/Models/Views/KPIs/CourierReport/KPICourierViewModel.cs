@@ -190,9 +190,9 @@ public class KPICourierViewModel
         var timeDiff = (int)((x.CompletedAt - x.EnrouteAt)?.TotalMinutes ?? 0);
         if (timeDiff > 0)
         {
-            return (int)timeDiff;
+            return timeDiff;
         }
 
-        return (int)timeDiff * -1;
+        return timeDiff * -1;
     }) *2;
 }
