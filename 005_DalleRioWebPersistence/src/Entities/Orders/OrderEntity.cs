@@ -111,9 +111,9 @@ namespace DalleRio.Web.Persistence.Entities.Orders
         {
             // A child line's price is multiplied by its parent's quantity. Example: 2 extras under
             // a parent of quantity 3 count as 6.
-            decimal preis = i.Price * i.Quantity * (OrderLines?.FirstOrDefault(x => x.Id == i.ParentId)?.Quantity ?? 1);
+            decimal price = i.Price * i.Quantity * (OrderLines?.FirstOrDefault(x => x.Id == i.ParentId)?.Quantity ?? 1);
             decimal discount = (Discounts?.FirstOrDefault(x => x.OrderLineId == i.Id)?.Discount ?? 0) * i.Quantity * (OrderLines?.FirstOrDefault(x => x.Id == i.ParentId)?.Quantity ?? 1);
-            return TaxCalculator.Calculate(preis - discount, i.TaxPercentage, i.TaxName);
+            return TaxCalculator.Calculate(price - discount, i.TaxPercentage, i.TaxName);
         }
 
         /// <summary>
