@@ -27,8 +27,8 @@ namespace DalleRio.Application.Client.Components.TimeRows
             var closedHourMinute = CalculatorMinute(timeRowModel.ClosedMinute);
             // 100/60, so a minute count becomes a percentage of one hour bucket: 30 minutes gives
             // Convert.ToInt32(50.0) = 50%.
-            var percentMinut = 1.666666666666666666666666666666f;
-            var convertMinut = 0;
+            var percentPerMinute = 1.666666666666666666666666666666f;
+            var minutePercent = 0;
             var line = "right";
             var open = $"{openHourMinute.Hour} {openHourMinute.Minute}";
             var closed = $"{closedHourMinute.Hour} {closedHourMinute.Minute}";
@@ -43,14 +43,14 @@ namespace DalleRio.Application.Client.Components.TimeRows
                     // left: opening at 8:15 gives 100 - 25 = 75%.
                     if (firstTimeHour == openHourMinute.Hour && openHourMinute.Hour != closedHourMinute.Hour)
                     {
-                        convertMinut = Convert.ToInt32(percentMinut * openHourMinute.Minute);
-                        color = $"#{timeRowModel.FrontColor} {100 - convertMinut}%";
+                        minutePercent = Convert.ToInt32(percentPerMinute * openHourMinute.Minute);
+                        color = $"#{timeRowModel.FrontColor} {100 - minutePercent}%";
                     }
                     else if (openHourMinute.Hour == closedHourMinute.Hour && firstTimeHour == closedHourMinute.Hour)
                     {
                         line = "right";
-                        convertMinut = Convert.ToInt32(percentMinut * closedHourMinute.Minute);
-                        color = $"#{timeRowModel.FrontColor} {convertMinut}%";
+                        minutePercent = Convert.ToInt32(percentPerMinute * closedHourMinute.Minute);
+                        color = $"#{timeRowModel.FrontColor} {minutePercent}%";
                     }
                     else if (openHourMinute.Hour < lastTimeHour && closedHourMinute.Hour > lastTimeHour)
                         color = "#" + timeRowModel.FrontColor + " 100%";
@@ -63,8 +63,8 @@ namespace DalleRio.Application.Client.Components.TimeRows
                         else if (firstTimeHour == closedHourMinute.Hour)
                         {
                             line = "right";
-                            convertMinut = Convert.ToInt32(percentMinut * closedHourMinute.Minute);
-                            color = $"#{timeRowModel.FrontColor} {convertMinut}%";
+                            minutePercent = Convert.ToInt32(percentPerMinute * closedHourMinute.Minute);
+                            color = $"#{timeRowModel.FrontColor} {minutePercent}%";
                         }
                     }
                     else if (openHourMinute.Hour < firstTimeHour && closedHourMinute.Hour < firstTimeHour && openHourMinute.Hour != closedHourMinute.Hour)
@@ -79,8 +79,8 @@ namespace DalleRio.Application.Client.Components.TimeRows
                     line = "right";
                     if (firstTimeHour == closedHourMinute.Hour)
                     {
-                        convertMinut = Convert.ToInt32(percentMinut * closedHourMinute.Minute);
-                        color = $"#{timeRowModel.FrontColor} {convertMinut}%";
+                        minutePercent = Convert.ToInt32(percentPerMinute * closedHourMinute.Minute);
+                        color = $"#{timeRowModel.FrontColor} {minutePercent}%";
                     }
                     else if (closedHourMinute.Hour > firstTimeHour)
                         color = "#" + timeRowModel.FrontColor + " 100%";
