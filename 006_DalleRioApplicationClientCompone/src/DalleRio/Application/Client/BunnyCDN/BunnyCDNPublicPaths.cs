@@ -83,7 +83,7 @@ namespace DalleRio.Application.Client.BunnyCDN
             return $"{_cdnBasePublicUrl}organisations/{organisationId}/{subFolder}/{fileName}.{fileExtension}";
         }
 
-        public string PluingIcons(string fileName, string fileExtension = "png")
+        public string PluginIcons(string fileName, string fileExtension = "png")
         {
             return $"{_cdnBasePublicUrl}general/icons/pluginicons{fileName.AddStartWithCharIfDoesNotExist("/")}{fileExtension.AddStartWithCharIfDoesNotExist(".")}";
         }
