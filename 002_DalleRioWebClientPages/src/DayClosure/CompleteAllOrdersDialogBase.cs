@@ -98,8 +98,8 @@ public class CompleteAllOrdersDialogBase : WebPageComponentBase
             var response = await WebApiClient.Stores.Orders.External.Actions.SetStatusAsync(StoreId, externalOrderId, externalOrderStatusTypes);
             if (!response.Success)
             {
-                var aa = JsonConvert.DeserializeObject<dynamic>(response.HttpResponseMessage.Content.ReadAsStringAsync().GetAwaiter().GetResult());
-                Snackbar.Add($"{L["DalleRio.Web.Client.Kitchen.StatusErrorMessage"]} : {aa.Message}", Severity.Error);
+                var errorResponse = JsonConvert.DeserializeObject<dynamic>(response.HttpResponseMessage.Content.ReadAsStringAsync().GetAwaiter().GetResult());
+                Snackbar.Add($"{L["DalleRio.Web.Client.Kitchen.StatusErrorMessage"]} : {errorResponse.Message}", Severity.Error);
             }
             else
             {
