@@ -136,7 +136,7 @@ namespace DalleRio.Web.Client.Pages.Employees.Wallet
                 };
                 // The numpad gets the current balance and the flag from CalculateCashBalanceAsync
                 // so it can show the change held and colour its buttons.
-                var r2 = await DialogService.ForComponent<WalletNumpad.WalletNumpad>()
+                var numpadDialog = await DialogService.ForComponent<WalletNumpad.WalletNumpad>()
                     .WithParameter(i => i.NumpadOptions, new WalletNumpadOptions()
                     {
                         AmountValue = AmountValue,
@@ -146,9 +146,9 @@ namespace DalleRio.Web.Client.Pages.Employees.Wallet
                         Id = Id,
                     }).ShowAsync(string.Empty, dialogOptions);
 
-                if (!r2.Canceled)
+                if (!numpadDialog.Canceled)
                 {
-                    WalletTransactionViewModel viewmodel = r2.Data as WalletTransactionViewModel;
+                    WalletTransactionViewModel viewmodel = numpadDialog.Data as WalletTransactionViewModel;
                     if (viewmodel != null)
                     {
                         // Close means the user confirmed a transaction, so it is saved straight
