@@ -40,7 +40,7 @@ public partial class CourierBase : WebPageComponentBase
 
     public CourierViewModel SelectedCourier { get; set; }
 
-    public Dictionary<Guid, Guid> OrdersToBeUnassinged { get; set; } = new();
+    public Dictionary<Guid, Guid> OrdersToBeUnassigned { get; set; } = new();
 
     private bool _initialized;
 
@@ -338,10 +338,10 @@ public partial class CourierBase : WebPageComponentBase
         // An order removed earlier on this screen is still on the pending-unassign list. Picking
         // it again restores its courier and drops it from that list, so AssignOrder does not
         // unassign it on the server.
-        if (OrdersToBeUnassinged.ContainsKey(order.ExternalOrderId))
+        if (OrdersToBeUnassigned.ContainsKey(order.ExternalOrderId))
         {
-            order.CourierId = OrdersToBeUnassinged[order.ExternalOrderId];
-            OrdersToBeUnassinged.Remove(order.ExternalOrderId);
+            order.CourierId = OrdersToBeUnassigned[order.ExternalOrderId];
+            OrdersToBeUnassigned.Remove(order.ExternalOrderId);
         }
 
         SelectedOrders.Add(order);
@@ -372,7 +372,7 @@ public partial class CourierBase : WebPageComponentBase
         {
             if (order.CourierId is not null)
             {
-                OrdersToBeUnassinged.Add(order.ExternalOrderId, order.CourierId.Value);
+                OrdersToBeUnassigned.Add(order.ExternalOrderId, order.CourierId.Value);
                 order.CourierId = null;
             }
 
@@ -441,7 +441,7 @@ public partial class CourierBase : WebPageComponentBase
                 x.Progressbar = OrderCommonService.GetProgressbarInfo(StoreOrderSettings, x.SalesAreaType, x.EndTime, x.CompletedAt);
                 // An order removed from the selection stays unassigned here until AssignOrder
                 // unassigns it on the server, so it can be picked again but is not re-selected.
-                if (x.CourierId == SelectedCourier.Id && OrdersToBeUnassinged.ContainsKey(x.ExternalOrderId))
+                if (x.CourierId == SelectedCourier.Id && OrdersToBeUnassigned.ContainsKey(x.ExternalOrderId))
                 {
                     x.CourierId = null;
                 }
@@ -530,13 +530,13 @@ public partial class CourierBase : WebPageComponentBase
         // Pending removals are unassigned before the remaining selection is assigned, and only
         // then is the courier set underway. Each step stops on failure. Server changes made by
         // earlier steps stay in place.
-        if (OrdersToBeUnassinged.Any())
+        if (OrdersToBeUnassigned.Any())
         {
             var deassignOrderResult
                 = await WebApiClient.Employees.Actions.DeassignOrder(SelectedCourier.Id,
                     new()
                     {
-                        ExternalOrderIds = OrdersToBeUnassinged.Keys.ToList()
+                        ExternalOrderIds = OrdersToBeUnassigned.Keys.ToList()
                     });
             
             if (!deassignOrderResult.Success)
@@ -548,7 +548,7 @@ public partial class CourierBase : WebPageComponentBase
                 return;
             }
 
-            OrdersToBeUnassinged.Clear();
+            OrdersToBeUnassigned.Clear();
         }
 
         var assignOrderResult = await WebApiClient.Employees.Actions.AssignOrder(
