@@ -144,7 +144,7 @@ public class OrderMapBase : WebPageComponentBase
             {
                 if (!IsUndeliveredOrdersCardExpanded)
                     return string.Empty;
-                return !SelectedOrders.Any<DalleRio.Web.Domain.Models.Views.ExternalOrderListViewModel>() ? "height:calc(var(--mud-content-height) - 36px - 30px - 166px);" : "height:calc(var(--mud-content-height) - 36px - 30px - 38px - 174px);";
+                return !SelectedOrders.Any() ? "height:calc(var(--mud-content-height) - 36px - 30px - 166px);" : "height:calc(var(--mud-content-height) - 36px - 30px - 38px - 174px);";
             }
             return "height:calc((var(--mud-content-height) - 36px - 166px) / 2);";
         }
@@ -158,11 +158,11 @@ public class OrderMapBase : WebPageComponentBase
             {
                 if (!IsSelectedOrdersCardExpanded)
                     return string.Empty;
-                return !SelectedOrders.Any<DalleRio.Web.Domain.Models.Views.ExternalOrderListViewModel>() ? "height:calc(var(--mud-content-height) - 36px - 30px - 166px);" : "height:calc(var(--mud-content-height) - 36px - 30px - 38px - 174px);";
+                return !SelectedOrders.Any() ? "height:calc(var(--mud-content-height) - 36px - 30px - 166px);" : "height:calc(var(--mud-content-height) - 36px - 30px - 38px - 174px);";
             }
             // When both cards are expanded and orders are picked, the selected card loses a
             // further 44px from its half.
-            return !SelectedOrders.Any<DalleRio.Web.Domain.Models.Views.ExternalOrderListViewModel>() ? "height:calc((var(--mud-content-height) - 36px - 166px) / 2);" : "height:calc((var(--mud-content-height) - 36px - 166px) / 2 - 44px);";
+            return !SelectedOrders.Any() ? "height:calc((var(--mud-content-height) - 36px - 166px) / 2);" : "height:calc((var(--mud-content-height) - 36px - 166px) / 2 - 44px);";
         }
     }
 
@@ -261,25 +261,24 @@ public class OrderMapBase : WebPageComponentBase
     {
         bool selectedReassignCourier = false;
 
-        if (order.CourierId.HasValue || SelectedOrders.Any<DalleRio.Web.Domain.Models.Views.ExternalOrderListViewModel>(x => x.OrderId == order.OrderId))
+        if (order.CourierId.HasValue || SelectedOrders.Any(x => x.OrderId == order.OrderId))
         {
             if (!order.CourierId.HasValue)
                 return;
             DialogOptions options = new DialogOptions()
             {
-                CloseButton = new bool?(false),
+                CloseButton = false,
                 DisableBackdropClick = true,
-                MaxWidth = new MaxWidth?(MaxWidth.Medium),
-                CloseOnEscapeKey = new bool?(false)
+                MaxWidth = MaxWidth.Medium,
+                CloseOnEscapeKey = false
             };
 
-            var dialogParameters1 = new DialogParameters();
-            dialogParameters1.Add("CourierName", (object)order.CourierName);
-            dialogParameters1.Add("OrderTicketNumber", (object)order.TicketNumber);
-            var dialogParameters2 = dialogParameters1;
+            var dialogParameters = new DialogParameters();
+            dialogParameters.Add("CourierName", order.CourierName);
+            dialogParameters.Add("OrderTicketNumber", order.TicketNumber);
 
             // Cancelling the dialog leaves the order and its courier unchanged.
-            DialogResult result = await DialogService.Show<AssignedCourierActionsDialog>(string.Empty, dialogParameters2, options).Result;
+            DialogResult result = await DialogService.Show<AssignedCourierActionsDialog>(string.Empty, dialogParameters, options).Result;
 
             if (result.Canceled)
             {
@@ -341,7 +340,7 @@ public class OrderMapBase : WebPageComponentBase
     /// </summary>
     public async Task RemoveSelectedOrder(DalleRio.Web.Domain.Models.Views.ExternalOrderListViewModel order)
     {
-        if (SelectedOrders.Any<DalleRio.Web.Domain.Models.Views.ExternalOrderListViewModel>(x => x.OrderId == order.OrderId))
+        if (SelectedOrders.Any(x => x.OrderId == order.OrderId))
         {
             SelectedOrders.Remove(order);
             await RefMap.RemoveSelected(order.OrderId, "#FF0000");
@@ -407,7 +406,7 @@ public class OrderMapBase : WebPageComponentBase
             DateTime maxPromisedAt =
                 DateTime.UtcNow.AddHours(StoreOrderSettings.OrderVisibilityAndPrintTimeInHours);
             ApiClientResponse<IEnumerable<ExternalOrderListViewModel>> result =
-                await WebApiClient.Stores.Orders.External.GetAsync(StoreId.Value, (Func<IQueryable<ExternalOrder>, IQueryable<ExternalOrder>>)(q => Queryable.Take<ExternalOrder>(Queryable.OrderBy<ExternalOrder, DateTime>(Queryable.Where<ExternalOrder>(q, (i => i.Status < DalleRio.Web.Domain.ExternalOrderStatusTypes.InProgress && i.PromisedAt < maxPromisedAt)), (i => i.PromisedAt)), 200)));
+                await WebApiClient.Stores.Orders.External.GetAsync(StoreId.Value, q => q.Where(i => i.Status < DalleRio.Web.Domain.ExternalOrderStatusTypes.InProgress && i.PromisedAt < maxPromisedAt).OrderBy(i => i.PromisedAt).Take(200));
 
             if (result.Success)
             {
@@ -630,13 +629,13 @@ public class OrderMapBase : WebPageComponentBase
     /// </summary>
     public async Task MapMarkerSelectedByMap(Guid markerId)
     {
-        if (SelectedOrders.Any<DalleRio.Web.Domain.Models.Views.ExternalOrderListViewModel>(x => x.OrderId == markerId))
+        if (SelectedOrders.Any(x => x.OrderId == markerId))
         {
             DalleRio.Web.Domain.Models.Views.ExternalOrderListViewModel order = SelectedOrders.FirstOrDefault(x => x.OrderId == markerId);
 
             await RemoveSelectedOrder(order);
         }
-        else if (FilteredOrders.Any<DalleRio.Web.Domain.Models.Views.ExternalOrderListViewModel>(x => x.OrderId == markerId))
+        else if (FilteredOrders.Any(x => x.OrderId == markerId))
         {
             DalleRio.Web.Domain.Models.Views.ExternalOrderListViewModel order = FilteredOrders.FirstOrDefault(x => x.OrderId == markerId);
 
@@ -651,7 +650,7 @@ public class OrderMapBase : WebPageComponentBase
     {
         _disposed = true;
         _tokenSourceAutoReloadAndRefresh.Cancel();
-        GC.SuppressFinalize((object)this);
+        GC.SuppressFinalize(this);
         base.Dispose();
     }
 
