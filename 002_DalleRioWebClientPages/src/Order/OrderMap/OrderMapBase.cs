@@ -214,13 +214,13 @@ public class OrderMapBase : WebPageComponentBase
                     longitude = _store?.Location?.Lat;
                     if (longitude.HasValue)
                     {
-                        Guid? nullable = new Guid?(_store.Id);
+                        Guid? storeId = _store.Id;
                         longitude = _store.Location.Long;
                         // The map point takes longitude as X and latitude as Y.
                         float x = (float)longitude.Value;
                         longitude = _store.Location.Lat;
                         float y = (float)longitude.Value;
-                        MapMarkerModel markers = new(nullable, new PointF(x, y), BunnyCDNPublicPaths.OpenLayerIcons("store", "png"), "#000000");
+                        MapMarkerModel markers = new(storeId, new PointF(x, y), BunnyCDNPublicPaths.OpenLayerIcons("store", "png"), "#000000");
                         await RefMap.AddStoreMarker(markers);
                     }
                 }
@@ -534,7 +534,7 @@ public class OrderMapBase : WebPageComponentBase
            x.Long != 0M &&
            x.LocationLastUpdated != null &&
            DateTime.UtcNow - x.LocationLastUpdated <= TimeSpan.FromMinutes(5))
-           .Select(x => new MapMarkerModel(new Guid?(x.Id), new PointF((float)x.Long, (float)x.Lat), BunnyCDNPublicPaths.OpenLayerIcons(GetVehicleIconName(x), "png"), x.Color, IsShowCouriers && SelectedCourierId == x.Id, x.MapLabel));
+           .Select(x => new MapMarkerModel(x.Id, new PointF((float)x.Long, (float)x.Lat), BunnyCDNPublicPaths.OpenLayerIcons(GetVehicleIconName(x), "png"), x.Color, IsShowCouriers && SelectedCourierId == x.Id, x.MapLabel));
         
         // When no courier qualifies, the map is left without new courier markers.
         if (courierMarkers.Any())
@@ -593,7 +593,7 @@ public class OrderMapBase : WebPageComponentBase
             SelectedCourierId != Guid.Empty)
                 await RefMap.RemoveSelected(SelectedCourierId.Value);
         
-        SelectedCourierId = new Guid?(id);
+        SelectedCourierId = id;
         
         await RefMap.AddSelected(id);
 
@@ -619,7 +619,7 @@ public class OrderMapBase : WebPageComponentBase
         if (Couriers.FirstOrDefault(x => x.Id == markerId) == null)
             return;
         
-        SelectedCourierId = new Guid?(markerId);
+        SelectedCourierId = markerId;
         await StateHasChangedAsync();
     }
 
@@ -715,7 +715,7 @@ public class OrderMapBase : WebPageComponentBase
             .Where(x => x.OrderLat != 0 && x.OrderLong != 0 && x.Status < DalleRio.Web.Domain.ExternalOrderStatusTypes.InProgress)
             .Where(x => SelectedOrderStatusTypes.Contains(x.Status))
             .Select(x => new MapMarkerModel(
-                Id: new Guid?(x.OrderId),
+                Id: x.OrderId,
                 Point: new PointF((float)x.OrderLong, (float)x.OrderLat),
                 IconPath: BunnyCDNPublicPaths.OpenLayerIcons(
                     x.Status switch
@@ -975,7 +975,7 @@ public class OrderMapBase : WebPageComponentBase
             .Where(x => SelectedOrderStatusTypes.Contains(x.Status))
             .Where(x => routeSolutionViewModel.RouteSolutionOrders.Select(i => i.ExternalOrderId).Contains(x.ExternalOrderId))
             .Select(x => new MapMarkerModel(
-                Id: new Guid?(x.OrderId),
+                Id: x.OrderId,
                 Point: new PointF((float)x.OrderLong, (float)x.OrderLat),
                 IconPath: BunnyCDNPublicPaths.OpenLayerIcons("marker", "png"),
                 ColorHex: "#2A8FEE",
