@@ -187,11 +187,11 @@ public class OrderPaidByInvoiceBase : DalleRio.Application.Client.Components.Mud
 
             // Money values are formatted with the store culture, not the browser's. Each value is
             // quoted and joined with ",".
-            var cvsRows = DataList.Select(items => string.Join(",", CsvField(items.CustomerName), CsvField(items.CompanyName), CsvField(items.OrderAddress), CsvField(items.TotalTax.Currency(StoreCultureInfo)), CsvField(items.OrderAmount.Currency(StoreCultureInfo)), CsvField(items.PaidByInvoice.Currency(StoreCultureInfo)), CsvField(items.Email))).ToArray();
+            var csvRows = DataList.Select(items => string.Join(",", CsvField(items.CustomerName), CsvField(items.CompanyName), CsvField(items.OrderAddress), CsvField(items.TotalTax.Currency(StoreCultureInfo)), CsvField(items.OrderAmount.Currency(StoreCultureInfo)), CsvField(items.PaidByInvoice.Currency(StoreCultureInfo)), CsvField(items.Email))).ToArray();
             
             var fileNameData = $"{StoreName}{L["DalleRio.Web.Components.Store.Reports.OrderPaidByInvoice.ReportName"]}{StartDate}_{EndDate}.csv";
             
-            var fileBytes = ReportExporter.ExportCsvToByteArray(header, cvsRows);
+            var fileBytes = ReportExporter.ExportCsvToByteArray(header, csvRows);
 
             await JSRuntime.InvokeVoidAsync("downloadFileFromStream", fileNameData, new DotNetStreamReference(new MemoryStream(fileBytes)));
         }
