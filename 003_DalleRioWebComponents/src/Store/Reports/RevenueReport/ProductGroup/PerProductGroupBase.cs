@@ -390,11 +390,11 @@ namespace DalleRio.Web.Components.Store.Reports.RevenueReport.ProductGroup
 
 
 
-                var fileBase64 = ReportExporter.ExportCsvToByteArray(headers, values);
+                var fileBytes = ReportExporter.ExportCsvToByteArray(headers, values);
 
                 await JsRuntime.InvokeVoidAsync(
                     "downloadFileFromStream", fileName,
-                    new DotNetStreamReference(stream: new MemoryStream(fileBase64)));
+                    new DotNetStreamReference(stream: new MemoryStream(fileBytes)));
             }
             catch (Exception ex)
             {
