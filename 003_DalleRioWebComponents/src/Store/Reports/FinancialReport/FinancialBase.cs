@@ -438,7 +438,7 @@ public async Task InitializeAsync(Guid storeId, DateTime? startDate, DateTime? e
                                 $"{L["DalleRio.Web.Components.Store.Reports.FinancialReport.ExportCsv.OrderAmount"]}";
                                 
             // There is one line per provider, in the order the server returned the groups.
-            var streamFile = FinancialDataList.GroupedFinancialDataOrders
+            var dataLines = FinancialDataList.GroupedFinancialDataOrders
                 .Select(items => $"{items.ProviderName}," +
                                  $"{items.FinancialDataOrders.Count().ToString()}," +
                                  $"\"{items.FinancialDataOrders.Sum(x => x.AmountExTax).Currency(StoreCultureInfo)}\"," +
@@ -454,7 +454,7 @@ public async Task InitializeAsync(Guid storeId, DateTime? startDate, DateTime? e
             // name.
             var fileName = $"{StoreName}{menuName}{L["DalleRio.Web.Components.Store.Reports.FinancialReport.ExportCsv.ReportName"]}{new DateTime(FinancialDataList.Start).ShortDate(StoreCultureInfo, TimeZoneInfo)}_{new DateTime(FinancialDataList.End).ShortDate(StoreCultureInfo, TimeZoneInfo)}.csv";
 
-            var result = ReportExporter.ExportCsvToByteArray(firstLineData, streamFile);
+            var result = ReportExporter.ExportCsvToByteArray(firstLineData, dataLines);
 
             await JSRuntime.InvokeVoidAsync(
                 "downloadFileFromStream",
