@@ -294,15 +294,15 @@ namespace DalleRio.Web.Components.Store.Reports.RevenueReport
             // Null dates are sent as zero ticks, matching InitializeAsync.
             try
             {
-                var exportItself = await (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId)).Stores.Reports.GetAsHourlyPdfAsync(StoreId, StartDate!.GetValueOrDefault().Ticks, EndDate!.GetValueOrDefault().Ticks, StoreCultureInfo.Name, MenuId);
+                var response = await (await WebApiClientProvider.GetWebApiClientAsync(OrganisationId)).Stores.Reports.GetAsHourlyPdfAsync(StoreId, StartDate!.GetValueOrDefault().Ticks, EndDate!.GetValueOrDefault().Ticks, StoreCultureInfo.Name, MenuId);
 
-                if (exportItself.Success)
+                if (response.Success)
                 {
                     // The file name uses the client's current date rather than the report range, so
                     // two exports on the same day get the same name.
                     await JSRuntime.InvokeVoidAsync("downloadFileFromStream",
                         $"{DateTime.Now:yyyy-MM-dd}-{L["DalleRio.Web.Components.Store.Reports.RevenueReport.PerHour.ExportPDFName"]}",
-                        new DotNetStreamReference(new MemoryStream(exportItself.Content)));
+                        new DotNetStreamReference(new MemoryStream(response.Content)));
                 }
             }
             catch (Exception ex)
