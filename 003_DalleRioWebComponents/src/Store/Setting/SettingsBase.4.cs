@@ -312,13 +312,13 @@ namespace DalleRio.Web.Components.Store.Setting
 				{ "WebApiClient", webApiClient }
 			};
 
-			ConneqtechDialogResult piggyDialogResult = (await DialogService.Show<ConneqtechSetupDialog>(string.Empty, parameters, options).Result).Data as ConneqtechDialogResult;
+			ConneqtechDialogResult conneqtechDialogResult = (await DialogService.Show<ConneqtechSetupDialog>(string.Empty, parameters, options).Result).Data as ConneqtechDialogResult;
 
-			if (piggyDialogResult is not null && piggyDialogResult.ApplicationId.IsNotNullOrEmpty())
+			if (conneqtechDialogResult is not null && conneqtechDialogResult.ApplicationId.IsNotNullOrEmpty())
 			{
-				SettingsModel.ConneqtechSettings.ApplicationId = piggyDialogResult.ApplicationId;
-				SettingsModel.ConneqtechSettings.Username = piggyDialogResult.Username;
-				SettingsModel.ConneqtechSettings.Password = piggyDialogResult.Password;
+				SettingsModel.ConneqtechSettings.ApplicationId = conneqtechDialogResult.ApplicationId;
+				SettingsModel.ConneqtechSettings.Username = conneqtechDialogResult.Username;
+				SettingsModel.ConneqtechSettings.Password = conneqtechDialogResult.Password;
 
 				// This connector persists right away, while the other connectors here only change
 				// SettingsModel.
