@@ -214,18 +214,18 @@ namespace DalleRio.Web.Components.Store.Shifts
             DateTime? shiftEndDate = string.IsNullOrWhiteSpace(updatedShift.EndDate) && string.IsNullOrWhiteSpace(updatedShift.EndTime)
                 ? null
                 : Convert.ToDateTime(updatedShift.EndDate + " " + updatedShift.EndTime, StoreCultureInfo);
-            int ret = shiftEndDate.HasValue ? DateTime.Compare(shiftStartDate, shiftEndDate.Value) : -1;
+            int comparison = shiftEndDate.HasValue ? DateTime.Compare(shiftStartDate, shiftEndDate.Value) : -1;
 
             // Throws if the row's id is not among the loaded shifts.
-            Shift rr = _unchangedShifts.First(x => x.Id == updatedShift.ShiftId);
+            Shift unchangedShift = _unchangedShifts.First(x => x.Id == updatedShift.ShiftId);
 
             // An end equal to or before the start is rejected, and the displayed times go back to
             // the stored values. Dates are not reverted.
-            if (ret == 0 || ret == 1)
+            if (comparison == 0 || comparison == 1)
             {
                 Snackbar.Add(L["DalleRio.Web.Components.Store.Shifts.StartDateCantGreaterThanEndDate"], Severity.Error);
-                updatedShift.StartTime = rr.ShiftStart.ShortTime(StoreCultureInfo, StoreTimeZoneInfo);
-                updatedShift.EndTime = rr.ShiftEnd != null ? rr.ShiftEnd?.ShortTime(StoreCultureInfo, StoreTimeZoneInfo) : null;
+                updatedShift.StartTime = unchangedShift.ShiftStart.ShortTime(StoreCultureInfo, StoreTimeZoneInfo);
+                updatedShift.EndTime = unchangedShift.ShiftEnd != null ? unchangedShift.ShiftEnd?.ShortTime(StoreCultureInfo, StoreTimeZoneInfo) : null;
                 return;
             }
 
@@ -233,23 +233,23 @@ namespace DalleRio.Web.Components.Store.Shifts
             // changed.
             string remark = SelectedEmployee.FirstName + " " + SelectedEmployee.SurName;
 
-            if (updatedShift.StartTime != rr.ShiftStart.ShortTime(StoreCultureInfo, StoreTimeZoneInfo))
+            if (updatedShift.StartTime != unchangedShift.ShiftStart.ShortTime(StoreCultureInfo, StoreTimeZoneInfo))
             {
-                remark += " changed start time from " + rr.ShiftStart.ShortTime(StoreCultureInfo, StoreTimeZoneInfo) + " to " + updatedShift.StartTime;
+                remark += " changed start time from " + unchangedShift.ShiftStart.ShortTime(StoreCultureInfo, StoreTimeZoneInfo) + " to " + updatedShift.StartTime;
             }
 
             // A shift with no stored end compares against null, so any entered end time counts as
             // a change.
-            if (updatedShift.EndTime != (rr.ShiftEnd != null ? rr.ShiftEnd?.ShortTime(StoreCultureInfo, StoreTimeZoneInfo) : null))
+            if (updatedShift.EndTime != (unchangedShift.ShiftEnd != null ? unchangedShift.ShiftEnd?.ShortTime(StoreCultureInfo, StoreTimeZoneInfo) : null))
             {
                 // Adds "and" when the start time also changed, so both edits read as one sentence.
-                if (updatedShift.StartTime != rr.ShiftStart.ShortTime(StoreCultureInfo, StoreTimeZoneInfo))
+                if (updatedShift.StartTime != unchangedShift.ShiftStart.ShortTime(StoreCultureInfo, StoreTimeZoneInfo))
                 {
-                    remark += " and changed end time from " + (rr.ShiftEnd != null ? rr.ShiftEnd?.ShortTime(StoreCultureInfo, StoreTimeZoneInfo) : null) + " to " + updatedShift.EndTime;
+                    remark += " and changed end time from " + (unchangedShift.ShiftEnd != null ? unchangedShift.ShiftEnd?.ShortTime(StoreCultureInfo, StoreTimeZoneInfo) : null) + " to " + updatedShift.EndTime;
                 }
                 else
                 {
-                    remark += " changed end time from " + (rr.ShiftEnd != null ? rr.ShiftEnd?.ShortTime(StoreCultureInfo, StoreTimeZoneInfo) : null) + " to " + updatedShift.EndTime;
+                    remark += " changed end time from " + (unchangedShift.ShiftEnd != null ? unchangedShift.ShiftEnd?.ShortTime(StoreCultureInfo, StoreTimeZoneInfo) : null) + " to " + updatedShift.EndTime;
                 }
             }
 
