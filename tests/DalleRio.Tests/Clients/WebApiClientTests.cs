@@ -7,6 +7,7 @@ using DalleRio.Application.Common.Exceptions;
 using DalleRio.Application.Menu.Components;
 using DalleRio.Application.Menu.Composition;
 using DalleRio.Web.Clients;
+using DalleRio.Web.Domain.Models.Resources.Loyalty.Reservations;
 using DalleRio.Web.Domain.Models.Resources.Menu;
 using Microsoft.Extensions.DependencyInjection;
 
@@ -132,6 +133,18 @@ public class WebApiClientTests
         }
 
         Assert.EndsWith("zipCode=1011AB&streetLatitude=52.37&streetLongitude=4.89", _exchange.Uri);
+    }
+
+    [Fact]
+    public async Task A_points_reservation_is_posted_to_the_customers_point_reservations()
+    {
+        _exchange.Answer(HttpStatusCode.OK, "{}");
+
+        await CreateClient().Loyalty.Customers.PointsReservations.CreateAsync("jan@example.com",
+            new CreateLoyaltyPointsReservationRequest { StoreId = Guid.NewGuid(), Points = 10, Reward = "Pizza" });
+
+        Assert.Equal(HttpMethod.Post, _exchange.Method);
+        Assert.Equal("http://api.test/api/loyalty-customers/jan@example.com/point-reservations", _exchange.Uri);
     }
 
     private class HeaderProvider(int priority, string value) : IDefaultHeaderProvider

@@ -31,8 +31,7 @@ namespace DalleRio.Web.Clients.Loyalty.PointReservations
     }
 
     /// <summary>
-    /// Reservations live under a customer's email; creation goes through the ledgers route rather
-    /// than point-reservations.
+    /// Reservations live under a customer's email.
     /// </summary>
     internal class LoyaltyPointsReservationsApiClient
     : ApiClient, ILoyaltyPointsReservationsApiClient
@@ -56,9 +55,7 @@ namespace DalleRio.Web.Clients.Loyalty.PointReservations
         public async Task<ApiClientResponse<CreateLoyaltyPointsReservationResponse>> CreateAsync(
             string email, CreateLoyaltyPointsReservationRequest createLoyaltyPointsReservationRequest)
         {
-            // Posts to the customer's ledgers collection, which is also where
-            // LoyaltyLedgersApiClient.CreateAsync posts.
-            return await PostAsync<CreateLoyaltyPointsReservationRequest, CreateLoyaltyPointsReservationResponse>($"/api/loyalty-customers/{email}/ledgers", createLoyaltyPointsReservationRequest);
+            return await PostAsync<CreateLoyaltyPointsReservationRequest, CreateLoyaltyPointsReservationResponse>($"/api/loyalty-customers/{email}/point-reservations", createLoyaltyPointsReservationRequest);
         }
     }
 }
