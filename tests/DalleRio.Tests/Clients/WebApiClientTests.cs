@@ -147,6 +147,17 @@ public class WebApiClientTests
         Assert.Equal("http://api.test/api/loyalty-customers/jan@example.com/point-reservations", _exchange.Uri);
     }
 
+    [Fact]
+    public async Task Cancelling_a_points_reservation_posts_the_cancel_action()
+    {
+        _exchange.Answer(HttpStatusCode.OK, "{}");
+        var id = Guid.NewGuid();
+
+        await CreateClient().Loyalty.Customers.PointsReservations.Actions.CancelAsync("jan@example.com", id);
+
+        Assert.Equal($"http://api.test/api/loyalty-customers/jan@example.com/point-reservations/{id}/actions/cancel", _exchange.Uri);
+    }
+
     private class HeaderProvider(int priority, string value) : IDefaultHeaderProvider
     {
         public int Priority => priority;

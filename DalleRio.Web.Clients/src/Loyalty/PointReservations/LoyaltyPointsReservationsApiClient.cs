@@ -8,8 +8,8 @@ using DalleRio.Web.Domain.Models.Resources.Loyalty.Reservations;
 namespace DalleRio.Web.Clients.Loyalty.PointReservations
 {
     /// <summary>
-    /// Acknowledge and cancel both post to the same actions route with no body, so the back end
-    /// cannot tell them apart from the request shown here.
+    /// Reservation actions are posted without a body; the reservation id in the path selects the
+    /// reservation and the last segment names the action.
     /// </summary>
     internal class LoyaltyPointsReservationActionsApiClient
     : ApiClient, ILoyaltyPointsReservationActionsApiClient
@@ -21,12 +21,12 @@ namespace DalleRio.Web.Clients.Loyalty.PointReservations
         public async Task<ApiClientResponse<ConfirmLoyaltyPointsReservationResponse>> AcknowledgeAsync(string email, Guid id)
         {
             // No request body is sent; only the reservation id in the path identifies the target.
-            return await PostAsync<ConfirmLoyaltyPointsReservationResponse>($"/api/loyalty-customers/{email}/point-reservations/{id}/actions");
+            return await PostAsync<ConfirmLoyaltyPointsReservationResponse>($"/api/loyalty-customers/{email}/point-reservations/{id}/actions/acknowledge");
         }
 
         public async Task<ApiClientResponse> CancelAsync(string email, Guid id)
         {
-            return await PostAsync($"/api/loyalty-customers/{email}/point-reservations/{id}/actions");
+            return await PostAsync($"/api/loyalty-customers/{email}/point-reservations/{id}/actions/cancel");
         }
     }
 
