@@ -179,6 +179,19 @@ public class ApplicationDbContextTests
         Assert.Equal("Utrecht", view.StoreLocation.City);
     }
 
+    [Fact]
+    public void A_customer_with_paid_orders_but_no_counted_orders_maps_to_the_marketing_audience()
+    {
+        using var services = CreateInMemoryServices();
+        using var scope = services.CreateScope();
+        var customer = new CustomerEntity { Name = "Jan", ExternalOrders = new List<ExternalOrderEntity> { new() { Order = new OrderEntity { Amount = 20m } } } };
+
+        var view = scope.ServiceProvider.GetRequiredService<IMapper>().Map<CustomerMarketingAudienceTargetingModel>(customer);
+
+        Assert.Equal(20m, view.TotalOrderValue);
+        Assert.Equal(0m, view.AverageOrderValue);
+    }
+
     private class NoClaimsPrincipal : ICurrentClaimsPrincipal
     {
         public ApplicationClaimsPrincipal ClaimsPrincipal => null;

@@ -17,7 +17,7 @@ namespace DalleRio.Web.Persistence.Entities.Orders
             .AfterMap<CustomerPhoneNumberMappingAction>();
 
         void IMapTo<CustomerMarketingAudienceTargetingModel>.MapTo(Profile profile) => profile.CreateMap<CustomerEntity, CustomerMarketingAudienceTargetingModel>()
-            .ForMember(m => m.AverageOrderValue, i => i.MapFrom(o => o.SellingPricePaid == 0 ? decimal.Zero : o.SellingPricePaid / o.OrderCount))
+            .ForMember(m => m.AverageOrderValue, i => i.MapFrom(o => o.OrderCount == 0 ? decimal.Zero : o.SellingPricePaid / o.OrderCount))
             .ForMember(m => m.TotalOrderValue, i => i.MapFrom(o => o.SellingPricePaid));
 
         public StoreEntity Store { get; set; }
