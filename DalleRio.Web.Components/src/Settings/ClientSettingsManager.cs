@@ -103,10 +103,11 @@ public class ClientSettingsManager : IClientSettingsManager, ISettingsManager
             return;
 
         // Settings are loaded before ProfileId changes, so the settings changed event raised by
-        // the load still sees the previous ProfileId.
+        // the load still sees the previous ProfileId; it is raised again once ProfileId is set.
         await LoadProfileSettingsAsync(profileId);
         
         ProfileId = profileId;
+        OnSettingsChanged?.Invoke();
 
         // The routing key includes OrganisationId, so no handler is registered while no
         // organisation is set. Setting the organisation later does not add the missing
@@ -133,6 +134,7 @@ public class ClientSettingsManager : IClientSettingsManager, ISettingsManager
         await LoadProductLineSettingsAsync(productLineId);
         
         ProductLineId = productLineId;
+        OnSettingsChanged?.Invoke();
 
         if (!_signalRMessageTable.ContainsKey(productLineId) && OrganisationId != Guid.Empty)
         {
@@ -156,6 +158,7 @@ public class ClientSettingsManager : IClientSettingsManager, ISettingsManager
         await LoadStoreSettingsAsync(storeId);
         
         StoreId = storeId;
+        OnSettingsChanged?.Invoke();
 
         if (!_signalRMessageTable.ContainsKey(storeId) && OrganisationId != Guid.Empty)
         {

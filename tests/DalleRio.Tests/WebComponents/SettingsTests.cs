@@ -10,6 +10,7 @@ using DalleRio.Application.Common.Options.BunnyCdnOptions;
 using DalleRio.Application.Identity;
 using DalleRio.Web.Domain.Options;
 using DalleRio.Web.Client;
+using DalleRio.Web.Components.Settings;
 using DalleRio.Web.Components.Store.Setting;
 using DalleRio.Web.Components.Store.Setting.Model;
 using Microsoft.AspNetCore.Components;
@@ -118,6 +119,23 @@ public class SettingsTests : BunitContext, IAsyncLifetime
         };
 
         Assert.Empty(new KPISettings.Validator().Validate(kpi).Errors);
+    }
+
+    /// <summary>
+    /// A listener told that the settings changed on a switch of store reads the new store's values
+    /// at the last notice.
+    /// </summary>
+    [Fact]
+    public async Task ASettingsChangeOnAStoreSwitchShowsTheNewStoresValues()
+    {
+        var manager = Services.GetRequiredService<IClientSettingsManager>();
+        await manager.SetOrganisationScopeAsync(_organisationId);
+        var read = new List<int>();
+        manager.OnSettingsChanged += () => read.Add(manager.GetStoreSetting<int>("order_averagedeliverytime"));
+
+        await manager.SetStoreScopeAsync(_storeId);
+
+        Assert.Equal(35, read.Last());
     }
 
     public Task InitializeAsync() => Task.CompletedTask;
