@@ -498,21 +498,21 @@ namespace DalleRio.Web.Client.Pages.DayClosure
             var rule1 = DayClosureOrders.NullAsEnumerable().Any();
             if (rule1)
             {
-                // Warn and Strict both pass without the check. Only other values, such as
-                // None, need the order check to be done.
-                rule1 = StoreSettingsCollection.DayClosureSettings.OrderCompletion is DayClosureOptionTypes.Warn or DayClosureOptionTypes.Strict || OrderCompletionCompleted();
+                // None (not used) and Warn pass without the check. Only Strict needs the
+                // order check to be done.
+                rule1 = StoreSettingsCollection.DayClosureSettings.OrderCompletion is DayClosureOptionTypes.None or DayClosureOptionTypes.Warn || OrderCompletionCompleted();
             }
 
             var rule2 = rule1;
             if (rule2)
             {
-                rule2 = StoreSettingsCollection.DayClosureSettings.ClockingOutEmployees is DayClosureOptionTypes.Warn or DayClosureOptionTypes.Strict || ClockingOutEmployeesCompleted();
+                rule2 = StoreSettingsCollection.DayClosureSettings.ClockingOutEmployees is DayClosureOptionTypes.None or DayClosureOptionTypes.Warn || ClockingOutEmployeesCompleted();
             }
 
             var rule3 = rule2;
             if (rule3)
             {
-                rule3 = StoreSettingsCollection.DayClosureSettings.UseCashStatement is DayClosureOptionTypes.Warn or DayClosureOptionTypes.Strict || UseCashStatementCompleted();
+                rule3 = StoreSettingsCollection.DayClosureSettings.UseCashStatement is DayClosureOptionTypes.None or DayClosureOptionTypes.Warn || UseCashStatementCompleted();
             }
 
             return rule3;

@@ -1,5 +1,10 @@
+using System.Security.Claims;
 using System.Text.Json;
 using Bunit;
+using DalleRio.Application.Authorization.Claims;
+using DalleRio.Application.Client.Authorization;
+using DalleRio.Application.Identity;
+using DalleRio.Web.Domain;
 using DalleRio.Web.Client.Pages.DayClosure;
 using DalleRio.Web.Domain.Enums;
 using Microsoft.Extensions.DependencyInjection;
@@ -76,11 +81,53 @@ public class DayClosurePagesTests : PagesContext
     private string _updated;
 
     /// <summary>
+    /// With completing orders set to Strict, an open order keeps the day closure from being sent.
+    /// </summary>
+    [Fact]
+    public void StrictOrderCompletionHoldsTheClosureWhileAnOrderIsOpen()
+    {
+        var provider = RenderDayClosure(ExternalOrderStatusTypes.New);
+
+        provider.WaitForAssertion(() => Assert.Contains($"* 1 {L["DalleRio.Web.Client.DayClosure.OrdersNotCompleted"]}", provider.Markup));
+        Assert.DoesNotContain(L["DalleRio.Web.Client.DayClosure.ReadyToSend"].Value, provider.Markup);
+    }
+
+    private ExternalOrderStatusTypes? _orderStatus;
+
+    /// <summary>
+    /// The day closure page, completing orders set to Strict, with one unpaid order of 10 in the
+    /// given status.
+    /// </summary>
+    private IRenderedComponent<Microsoft.AspNetCore.Components.IComponent> RenderDayClosure(ExternalOrderStatusTypes orderStatus)
+    {
+        _orderStatus = orderStatus;
+        Services.GetRequiredService<DalleRioAuthenticationService>().SignIn(
+        [
+            new Claim(ApplicationClaimsPrincipal.UserIdClaimType, Guid.NewGuid().ToString()),
+            new Claim(ApplicationClaims.Finance.DayClosure.Type, ApplicationClaims.Finance.DayClosure.Value)
+        ]);
+        return RenderWithDialogs(builder =>
+        {
+            builder.OpenComponent<DayClosure>(0);
+            builder.CloseComponent();
+        });
+    }
+
+    /// <summary>
     /// The store's open statements hold a start amount of 200 (and what _stored adds); a created
     /// statement comes back as sent.
     /// </summary>
     protected override string Answer(HttpMethod method, string path, string body)
     {
+        if (_orderStatus is { } status)
+        {
+            return path == $"/api/stores/{StoreId}/settings" ? $$"""[{"key":"dayclosure_dayclosureconfigured","bool":true},{"key":"dayclosure_ordercompletion","int":{{(int)DayClosureOptionTypes.Strict}}}]"""
+                : path == $"/api/stores/{StoreId}" ? $$"""{"id":"{{StoreId}}","name":"Centre"}"""
+                : path == "/api/sales-channels" ? $$"""[{"id":"{{StoreId}}","name":"Web"}]"""
+                : path == $"/api/stores/{StoreId}/orders/external/dayclosure-orders"
+                    ? $$"""[{"orderId":"{{Guid.NewGuid()}}","externalOrderId":"{{Guid.NewGuid()}}","salesChannelId":"{{StoreId}}","status":{{(int)status}},"amount":10,"payments":[]}]"""
+                    : null;
+        }
         if (path == "/api/shifts/get-open-shifts")
         {
             return $$"""[{"shiftId":"{{Guid.NewGuid()}}","storeId":"{{StoreId}}","employee":{"id":"{{Guid.NewGuid()}}"},"date":"2026-12-13T00:00:00"},{"shiftId":"{{Guid.NewGuid()}}","storeId":"{{StoreId}}","employee":{"id":"{{_second}}"},"date":"2026-12-13T00:00:00"}]""";
