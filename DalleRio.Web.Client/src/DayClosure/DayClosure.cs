@@ -105,11 +105,11 @@ namespace DalleRio.Web.Client.Pages.DayClosure
         private static bool IsOrderNotCompleted(DayClosureOrderListViewModel order) => (int)order.Status < 50;
 
         /// <summary>
-        /// Only orders that are also not completed are counted here. A completed but unpaid order
-        /// appears in neither hint. Example: statuses 10 (unpaid), 10 (paid) and 60 (unpaid) give 2
-        /// not completed and 1 not paid.
+        /// Unpaid orders are counted here whether completed or not; cancelled ones (55) are left out.
+        /// Example: statuses 10 (unpaid), 10 (paid), 50 (unpaid) and 55 (unpaid) give 2 not completed
+        /// and 2 not paid.
         /// </summary>
-        private static bool IsOrderNotPaid(DayClosureOrderListViewModel order) => (int)order.Status < 50 && !order.IsPaid;
+        private static bool IsOrderNotPaid(DayClosureOrderListViewModel order) => (int)order.Status < 55 && !order.IsPaid;
 
         /// <summary>
         /// This card covers paying and completing the open orders: a status badge, the counts of

@@ -468,10 +468,10 @@ namespace DalleRio.Web.Client.Pages.DayClosure
 
         protected bool OrderCompletionCompleted()
         {
-            // The second condition is already covered by the first, so only an order below
-            // Completed fails this check.
+            // An order below Completed fails this check, and so does a completed order that is not
+            // paid; cancelled orders are left out, as in the revenue lists.
             return
-                DayClosureOrders.NullAsEnumerable().None(i => i.Status < ExternalOrderStatusTypes.Completed || (i.Status < ExternalOrderStatusTypes.Completed && !i.IsPaid));
+                DayClosureOrders.NullAsEnumerable().None(i => i.Status < ExternalOrderStatusTypes.Completed || (i.Status < ExternalOrderStatusTypes.Cancelled && !i.IsPaid));
         }
 
         protected bool ClockingOutEmployeesCompleted()

@@ -92,6 +92,20 @@ public class DayClosurePagesTests : PagesContext
         Assert.DoesNotContain(L["DalleRio.Web.Client.DayClosure.ReadyToSend"].Value, provider.Markup);
     }
 
+    /// <summary>
+    /// With completing orders set to Strict, a completed order of 10 with no payments is counted as
+    /// not paid and keeps the day closure from being sent.
+    /// </summary>
+    [Fact]
+    public void StrictOrderCompletionHoldsTheClosureWhileACompletedOrderIsUnpaid()
+    {
+        var provider = RenderDayClosure(ExternalOrderStatusTypes.Completed);
+
+        provider.WaitForAssertion(() => Assert.Contains(provider.FindAll("td"), x => x.TextContent.Trim() == "Web"));
+        Assert.DoesNotContain(L["DalleRio.Web.Client.DayClosure.ReadyToSend"].Value, provider.Markup);
+        Assert.Contains($"* 1 {L["DalleRio.Web.Client.DayClosure.OrdersNotPaid"]}", provider.Markup);
+    }
+
     private ExternalOrderStatusTypes? _orderStatus;
 
     /// <summary>
