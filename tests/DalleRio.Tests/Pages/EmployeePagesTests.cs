@@ -46,6 +46,37 @@ public class EmployeePagesTests : PagesContext
     }
 
     /// <summary>
+    /// Orders paid online count in the wallet's online total: two of 8 and 10 make 18 in 2.
+    /// </summary>
+    [Fact]
+    public async Task TheWalletsOnlineTotalCountsTheOrdersPaidOnline()
+    {
+        var employee = new StoreEmployeeListViewModel
+        {
+            Id = Guid.NewGuid(), FirstName = "Bo", EmployeeType = ApplicationRoleTypes.Cashier, PrimairyRole = ApplicationRoleTypes.Cashier,
+            Wallets =
+            [
+                new() { PaymentType = PaymentTypes.Online, TransactionType = TransactionTypes.PayOrder, Amount = 8 },
+                new() { PaymentType = PaymentTypes.Online, TransactionType = TransactionTypes.PayOrder, Amount = 10 },
+            ]
+        };
+        var provider = RenderWithDialogs();
+        await provider.InvokeAsync(() => Services.GetRequiredService<IDialogService>().ShowAsync<Wallet>("", new DialogParameters
+        {
+            { nameof(Wallet.Id), employee.Id },
+            { nameof(Wallet.FilteredEmployees), new[] { employee } },
+            { nameof(Wallet.IsActive), true },
+        }));
+
+        provider.WaitForAssertion(() =>
+        {
+            var online = provider.FindAll("tr").Single(r => r.TextContent.Contains(L["Online"]));
+            Assert.Contains("18", online.TextContent);
+            Assert.EndsWith("2", online.TextContent.Trim());
+        });
+    }
+
+    /// <summary>
     /// The employee list shows the store's active employees of the listed roles: inactive employees
     /// and other roles stay off it.
     /// </summary>

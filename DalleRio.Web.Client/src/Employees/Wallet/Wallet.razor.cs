@@ -256,13 +256,12 @@ namespace DalleRio.Web.Client.Pages.Employees.Wallet
             CashAmount = CashBalanceValue;
             CashCount = cashDeposits.Count() + cashWithdraws.Count();
 
-            // Card takes only deposit-type entries, while online takes only non-deposit types; the
-            // two totals are filtered in opposite ways.
+            // Card and online take only deposit-type entries, the order payments taken in.
             var cardDeposits = wallets.Where(x => x.PaymentType == PaymentTypes.Card && depositTypes.Contains(x.TransactionType));
             CardAmount = cardDeposits.Sum(x => x.Amount);
             CardCount = cardDeposits.Count();
 
-            var onlineTransactions = wallets.Where(x => x.PaymentType == PaymentTypes.Online && !depositTypes.Contains(x.TransactionType));
+            var onlineTransactions = wallets.Where(x => x.PaymentType == PaymentTypes.Online && depositTypes.Contains(x.TransactionType));
             OnlineAmount = onlineTransactions.Sum(x => x.Amount);
             OnlineCount = onlineTransactions.Count();
 
