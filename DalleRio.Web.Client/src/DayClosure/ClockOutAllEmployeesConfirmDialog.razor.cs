@@ -69,8 +69,8 @@ public class ClockOutAllEmployeesConfirmDialogBase : WebPageComponentBase
         var shiftModel = (await WebApiClient.Employees.Shift.GetShiftsById(context.EmployeeId, q => q.Where(x => x.Id == context.ShiftId))).Content.FirstOrDefault();
 
         // Start must be strictly before end, so equal values are rejected too. The check reads
-        // StartDate and EndDate, while the values written below come from StartTime and EndTime.
-        if (DateTime.Compare(context.StartDate, context.EndDate) >= 0)
+        // StartTime and EndTime, the values written below.
+        if (DateTime.Compare(context.StartTime, context.EndTime) >= 0)
         {
             Snackbar.Add(L["DalleRio.Web.Client.DayClosure.ClockOutAllEmployees.EndDateGreaterThanStartDate"], Severity.Error);
             return;

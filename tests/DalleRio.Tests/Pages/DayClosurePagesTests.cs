@@ -81,6 +81,32 @@ public class DayClosurePagesTests : PagesContext
     private string _updated;
 
     /// <summary>
+    /// Among the worked shifts, an end time of 07:00 typed on a shift of 08:00 to 16:00 is refused,
+    /// and the shift is not updated.
+    /// </summary>
+    [Fact]
+    public async Task AWorkedShiftIsNotSetToEndBeforeItStarts()
+    {
+        var provider = RenderWithDialogs();
+        await provider.InvokeAsync(() => Services.GetRequiredService<IDialogService>().ShowAsync<ClockOutAllEmployeesConfirmDialog>("", new DialogParameters
+        {
+            { nameof(ClockOutAllEmployeesConfirmDialog.StoreId), StoreId },
+            { nameof(ClockOutAllEmployeesConfirmDialog.StoreTimeZoneInfo), TimeZoneInfo.Utc }
+        }));
+
+        provider.WaitForAssertion(() => provider.FindAll("tbody tr button")[0].Click());
+        provider.WaitForAssertion(() => provider.FindAll("tbody tr")[1].Click());
+        provider.WaitForAssertion(() => provider.FindAll("input[type=time]")[1].Input("07:00"));
+        provider.FindAll("input[type=time]")[1].KeyUp("Enter");
+
+        provider.WaitForAssertion(() => Assert.Contains(Services.GetRequiredService<ISnackbar>().ShownSnackbars,
+            x => x.Message == L["DalleRio.Web.Client.DayClosure.ClockOutAllEmployees.EndDateGreaterThanStartDate"]));
+        Assert.Null(_updated);
+    }
+
+    private readonly Guid _shift = Guid.NewGuid();
+
+    /// <summary>
     /// With completing orders set to Strict, an open order keeps the day closure from being sent.
     /// </summary>
     [Fact]
@@ -145,6 +171,14 @@ public class DayClosurePagesTests : PagesContext
         if (path == "/api/shifts/get-open-shifts")
         {
             return $$"""[{"shiftId":"{{Guid.NewGuid()}}","storeId":"{{StoreId}}","employee":{"id":"{{Guid.NewGuid()}}"},"date":"2026-12-13T00:00:00"},{"shiftId":"{{Guid.NewGuid()}}","storeId":"{{StoreId}}","employee":{"id":"{{_second}}"},"date":"2026-12-13T00:00:00"}]""";
+        }
+        if (path == "/api/shifts/store-shifts")
+        {
+            return $$"""[{"shiftId":"{{_shift}}","storeId":"{{StoreId}}","employeeId":"{{_second}}","startDate":"2026-12-13T08:00:00Z","endDate":"2026-12-13T16:00:00Z","startTime":"2026-12-13T08:00:00Z","endTime":"2026-12-13T16:00:00Z","hours":8}]""";
+        }
+        if (path.EndsWith("/shiftsById"))
+        {
+            return $$"""[{"id":"{{_shift}}","employeeId":"{{_second}}","shiftStart":"2026-12-13T08:00:00Z","shiftEnd":"2026-12-13T16:00:00Z"}]""";
         }
         if (path.EndsWith("/shift"))
         {
