@@ -468,10 +468,10 @@ namespace DalleRio.Web.Client.Pages.DayClosure
 
         protected bool OrderCompletionCompleted()
         {
-            // The second condition is already covered by the first, so only an order below
-            // Completed fails this check.
+            // An order below Completed fails this check, and so does a completed order that is not
+            // paid; cancelled orders are left out, as in the revenue lists.
             return
-                DayClosureOrders.NullAsEnumerable().None(i => i.Status < ExternalOrderStatusTypes.Completed || (i.Status < ExternalOrderStatusTypes.Completed && !i.IsPaid));
+                DayClosureOrders.NullAsEnumerable().None(i => i.Status < ExternalOrderStatusTypes.Completed || (i.Status < ExternalOrderStatusTypes.Cancelled && !i.IsPaid));
         }
 
         protected bool ClockingOutEmployeesCompleted()
@@ -498,21 +498,21 @@ namespace DalleRio.Web.Client.Pages.DayClosure
             var rule1 = DayClosureOrders.NullAsEnumerable().Any();
             if (rule1)
             {
-                // Warn and Strict both pass without the check. Only other values, such as
-                // None, need the order check to be done.
-                rule1 = StoreSettingsCollection.DayClosureSettings.OrderCompletion is DayClosureOptionTypes.Warn or DayClosureOptionTypes.Strict || OrderCompletionCompleted();
+                // None (not used) and Warn pass without the check. Only Strict needs the
+                // order check to be done.
+                rule1 = StoreSettingsCollection.DayClosureSettings.OrderCompletion is DayClosureOptionTypes.None or DayClosureOptionTypes.Warn || OrderCompletionCompleted();
             }
 
             var rule2 = rule1;
             if (rule2)
             {
-                rule2 = StoreSettingsCollection.DayClosureSettings.ClockingOutEmployees is DayClosureOptionTypes.Warn or DayClosureOptionTypes.Strict || ClockingOutEmployeesCompleted();
+                rule2 = StoreSettingsCollection.DayClosureSettings.ClockingOutEmployees is DayClosureOptionTypes.None or DayClosureOptionTypes.Warn || ClockingOutEmployeesCompleted();
             }
 
             var rule3 = rule2;
             if (rule3)
             {
-                rule3 = StoreSettingsCollection.DayClosureSettings.UseCashStatement is DayClosureOptionTypes.Warn or DayClosureOptionTypes.Strict || UseCashStatementCompleted();
+                rule3 = StoreSettingsCollection.DayClosureSettings.UseCashStatement is DayClosureOptionTypes.None or DayClosureOptionTypes.Warn || UseCashStatementCompleted();
             }
 
             return rule3;

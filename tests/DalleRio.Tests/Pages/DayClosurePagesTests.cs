@@ -1,5 +1,10 @@
+using System.Security.Claims;
 using System.Text.Json;
 using Bunit;
+using DalleRio.Application.Authorization.Claims;
+using DalleRio.Application.Client.Authorization;
+using DalleRio.Application.Identity;
+using DalleRio.Web.Domain;
 using DalleRio.Web.Client.Pages.DayClosure;
 using DalleRio.Web.Domain.Enums;
 using Microsoft.Extensions.DependencyInjection;
@@ -76,14 +81,104 @@ public class DayClosurePagesTests : PagesContext
     private string _updated;
 
     /// <summary>
+    /// Among the worked shifts, an end time of 07:00 typed on a shift of 08:00 to 16:00 is refused,
+    /// and the shift is not updated.
+    /// </summary>
+    [Fact]
+    public async Task AWorkedShiftIsNotSetToEndBeforeItStarts()
+    {
+        var provider = RenderWithDialogs();
+        await provider.InvokeAsync(() => Services.GetRequiredService<IDialogService>().ShowAsync<ClockOutAllEmployeesConfirmDialog>("", new DialogParameters
+        {
+            { nameof(ClockOutAllEmployeesConfirmDialog.StoreId), StoreId },
+            { nameof(ClockOutAllEmployeesConfirmDialog.StoreTimeZoneInfo), TimeZoneInfo.Utc }
+        }));
+
+        provider.WaitForAssertion(() => provider.FindAll("tbody tr button")[0].Click());
+        provider.WaitForAssertion(() => provider.FindAll("tbody tr")[1].Click());
+        provider.WaitForAssertion(() => provider.FindAll("input[type=time]")[1].Input("07:00"));
+        provider.FindAll("input[type=time]")[1].KeyUp("Enter");
+
+        provider.WaitForAssertion(() => Assert.Contains(Services.GetRequiredService<ISnackbar>().ShownSnackbars,
+            x => x.Message == L["DalleRio.Web.Client.DayClosure.ClockOutAllEmployees.EndDateGreaterThanStartDate"]));
+        Assert.Null(_updated);
+    }
+
+    private readonly Guid _shift = Guid.NewGuid();
+
+    /// <summary>
+    /// With completing orders set to Strict, an open order keeps the day closure from being sent.
+    /// </summary>
+    [Fact]
+    public void StrictOrderCompletionHoldsTheClosureWhileAnOrderIsOpen()
+    {
+        var provider = RenderDayClosure(ExternalOrderStatusTypes.New);
+
+        provider.WaitForAssertion(() => Assert.Contains($"* 1 {L["DalleRio.Web.Client.DayClosure.OrdersNotCompleted"]}", provider.Markup));
+        Assert.DoesNotContain(L["DalleRio.Web.Client.DayClosure.ReadyToSend"].Value, provider.Markup);
+    }
+
+    /// <summary>
+    /// With completing orders set to Strict, a completed order of 10 with no payments is counted as
+    /// not paid and keeps the day closure from being sent.
+    /// </summary>
+    [Fact]
+    public void StrictOrderCompletionHoldsTheClosureWhileACompletedOrderIsUnpaid()
+    {
+        var provider = RenderDayClosure(ExternalOrderStatusTypes.Completed);
+
+        provider.WaitForAssertion(() => Assert.Contains(provider.FindAll("td"), x => x.TextContent.Trim() == "Web"));
+        Assert.DoesNotContain(L["DalleRio.Web.Client.DayClosure.ReadyToSend"].Value, provider.Markup);
+        Assert.Contains($"* 1 {L["DalleRio.Web.Client.DayClosure.OrdersNotPaid"]}", provider.Markup);
+    }
+
+    private ExternalOrderStatusTypes? _orderStatus;
+
+    /// <summary>
+    /// The day closure page, completing orders set to Strict, with one unpaid order of 10 in the
+    /// given status.
+    /// </summary>
+    private IRenderedComponent<Microsoft.AspNetCore.Components.IComponent> RenderDayClosure(ExternalOrderStatusTypes orderStatus)
+    {
+        _orderStatus = orderStatus;
+        Services.GetRequiredService<DalleRioAuthenticationService>().SignIn(
+        [
+            new Claim(ApplicationClaimsPrincipal.UserIdClaimType, Guid.NewGuid().ToString()),
+            new Claim(ApplicationClaims.Finance.DayClosure.Type, ApplicationClaims.Finance.DayClosure.Value)
+        ]);
+        return RenderWithDialogs(builder =>
+        {
+            builder.OpenComponent<DayClosure>(0);
+            builder.CloseComponent();
+        });
+    }
+
+    /// <summary>
     /// The store's open statements hold a start amount of 200 (and what _stored adds); a created
     /// statement comes back as sent.
     /// </summary>
     protected override string Answer(HttpMethod method, string path, string body)
     {
+        if (_orderStatus is { } status)
+        {
+            return path == $"/api/stores/{StoreId}/settings" ? $$"""[{"key":"dayclosure_dayclosureconfigured","bool":true},{"key":"dayclosure_ordercompletion","int":{{(int)DayClosureOptionTypes.Strict}}}]"""
+                : path == $"/api/stores/{StoreId}" ? $$"""{"id":"{{StoreId}}","name":"Centre"}"""
+                : path == "/api/sales-channels" ? $$"""[{"id":"{{StoreId}}","name":"Web"}]"""
+                : path == $"/api/stores/{StoreId}/orders/external/dayclosure-orders"
+                    ? $$"""[{"orderId":"{{Guid.NewGuid()}}","externalOrderId":"{{Guid.NewGuid()}}","salesChannelId":"{{StoreId}}","status":{{(int)status}},"amount":10,"payments":[]}]"""
+                    : null;
+        }
         if (path == "/api/shifts/get-open-shifts")
         {
             return $$"""[{"shiftId":"{{Guid.NewGuid()}}","storeId":"{{StoreId}}","employee":{"id":"{{Guid.NewGuid()}}"},"date":"2026-12-13T00:00:00"},{"shiftId":"{{Guid.NewGuid()}}","storeId":"{{StoreId}}","employee":{"id":"{{_second}}"},"date":"2026-12-13T00:00:00"}]""";
+        }
+        if (path == "/api/shifts/store-shifts")
+        {
+            return $$"""[{"shiftId":"{{_shift}}","storeId":"{{StoreId}}","employeeId":"{{_second}}","startDate":"2026-12-13T08:00:00Z","endDate":"2026-12-13T16:00:00Z","startTime":"2026-12-13T08:00:00Z","endTime":"2026-12-13T16:00:00Z","hours":8}]""";
+        }
+        if (path.EndsWith("/shiftsById"))
+        {
+            return $$"""[{"id":"{{_shift}}","employeeId":"{{_second}}","shiftStart":"2026-12-13T08:00:00Z","shiftEnd":"2026-12-13T16:00:00Z"}]""";
         }
         if (path.EndsWith("/shift"))
         {
