@@ -1,5 +1,6 @@
 using Bunit;
 using DalleRio.Web.Client.Pages.Vehicle;
+using StoreVehicles = DalleRio.Web.Components.Store.Vehicle.Vehicles;
 
 namespace DalleRio.Tests.Pages;
 
@@ -21,9 +22,58 @@ public class VehiclePagesTests : PagesContext
         Assert.DoesNotContain("Scooter 2", provider.Markup);
     }
 
-    protected override string Answer(HttpMethod method, string path, string body) =>
-        path == $"/api/stores/{StoreId}" ? "{}"
-        : path == $"/api/stores/{StoreId}/vehicles"
-            ? $$"""[{"id":"{{Guid.NewGuid()}}","storeId":"{{StoreId}}","name":"Cargo bike 1","active":true},{"id":"{{Guid.NewGuid()}}","storeId":"{{StoreId}}","name":"Scooter 2","active":false}]"""
-            : null;
+    /// <summary>
+    /// A courier on shift who keeps the cash is not clocked out, and so gets no second shift on the
+    /// vehicle.
+    /// </summary>
+    [Fact]
+    public void ACourierWhoKeepsTheCashGetsNoSecondShift()
+    {
+        _employees = $$"""[{"id":"{{_courierId}}","firstName":"Bo","surName":"Ride","isActive":true,"shifts":[{"id":"{{Guid.NewGuid()}}","shiftStart":"2026-12-13T08:00:00Z"}],"wallets":[{"transactionType":0,"amount":20}]}]""";
+        var provider = RenderVehicles();
+
+        Click(provider, L["DalleRio.Web.Client.Pages.Vehicle.Vehicles.Assign"]);
+        provider.WaitForAssertion(() => provider.Find(".mud-dialog .printer-button").Click());
+        Click(provider, L["Confirm"]);
+        Click(provider, L["No"]);
+
+        provider.WaitForAssertion(() => Assert.True(_vehicleLoads >= 2));
+        Assert.DoesNotContain($"/api/employees/{_courierId}/actions/clock-in", _posted);
+    }
+
+    private readonly Guid _vehicleId = Guid.NewGuid();
+    private readonly Guid _courierId = Guid.NewGuid();
+    private readonly List<string> _posted = new();
+    private string _employees;
+    private int _vehicleLoads;
+
+    private IRenderedComponent<Microsoft.AspNetCore.Components.IComponent> RenderVehicles() => RenderWithDialogs(builder =>
+    {
+        builder.OpenComponent<StoreVehicles>(0);
+        builder.AddAttribute(1, nameof(StoreVehicles.StoreId), StoreId);
+        builder.AddAttribute(2, nameof(StoreVehicles.OrganisationId), Guid.NewGuid());
+        builder.AddAttribute(3, nameof(StoreVehicles.LoggedInEmployeeId), (Guid?)Guid.NewGuid());
+        builder.CloseComponent();
+    });
+
+    protected override string Answer(HttpMethod method, string path, string body)
+    {
+        if (method == HttpMethod.Post)
+        {
+            lock (_posted)
+            {
+                _posted.Add(path);
+            }
+        }
+        if (_employees is not null && path == $"/api/stores/{StoreId}/vehicles")
+        {
+            Interlocked.Increment(ref _vehicleLoads);
+            return $$"""[{"id":"{{_vehicleId}}","storeId":"{{StoreId}}","name":"Scooter 7","type":2,"active":true}]""";
+        }
+        return path == $"/api/stores/{StoreId}" ? "{}"
+            : path == $"/api/stores/{StoreId}/employees" || path == $"/api/stores/{StoreId}/employees/available-couriers" ? _employees
+            : path == $"/api/stores/{StoreId}/vehicles"
+                ? $$"""[{"id":"{{Guid.NewGuid()}}","storeId":"{{StoreId}}","name":"Cargo bike 1","active":true},{"id":"{{Guid.NewGuid()}}","storeId":"{{StoreId}}","name":"Scooter 2","active":false}]"""
+                : null;
+    }
 }

@@ -413,9 +413,12 @@ namespace DalleRio.Web.Components.Store.Vehicle
                         return;
                     }
                     // A courier already on shift is moved without asking. The shift is closed
-                    // first and then reopened on this vehicle. ClockIn must follow ClockOut.
-                    await ClockOut(selectedEmployee);
-                    await ClockIn(selectedEmployee, vehicle.Id);
+                    // first and then reopened on this vehicle. ClockIn must follow ClockOut, and
+                    // runs only when the old shift was closed.
+                    if (await ClockOut(selectedEmployee))
+                    {
+                        await ClockIn(selectedEmployee, vehicle.Id);
+                    }
                     await RefreshAsync();
                 }
 
@@ -456,12 +459,13 @@ namespace DalleRio.Web.Components.Store.Vehicle
             Snackbar.Add(L["DalleRio.Web.Client.Pages.Vehicle.Vehicles.EmployeeRegisteredNotFound"], Severity.Error);
         }
 
-        private async Task ClockOut(StoreEmployeeListViewModel employee)
+        private async Task<bool> ClockOut(StoreEmployeeListViewModel employee)
         {
             if (CurrentClaimsPrincipal.ClaimsPrincipal.HasClaim(ApplicationClaims.System.User.IsDalleRioEmployee))
             {
-                return;
+                return false;
             }
+            var clockedOut = false;
             try
             {
                 var clockOutModel = new ClockOutViewModel
@@ -509,13 +513,13 @@ namespace DalleRio.Web.Components.Store.Vehicle
                                                             .WalletLedger
                                                             .CreateAsync(StoreId, employee.Id, walletLedger);
 
-                                await ClockOutCall(employee.Id, clockOutModel, employee.EmployeeNumber);
+                                clockedOut = await ClockOutCall(employee.Id, clockOutModel, employee.EmployeeNumber);
                             }
                         
                     }
                     else
                     {
-                        await ClockOutCall(employee.Id, clockOutModel, employee.EmployeeNumber);
+                        clockedOut = await ClockOutCall(employee.Id, clockOutModel, employee.EmployeeNumber);
                     }
                     // The flag is cleared after either clock-out path. When no logged-in employee
                     // is found, the method returns without touching it.
@@ -524,7 +528,7 @@ namespace DalleRio.Web.Components.Store.Vehicle
                 else
                 {
                     Snackbar.Add(L["DalleRio.Web.Client.Pages.Vehicle.Vehicles.EmployeeRegisteredNotFound"], Severity.Error);
-                    return;
+                    return false;
                 }
 
 
@@ -536,6 +540,7 @@ namespace DalleRio.Web.Components.Store.Vehicle
                 ErrorHandler.ProcessError(e);
             }
 
+            return clockedOut;
         }
 
         async Task ClockInCall(Guid employeeId, ClockInViewModel clockInModel, string employeeNumber)
@@ -587,7 +592,7 @@ namespace DalleRio.Web.Components.Store.Vehicle
             }
         }
 
-        async Task ClockOutCall(Guid employeeId,  ClockOutViewModel clockOutModel, string employeeNumber)
+        async Task<bool> ClockOutCall(Guid employeeId,  ClockOutViewModel clockOutModel, string employeeNumber)
         {
             try
             {
@@ -599,7 +604,7 @@ namespace DalleRio.Web.Components.Store.Vehicle
 
                     if (prinoraResponse.ResultType == PrinoraResponseResultTypes.Success)
                     {
-                        return;
+                        return true;
                     }
                 }
 
@@ -621,12 +626,14 @@ namespace DalleRio.Web.Components.Store.Vehicle
                 ButtonProcessDict[employeeId] = false;
                 await StateHasChangedAsync();
                 await RefreshAsync();
+                return response.Success;
             }
             catch(Exception ex)
             {
                 ButtonProcessDict[employeeId] = false;
                 await StateHasChangedAsync();
                 ErrorHandler.ProcessError(ex);
+                return false;
             }
         }
 
@@ -673,12 +680,14 @@ namespace DalleRio.Web.Components.Store.Vehicle
                         , parameters2, options2);
 
                 // Both answers end the current shift. No (Canceled) starts a new shift right away
-                // with no vehicle, so the courier stays clocked in. Yes leaves the courier clocked
-                // out.
+                // with no vehicle once the old one is closed, so the courier stays clocked in. Yes
+                // leaves the courier clocked out.
                 if ((await dialog2.Result).Canceled)
                 {
-                    await ClockOut(employee);
-                    await ClockIn(employee, null);
+                    if (await ClockOut(employee))
+                    {
+                        await ClockIn(employee, null);
+                    }
                     await RefreshAsync();
                     return;
                 }
