@@ -41,6 +41,27 @@ public class VehiclePagesTests : PagesContext
         Assert.DoesNotContain($"/api/employees/{_courierId}/actions/clock-in", _posted);
     }
 
+    /// <summary>
+    /// Unassigning a vehicle clocks out the courier whose open shift is on it, not one who drove it
+    /// on an earlier shift.
+    /// </summary>
+    [Fact]
+    public void UnassigningAVehicleClocksOutTheCourierOnIt()
+    {
+        var earlierDriver = Guid.NewGuid();
+        _employees = $$"""
+            [{"id":"{{earlierDriver}}","firstName":"Al","surName":"Early","isActive":true,"shifts":[{"id":"{{Guid.NewGuid()}}","shiftStart":"2026-12-13T08:00:00Z"},{"id":"{{Guid.NewGuid()}}","vehicleId":"{{_vehicleId}}","shiftStart":"2026-12-12T08:00:00Z","shiftEnd":"2026-12-12T16:00:00Z"}]},
+             {"id":"{{_courierId}}","firstName":"Bo","surName":"Ride","isActive":true,"shifts":[{"id":"{{Guid.NewGuid()}}","vehicleId":"{{_vehicleId}}","shiftStart":"2026-12-13T09:00:00Z"}]}]
+            """;
+        var provider = RenderVehicles();
+
+        Click(provider, L["DalleRio.Web.Client.Pages.Vehicle.Vehicles.UnAssigned"]);
+        Click(provider, L["Yes"]);
+
+        provider.WaitForAssertion(() => Assert.Contains(_posted, p => p.EndsWith("/actions/clock-out")));
+        Assert.Equal([$"/api/employees/{_courierId}/actions/clock-out"], _posted);
+    }
+
     private readonly Guid _vehicleId = Guid.NewGuid();
     private readonly Guid _courierId = Guid.NewGuid();
     private readonly List<string> _posted = new();

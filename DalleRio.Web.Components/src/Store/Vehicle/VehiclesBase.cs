@@ -665,9 +665,9 @@ namespace DalleRio.Web.Components.Store.Vehicle
         {
             try
             {
-                // Employees holds only active couriers on shift, so this finds the first of them
-                // with any shift on this vehicle.
-                var employee = Employees.FirstOrDefault(x => x.IsOnShift() && x.Shifts.Any(s => s.VehicleId == vehicle.Id));
+                // Employees holds only active couriers on shift, so this finds the one whose open
+                // shift is on this vehicle.
+                var employee = Employees.FirstOrDefault(x => x.IsOnShift() && x.Shifts.Any(s => !s.ShiftEnd.HasValue && s.VehicleId == vehicle.Id));
 
                 var options2 = new DialogOptions { CloseButton = false, CloseOnEscapeKey = false, DisableBackdropClick = true };
 
