@@ -1,6 +1,10 @@
 using Bunit;
 using DalleRio.Web.Client.Pages.Vehicle;
+using Microsoft.Extensions.DependencyInjection;
+using MudBlazor;
 using StoreVehicles = DalleRio.Web.Components.Store.Vehicle.Vehicles;
+using VehicleDialog = DalleRio.Web.Components.Store.Vehicle.Vehicle;
+using VehicleModel = DalleRio.Web.Domain.Models.Resources.Vehicle;
 
 namespace DalleRio.Tests.Pages;
 
@@ -20,6 +24,28 @@ public class VehiclePagesTests : PagesContext
 
         provider.WaitForAssertion(() => Assert.Contains("Cargo bike 1", provider.Markup));
         Assert.DoesNotContain("Scooter 2", provider.Markup);
+    }
+
+    /// <summary>
+    /// Cancelling an edit in the vehicle's details puts back what the vehicle held, in the form and
+    /// in the list the details were opened from.
+    /// </summary>
+    [Fact]
+    public async Task CancellingAnEditPutsTheVehicleBack()
+    {
+        var vehicles = new List<VehicleModel> { new() { Id = Guid.NewGuid(), StoreId = StoreId, Name = "Cargo bike 1", Active = true } };
+        var provider = RenderWithDialogs();
+        await provider.InvokeAsync(() => Services.GetRequiredService<IDialogService>().Show<VehicleDialog>(string.Empty, new DialogParameters
+        {
+            { "VehicleId", vehicles[0].Id }, { "Vehicles", vehicles }, { "StoreId", StoreId }, { "OrganisationId", Guid.NewGuid() }
+        }));
+
+        Click(provider, L["DalleRio.Web.Client.Pages.Vehicle.Vehicle.Edit"]);
+        provider.WaitForAssertion(() => provider.FindAll("input").First(i => !i.ClassList.Contains("mud-select-input")).Change("Cargo bike 9"));
+        Click(provider, L["Cancel"]);
+
+        provider.WaitForAssertion(() => Assert.Equal("Cargo bike 1", provider.FindAll("input").First(i => !i.ClassList.Contains("mud-select-input")).GetAttribute("value")));
+        Assert.Equal("Cargo bike 1", vehicles[0].Name);
     }
 
     /// <summary>
@@ -91,7 +117,8 @@ public class VehiclePagesTests : PagesContext
             Interlocked.Increment(ref _vehicleLoads);
             return $$"""[{"id":"{{_vehicleId}}","storeId":"{{StoreId}}","name":"Scooter 7","type":2,"active":true}]""";
         }
-        return path == $"/api/stores/{StoreId}" ? "{}"
+        return path == $"/api/stores/{StoreId}" ? """{"operationStateMetaData":"{}"}"""
+            : path == $"/api/stores/{StoreId}/conneqtech/get-users" ? "{}"
             : path == $"/api/stores/{StoreId}/employees" || path == $"/api/stores/{StoreId}/employees/available-couriers" ? _employees
             : path == $"/api/stores/{StoreId}/vehicles"
                 ? $$"""[{"id":"{{Guid.NewGuid()}}","storeId":"{{StoreId}}","name":"Cargo bike 1","active":true},{"id":"{{Guid.NewGuid()}}","storeId":"{{StoreId}}","name":"Scooter 2","active":false}]"""

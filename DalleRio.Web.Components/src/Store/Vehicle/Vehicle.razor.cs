@@ -32,8 +32,8 @@ public class Vehicle : VehicleBase
             {
                 dialog.OpenComponent<EditForm>(3);
                 dialog.AddAttribute(4, "style", "width: 100%;");
-                // The form validates and submits this instance. The field bindings below write
-                // straight into it, so edits change it before save, not a copy.
+                // The form validates and submits this instance, a copy of the list's vehicle. The
+                // field bindings below write straight into it, so edits change it before save.
                 dialog.AddAttribute(5, "Model", (object)Vehicle);
                 // HandleValidSubmit runs only after the DataAnnotationsValidator below passes. A
                 // failed validation never reaches it.

@@ -120,8 +120,9 @@ namespace DalleRio.Web.Components.Store.Vehicle
         private async Task GetVehicle()
         {
             // First throws if VehicleId is not in Vehicles, so the caller must pass a list that
-            // contains the chosen vehicle.
-            Vehicle = Vehicles.First(x => x.Id == VehicleId);
+            // contains the chosen vehicle. The form edits a copy, so a cancelled edit leaves the
+            // caller's list as it was.
+            Vehicle = Vehicles.First(x => x.Id == VehicleId).ToJson().FromJson<Domain.Models.Resources.Vehicle>();
             IsLoading = true;
             await StateHasChangedAsync();
         }
