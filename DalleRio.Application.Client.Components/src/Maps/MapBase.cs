@@ -110,9 +110,10 @@ namespace DalleRio.Application.Client.Components.Maps
         
         protected override async Task OnInitializedAsync()
         {
-            // Hands this instance to script so it can call the JSInvokable methods below.
+            // Hands this instance to script, under its MapId, so it can call the JSInvokable
+            // methods below for its own map.
             var reference = DotNetObjectReference.Create(this);
-            await JsRuntime.InvokeVoidAsync("GLOBAL_MAP.SetDotnetReference", reference);
+            await JsRuntime.InvokeVoidAsync("GLOBAL_MAP.SetDotnetReference", MapId, reference);
         }
         
         protected override async Task OnAfterRenderAsync(bool firstRender)

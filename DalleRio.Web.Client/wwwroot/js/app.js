@@ -99,7 +99,7 @@ window.Crop = {
 };
 
 // Maps are drawn as plain SVG: markers, shapes and routes placed by their coordinates.
-window.GLOBAL_MAP = { reference: null, SetDotnetReference: (reference) => { window.GLOBAL_MAP.reference = reference; } };
+window.GLOBAL_MAP = { references: {}, SetDotnetReference: (mapId, reference) => { window.GLOBAL_MAP.references[mapId] = reference; } };
 
 window.mapBlazor = (() => {
     const maps = {};
@@ -120,7 +120,7 @@ window.mapBlazor = (() => {
         const lines = map.lines.map(l => `<polyline fill="none" stroke="#1976d2" stroke-width="2" points="${l.map(p => sx(p.x) + ',' + sy(p.y)).join(' ')}"/>`).join('');
         const markers = map.markers.map(m => `<circle data-id="${m.id}" cx="${sx(m.p.x)}" cy="${sy(m.p.y)}" r="${map.selected[m.id] ? 9 : 6}" fill="${map.selected[m.id] ?? m.color ?? '#000'}"><title>${m.title ?? ''}</title></circle>`).join('');
         element.innerHTML = `<svg viewBox="0 0 400 300" style="width:100%;height:100%;min-height:${element.clientHeight ? 0 : 300}px;background:#eef2f5">${lines}${markers}</svg>`;
-        element.querySelectorAll('circle').forEach(c => c.onclick = () => GLOBAL_MAP.reference?.invokeMethodAsync('AddSelectedByMap', c.dataset.id));
+        element.querySelectorAll('circle').forEach(c => c.onclick = () => GLOBAL_MAP.references[mapId]?.invokeMethodAsync('AddSelectedByMap', c.dataset.id));
     };
     const add = (mapId, clear, markers, color) => {
         const map = get(mapId);

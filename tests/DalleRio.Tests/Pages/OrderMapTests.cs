@@ -7,6 +7,7 @@ using DalleRio.Web.Domain;
 using DalleRio.Web.Domain.Models.Views;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.JSInterop;
 using MudBlazor;
 
 namespace DalleRio.Tests.Pages;
@@ -72,6 +73,33 @@ public class OrderMapTests : PagesContext
 
         provider.WaitForAssertion(() => Assert.Equal(["12", "11"],
             provider.FindAll(".order-column").Select(x => x.TextContent.Trim()).Where(x => x is "11" or "12" or "13" or "14")));
+    }
+
+    /// <summary>
+    /// With two maps on a page, a marker clicked on the first map reaches the first map's handler.
+    /// </summary>
+    [Fact]
+    public async Task AMarkerClickedOnAMapReachesThatMap()
+    {
+        var picked = new List<(int Map, Guid Marker)>();
+        var provider = Render(builder =>
+        {
+            builder.OpenComponent<DalleRio.Application.Client.Components.Maps.Map>(0);
+            builder.AddAttribute(1, "HandleMarkerSelectedByMap", EventCallback.Factory.Create<Guid>(this, id => picked.Add((1, id))));
+            builder.CloseComponent();
+            builder.OpenComponent<DalleRio.Application.Client.Components.Maps.Map>(2);
+            builder.AddAttribute(3, "HandleMarkerSelectedByMap", EventCallback.Factory.Create<Guid>(this, id => picked.Add((2, id))));
+            builder.CloseComponent();
+        });
+        var firstMapId = provider.FindAll("div[id^='map_']")[0].Id;
+        var marker = Guid.NewGuid();
+
+        // The script calls back through the reference it was handed for the clicked map's element.
+        var reference = (DotNetObjectReference<DalleRio.Application.Client.Components.Maps.MapBase>)JSInterop.Invocations["GLOBAL_MAP.SetDotnetReference"]
+            .Single(i => Equals(i.Arguments[0], firstMapId)).Arguments[1];
+        await provider.InvokeAsync(() => reference.Value.AddSelectedByMap(marker.ToString()));
+
+        Assert.Equal([(1, marker)], picked);
     }
 
     private static string Order(int ticket, SalesAreaTypes salesArea, ExternalOrderStatusTypes status, string deliveryTime) =>
