@@ -12,9 +12,11 @@ using DalleRio.Application.Menu.Composition;
 using DalleRio.Application.Menu.Flat;
 using DalleRio.Web.Client.Pages.Order.NewOrder;
 using DalleRio.Web.Client.Pages.Order.Payment;
+using DalleRio.Web.Components.Settings;
 using DalleRio.Web.Domain;
 using DalleRio.Web.Domain.Models.Resources;
 using DalleRio.Web.Domain.Models.Views;
+using DalleRio.Web.Domain.Options;
 using DalleRio.Web.Domain.Settings.Store;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.Configuration;
@@ -192,6 +194,32 @@ public class NewOrderTests : PagesContext
         Assert.DoesNotContain(_sent, p => p.Contains("/open-cash-drawer"));
     }
 
+    /// <summary>
+    /// A Piggy gift card with nothing left on it can't be used: on an order of 20 at the counter it is
+    /// neither charged nor saved as a gift card payment of the 20 still open.
+    /// </summary>
+    [Fact]
+    public async Task AnEmptyPiggyGiftCardPaysNothing()
+    {
+        _storeSettings = """[{"key":"store_giftcardprovider","string":"Piggy"}]""";
+        var settings = Services.GetRequiredService<IClientSettingsManager>();
+        await settings.SetOrganisationScopeAsync(Services.GetRequiredService<RemoteOrganisationOptions>().OrganisationId);
+        await settings.SetStoreScopeAsync(StoreId);
+        var (provider, dialog) = await OpenPaymentAsync(SalesAreaTypes.PickUp, 20m);
+
+        Click(provider, L["DalleRio.Web.Client.Pages.Order.Payment.NewOrderPayment.Giftcard"]);
+        provider.WaitForAssertion(() => provider.Find("input").Input("PIG-1"));
+        Click(provider, L["DalleRio.Web.Client.Pages.Order.Payment.GiftCard.Check.Button.Text"]);
+        Click(provider, L["DalleRio.Web.Client.Pages.Order.Payment.GiftCard.UseGiftCard.Button.Text"]);
+        Click(provider, L["DalleRio.Web.Client.Pages.Order.Payment.Payment.Continue"]);
+
+        await dialog;
+        Assert.Empty(_createdPayments);
+        Assert.DoesNotContain(_sent, p => p.EndsWith("/piggy/gift-card/create-transaction"));
+    }
+
+    private string _storeSettings;
+
     private async Task<(IRenderedComponent<IComponent>, Task<DialogResult>)> OpenPaymentAsync(SalesAreaTypes salesAreaType, decimal total)
     {
         var provider = RenderWithDialogs();
@@ -210,8 +238,8 @@ public class NewOrderTests : PagesContext
     }
 
     /// <summary>
-    /// The store sells through POS from one menu whose only sales area is a delivery. The order has no payments yet; a created payment comes back with an id. Every other call that
-    /// changes something is noted.
+    /// The store sells through POS from one menu whose only sales area is a delivery. The order has no payments yet; a created payment comes back with an id. The store's settings are the test's, the Piggy gift card
+    /// PIG-1 is empty and a Piggy charge goes through. Every other call that changes something is noted.
     /// </summary>
     protected override string Answer(HttpMethod method, string path, string body)
     {
@@ -225,12 +253,18 @@ public class NewOrderTests : PagesContext
                 _ when path == $"/api/menus/{_menuId}" => $$"""{"id":"{{_menuId}}","name":"Menu"}""",
                 _ when path == $"/api/menus/{_menuId}/versions/latest-published" => $$"""{"menuDescription":{},"menuMasterData":{"defaultLanguage":0,"salesArea":{"defaultSalesAreaId":"{{_deliveryAreaId}}","salesAreas":[{"id":"{{_deliveryAreaId}}","name":{"nl":"Bezorgen"},"salesAreaType":{{(int)SalesAreaTypes.Delivery}}}] } } }""",
                 _ when path.EndsWith("/flat-menu") => "{}",
+                _ when path == $"/api/stores/{StoreId}/settings" => _storeSettings,
+                _ when path == $"/api/stores/{StoreId}/piggy/gift-card/PIG-1" => $$"""{"success":true,"data":{"uuid":"{{Guid.NewGuid()}}","hash":"PIG-1","type":"DIGITAL","amount_in_cents":0} }""",
                 _ => null
             };
         }
         lock (_sent)
         {
             _sent.Add(path);
+            if (path.EndsWith("/piggy/gift-card/create-transaction"))
+            {
+                return $$"""{"success":true,"data":{"uuid":"{{Guid.NewGuid()}}"} }""";
+            }
             if (!path.EndsWith($"/orders/{_orderId}/payments"))
             {
                 return null;

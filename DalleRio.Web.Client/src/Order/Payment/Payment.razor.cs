@@ -741,7 +741,8 @@ public class PaymentBase : WebPageComponentBase
     }
 
     /// <summary>
-    /// In-house cards need a successful reservation. Other providers only need a card loaded.
+    /// In-house cards need a successful reservation. Other providers need a card loaded with a
+    /// balance left.
     /// </summary>
     protected bool IsUserGiftCardDisable()
     {
@@ -750,7 +751,7 @@ public class PaymentBase : WebPageComponentBase
             return string.IsNullOrEmpty(ResultSuccessMessage);
         }
 
-        return GiftCard.IsNull();
+        return GiftCard.IsNull() || GiftCard.RemainingAmount == 0;
     }
 
     #endregion
