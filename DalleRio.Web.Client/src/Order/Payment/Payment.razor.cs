@@ -515,7 +515,7 @@ public class PaymentBase : WebPageComponentBase
     {
         if (StoreSettings.GiftCardProvider == GiftCardProviders.None)
         {
-            await Add(PaymentTypes.Giftcard);
+            await Add(PaymentTypes.Giftcard, true);
             return;
         }
 
