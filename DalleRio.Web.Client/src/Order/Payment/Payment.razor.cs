@@ -651,6 +651,11 @@ public class PaymentBase : WebPageComponentBase
 
                 GiftCard = result.Content;
             }
+            else
+            {
+                GiftCard = null;
+                return;
+            }
         }
 
         if (GiftCard.RemainingAmount == 0)
@@ -711,6 +716,11 @@ public class PaymentBase : WebPageComponentBase
                     InitialAmount = (decimal)data.AmountInCents / 100,
                     RemainingAmount = (decimal)data.AmountInCents / 100
                 };
+            }
+            else
+            {
+                GiftCard = null;
+                return;
             }
 
             if (GiftCard.RemainingAmount == 0)
