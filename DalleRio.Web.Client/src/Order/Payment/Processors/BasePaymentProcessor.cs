@@ -17,6 +17,7 @@ public abstract class BasePaymentProcessor
         Value = paymentProcessorRequest.Amount,
         CreatedAt = DateTime.UtcNow,
         Immutable = paymentProcessorRequest.PaymentType == Domain.PaymentTypes.Tip,
-        TransactionId = paymentProcessorRequest.TransactionId
+        TransactionId = paymentProcessorRequest.TransactionId,
+        IsManual = paymentProcessorRequest.IsManual
     };
 }
