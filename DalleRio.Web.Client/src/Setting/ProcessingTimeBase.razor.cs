@@ -71,8 +71,8 @@ namespace DalleRio.Web.Client.Pages.Setting
                         _refreshTimer.Start();
                     }
                     
-                    // Registers under a fresh id on each initialisation.
-                    SignalRRouter.AddSignalRMessageHandler(Guid.NewGuid(), SignalRRoutingKeys.Settings.Organisation.Store.Updated(OrganisationId, (Guid)StoreId), UpdateSettings);
+                    // Registers under this instance's id, so Dispose removes it.
+                    AddSignalRMessageHandler(SignalRRoutingKeys.Settings.Organisation.Store.Updated(OrganisationId, (Guid)StoreId), UpdateSettings);
                 }
 
             }
@@ -314,10 +314,11 @@ namespace DalleRio.Web.Client.Pages.Setting
             }
         }
         
-        public void Dispose()
+        public override void Dispose()
         {
             // Stops the reminder timer so it no longer fires after the component is gone.
             _refreshTimer?.Dispose();
+            base.Dispose();
         }
     }
 }
