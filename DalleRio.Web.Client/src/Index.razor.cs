@@ -123,9 +123,9 @@ public class IndexBase : WebPageComponentBase
 
     await RefreshParameters();
 
-    // A fresh Guid is used as the handler key. Selecting another store reloads the store state,
-    // settings scope and breadcrumbs.
-    EventService.AddEventHandler(Guid.NewGuid(), ClientEventRoutingKeys.User.Store.Selected, async (_) => await RefreshParameters());
+    // Registered under this page's id, so Dispose removes it. Selecting another store reloads the
+    // store state, settings scope and breadcrumbs.
+    AddEventHandler(ClientEventRoutingKeys.User.Store.Selected, async (_) => await RefreshParameters());
 
 
   }

@@ -43,9 +43,9 @@ public class OrderLateSmsDialogBase : WebPageComponentBase
 
     protected override async Task OnInitializedAsync()
     {
-        // A fresh Guid is used on each initialization, so every dialog instance registers its own
-        // handler for this order's completion route.
-        SignalRRouter.AddSignalRMessageHandler(Guid.NewGuid(), SignalRRoutingKeys.Notifications.Sms.Orders.TooLate.Completed(OrderDetailViewModel.ExternalOrderId), OnHandleLateSmsSentAsync);
+        // Every dialog instance registers its own handler for this order's completion route, under
+        // its own id, so Dispose removes it.
+        AddSignalRMessageHandler(SignalRRoutingKeys.Notifications.Sms.Orders.TooLate.Completed(OrderDetailViewModel.ExternalOrderId), OnHandleLateSmsSentAsync);
 
         await CustomerAddressControlAsync();
     }

@@ -128,6 +128,7 @@ public class MainLayoutBase : LayoutComponentBase, IDisposable
 
     public List<MudNotificationItemModel> MudNotificationItemModels { get; set; } = new();
     private System.Timers.Timer _refreshTimer = new(30000);
+    private readonly Guid _handlersId = Guid.NewGuid();
 
     public OrderAppBarViewModel OrderAppBarModel { get; set; } = new();
 
@@ -244,12 +245,12 @@ public class MainLayoutBase : LayoutComponentBase, IDisposable
 
     private void AddEventHandlers()
     {
-        // Each registration uses a fresh Guid key, so every initialisation adds new handlers.
-        EventService.AddEventHandler(Guid.NewGuid(), ClientEventRoutingKeys.User.Store.Selected, async _ => await GetStoreAsync());
+        // Every registration uses this layout's id, so Dispose removes them all.
+        EventService.AddEventHandler(_handlersId, ClientEventRoutingKeys.User.Store.Selected, async _ => await GetStoreAsync());
 
-        EventService.AddEventHandler(Guid.NewGuid(), "phone-call.created", async e => await HandleIncomingPhoneCall(e.GetContent<PhoneCall>()!));
+        EventService.AddEventHandler(_handlersId, "phone-call.created", async e => await HandleIncomingPhoneCall(e.GetContent<PhoneCall>()!));
 
-        SignalRRouter.AddSignalRMessageHandler(Guid.NewGuid(), "orders.created", OrderCreatedAsync);
+        SignalRRouter.AddSignalRMessageHandler(_handlersId, "orders.created", OrderCreatedAsync);
     }
 
     async Task GetPosMessages()
@@ -717,8 +718,10 @@ public class MainLayoutBase : LayoutComponentBase, IDisposable
 
     public void Dispose()
     {
-        // Stopping the timer ends polling after the layout is torn down. The event and SignalR
-        // handlers registered at startup are not removed here.
+        // Stopping the timer ends polling after the layout is torn down, and its event and SignalR
+        // handlers are removed.
+        EventService.RemoveEventHandler(_handlersId);
+        SignalRRouter.ClearSignalRMessageHandlers(_handlersId);
         _refreshTimer.Stop();
         _refreshTimer.Dispose();
         _refreshTimer = null;
