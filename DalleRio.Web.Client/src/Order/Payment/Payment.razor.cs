@@ -515,7 +515,7 @@ public class PaymentBase : WebPageComponentBase
     {
         if (StoreSettings.GiftCardProvider == GiftCardProviders.None)
         {
-            await Add(PaymentTypes.Giftcard);
+            await Add(PaymentTypes.Giftcard, true);
             return;
         }
 
@@ -651,6 +651,11 @@ public class PaymentBase : WebPageComponentBase
 
                 GiftCard = result.Content;
             }
+            else
+            {
+                GiftCard = null;
+                return;
+            }
         }
 
         if (GiftCard.RemainingAmount == 0)
@@ -712,6 +717,11 @@ public class PaymentBase : WebPageComponentBase
                     RemainingAmount = (decimal)data.AmountInCents / 100
                 };
             }
+            else
+            {
+                GiftCard = null;
+                return;
+            }
 
             if (GiftCard.RemainingAmount == 0)
             {
@@ -741,7 +751,8 @@ public class PaymentBase : WebPageComponentBase
     }
 
     /// <summary>
-    /// In-house cards need a successful reservation. Other providers only need a card loaded.
+    /// In-house cards need a successful reservation. Other providers need a card loaded with a
+    /// balance left.
     /// </summary>
     protected bool IsUserGiftCardDisable()
     {
@@ -750,7 +761,7 @@ public class PaymentBase : WebPageComponentBase
             return string.IsNullOrEmpty(ResultSuccessMessage);
         }
 
-        return GiftCard.IsNull();
+        return GiftCard.IsNull() || GiftCard.RemainingAmount == 0;
     }
 
     #endregion
