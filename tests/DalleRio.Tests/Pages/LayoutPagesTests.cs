@@ -4,6 +4,12 @@ using DalleRio.Application.Client.Components.Mud.Layouts;
 using DalleRio.Application.Localization;
 using DalleRio.Web.Client.Shared;
 using Microsoft.AspNetCore.Components;
+using Microsoft.Extensions.DependencyInjection;
+using DalleRio.Application.Events;
+using DalleRio.Application.SignalR.Message;
+using DalleRio.Application.SignalR.Router;
+using DalleRio.Web.Client.Pages.Setting;
+using DalleRio.Web.Domain.Options;
 
 namespace DalleRio.Tests.Pages;
 
@@ -76,6 +82,48 @@ public class LayoutPagesTests : PagesContext
         {
             CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("en-GB");
         }
+    }
+
+    /// <summary>
+    /// Signing out takes the layout away; signed in again, only the new layout waits for incoming calls.
+    /// </summary>
+    [Fact]
+    public async Task AfterSigningInAgainOnlyTheNewLayoutTakesCalls()
+    {
+        RenderFragment page = builder =>
+        {
+            builder.OpenComponent<MainLayout>(0);
+            builder.AddAttribute(1, nameof(MainLayout.Body), (RenderFragment)(p => p.AddContent(0, "The page")));
+            builder.CloseComponent();
+        };
+        var layout = RenderWithDialogs(page);
+        layout.WaitForAssertion(() => Assert.Contains("The page", layout.Markup));
+        await DisposeComponentsAsync();
+
+        layout = RenderWithDialogs(page);
+        layout.WaitForAssertion(() => Assert.Contains("The page", layout.Markup));
+
+        Assert.Single(Services.GetRequiredService<IEventService>().EventHandlers, h => h.RoutingPattern == "phone-call.created");
+    }
+
+    /// <summary>
+    /// Once the processing-time menu is gone, store setting changes no longer reach it.
+    /// </summary>
+    [Fact]
+    public async Task TheProcessingTimeMenuStopsListeningOnceItIsGone()
+    {
+        var key = SignalRRoutingKeys.Settings.Organisation.Store.Updated(Services.GetRequiredService<RemoteOrganisationOptions>().OrganisationId, StoreId);
+        var router = Services.GetRequiredService<ISignalRRouter>();
+        var menu = RenderWithDialogs(builder =>
+        {
+            builder.OpenComponent<ProcessingTime>(0);
+            builder.CloseComponent();
+        });
+        menu.WaitForAssertion(() => Assert.Equal(2, router.SignalRMessageHandlers.Count(h => h.RoutingKeyPattern == key)));
+
+        await DisposeComponentsAsync();
+
+        Assert.Equal(1, router.SignalRMessageHandlers.Count(h => h.RoutingKeyPattern == key));
     }
 
     protected override string Answer(HttpMethod method, string path, string body)
