@@ -88,6 +88,20 @@ public class ReportPagesTests : PagesContext
     }
 
     /// <summary>
+    /// A receipt of the payments overview whose order is not found shows an error.
+    /// </summary>
+    [Fact]
+    public async Task APaymentsReceiptWhoseOrderIsNotFoundShowsAnError()
+    {
+        var provider = await GeneratePaymentsOverviewAsync();
+        provider.Find("tbody th button").Click();
+
+        provider.WaitForAssertion(() => provider.Find("tbody tbody tr").Click());
+
+        provider.WaitForAssertion(() => Assert.Contains(Services.GetRequiredService<ISnackbar>().ShownSnackbars, s => s.Severity == Severity.Error));
+    }
+
+    /// <summary>
     /// Worked hours show as hours and minutes rounded to the minute: 71 minutes read "1:11".
     /// </summary>
     [Fact]
@@ -145,10 +159,28 @@ public class ReportPagesTests : PagesContext
         new Claim(ApplicationClaims.Finance.Reports.Type, ApplicationClaims.Finance.Reports.Value)
     ]);
 
+    private async Task<IRenderedComponent<IComponent>> GeneratePaymentsOverviewAsync()
+    {
+        SignInAsReportUser();
+        var provider = RenderWithDialogs(builder =>
+        {
+            builder.OpenComponent<Reports>(0);
+            builder.CloseComponent();
+        });
+        provider.WaitForAssertion(() => Assert.Equal(StoreId, provider.FindComponent<ReportsPage>().Instance.StoreId));
+        var select = provider.FindComponent<MudSelect<ReportTypes>>();
+        await select.InvokeAsync(() => select.Instance.ValueChanged.InvokeAsync(ReportTypes.PaymentsOverview));
+        Click(provider, L["Generate"]);
+        provider.WaitForAssertion(() => Assert.Contains("POS", provider.Find("tbody").TextContent));
+        return provider;
+    }
+
     protected override string Answer(HttpMethod method, string path, string body)
     {
         _asked.Enqueue(path);
         return path == "/api/stores" ? $$"""[{"id":"{{StoreId}}","name":"Centre"}]"""
+            : path.StartsWith($"/api/stores/{StoreId}/reports/range/")
+                ? $$$"""{"storeId":"{{{StoreId}}}","groupedFinancialDataOrders":[{"providerName":"POS","financialDataOrders":[{"order":{"id":"{{{Guid.NewGuid()}}}"}}]}]}"""
             : path.StartsWith($"/api/stores/{StoreId}/reports/product/range/")
                 ? """
                   {"productGroupedDataViewModels":[

@@ -360,17 +360,24 @@ public class PaymentsBase : DalleRio.Application.Client.Components.Mud.MudCompon
     }
     
     /// <summary>
-    /// The handler is async void, so an exception here reaches neither the caller nor ErrorHandler.
-    /// It loads the external order matching the clicked row's order id and passes it to RowClick;
-    /// First() throws if nothing matches.
+    /// The handler is async void, so it hands its own failures, such as First() finding no matching
+    /// order, to ErrorHandler. It loads the external order matching the clicked row's order id and
+    /// passes it to RowClick.
     /// </summary>
     public async void RowClicked(TableRowClickEventArgs<FinancialDataOrderViewModel> row)
     {
-        var webApiClient = await WebApiClientProvider.GetWebApiClientAsync(OrganisationId);
-        var order = await webApiClient.Stores.Orders.External.GetAsync(FinancialDataList.StoreId,
-            q => q.Where(i => i.OrderId == row.Item.Order.Id));
+        try
+        {
+            var webApiClient = await WebApiClientProvider.GetWebApiClientAsync(OrganisationId);
+            var order = await webApiClient.Stores.Orders.External.GetAsync(FinancialDataList.StoreId,
+                q => q.Where(i => i.OrderId == row.Item.Order.Id));
 
-        await RowClick.InvokeAsync(order.Content.First());
+            await RowClick.InvokeAsync(order.Content.First());
+        }
+        catch (Exception e)
+        {
+            ErrorHandler.ProcessError(e);
+        }
     }
 
     [Parameter]
