@@ -88,6 +88,22 @@ public class ReportPagesTests : PagesContext
     }
 
     /// <summary>
+    /// A payments overview generated again while its report can't be reached shows the error and
+    /// stops loading.
+    /// </summary>
+    [Fact]
+    public async Task APaymentsOverviewGeneratedWhileItsReportCantBeReachedStopsLoading()
+    {
+        var provider = await GeneratePaymentsOverviewAsync();
+        _paymentsDown = true;
+
+        Click(provider, L["Generate"]);
+
+        provider.WaitForAssertion(() => Assert.Contains(Services.GetRequiredService<ISnackbar>().ShownSnackbars, s => s.Severity == Severity.Error));
+        provider.WaitForAssertion(() => Assert.Empty(provider.FindAll(".mud-progress-circular")));
+    }
+
+    /// <summary>
     /// A receipt of the payments overview whose order is not found shows an error.
     /// </summary>
     [Fact]
@@ -153,6 +169,8 @@ public class ReportPagesTests : PagesContext
 
     private readonly ConcurrentQueue<string> _asked = new();
 
+    private bool _paymentsDown;
+
     private void SignInAsReportUser() => Services.GetRequiredService<DalleRioAuthenticationService>().SignIn(
     [
         new Claim(ApplicationClaimsPrincipal.UserIdClaimType, Guid.NewGuid().ToString()),
@@ -178,6 +196,8 @@ public class ReportPagesTests : PagesContext
     protected override string Answer(HttpMethod method, string path, string body)
     {
         _asked.Enqueue(path);
+        if (_paymentsDown && path.StartsWith($"/api/stores/{StoreId}/reports/range/"))
+            throw new HttpRequestException("The report can't be reached.");
         return path == "/api/stores" ? $$"""[{"id":"{{StoreId}}","name":"Centre"}]"""
             : path.StartsWith($"/api/stores/{StoreId}/reports/range/")
                 ? $$$"""{"storeId":"{{{StoreId}}}","groupedFinancialDataOrders":[{"providerName":"POS","financialDataOrders":[{"order":{"id":"{{{Guid.NewGuid()}}}"}}]}]}"""

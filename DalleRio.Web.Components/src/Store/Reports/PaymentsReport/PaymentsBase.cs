@@ -102,14 +102,14 @@ public class PaymentsBase : DalleRio.Application.Client.Components.Mud.MudCompon
                     }
                 }
             }
-            // This is reached only when no exception was thrown; after a failure IsLoading keeps
-            // its true value.
             IsLoading = false;
             await StateHasChangedAsync();
         }
         catch (Exception e)
         {
+            IsLoading = false;
             ErrorHandler.ProcessError(e, e.Message);
+            await StateHasChangedAsync();
         }
     }
 
