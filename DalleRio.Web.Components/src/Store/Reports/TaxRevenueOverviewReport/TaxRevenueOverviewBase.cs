@@ -50,8 +50,7 @@ public class TaxRevenueOverviewBase : MudComponentBase
             IsLoading = true;
 
             // Both dates are dereferenced with .Value, so a null start or end throws
-            // InvalidOperationException, which the catch below hands to ErrorHandler; IsLoading
-            // then stays true because the reset is skipped.
+            // InvalidOperationException, which the catch below hands to ErrorHandler.
             if (startDate!.Value.Ticks > endDate!.Value.Ticks)
             {
                 Snackbar.Add(L["DalleRio.Web.Components.Store.Reports.GeneralStartAndEndDateValidation"], Severity.Warning);
@@ -90,7 +89,9 @@ public class TaxRevenueOverviewBase : MudComponentBase
         }
         catch (Exception ex)
         {
+            IsLoading = false;
             ErrorHandler.ProcessError(ex, ex.Message);
+            await StateHasChangedAsync();
         }
     }
     public async Task ExportExcelAsync()
