@@ -75,33 +75,41 @@ namespace DalleRio.Web.Components.Store.Reports.RevenuePerProviderReport
 
         public async Task GetProviderDataAsync(Guid storeId, DateTime? startDate, DateTime? endDate, Guid menuId)
         {
-            ProviderDataList.StoreId = storeId;
-            // Both dates are dereferenced with .Value, so a null start or end throws
-            // InvalidOperationException before any request is sent; callers must pass both.
-            ProviderDataList.Start = startDate.Value.Ticks;
-            ProviderDataList.End = endDate.Value.Ticks;
-            ProviderDataList.MenuId = menuId;
-
-            IsLoading = true;
-
-            var webApiClient = await WebApiClientProvider.GetWebApiClientAsync(OrganisationId);
-            // The request object carries the filter, and on success it is replaced wholesale by
-            // the server's response, so the filter fields afterwards are whatever the server
-            // echoes back.
-            var response = await webApiClient.Stores.Reports.GetProviderReportAsync(ProviderDataList);
-            // On failure the previous data and chart stay as they were, so a failed reload keeps
-            // showing the last successful report.
-            if (response.Success)
+            try
             {
-                ProviderDataList = response.Content;
-                ChartModels = ChartService.ProviderDataListViewModelConvertToChartModel(ProviderDataList);
+                ProviderDataList.StoreId = storeId;
+                // Both dates are dereferenced with .Value, so a null start or end throws
+                // InvalidOperationException before any request is sent, which the catch below hands
+                // to ErrorHandler.
+                ProviderDataList.Start = startDate.Value.Ticks;
+                ProviderDataList.End = endDate.Value.Ticks;
+                ProviderDataList.MenuId = menuId;
+
+                IsLoading = true;
+
+                var webApiClient = await WebApiClientProvider.GetWebApiClientAsync(OrganisationId);
+                // The request object carries the filter, and on success it is replaced wholesale by
+                // the server's response, so the filter fields afterwards are whatever the server
+                // echoes back.
+                var response = await webApiClient.Stores.Reports.GetProviderReportAsync(ProviderDataList);
+                // On failure the previous data and chart stay as they were, so a failed reload keeps
+                // showing the last successful report.
+                if (response.Success)
+                {
+                    ProviderDataList = response.Content;
+                    ChartModels = ChartService.ProviderDataListViewModelConvertToChartModel(ProviderDataList);
+                }
+
+                IsLoading = false;
+
+                await StateHasChangedAsync();
             }
-
-            // IsLoading is reset only on the normal path; an exception from the client call leaves
-            // it true.
-            IsLoading = false;
-
-            await StateHasChangedAsync();
+            catch (Exception e)
+            {
+                IsLoading = false;
+                ErrorHandler.ProcessError(e, e.Message);
+                await StateHasChangedAsync();
+            }
         }
 
         public async Task ExportExcelAsync()
