@@ -5,8 +5,10 @@ using DalleRio.Application.Authorization.Claims;
 using DalleRio.Application.Client.Authorization;
 using DalleRio.Application.Identity;
 using DalleRio.Web.Client.Pages.Reports;
+using DalleRio.Web.Components.Store.KPIs;
 using DalleRio.Web.Components.Store.Reports;
 using DalleRio.Web.Domain.Enums;
+using DalleRio.Web.Domain.Enums.KPIs;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.JSInterop;
@@ -85,6 +87,33 @@ public class ReportPagesTests : PagesContext
 
         provider.WaitForAssertion(() => Assert.Contains($"/api/stores/{StoreId}/reports/kpi/production", _asked));
         Assert.DoesNotContain($"/api/stores/{Guid.Empty}/reports/kpi/production", _asked);
+    }
+
+    /// <summary>
+    /// A manager who also plans is offered the management overview among the KPI views.
+    /// </summary>
+    [Fact]
+    public void TheKPIViewsOfferTheManagementOverviewToAManagerWhoAlsoPlans()
+    {
+        SignInAsReportUser("Manager, Planner");
+        var provider = RenderKPIReport();
+
+        provider.WaitForAssertion(() => Assert.Equal([KPIReportTypes.Production, KPIReportTypes.Management, KPIReportTypes.Couriers],
+            provider.FindComponents<MudSelectItem<KPIReportTypes>>().Select(i => i.Instance.Value)));
+    }
+
+    /// <summary>
+    /// A user of no role, whose employee is no administrator, is offered the KPI views once the
+    /// employee is read, all but the management overview.
+    /// </summary>
+    [Fact]
+    public void TheKPIViewsOfAUserOfNoRoleLeaveOutTheManagementOverview()
+    {
+        SignInAsReportUser();
+        var provider = RenderKPIReport();
+
+        provider.WaitForAssertion(() => Assert.Equal([KPIReportTypes.Production, KPIReportTypes.Couriers],
+            provider.FindComponents<MudSelectItem<KPIReportTypes>>().Select(i => i.Instance.Value)));
     }
 
     /// <summary>
@@ -171,11 +200,19 @@ public class ReportPagesTests : PagesContext
 
     private bool _paymentsDown;
 
-    private void SignInAsReportUser() => Services.GetRequiredService<DalleRioAuthenticationService>().SignIn(
+    private void SignInAsReportUser(params string[] roles) => Services.GetRequiredService<DalleRioAuthenticationService>().SignIn(
     [
         new Claim(ApplicationClaimsPrincipal.UserIdClaimType, Guid.NewGuid().ToString()),
-        new Claim(ApplicationClaims.Finance.Reports.Type, ApplicationClaims.Finance.Reports.Value)
+        new Claim(ApplicationClaims.Finance.Reports.Type, ApplicationClaims.Finance.Reports.Value),
+        .. roles.Select(r => new Claim(ApplicationClaimsPrincipal.RoleClaimType, r))
     ]);
+
+    private IRenderedComponent<IComponent> RenderKPIReport() => RenderWithDialogs(builder =>
+    {
+        builder.OpenComponent<KPIReport>(0);
+        builder.AddAttribute(1, nameof(KPIReport.StoreId), StoreId);
+        builder.CloseComponent();
+    });
 
     private async Task<IRenderedComponent<IComponent>> GeneratePaymentsOverviewAsync()
     {
@@ -199,6 +236,7 @@ public class ReportPagesTests : PagesContext
         if (_paymentsDown && path.StartsWith($"/api/stores/{StoreId}/reports/range/"))
             throw new HttpRequestException("The report can't be reached.");
         return path == "/api/stores" ? $$"""[{"id":"{{StoreId}}","name":"Centre"}]"""
+            : path.StartsWith("/api/employees/") ? "{}"
             : path.StartsWith($"/api/stores/{StoreId}/reports/range/")
                 ? $$$"""{"storeId":"{{{StoreId}}}","groupedFinancialDataOrders":[{"providerName":"POS","financialDataOrders":[{"order":{"id":"{{{Guid.NewGuid()}}}"}}]}]}"""
             : path.StartsWith($"/api/stores/{StoreId}/reports/product/range/")

@@ -82,11 +82,9 @@ public class KPIReportBase : MudComponentBase
 		{
 			SelectedKPIReportType = KPIReportTypes.Production;
 
-			// The role check is reversed: it asks whether the combined administrative mask
-			// contains all flags of the user's role, so a role made up only of flags in that mask
-			// counts as administrator.
-			IsLoggedAdmin = KPIAdministrativeRoleTypes
-				.HasFlag(CurrentClaimsPrincipal.ClaimsPrincipal.Role);
+			// A role holding any flag of the combined administrative mask counts as administrator.
+			IsLoggedAdmin = (CurrentClaimsPrincipal.ClaimsPrincipal.Role
+				& KPIAdministrativeRoleTypes) != 0;
 			
 			// Only users with a user id who are not already administrators by role are looked up;
 			// the employee record grants administrator rights through either its primary or its
