@@ -108,6 +108,8 @@ public class KPIReportBase : MudComponentBase
 			{
 				KPIReportTypeList.Remove(KPIReportTypes.Management);
 			}
+
+			StateHasChanged();
 		}
 	}
 }
