@@ -109,8 +109,8 @@ namespace DalleRio.Web.Components.Store.KPIs.ManagementReport
                     SelectedKPIManagementViewType = KPIManagementViewTypes.RevenuePerHour;
                     SelectedKPIManagementCompareDataWithType = KPIManagementCompareDataWithTypes.PreviousWeekSameTime;
                     // The setter above sets _shouldRender to true, so this line must come after
-                    // it; later renders then happen only when the compare type parameter changes
-                    // again.
+                    // it; later renders then happen only once the report is in or the compare type
+                    // parameter changes again.
                     _shouldRender = false;
                 }
                 catch (ArgumentNullException ae)
@@ -133,6 +133,8 @@ namespace DalleRio.Web.Components.Store.KPIs.ManagementReport
             {
                 IsLoading = true;
                 var apiResult = await WebApiClient.Stores.Reports.GetKPIManagementGeneralReportAsync(StoreId, (int)SelectedKPIManagementCompareDataWithType);
+                // The first render turns rendering off once this request is sent; its answer is shown.
+                _shouldRender = true;
 
                 // On failure the previous view model is kept and an error is shown.
                 if (apiResult.Success)
@@ -149,6 +151,7 @@ namespace DalleRio.Web.Components.Store.KPIs.ManagementReport
             catch (Exception ex)
             {
                 IsLoading = false;
+                _shouldRender = true;
                 ErrorHandler.ProcessError(ex);
                 StateHasChanged();
             }
