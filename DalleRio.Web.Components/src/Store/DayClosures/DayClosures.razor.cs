@@ -65,9 +65,11 @@ public class DayClosuresBase : MudComponentBase
         if (response.Success)
         {
             DayClosures = response.Content!;
-            
-            IsLoading = false;
         }
+        else
+            ErrorHandler.ProcessError(new InvalidOperationException("The day closures could not be loaded."));
+
+        IsLoading = false;
     }
     #endregion
     
