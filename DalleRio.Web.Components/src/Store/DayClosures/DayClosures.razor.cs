@@ -67,7 +67,9 @@ public class DayClosuresBase : MudComponentBase
             DayClosures = response.Content!;
         }
         else
+        {
             ErrorHandler.ProcessError(new InvalidOperationException("The day closures could not be loaded."));
+        }
 
         IsLoading = false;
     }
