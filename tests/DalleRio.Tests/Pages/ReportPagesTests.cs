@@ -5,8 +5,10 @@ using DalleRio.Application.Authorization.Claims;
 using DalleRio.Application.Client.Authorization;
 using DalleRio.Application.Identity;
 using DalleRio.Web.Client.Pages.Reports;
+using DalleRio.Web.Components.Store.KPIs;
 using DalleRio.Web.Components.Store.Reports;
 using DalleRio.Web.Domain.Enums;
+using DalleRio.Web.Domain.Enums.KPIs;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.JSInterop;
@@ -88,6 +90,63 @@ public class ReportPagesTests : PagesContext
     }
 
     /// <summary>
+    /// A manager who also plans is offered the management overview among the KPI views.
+    /// </summary>
+    [Fact]
+    public void TheKPIViewsOfferTheManagementOverviewToAManagerWhoAlsoPlans()
+    {
+        SignInAsReportUser("Manager, Planner");
+        var provider = RenderKPIReport();
+
+        provider.WaitForAssertion(() => Assert.Equal([KPIReportTypes.Production, KPIReportTypes.Management, KPIReportTypes.Couriers],
+            provider.FindComponents<MudSelectItem<KPIReportTypes>>().Select(i => i.Instance.Value)));
+    }
+
+    /// <summary>
+    /// A user of no role, whose employee is no administrator, is offered the KPI views once the
+    /// employee is read, all but the management overview.
+    /// </summary>
+    [Fact]
+    public void TheKPIViewsOfAUserOfNoRoleLeaveOutTheManagementOverview()
+    {
+        SignInAsReportUser();
+        var provider = RenderKPIReport();
+
+        provider.WaitForAssertion(() => Assert.Equal([KPIReportTypes.Production, KPIReportTypes.Couriers],
+            provider.FindComponents<MudSelectItem<KPIReportTypes>>().Select(i => i.Instance.Value)));
+    }
+
+    /// <summary>
+    /// A payments overview generated again while its report can't be reached shows the error and
+    /// stops loading.
+    /// </summary>
+    [Fact]
+    public async Task APaymentsOverviewGeneratedWhileItsReportCantBeReachedStopsLoading()
+    {
+        var provider = await GeneratePaymentsOverviewAsync();
+        _paymentsDown = true;
+
+        Click(provider, L["Generate"]);
+
+        provider.WaitForAssertion(() => Assert.Contains(Services.GetRequiredService<ISnackbar>().ShownSnackbars, s => s.Severity == Severity.Error));
+        provider.WaitForAssertion(() => Assert.Empty(provider.FindAll(".mud-progress-circular")));
+    }
+
+    /// <summary>
+    /// A receipt of the payments overview whose order is not found shows an error.
+    /// </summary>
+    [Fact]
+    public async Task APaymentsReceiptWhoseOrderIsNotFoundShowsAnError()
+    {
+        var provider = await GeneratePaymentsOverviewAsync();
+        provider.Find("tbody th button").Click();
+
+        provider.WaitForAssertion(() => provider.Find("tbody tbody tr").Click());
+
+        provider.WaitForAssertion(() => Assert.Contains(Services.GetRequiredService<ISnackbar>().ShownSnackbars, s => s.Severity == Severity.Error));
+    }
+
+    /// <summary>
     /// Worked hours show as hours and minutes rounded to the minute: 71 minutes read "1:11".
     /// </summary>
     [Fact]
@@ -139,16 +198,47 @@ public class ReportPagesTests : PagesContext
 
     private readonly ConcurrentQueue<string> _asked = new();
 
-    private void SignInAsReportUser() => Services.GetRequiredService<DalleRioAuthenticationService>().SignIn(
+    private bool _paymentsDown;
+
+    private void SignInAsReportUser(params string[] roles) => Services.GetRequiredService<DalleRioAuthenticationService>().SignIn(
     [
         new Claim(ApplicationClaimsPrincipal.UserIdClaimType, Guid.NewGuid().ToString()),
-        new Claim(ApplicationClaims.Finance.Reports.Type, ApplicationClaims.Finance.Reports.Value)
+        new Claim(ApplicationClaims.Finance.Reports.Type, ApplicationClaims.Finance.Reports.Value),
+        .. roles.Select(r => new Claim(ApplicationClaimsPrincipal.RoleClaimType, r))
     ]);
+
+    private IRenderedComponent<IComponent> RenderKPIReport() => RenderWithDialogs(builder =>
+    {
+        builder.OpenComponent<KPIReport>(0);
+        builder.AddAttribute(1, nameof(KPIReport.StoreId), StoreId);
+        builder.CloseComponent();
+    });
+
+    private async Task<IRenderedComponent<IComponent>> GeneratePaymentsOverviewAsync()
+    {
+        SignInAsReportUser();
+        var provider = RenderWithDialogs(builder =>
+        {
+            builder.OpenComponent<Reports>(0);
+            builder.CloseComponent();
+        });
+        provider.WaitForAssertion(() => Assert.Equal(StoreId, provider.FindComponent<ReportsPage>().Instance.StoreId));
+        var select = provider.FindComponent<MudSelect<ReportTypes>>();
+        await select.InvokeAsync(() => select.Instance.ValueChanged.InvokeAsync(ReportTypes.PaymentsOverview));
+        Click(provider, L["Generate"]);
+        provider.WaitForAssertion(() => Assert.Contains("POS", provider.Find("tbody").TextContent));
+        return provider;
+    }
 
     protected override string Answer(HttpMethod method, string path, string body)
     {
         _asked.Enqueue(path);
+        if (_paymentsDown && path.StartsWith($"/api/stores/{StoreId}/reports/range/"))
+            throw new HttpRequestException("The report can't be reached.");
         return path == "/api/stores" ? $$"""[{"id":"{{StoreId}}","name":"Centre"}]"""
+            : path.StartsWith("/api/employees/") ? "{}"
+            : path.StartsWith($"/api/stores/{StoreId}/reports/range/")
+                ? $$$"""{"storeId":"{{{StoreId}}}","groupedFinancialDataOrders":[{"providerName":"POS","financialDataOrders":[{"order":{"id":"{{{Guid.NewGuid()}}}"}}]}]}"""
             : path.StartsWith($"/api/stores/{StoreId}/reports/product/range/")
                 ? """
                   {"productGroupedDataViewModels":[
