@@ -13,7 +13,7 @@ public class EmployeePagesTests : PagesContext
 {
     /// <summary>
     /// The wallet's change is the cash taken in (orders paid, deposits) less the cash paid out;
-    /// card payments count apart.
+    /// card and online payments count apart, the orders paid online (8 and 10) making 18 in 2.
     /// </summary>
     [Fact]
     public async Task TheWalletsChangeIsTheCashTakenInLessTheCashPaidOut()
@@ -27,6 +27,8 @@ public class EmployeePagesTests : PagesContext
                 new() { PaymentType = PaymentTypes.Cash, TransactionType = TransactionTypes.Deposit, Amount = 20 },
                 new() { PaymentType = PaymentTypes.Cash, TransactionType = TransactionTypes.Withdraw, Amount = 15 },
                 new() { PaymentType = PaymentTypes.Card, TransactionType = TransactionTypes.PayOrder, Amount = 12 },
+                new() { PaymentType = PaymentTypes.Online, TransactionType = TransactionTypes.PayOrder, Amount = 8 },
+                new() { PaymentType = PaymentTypes.Online, TransactionType = TransactionTypes.PayOrder, Amount = 10 },
             ]
         };
         var provider = RenderWithDialogs();
@@ -42,34 +44,6 @@ public class EmployeePagesTests : PagesContext
             var change = provider.FindAll("tr").Single(r => r.TextContent.Contains(L["DalleRio.Web.Client.Pages.Employees.Wallet.Change"]));
             Assert.Contains("35", change.TextContent);
             Assert.EndsWith("3", change.TextContent.Trim());
-        });
-    }
-
-    /// <summary>
-    /// Orders paid online count in the wallet's online total: two of 8 and 10 make 18 in 2.
-    /// </summary>
-    [Fact]
-    public async Task TheWalletsOnlineTotalCountsTheOrdersPaidOnline()
-    {
-        var employee = new StoreEmployeeListViewModel
-        {
-            Id = Guid.NewGuid(), FirstName = "Bo", EmployeeType = ApplicationRoleTypes.Cashier, PrimairyRole = ApplicationRoleTypes.Cashier,
-            Wallets =
-            [
-                new() { PaymentType = PaymentTypes.Online, TransactionType = TransactionTypes.PayOrder, Amount = 8 },
-                new() { PaymentType = PaymentTypes.Online, TransactionType = TransactionTypes.PayOrder, Amount = 10 },
-            ]
-        };
-        var provider = RenderWithDialogs();
-        await provider.InvokeAsync(() => Services.GetRequiredService<IDialogService>().ShowAsync<Wallet>("", new DialogParameters
-        {
-            { nameof(Wallet.Id), employee.Id },
-            { nameof(Wallet.FilteredEmployees), new[] { employee } },
-            { nameof(Wallet.IsActive), true },
-        }));
-
-        provider.WaitForAssertion(() =>
-        {
             var online = provider.FindAll("tr").Single(r => r.TextContent.Contains(L["Online"]));
             Assert.Contains("18", online.TextContent);
             Assert.EndsWith("2", online.TextContent.Trim());
