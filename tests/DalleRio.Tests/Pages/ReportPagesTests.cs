@@ -52,16 +52,7 @@ public class ReportPagesTests : PagesContext
     public async Task RevenuePerProductShowsItsHeaderOverTheProductsLargestShareFirst()
     {
         SignInAsReportUser();
-        var provider = RenderWithDialogs(builder =>
-        {
-            builder.OpenComponent<Reports>(0);
-            builder.CloseComponent();
-        });
-        provider.WaitForAssertion(() => Assert.Equal(StoreId, provider.FindComponent<ReportsPage>().Instance.StoreId));
-        var select = provider.FindComponent<MudSelect<ReportTypes>>();
-        await select.InvokeAsync(() => select.Instance.ValueChanged.InvokeAsync(ReportTypes.RevenuePerProduct));
-
-        Click(provider, L["Generate"]);
+        var provider = await GenerateReportAsync(ReportTypes.RevenuePerProduct);
 
         const string texts = "DalleRio.Web.Components.Store.Reports.RevenuePerProduct.";
         provider.WaitForAssertion(() => Assert.Equal(
@@ -153,16 +144,7 @@ public class ReportPagesTests : PagesContext
     public async Task EmployeeWorkedHoursShowHoursAndMinutesRoundedToTheMinute()
     {
         SignInAsReportUser();
-        var provider = RenderWithDialogs(builder =>
-        {
-            builder.OpenComponent<Reports>(0);
-            builder.CloseComponent();
-        });
-        provider.WaitForAssertion(() => Assert.Equal(StoreId, provider.FindComponent<ReportsPage>().Instance.StoreId));
-        var select = provider.FindComponent<MudSelect<ReportTypes>>();
-        await select.InvokeAsync(() => select.Instance.ValueChanged.InvokeAsync(ReportTypes.EmployeeWorkedHours));
-
-        Click(provider, L["Generate"]);
+        var provider = await GenerateReportAsync(ReportTypes.EmployeeWorkedHours);
 
         provider.WaitForAssertion(() => Assert.Contains("1:11", provider.FindAll("tbody td").Select(c => c.TextContent.Trim())));
     }
@@ -179,15 +161,7 @@ public class ReportPagesTests : PagesContext
             new Claim(ApplicationClaims.Finance.Reports.Type, ApplicationClaims.Finance.Reports.Value),
             new Claim(ApplicationClaims.Finance.ReportsExport.Type, ApplicationClaims.Finance.ReportsExport.Value)
         ]);
-        var provider = RenderWithDialogs(builder =>
-        {
-            builder.OpenComponent<Reports>(0);
-            builder.CloseComponent();
-        });
-        provider.WaitForAssertion(() => Assert.Equal(StoreId, provider.FindComponent<ReportsPage>().Instance.StoreId));
-        var select = provider.FindComponent<MudSelect<ReportTypes>>();
-        await select.InvokeAsync(() => select.Instance.ValueChanged.InvokeAsync(ReportTypes.TaxRevenueOverview));
-        Click(provider, L["Generate"]);
+        var provider = await GenerateReportAsync(ReportTypes.TaxRevenueOverview);
 
         Click(provider, L["ExportToCSV"]);
 
@@ -214,9 +188,11 @@ public class ReportPagesTests : PagesContext
         builder.CloseComponent();
     });
 
-    private async Task<IRenderedComponent<IComponent>> GeneratePaymentsOverviewAsync()
+    /// <summary>
+    /// The reports page with the given report picked and generated.
+    /// </summary>
+    private async Task<IRenderedComponent<IComponent>> GenerateReportAsync(ReportTypes reportType)
     {
-        SignInAsReportUser();
         var provider = RenderWithDialogs(builder =>
         {
             builder.OpenComponent<Reports>(0);
@@ -224,8 +200,15 @@ public class ReportPagesTests : PagesContext
         });
         provider.WaitForAssertion(() => Assert.Equal(StoreId, provider.FindComponent<ReportsPage>().Instance.StoreId));
         var select = provider.FindComponent<MudSelect<ReportTypes>>();
-        await select.InvokeAsync(() => select.Instance.ValueChanged.InvokeAsync(ReportTypes.PaymentsOverview));
+        await select.InvokeAsync(() => select.Instance.ValueChanged.InvokeAsync(reportType));
         Click(provider, L["Generate"]);
+        return provider;
+    }
+
+    private async Task<IRenderedComponent<IComponent>> GeneratePaymentsOverviewAsync()
+    {
+        SignInAsReportUser();
+        var provider = await GenerateReportAsync(ReportTypes.PaymentsOverview);
         provider.WaitForAssertion(() => Assert.Contains("POS", provider.Find("tbody").TextContent));
         return provider;
     }
