@@ -1,7 +1,10 @@
 using Bunit;
 using DalleRio.Web.Client.Pages.Vehicle;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Http;
+using Microsoft.Extensions.Options;
 using MudBlazor;
+using System.Net;
 using StoreVehicles = DalleRio.Web.Components.Store.Vehicle.Vehicles;
 using VehicleDialog = DalleRio.Web.Components.Store.Vehicle.Vehicle;
 using VehicleModel = DalleRio.Web.Domain.Models.Resources.Vehicle;
@@ -86,6 +89,36 @@ public class VehiclePagesTests : PagesContext
 
         provider.WaitForAssertion(() => Assert.Contains(_posted, p => p.EndsWith("/actions/clock-out")));
         Assert.Equal([$"/api/employees/{_courierId}/actions/clock-out"], _posted);
+    }
+
+    /// <summary>
+    /// A courier whose cash can't be withdrawn is not clocked out when the vehicle is unassigned.
+    /// </summary>
+    [Fact]
+    public void ACourierWhoseCashIsNotWithdrawnStaysOnShift()
+    {
+        Services.GetRequiredService<IOptionsMonitor<HttpClientFactoryOptions>>().Get("WebApiClient").HttpMessageHandlerBuilderActions
+            .Add(builder => builder.AdditionalHandlers.Add(new RefusedWithdrawal()));
+        _employees = $$"""[{"id":"{{_courierId}}","firstName":"Bo","surName":"Ride","isActive":true,"shifts":[{"id":"{{Guid.NewGuid()}}","vehicleId":"{{_vehicleId}}","shiftStart":"2026-12-13T09:00:00Z"}],"wallets":[{"transactionType":0,"amount":20}]}]""";
+        var provider = RenderVehicles();
+
+        Click(provider, L["DalleRio.Web.Client.Pages.Vehicle.Vehicles.UnAssigned"]);
+        Click(provider, L["Yes"]);
+        Click(provider, L["Yes"]);
+
+        provider.WaitForAssertion(() => Assert.True(_vehicleLoads >= 2));
+        Assert.Equal([$"/api/stores/{StoreId}/employees/{_courierId}/wallet-ledger"], _posted);
+    }
+
+    private class RefusedWithdrawal : DelegatingHandler
+    {
+        protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+        {
+            var response = await base.SendAsync(request, cancellationToken);
+            if (request.RequestUri!.AbsolutePath.EndsWith("/wallet-ledger"))
+                response.StatusCode = HttpStatusCode.InternalServerError;
+            return response;
+        }
     }
 
     private readonly Guid _vehicleId = Guid.NewGuid();

@@ -513,7 +513,15 @@ namespace DalleRio.Web.Components.Store.Vehicle
                                                             .WalletLedger
                                                             .CreateAsync(StoreId, employee.Id, walletLedger);
 
-                                clockedOut = await ClockOutCall(employee.Id, clockOutModel, employee.EmployeeNumber);
+                                // A withdrawal that fails leaves the courier clocked in.
+                                if (withdrawResponse.Success)
+                                {
+                                    clockedOut = await ClockOutCall(employee.Id, clockOutModel, employee.EmployeeNumber);
+                                }
+                                else
+                                {
+                                    Snackbar.Add(L["DalleRio.Web.Client.Pages.Vehicle.Vehicles.ClockOutFailed"], Severity.Error);
+                                }
                             }
                         
                     }
