@@ -258,8 +258,7 @@ public class EmployeesBase : WebPageComponentBase
                 if (!dialog.Canceled)
                 {
                     // The whole balance is cashed out against the current shift. It is written
-                    // before clocking out; if this call throws, the clock-out is skipped and the
-                    // error goes to ErrorHandler.
+                    // before clocking out; if this call fails or throws, the clock-out is skipped.
                     var walletLedger = new WalletLedger
                     {
                         EmployeeId = employee.Id,
@@ -269,7 +268,14 @@ public class EmployeesBase : WebPageComponentBase
                         TransactionType = TransactionTypes.Withdraw,
                         ExtraInfo = "Withdraw"
                     };
-                    await WebApiClient.Employees.WalletLedger.CreateAsync(StoreId.Value, employee.Id, walletLedger);
+                    var ledgerResponse = await WebApiClient.Employees.WalletLedger.CreateAsync(StoreId.Value, employee.Id, walletLedger);
+
+                    if (ledgerResponse.Success == false)
+                    {
+                        Snackbar.Add(L["DalleRio.Web.Client.Pages.DayClosure.ClockOutAllEmployeesDialog.ClockOutFailed"], Severity.Error);
+                        return;
+                    }
+
                     await ClockOutCall(employee.Id, clockOutModel, employee.EmployeeNumber);
                 }
             }

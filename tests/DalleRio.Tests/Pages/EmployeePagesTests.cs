@@ -89,19 +89,55 @@ public class EmployeePagesTests : PagesContext
         provider.WaitForAssertion(() => Assert.Contains("\"displayColor\":-16051264,", _savedEmployee));
     }
 
-    private readonly Guid _employeeId = Guid.NewGuid();
-    private string _savedEmployee;
+    /// <summary>
+    /// Clocking out an employee whose cash can't be withdrawn leaves the employee on shift.
+    /// </summary>
+    [Fact]
+    public void AnEmployeeWhoseCashIsNotWithdrawnStaysOnShift()
+    {
+        RefuseRequestsTo("/wallet-ledger");
+        var shift = $$"""{"id":"{{Guid.NewGuid()}}","shiftStart":"2026-12-13T09:00:00Z"}""";
+        _onShift = $$"""
+            "currentShift":{{shift}},"shifts":[{{shift}}],"wallets":[{"transactionType":0,"amount":20}]
+            """;
+        var provider = RenderWithDialogs(builder =>
+        {
+            builder.OpenComponent<Employees>(0);
+            builder.CloseComponent();
+        });
 
-    protected override string Answer(HttpMethod method, string path, string body) =>
-        path == $"/api/stores/{StoreId}" ? "{}"
-        : path == $"/api/employees/{_employeeId}" ? $$"""{"id":"{{_employeeId}}","firstName":"Dirk","surname":"Kleur","displayColor":-16051264,"employeeType":{{1L << 17}}}"""
-        : path == "/api/employees" && method == HttpMethod.Put ? _savedEmployee = body
-        : path == $"/api/users/{_employeeId}" ? $$"""{"id":"{{_employeeId}}","email":"dirk@dallerio.test"}"""
-        : path == $"/api/stores/{StoreId}/employees"
-            ? $$"""
-              [{"id":"{{Guid.NewGuid()}}","firstName":"Annelies","primairyRole":{{1L << 17}},"isActive":true,"currentShift":null},
-               {"id":"{{Guid.NewGuid()}}","firstName":"Bertus","primairyRole":{{1L << 17}},"isActive":false,"currentShift":null},
-               {"id":"{{Guid.NewGuid()}}","firstName":"Casimir","primairyRole":{{1L << 40}},"isActive":true,"currentShift":null}]
-              """
-            : null;
+        Click(provider, L["Clockout"]);
+        Click(provider, L["Yes"]);
+
+        provider.WaitForAssertion(() => Assert.Contains(_posted, p => p.EndsWith("/wallet-ledger")));
+        Assert.DoesNotContain(_posted, p => p.EndsWith("/actions/clock-out"));
+    }
+
+    private readonly Guid _employeeId = Guid.NewGuid();
+    private readonly List<string> _posted = new();
+    private string _savedEmployee;
+    private string _onShift = "\"currentShift\":null";
+
+    protected override string Answer(HttpMethod method, string path, string body)
+    {
+        if (method == HttpMethod.Post)
+        {
+            lock (_posted)
+            {
+                _posted.Add(path);
+            }
+        }
+        return path == $"/api/stores/{StoreId}" ? "{}"
+            : path == $"/api/employees/{_employeeId}" ? $$"""{"id":"{{_employeeId}}","firstName":"Dirk","surname":"Kleur","displayColor":-16051264,"employeeType":{{1L << 17}}}"""
+            : path == "/api/employees" && method == HttpMethod.Put ? _savedEmployee = body
+            : path == $"/api/users/{_employeeId}" ? $$"""{"id":"{{_employeeId}}","email":"dirk@dallerio.test"}"""
+            : path.StartsWith("/api/users/") ? $$"""{"id":"{{Guid.NewGuid()}}"}"""
+            : path == $"/api/stores/{StoreId}/employees"
+                ? $$"""
+                  [{"id":"{{Guid.NewGuid()}}","firstName":"Annelies","primairyRole":{{1L << 17}},"isActive":true,{{_onShift}}},
+                   {"id":"{{Guid.NewGuid()}}","firstName":"Bertus","primairyRole":{{1L << 17}},"isActive":false,"currentShift":null},
+                   {"id":"{{Guid.NewGuid()}}","firstName":"Casimir","primairyRole":{{1L << 40}},"isActive":true,"currentShift":null}]
+                  """
+                : null;
+    }
 }

@@ -78,6 +78,13 @@ public abstract class PagesContext : BunitContext, IAsyncLifetime
         builder.CloseComponent();
     });
 
+    /// <summary>
+    /// Requests whose path ends so are answered with a server error from now on.
+    /// </summary>
+    protected void RefuseRequestsTo(string pathEnd) => _refusedPathEnd = pathEnd;
+
+    private string _refusedPathEnd;
+
     protected static void Click(IRenderedComponent<IComponent> provider, string text) =>
         provider.WaitForAssertion(() => provider.FindAll("button").Last(b => b.TextContent.Trim() == text).Click());
 
@@ -94,7 +101,8 @@ public abstract class PagesContext : BunitContext, IAsyncLifetime
             var answer = context.Answer(request.Method, path, body)
                          ?? (path.StartsWith("/api/organisations/") ? """{"apiUri":"http://api.test/"}"""
                              : request.Method == HttpMethod.Get ? "[]" : "{}");
-            return new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent(answer, Encoding.UTF8, "application/json") };
+            var status = context._refusedPathEnd is not null && path.EndsWith(context._refusedPathEnd) ? HttpStatusCode.InternalServerError : HttpStatusCode.OK;
+            return new HttpResponseMessage(status) { Content = new StringContent(answer, Encoding.UTF8, "application/json") };
         }
     }
 }

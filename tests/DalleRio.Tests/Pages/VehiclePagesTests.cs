@@ -1,10 +1,7 @@
 using Bunit;
 using DalleRio.Web.Client.Pages.Vehicle;
 using Microsoft.Extensions.DependencyInjection;
-using Microsoft.Extensions.Http;
-using Microsoft.Extensions.Options;
 using MudBlazor;
-using System.Net;
 using StoreVehicles = DalleRio.Web.Components.Store.Vehicle.Vehicles;
 using VehicleDialog = DalleRio.Web.Components.Store.Vehicle.Vehicle;
 using VehicleModel = DalleRio.Web.Domain.Models.Resources.Vehicle;
@@ -97,8 +94,7 @@ public class VehiclePagesTests : PagesContext
     [Fact]
     public void ACourierWhoseCashIsNotWithdrawnStaysOnShift()
     {
-        Services.GetRequiredService<IOptionsMonitor<HttpClientFactoryOptions>>().Get("WebApiClient").HttpMessageHandlerBuilderActions
-            .Add(builder => builder.AdditionalHandlers.Add(new RefusedWithdrawal()));
+        RefuseRequestsTo("/wallet-ledger");
         _employees = $$"""[{"id":"{{_courierId}}","firstName":"Bo","surName":"Ride","isActive":true,"shifts":[{"id":"{{Guid.NewGuid()}}","vehicleId":"{{_vehicleId}}","shiftStart":"2026-12-13T09:00:00Z"}],"wallets":[{"transactionType":0,"amount":20}]}]""";
         var provider = RenderVehicles();
 
@@ -108,17 +104,6 @@ public class VehiclePagesTests : PagesContext
 
         provider.WaitForAssertion(() => Assert.True(_vehicleLoads >= 2));
         Assert.Equal([$"/api/stores/{StoreId}/employees/{_courierId}/wallet-ledger"], _posted);
-    }
-
-    private class RefusedWithdrawal : DelegatingHandler
-    {
-        protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
-        {
-            var response = await base.SendAsync(request, cancellationToken);
-            if (request.RequestUri!.AbsolutePath.EndsWith("/wallet-ledger"))
-                response.StatusCode = HttpStatusCode.InternalServerError;
-            return response;
-        }
     }
 
     private readonly Guid _vehicleId = Guid.NewGuid();
