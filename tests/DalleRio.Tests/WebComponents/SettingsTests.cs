@@ -10,6 +10,8 @@ using DalleRio.Application.Common.Options.BunnyCdnOptions;
 using DalleRio.Application.Identity;
 using DalleRio.Web.Domain.Options;
 using DalleRio.Web.Client;
+using DalleRio.Web.Components.Services.ProfileSettingsService;
+using DalleRio.Web.Components.Services.ProfileSettingsService.Models;
 using DalleRio.Web.Components.Settings;
 using DalleRio.Web.Components.Store.Setting;
 using DalleRio.Web.Components.Store.Setting.Model;
@@ -29,6 +31,8 @@ public class SettingsTests : BunitContext, IAsyncLifetime
 {
     private readonly Guid _organisationId = Guid.NewGuid();
     private readonly Guid _storeId = Guid.NewGuid();
+    private readonly Guid _profileId = Guid.NewGuid();
+    private readonly List<string> _requests = new();
 
     public SettingsTests()
     {
@@ -138,6 +142,24 @@ public class SettingsTests : BunitContext, IAsyncLifetime
         Assert.Equal(35, read.Last());
     }
 
+    /// <summary>
+    /// A profile rename the server can't take fails the save, and the printer chosen for the
+    /// profile before it is saved under that profile.
+    /// </summary>
+    [Fact]
+    public async Task AProfileSaveThatTheServerRefusesFailsAfterSavingTheEarlierPrinterChoice()
+    {
+        await Services.GetRequiredService<IClientSettingsManager>().SetOrganisationScopeAsync(_organisationId);
+        var counter = new ProfileSettings { StoreId = _storeId, ProfileId = _profileId, ProfileName = "Counter", SelectedCustomerPrinterId = null };
+        counter.SelectedCustomerPrinterId = Guid.NewGuid();
+        var bar = new ProfileSettings { StoreId = _storeId, ProfileId = Guid.NewGuid(), ProfileName = "Bar" };
+        bar.ProfileName = "Bar two";
+
+        await Assert.ThrowsAnyAsync<Exception>(() =>
+            Services.GetRequiredService<IProfileSettingsService>().SaveProfileSettings(_organisationId, _storeId, [counter, bar]));
+        Assert.Contains($"PUT /api/profiles/{_profileId}/settings", _requests);
+    }
+
     public Task InitializeAsync() => Task.CompletedTask;
 
     Task IAsyncLifetime.DisposeAsync() => DisposeAsync().AsTask();
@@ -170,12 +192,15 @@ public class SettingsTests : BunitContext, IAsyncLifetime
     });
 
     /// <summary>
-    /// The organisation's Web API, a store with one product line and an average delivery time of 35
-    /// stored; any other list is empty.
+    /// The organisation's Web API, a store with one product line, an average delivery time of 35
+    /// stored and one profile; another profile isn't found, and any other list is empty.
     /// </summary>
-    private string Answer(HttpMethod method, string path) => path switch
+    private string? Answer(HttpMethod method, string path) => path switch
     {
+        _ when method == HttpMethod.Put && path == $"/api/profiles/{_profileId}/settings" => "[]",
         _ when method != HttpMethod.Get => "{}",
+        _ when path == $"/api/stores/{_storeId}/profiles/{_profileId}" => $$"""{"id":"{{_profileId}}","storeId":"{{_storeId}}","name":"Counter"}""",
+        _ when path.StartsWith($"/api/stores/{_storeId}/profiles/") => null,
         _ when path == $"/api/organisations/{_organisationId}" => $$"""{"apiUri":"http://api.test/","organisation":{"id":"{{_organisationId}}"} }""",
         _ when path == $"/api/stores/{_storeId}" => $$"""{"id":"{{_storeId}}","operationState":2,"isoCountryField":"NL","operationStateMetaData":"{}"}""",
         _ when path == $"/api/stores/{_storeId}/employees/store-owner" => "{}",
@@ -186,10 +211,14 @@ public class SettingsTests : BunitContext, IAsyncLifetime
 
     private class Server(SettingsTests tests) : HttpMessageHandler
     {
-        protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken) =>
-            Task.FromResult(new HttpResponseMessage(HttpStatusCode.OK)
+        protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+        {
+            tests._requests.Add($"{request.Method} {request.RequestUri!.AbsolutePath}");
+            var answer = tests.Answer(request.Method, request.RequestUri!.AbsolutePath);
+            return Task.FromResult(new HttpResponseMessage(answer == null ? HttpStatusCode.NotFound : HttpStatusCode.OK)
             {
-                Content = new StringContent(tests.Answer(request.Method, request.RequestUri!.AbsolutePath), Encoding.UTF8, "application/json")
+                Content = new StringContent(answer ?? "", Encoding.UTF8, "application/json")
             });
+        }
     }
 }

@@ -57,7 +57,7 @@ namespace DalleRio.Web.Components.Services.ProfileSettingsService
 
         /// <summary>
         /// Entries are handled in order and NotModified ones are skipped. If any request fails, the
-        /// method returns before SaveAsync, and entries already sent stay applied on the server.
+        /// method throws, and entries already sent stay applied on the server.
         /// </summary>
         public async Task SaveProfileSettings(Guid organisationId, Guid storeId, IEnumerable<ProfileSettings> profileSettings)
         {
@@ -73,7 +73,7 @@ namespace DalleRio.Web.Components.Services.ProfileSettingsService
 
                     if (!getProfileResponse.Success || getProfileResponse.Content == null)
                     {
-                        return;
+                        throw new Exception(getProfileResponse.Error);
                     }
 
                     var profile = getProfileResponse.Content;
@@ -84,7 +84,7 @@ namespace DalleRio.Web.Components.Services.ProfileSettingsService
 
                     if (!updateProfileResponse.Success)
                     {
-                        return;
+                        throw new Exception(updateProfileResponse.Error);
                     }
 
                     // The scope is switched before the printer is assigned so the value lands in
@@ -92,6 +92,8 @@ namespace DalleRio.Web.Components.Services.ProfileSettingsService
                     await clientSettingsManager.SetProfileScopeAsync(profileSetting.ProfileId);
 
                     profileSettingsCollection.PrinterSettings.SelectedCustomerPrinterId = profileSetting.SelectedCustomerPrinterId;
+
+                    await clientSettingsManager.SaveAsync();
                     
                     continue;
                 }
@@ -108,7 +110,7 @@ namespace DalleRio.Web.Components.Services.ProfileSettingsService
 
                     if (!createProfileResponse.Success)
                     {
-                        return;
+                        throw new Exception(createProfileResponse.Error);
                     }
 
                     // The new profile id only exists in the server response. The scope below needs
@@ -119,6 +121,8 @@ namespace DalleRio.Web.Components.Services.ProfileSettingsService
 
                     profileSettingsCollection.PrinterSettings.SelectedCustomerPrinterId = profileSetting.SelectedCustomerPrinterId;
 
+                    await clientSettingsManager.SaveAsync();
+
                     continue;
                 }
                 if (profileSetting.State == ProfileSettingState.Deleted)
@@ -127,12 +131,13 @@ namespace DalleRio.Web.Components.Services.ProfileSettingsService
 
                     if (!deleteProfileResponse.Success)
                     {
-                        return;
+                        throw new Exception(deleteProfileResponse.Error);
                     }
                 }
             }
             
-            // Persists the printer choices written under each profile scope during the loop.
+            // Each printer choice was saved under its own profile scope in the loop, since a save
+            // sends only the current scope's settings.
             await clientSettingsManager.SaveAsync();
         }
     }
