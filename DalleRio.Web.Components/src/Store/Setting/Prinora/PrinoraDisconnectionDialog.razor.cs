@@ -1,19 +1,25 @@
 using DalleRio.Application.Client;
 using Microsoft.AspNetCore.Components;
+using MudBlazor;
 
 namespace DalleRio.Web.Components.Store.Setting.Prinora;
 
 public abstract class PrinoraDisconnectionDialogBase : BaseComponent
 {
+    [CascadingParameter] public MudDialogInstance MudDialog { get; set; }
+
     /// <summary>
-    /// Cancelling only sets the shared IsCancelled flag.
+    /// Cancelling sets the shared IsCancelled flag and cancels the dialog, so the caller gets a
+    /// cancelled result.
     /// </summary>
     protected void Cancel()
     {
         PrinoraV2Service.IsCancelled = true;
+        MudDialog?.Cancel();
     }
 
     protected void Disconnect()
     {
+        MudDialog?.Close();
     }
 }

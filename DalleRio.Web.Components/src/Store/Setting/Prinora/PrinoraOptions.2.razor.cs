@@ -27,9 +27,8 @@ public abstract partial class PrinoraOptionsBase : BaseComponent
         EmployeeCreationType  = (applicationSetting.StorageLoyaltySystem == null || applicationSetting.StorageLoyaltySystem.EmployeeCreationType == null) ? EmployeeCreationTypes.None : applicationSetting.StorageLoyaltySystem.EmployeeCreationType.Value;
         EmployeeClockInAndOutType = (applicationSetting.StorageLoyaltySystem == null || applicationSetting.StorageLoyaltySystem.EmployeeClockInAndOutType == null) ? EmployeeClockInAndOutTypes.None : applicationSetting.StorageLoyaltySystem.EmployeeClockInAndOutType.Value;
 
-        // Financial info is sent at day closure by default on every load, regardless of what was
-        // stored before.
-        SendFinancialInfoToPrinora = true;
+        // Financial info is sent at day closure by default, unless a stored choice turned it off.
+        SendFinancialInfoToPrinora = applicationSetting.StorageLoyaltySystem?.SendFinancialInfoToPrinora ?? true;
 
         await base.OnInitializedAsync();
     }
