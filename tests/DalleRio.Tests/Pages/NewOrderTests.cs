@@ -16,6 +16,7 @@ using DalleRio.Web.Components.Settings;
 using DalleRio.Web.Domain;
 using DalleRio.Web.Domain.Models.Resources;
 using DalleRio.Web.Domain.Models.Views;
+using DalleRio.Web.Domain.Models.Views.Orders;
 using DalleRio.Web.Domain.Options;
 using DalleRio.Web.Domain.Settings.Store;
 using Microsoft.AspNetCore.Components;
@@ -139,6 +140,37 @@ public class NewOrderTests : PagesContext
             b => b.TextContent.Trim() == L["DalleRio.Application.Client.Components.Discount.AddDiscountDialog.Continue"]));
     }
 
+    /// <summary>
+    /// With a tablet on the counter, staff who cancel the card scan and then decline to push the transaction
+    /// again are shown no Piggy success message.
+    /// </summary>
+    [Fact]
+    public async Task DecliningThePiggyRetryAfterACancelledScanShowsNoSuccess()
+    {
+        _storeSettings = """[{"key":"piggy_placeatabletonthecounter","bool":true}]""";
+        var settings = Services.GetRequiredService<IClientSettingsManager>();
+        await settings.SetOrganisationScopeAsync(Services.GetRequiredService<RemoteOrganisationOptions>().OrganisationId);
+        await settings.SetStoreScopeAsync(StoreId);
+        var provider = RenderWithDialogs(builder =>
+        {
+            builder.OpenComponent<NewOrder>(0);
+            builder.CloseComponent();
+        });
+        var page = provider.FindComponent<NewOrder>();
+        provider.WaitForAssertion(() => Assert.Contains(provider.FindAll("button"), b => b.TextContent.Trim() == "Bezorgen"));
+        Task piggy = null;
+        await page.InvokeAsync(() => { piggy = page.Instance.SendPiggyProcess(new ExternalOrderViewModel { OrderId = _orderId, Order = new OrderViewModel { Amount = 20m } }); });
+
+        foreach (var (message, answer) in new[] { ("ShowIpadCamera", "Yes"), ("ScanningCard", "No"), ("Retry", "No") })
+        {
+            provider.WaitForAssertion(() => Assert.Contains(L[$"DalleRio.Web.Client.Pages.Order.Piggy.{message}.Dialog.Message"].Value, provider.Markup));
+            Click(provider, L[answer]);
+        }
+
+        await piggy.WaitAsync(TimeSpan.FromSeconds(5));
+        Assert.DoesNotContain(Services.GetRequiredService<ISnackbar>().ShownSnackbars, s => s.Severity == Severity.Success);
+    }
+
     private readonly Dictionary<string, FlatProduct> _products = new();
 
     private ProductSelectedEventArguments Product(string name, decimal price)
@@ -239,7 +271,7 @@ public class NewOrderTests : PagesContext
 
     /// <summary>
     /// The store sells through POS from one menu whose only sales area is a delivery. The order has no payments yet; a created payment comes back with an id. The store's settings are the test's, the Piggy gift card
-    /// PIG-1 is empty and a Piggy charge goes through. Every other call that changes something is noted.
+    /// PIG-1 is empty and a Piggy charge or tablet transaction goes through. Every other call that changes something is noted.
     /// </summary>
     protected override string Answer(HttpMethod method, string path, string body)
     {
@@ -261,7 +293,7 @@ public class NewOrderTests : PagesContext
         lock (_sent)
         {
             _sent.Add(path);
-            if (path.EndsWith("/piggy/gift-card/create-transaction"))
+            if (path.EndsWith("create-transaction"))
             {
                 return $$"""{"success":true,"data":{"uuid":"{{Guid.NewGuid()}}"} }""";
             }

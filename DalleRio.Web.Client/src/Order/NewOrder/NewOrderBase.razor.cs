@@ -58,11 +58,15 @@ namespace DalleRio.Web.Client.Pages.Order.NewOrder
                 if (resultGeneration.Canceled)
                 {
                     // A cancel on the scanning prompt offers one more push of the same
-                    // transaction.
+                    // transaction; declining it stops without the success message.
                     bool dialogResultRetry = await RetrySendPiggyConfirm();
                     if (dialogResultRetry)
                     {
                         await PiggyPushPosTransaction(transaction.Data.Uuid);
+                    }
+                    else
+                    {
+                        return;
                     }
                 }
 
