@@ -45,6 +45,7 @@ public partial class NewOrderBase : WebPageComponentBase
     private DateTime _orderDate = DateTime.Now.Date;
     private readonly Dictionary<string, Location> _cachedLocations = new Dictionary<string, Location>();
     private CancellationTokenSource _tokenSource = new CancellationTokenSource();
+    private readonly CancellationTokenSource _promisedDateTokenSource = new CancellationTokenSource();
 
     #endregion
 

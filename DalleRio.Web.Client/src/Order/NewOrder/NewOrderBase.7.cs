@@ -48,14 +48,13 @@ namespace DalleRio.Web.Client.Pages.Order.NewOrder
         }
 
         /// <summary>
-        /// Loops for as long as the task lives, with no cancellation or exit, moving the promised
-        /// time forward once a minute.
+        /// Loops until the page is disposed, moving the promised time forward once a minute.
         /// </summary>
         private async Task UpdatePromisedDateButtonSaveAsync()
         {
             while (true)
             {
-                await Task.Delay(60000);
+                await Task.Delay(60000, _promisedDateTokenSource.Token);
                 // Only when the clerk has not fixed the time and the selected time has fallen
                 // behind the promise date; both are compared in UTC.
                 if (!IsCheckedOPromisedButton && GetSelectedTime() < GetPromiseDate().ToUniversalTime())
@@ -66,6 +65,13 @@ namespace DalleRio.Web.Client.Pages.Order.NewOrder
                     OrderDate = DateTime.Now.Date;
                 }
             }
+        }
+
+        public override void Dispose()
+        {
+            // Ends the promised time loop, so it no longer runs on the page once it is left.
+            _promisedDateTokenSource.Cancel();
+            base.Dispose();
         }
     }
 
