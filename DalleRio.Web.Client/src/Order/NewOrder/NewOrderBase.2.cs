@@ -386,7 +386,7 @@ public partial class NewOrderBase : WebPageComponentBase
         {
             //-- Set entity model -- //
             Customers = response.Content.ToList();
-            IsLoading = true;
+            IsLoading = false;
         }
     }
 
