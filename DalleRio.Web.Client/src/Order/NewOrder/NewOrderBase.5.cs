@@ -104,6 +104,12 @@ namespace DalleRio.Web.Client.Pages.Order.NewOrder
                         // null, and the reads in the initializer below fall back to default values.
                         var subProductGroup = flatMenu.ProductGroups.FirstOrDefault(pg => pg.SubProductGroups.Any(spg => spg.Products.Any(p => p.PublicId == el.PublicId)));
                         var product = flatMenu.ProductGroups.FirstOrDefault(pg => pg.SubProductGroups.Any(spg => spg.Products.Any(p => p.PublicId == el.PublicId)))?.SubProductGroups.FirstOrDefault(spg => spg.Products.Any(p => p.PublicId == el.PublicId))?.Products.FirstOrDefault(p=>p.PublicId == el.PublicId);
+                        // The stored line price is without its deposit line. The product carries
+                        // the deposit in its price, as a menu product does, so turning the cart
+                        // into order lines splits it off again as the deposit line.
+                        var deposit = el.ChildOrderLines?.Any(x => x.Name.Contains(this.L["DalleRio.Web.Client.Pages.Order.NewOrder.NewOrder.Deposit"])) ?? false
+                                    ? el.ChildOrderLines?.Where(x => x.Name.Contains(this.L["DalleRio.Web.Client.Pages.Order.NewOrder.NewOrder.Deposit"])).Max(x => x.Price) ?? 0
+                                    : 0;
 
                         // The line is rebuilt mostly from the stored order line (price, name,
                         // amounts, discounts) and only partly from the menu (tax, choice groups,
@@ -136,14 +142,13 @@ namespace DalleRio.Web.Client.Pages.Order.NewOrder
                                     IsDeleted = el.IsDeleted,
                                     IsDisabled = el.IsDisabled,
                                     BasePrice = el.Price,
-                                    Deposit = el.ChildOrderLines?.Any(x => x.Name.Contains(this.L["DalleRio.Web.Client.Pages.Order.NewOrder.NewOrder.Deposit"])) ?? false
-                                    ? el.ChildOrderLines?.Where(x => x.Name.Contains(this.L["DalleRio.Web.Client.Pages.Order.NewOrder.NewOrder.Deposit"])).Max(x => x.Price) ?? 0
-                                    : 0,
+                                    Deposit = deposit,
                                     Product = new FlatProduct
                                     {
                                         Accounts = new List<ExternalAccount>(),
                                         Allocation = product?.Allocation ?? default,
                                         Id = el.Id,
+                                        Deposit = deposit,
                                         Discounts = el.Discounts?.Select(x => new FlatItemDiscount { Discount = x.Discount, Percentage = x.Percentage, Id = el.Id, PublicId = el.PublicId }).ToList(),
                                         FixedAmount = el.Amount,
                                         IsFixed = el.AmountFixed,
@@ -168,7 +173,7 @@ namespace DalleRio.Web.Client.Pages.Order.NewOrder
                                         ProductGroupId= product?.ProductGroupId ?? default,
                                         SubProductGroupRequirement = product?.SubProductGroupRequirement ?? default,
                                         OpenDefinedAmount = product?.OpenDefinedAmount ?? default,
-                                        Price = el.Price,
+                                        Price = el.Price + deposit,
                                         PrintIndividualKitchenReceipt = product?.PrintIndividualKitchenReceipt ?? default,
                                         PrintLabel = el.PrintLabel,
                                         PublicId = el.PublicId,
