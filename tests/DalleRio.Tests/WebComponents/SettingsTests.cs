@@ -8,6 +8,7 @@ using DalleRio.Application.Client.Components.Mud.Errors;
 using DalleRio.Application.Common.Options;
 using DalleRio.Application.Common.Options.BunnyCdnOptions;
 using DalleRio.Application.Identity;
+using DalleRio.Application.Localization.LanguageResources;
 using DalleRio.Web.Domain.Options;
 using DalleRio.Web.Client;
 using DalleRio.Web.Components.Services.ProfileSettingsService;
@@ -19,6 +20,7 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Http;
+using Microsoft.Extensions.Localization;
 using MudBlazor;
 
 namespace DalleRio.Tests.WebComponents;
@@ -160,6 +162,27 @@ public class SettingsTests : BunitContext, IAsyncLifetime
         Assert.Contains($"PUT /api/profiles/{_profileId}/settings", _requests);
     }
 
+    /// <summary>
+    /// A new profile whose save fails after it was created is not created again by the next save:
+    /// the page reloads the profiles the server holds.
+    /// </summary>
+    [Fact]
+    public void SavingAgainAfterAFailedSaveDoesNotCreateTheNewProfileTwice()
+    {
+        var L = Services.GetRequiredService<IStringLocalizer<Global>>();
+        var page = RenderPage<Settings>();
+        page.WaitForAssertion(() => page.Find($"input[placeholder='{L["DalleRio.Web.Components.Store.Settings.Profiles.AddNewProfilePlaceholder"]}']").Change("Bar"), TimeSpan.FromSeconds(10));
+        page.WaitForAssertion(() => page.FindAll("button:not([disabled])").Single(b => b.TextContent.Trim() == L["DalleRio.Web.Components.Store.Settings.Profiles.AddNewProfile"]).Click());
+
+        foreach (var save in new[] { 1, 2 })
+        {
+            page.FindAll("button").Last(b => b.TextContent.Trim() == L["Save"]).Click();
+            page.WaitForAssertion(() => Assert.Equal(save, _requests.Count(r => r == $"GET /api/stores/{_storeId}/profiles") - 1), TimeSpan.FromSeconds(10));
+        }
+
+        Assert.Single(_requests, $"POST /api/stores/{_storeId}/profiles");
+    }
+
     public Task InitializeAsync() => Task.CompletedTask;
 
     Task IAsyncLifetime.DisposeAsync() => DisposeAsync().AsTask();
@@ -193,14 +216,16 @@ public class SettingsTests : BunitContext, IAsyncLifetime
 
     /// <summary>
     /// The organisation's Web API, a store with one product line, an average delivery time of 35
-    /// stored and one profile; another profile isn't found, and any other list is empty.
+    /// stored and one profile; another profile, and a new profile's settings, aren't found, and any other
+    /// list is empty.
     /// </summary>
     private string? Answer(HttpMethod method, string path) => path switch
     {
-        _ when method == HttpMethod.Put && path == $"/api/profiles/{_profileId}/settings" => "[]",
+        _ when method == HttpMethod.Put && path.EndsWith("/settings") => "[]",
         _ when method != HttpMethod.Get => "{}",
         _ when path == $"/api/stores/{_storeId}/profiles/{_profileId}" => $$"""{"id":"{{_profileId}}","storeId":"{{_storeId}}","name":"Counter"}""",
         _ when path.StartsWith($"/api/stores/{_storeId}/profiles/") => null,
+        _ when path == $"/api/profiles/{Guid.Empty}/settings" => null,
         _ when path == $"/api/organisations/{_organisationId}" => $$"""{"apiUri":"http://api.test/","organisation":{"id":"{{_organisationId}}"} }""",
         _ when path == $"/api/stores/{_storeId}" => $$"""{"id":"{{_storeId}}","operationState":2,"isoCountryField":"NL","operationStateMetaData":"{}"}""",
         _ when path == $"/api/stores/{_storeId}/employees/store-owner" => "{}",

@@ -277,13 +277,19 @@ namespace DalleRio.Web.Components.Store.Setting
         }
 
         /// <summary>
-        /// The list is fetched again after saving, so the page shows what the service now holds
-        /// rather than the locally tracked states.
+        /// The list is fetched again after saving, also when the save fails, so the page shows what
+        /// the service now holds rather than the locally tracked states.
         /// </summary>
         private async Task SaveProfileSettingsAsync()
         {
-            await ProfileSettingsService.SaveProfileSettings(OrganisationId, StoreId, ProfileSettings!);
-            await GetProfileSettingsAsync();
+            try
+            {
+                await ProfileSettingsService.SaveProfileSettings(OrganisationId, StoreId, ProfileSettings!);
+            }
+            finally
+            {
+                await GetProfileSettingsAsync();
+            }
         }
         
         /// <summary>
