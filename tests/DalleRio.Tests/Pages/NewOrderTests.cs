@@ -275,4 +275,51 @@ public class NewOrderTests : PagesContext
             return payment.ToJsonString();
         }
     }
+
+    /// <summary>
+    /// On an order of 80 paid with a saved 100 in cash and its saved change of 20, the cash is taken back and 50 and
+    /// 50 are paid in cash, the second of which can't be saved at first: the old change is deleted with its cash, and
+    /// the new change of 20 is saved once over both submits.
+    /// </summary>
+    [Fact]
+    public async Task TheChangeGoesWithItsPaymentAndIsSavedOnce()
+    {
+        var cashId = Guid.NewGuid();
+        var changeId = Guid.NewGuid();
+        var posts = 0;
+        AnswerAhead(request => !request.RequestUri!.AbsolutePath.EndsWith($"/orders/{_orderId}/payments") ? null
+            : request.Method == HttpMethod.Get
+                ? Json($$"""[{"id":"{{cashId}}","type":0,"value":100,"createdAt":"2026-01-01T10:00:00Z"},{"id":"{{changeId}}","parentId":"{{cashId}}","type":{{(int)PaymentTypes.Return}},"value":-20,"immutable":true,"createdAt":"2026-01-01T10:00:01Z"}]""")
+                : ++posts == 2 ? new HttpResponseMessage(System.Net.HttpStatusCode.InternalServerError) : null);
+        var (provider, dialog) = await OpenPaymentAsync(SalesAreaTypes.Delivery, 80m);
+
+        provider.WaitForAssertion(() => provider.FindAll("button[aria-label=delete]").Single(b => !b.HasAttribute("disabled")).Click());
+        Type(provider, "5", "0");
+        Click(provider, L["DalleRio.Web.Client.Pages.Order.Payment.Payment.Cash"]);
+        Type(provider, "5", "0");
+        Click(provider, L["DalleRio.Web.Client.Pages.Order.Payment.Payment.Cash"]);
+        Click(provider, L["DalleRio.Web.Client.Pages.Order.Payment.Payment.Continue"]);
+        provider.WaitForAssertion(() => Assert.Equal(2, _createdPayments.Count));
+        Click(provider, L["DalleRio.Web.Client.Pages.Order.Payment.Payment.Continue"]);
+
+        await dialog;
+        Assert.Contains($"/api/stores/{StoreId}/orders/{_orderId}/payments/{changeId}", _sent);
+        Assert.Contains($"/api/stores/{StoreId}/orders/{_orderId}/payments/{cashId}", _sent);
+        Assert.Equal(new[] { 50m, -20m, 50m }, _createdPayments.Select(p => p.GetProperty("value").GetDecimal()));
+    }
+
+    /// <summary>
+    /// The Web API's calls that answer takes (a response, or null to leave them to Answer) are answered ahead of Answer.
+    /// </summary>
+    private void AnswerAhead(Func<HttpRequestMessage, HttpResponseMessage> answer) =>
+        Services.GetRequiredService<Microsoft.Extensions.Options.IOptionsMonitor<Microsoft.Extensions.Http.HttpClientFactoryOptions>>().Get("WebApiClient")
+            .HttpMessageHandlerBuilderActions.Add(builder => builder.AdditionalHandlers.Add(new AnsweringAhead(answer)));
+
+    private static HttpResponseMessage Json(string body) => new() { Content = new StringContent(body, System.Text.Encoding.UTF8, "application/json") };
+
+    private class AnsweringAhead(Func<HttpRequestMessage, HttpResponseMessage> answer) : DelegatingHandler
+    {
+        protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken) =>
+            answer(request) ?? await base.SendAsync(request, cancellationToken);
+    }
 }

@@ -340,9 +340,10 @@ public class PaymentBase : WebPageComponentBase
         {
             var errorMessages = new List<string>();
             // Only unsaved rows are sent, and change rows are left out because change is worked
-            // out below. The query is evaluated lazily over Payments, so rows must not be added or
+            // out below; the reversal of a saved change row (a positive Return row) is sent to
+            // delete it. The query is evaluated lazily over Payments, so rows must not be added or
             // removed inside the loop.
-            var payments = Payments.Where(x => x.Id == Guid.Empty && x.Type != PaymentTypes.Return);
+            var payments = Payments.Where(x => x.Id == Guid.Empty && (x.Type != PaymentTypes.Return || x.Value > 0));
             if (!payments.Any())
             {
                 // With nothing unsaved, the dialog closes without working out change.
@@ -420,6 +421,12 @@ public class PaymentBase : WebPageComponentBase
                 if (!response.Success)
                     errorMessages.Add(
                         $"{L["DalleRio.Web.Client.Pages.Order.Payment.Payment.Submit.Add"]} -> {L["DalleRio.Web.Client.Pages.Order.Payment.Payment.Submit.Change"]}: {changeAmount:C}");
+                else
+                {
+                    // The saved change row is kept, so a later submit does not post the change again.
+                    orderPayment.Id = response.Content.Id;
+                    Payments.Add(orderPayment);
+                }
             }
 
             // On any failure the dialog stays open. Rows that did save already have their ids and
