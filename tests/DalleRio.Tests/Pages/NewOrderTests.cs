@@ -309,6 +309,45 @@ public class NewOrderTests : PagesContext
     }
 
     /// <summary>
+    /// An in-house gift card of 15 on an order of 20, checked twice and used: the first reservation is released
+    /// before the second is made, and only the second is spent. The gift card view opened again closes without
+    /// releasing anything, and the 15 is saved as a gift card payment.
+    /// </summary>
+    [Fact]
+    public async Task AnInHouseGiftCardCheckedTwiceHoldsOneReservation()
+    {
+        var cardId = Guid.NewGuid();
+        var reserved = new List<Guid>();
+        AnswerAhead(request =>
+        {
+            if (request.RequestUri!.AbsolutePath.EndsWith("/actions/reservation"))
+            {
+                reserved.Add(Guid.NewGuid());
+                return Json($$"""{"success":true,"giftCardTransaction":{"id":"{{reserved[^1]}}"} }""");
+            }
+            return request.RequestUri.AbsolutePath == "/api/gift-cards/by-code/GIFT-1"
+                ? Json($$"""{"id":"{{cardId}}","code":"GIFT-1","initialAmount":15,"remainingAmount":15}""") : null;
+        });
+        var (provider, dialog) = await OpenPaymentAsync(SalesAreaTypes.Delivery, 20m);
+
+        Click(provider, L["DalleRio.Web.Client.Pages.Order.Payment.NewOrderPayment.Giftcard"]);
+        provider.WaitForAssertion(() => provider.Find("input").Input("GIFT-1"));
+        Click(provider, L["DalleRio.Web.Client.Pages.Order.Payment.GiftCard.Check.Button.Text"]);
+        provider.WaitForAssertion(() => Assert.Single(reserved));
+        Click(provider, L["DalleRio.Web.Client.Pages.Order.Payment.GiftCard.Check.Button.Text"]);
+        provider.WaitForAssertion(() => Assert.Equal(2, reserved.Count));
+        Click(provider, L["DalleRio.Web.Client.Pages.Order.Payment.GiftCard.UseGiftCard.Button.Text"]);
+        Click(provider, L["DalleRio.Web.Client.Pages.Order.Payment.NewOrderPayment.Giftcard"]);
+        provider.WaitForAssertion(() => provider.FindAll(".dallerio-card button").Last(b => b.TextContent.Trim() == L["Cancel"]).Click());
+        Click(provider, L["DalleRio.Web.Client.Pages.Order.Payment.Payment.Continue"]);
+
+        await dialog;
+        Assert.Equal(new[] { $"/api/gift-cards/{cardId}/transactions/{reserved[0]}/actions/delete", $"/api/gift-cards/{cardId}/transactions/{reserved[1]}/actions/acknowledge" },
+            _sent.Where(p => p.StartsWith("/api/gift-cards/")));
+        Assert.Equal(15m, Assert.Single(_createdPayments).GetProperty("value").GetDecimal());
+    }
+
+    /// <summary>
     /// The Web API's calls that answer takes (a response, or null to leave them to Answer) are answered ahead of Answer.
     /// </summary>
     private void AnswerAhead(Func<HttpRequestMessage, HttpResponseMessage> answer) =>

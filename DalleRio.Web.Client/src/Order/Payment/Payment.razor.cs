@@ -516,6 +516,7 @@ public class PaymentBase : WebPageComponentBase
         CurrentGiftCardCode = string.Empty;
         ResultValidMessage = string.Empty;
         ResultSuccessMessage = string.Empty;
+        ReservationResult = null;
     }
 
     protected async Task UseGiftCard()
@@ -561,6 +562,7 @@ public class PaymentBase : WebPageComponentBase
         CurrentGiftCardCode = string.Empty;
         ResultValidMessage = string.Empty;
         ResultSuccessMessage = string.Empty;
+        ReservationResult = null;
     }
 
     protected async Task UsePiggyGiftCard()
@@ -641,6 +643,7 @@ public class PaymentBase : WebPageComponentBase
                         await WebApiClient.GiftCards.DeleteReservationAsync(GiftCard.Id,
                             ReservationResult.GiftCardTransaction.Id);
                     if (!response.Success) return;
+                    ReservationResult = null;
                 }
             }
 
@@ -671,6 +674,17 @@ public class PaymentBase : WebPageComponentBase
                 $"{L["DalleRio.Web.Client.Pages.Order.Payment.GiftCard.Empty"]}-> {CurrentGiftCardCode}";
 
             return;
+        }
+
+        // A reservation still held from an earlier check of this card is released before a new one
+        // is made. If that release fails, no new reservation is made.
+        if (ReservationResult.IsNotNull() && ReservationResult.Success)
+        {
+            var response =
+                await WebApiClient.GiftCards.DeleteReservationAsync(GiftCard.Id,
+                    ReservationResult.GiftCardTransaction.Id);
+            if (!response.Success) return;
+            ReservationResult = null;
         }
 
         // The reserved amount is capped by the card balance and by what is still owed.
