@@ -511,9 +511,9 @@ public class MenusBase : Mud.MudComponentBase
         IsFilterLoading = true;
         StateHasChanged();
 
-        // Search always starts again from FlatProductGroups, so it replaces any allergen or label
-        // narrowing instead of adding to it.
-        if (string.IsNullOrWhiteSpace(SearchTerm))
+        // Search starts again from FlatProductGroups and leaves out the products of the selected
+        // allergens and labels, so it keeps their narrowing instead of replacing it.
+        if (AreAllFiltersEmpty)
         {
             FilteredFlatProductGroups = FlatProductGroups.ToList();
         }
@@ -656,8 +656,8 @@ public class MenusBase : Mud.MudComponentBase
                 products.Where(x => !SelectedLabels.Any(label =>
                     x.Labels.HasFlag(label))).ToList(),
             MenuFilterTypes.Search =>
-                products.Where(x =>
-                    x.Name.ToLower().Contains(SearchTerm.ToLower())).ToList(),
+                FilterProducts(FilterProducts(products, MenuFilterTypes.Allergens), MenuFilterTypes.Labels).Where(x =>
+                    SearchTerm.IsNullOrWhiteSpace() || x.Name.ToLower().Contains(SearchTerm.ToLower())).ToList(),
             _ => new List<FlatProduct>()
         };
     }

@@ -2,6 +2,8 @@ using Bunit;
 using DalleRio.Application.Client.Components.Menus;
 using DalleRio.Application.Client.Components.Menus.Model;
 using DalleRio.Application.Menu;
+using DalleRio.Application.Menu.Composition;
+using DalleRio.Application.Menu.Engine;
 using DalleRio.Application.Menu.Flat;
 using Microsoft.Extensions.DependencyInjection;
 using MudBlazor;
@@ -34,5 +36,36 @@ public class ChoiceGroupsTests : ClientComponentsContext
         var picked = Assert.IsType<ProductChoiceModel>((await dialog.Result).Data);
         Assert.Equal("Pizza", picked.Product.Name);
         Assert.Equal("Cheese", Assert.Single(Assert.Single(picked.ChoiceGroups).Choices).Name);
+    }
+
+    /// <summary>
+    /// With gluten filtered out, a search for "a" or a cleared search still leaves out the Margherita, which has gluten.
+    /// </summary>
+    [Fact]
+    public async Task Menus_SearchKeepsTheSelectedAllergensOut()
+    {
+        var area = new SalesArea { Id = Guid.NewGuid() };
+        var menu = new MenuCollection { Id = Guid.NewGuid(), MasterData = new MenuMasterData { SalesArea = new SalesAreaMasterData { SalesAreas = [area] } } };
+        var pizzas = new FlatProductGroup
+        {
+            Id = Guid.NewGuid(), Name = "Pizza",
+            Products = { new FlatProduct { Id = Guid.NewGuid(), Name = "Margherita", Allergens = Allergens.Gluten, ProductColor = new() }, new FlatProduct { Id = Guid.NewGuid(), Name = "Salami", ProductColor = new() } }
+        };
+        Render<MudPopoverProvider>();
+        var cut = Render<Menus>(p => p
+            .Add(m => m.Menus, new[] { menu })
+            .Add(m => m.GetFlatMenuFunction, (_, _, _) => Task.FromResult(new FlatMenu { ProductGroups = { pizzas } })));
+        var allergens = cut.FindComponent<MudSelect<Allergens>>().Instance;
+        var search = cut.FindComponent<MudTextField<string>>().Instance;
+        await cut.InvokeAsync(() => allergens.SelectedValuesChanged.InvokeAsync(new HashSet<Allergens> { Allergens.Gluten }));
+        await cut.InvokeAsync(() => allergens.OnClose.InvokeAsync());
+        Assert.DoesNotContain("Margherita", cut.Markup);
+
+        foreach (var term in new[] { "a", "" })
+        {
+            await cut.InvokeAsync(() => search.ValueChanged.InvokeAsync(term));
+            cut.WaitForAssertion(() => Assert.Contains("Salami", cut.Markup));
+            Assert.DoesNotContain("Margherita", cut.Markup);
+        }
     }
 }
