@@ -50,5 +50,8 @@ namespace DalleRio.Application.Client.Components.OnOffSwitch
 
         [Parameter]
         public bool Value { get; set; }
+
+        [Parameter]
+        public EventCallback<bool> ValueChanged { get; set; }
     }
 }

@@ -36,8 +36,8 @@ namespace DalleRio.Application.Client.Components.OnOffSwitch
             builder.AddAttribute(14, "tabindex", "0");
             builder.AddAttribute(23, "id", Id);
             builder.AddAttribute(15, "Value", Value);
-            // The new state is stored locally only; no callback tells the parent.
-            builder.AddAttribute(16, "ValueChanged", EventCallback.Factory.Create<bool>(this, value => Value = value));
+            // The new state is stored and passed on to the parent through ValueChanged.
+            builder.AddAttribute(16, "ValueChanged", EventCallback.Factory.Create<bool>(this, value => { Value = value; return ValueChanged.InvokeAsync(value); }));
             builder.AddAttribute(17, "ValueExpression", (Expression<Func<bool>>)(() => Value));
             builder.CloseComponent();
             builder.AddMarkupContent(18, "\n        ");
