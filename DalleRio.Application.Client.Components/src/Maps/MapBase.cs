@@ -47,7 +47,6 @@ namespace DalleRio.Application.Client.Components.Maps
             set
             {
                 _shapeType = value;
-                DrawShape(value, Shape);
             }
         }
         
@@ -58,7 +57,6 @@ namespace DalleRio.Application.Client.Components.Maps
             set
             {
                 _shape = value;
-                DrawShape(ShapeType, value);
             }
         }
         
@@ -108,6 +106,8 @@ namespace DalleRio.Application.Client.Components.Maps
         
         string _shape = null!;
         
+        (string?, string?) _drawnShape;
+        
         protected override async Task OnInitializedAsync()
         {
             // Hands this instance to script, under its MapId, so it can call the JSInvokable
@@ -133,16 +133,23 @@ namespace DalleRio.Application.Client.Components.Maps
                         await JsRuntime.InvokeVoidAsync("window.mapBlazor.create", MapId, ShowFullscreen, marker);
                 }
             }
+
+            // A shape set or changed is drawn after the render, once the map has been created.
+            if ((ShapeType, Shape) != _drawnShape)
+            {
+                _drawnShape = (ShapeType, Shape);
+                await DrawShape(ShapeType, Shape);
+            }
         }
         
         /// <summary>
-        /// Runs the first-render path again, which rebuilds the map.
+        /// Runs the first-render path again, which rebuilds the map, and draws the shape on it.
         /// </summary>
         private async Task ReInitializedAsync()
         {
-            await JsRuntime.InvokeVoidAsync("window.mapBlazor.drawShape", MapId, ShapeType, Shape);
             await OnInitializedAsync();
             await OnAfterRenderAsync(true);
+            await JsRuntime.InvokeVoidAsync("window.mapBlazor.drawShape", MapId, ShapeType, Shape);
         }
         
         protected async Task ShowMap()

@@ -102,6 +102,30 @@ public class OrderMapTests : PagesContext
         Assert.Equal([(1, marker)], picked);
     }
 
+    /// <summary>
+    /// A shape given with the map is drawn once the map is created, and again once it is rebuilt on coming back from street view.
+    /// </summary>
+    [Fact]
+    public void AShapeIsDrawnOnTheMapOnceItIsCreated()
+    {
+        var calls = new List<string>();
+        JSInterop.SetupVoid(i => { calls.Add(i.Identifier.Replace("window.mapBlazor.", "")); return false; });
+        var provider = Render(builder =>
+        {
+            builder.OpenComponent<DalleRio.Application.Client.Components.Maps.Map>(0);
+            builder.AddAttribute(1, "Point", (System.Drawing.PointF?)new System.Drawing.PointF(5.1f, 52.1f));
+            builder.AddAttribute(2, "ShapeType", "Polygon");
+            builder.AddAttribute(3, "Shape", "[[[5,52],[6,52],[6,53]]]");
+            builder.AddAttribute(4, "ShowViewTypeButtons", true);
+            builder.CloseComponent();
+        });
+
+        provider.FindAll("button")[2].Click();
+        provider.FindAll("button")[0].Click();
+
+        Assert.Equal(["create", "drawShape", "create", "drawShape"], calls.Where(x => x is "create" or "drawShape"));
+    }
+
     private static string Order(int ticket, SalesAreaTypes salesArea, ExternalOrderStatusTypes status, string deliveryTime) =>
         $$"""{"orderId":"{{Guid.NewGuid()}}","externalOrderId":"{{Guid.NewGuid()}}","displayTicketNumber":{{ticket}},"salesAreaType":{{(int)salesArea}},"status":{{(int)status}},"deliveryTime":"2026-12-13T{{deliveryTime}}:00Z","promisedAt":"2026-12-13T{{deliveryTime}}:00Z","endTime":"2026-12-13T{{deliveryTime}}:00Z","payments":[]}""";
 
