@@ -12,7 +12,7 @@ namespace DalleRio.Application.Client.Components.Buttons
     /// </summary>
     public class DeleteButton : DeleteButtonBase, IDisposable
     {
-        private string buttonId = $"popoverButton_{Guid.NewGuid()}";
+        private string buttonId => ButtonId;
         private string contentId = $"popoverContent_{Guid.NewGuid()}";
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)

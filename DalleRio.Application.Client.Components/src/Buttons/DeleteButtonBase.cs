@@ -4,8 +4,8 @@ using Microsoft.JSInterop;
 namespace DalleRio.Application.Client.Components.Buttons;
 
 /// <summary>
-/// Confirmation delete button; unlike ConfirmButtonBase, its ids are fixed strings shared
-/// by all instances.
+/// Confirmation delete button; its button id carries the instance's reference key, so the
+/// popover it closes is its own.
 /// </summary>
 public class DeleteButtonBase : ComponentBase
 {
@@ -32,6 +32,7 @@ public class DeleteButtonBase : ComponentBase
     /// The field is assigned a unique value per instance.
     /// </summary>
     public string DotNetReferenceKey => _dotNetReferenceKey ?? GetType().FullName!;
+    protected string ButtonId => $"popoverButton_{DotNetReferenceKey}";
     
     public async Task HandleOnClick()
     {
@@ -76,13 +77,13 @@ public class DeleteButtonBase : ComponentBase
     {
         // Closes the popover before the delete runs, so it does not stay open during a slow
         // handler.
-        await JsRuntime.InvokeVoidAsync("popoverClose", "popoverButton");
+        await JsRuntime.InvokeVoidAsync("popoverClose", ButtonId);
         await HandleOnClick();
     }
 
     [JSInvokable]
     public async Task No()
     {
-        await JsRuntime.InvokeVoidAsync("popoverClose", "popoverButton");
+        await JsRuntime.InvokeVoidAsync("popoverClose", ButtonId);
     }
 }

@@ -41,4 +41,18 @@ public class ButtonTests : ClientComponentsContext
         Assert.Equal(1, clicks);
         JSInterop.VerifyInvoke("popoverClose", 2);
     }
+
+    [Fact]
+    public async Task DeleteButton_ClosesItsOwnPopoverWhenConfirmed()
+    {
+        int clicks = 0;
+        var cut = Render<DeleteButton>(p => p
+            .Add(b => b.OnClick, () => clicks++)
+            .AddChildContent("Delete"));
+
+        await cut.InvokeAsync(() => cut.Instance.Yes());
+
+        Assert.Equal(1, clicks);
+        Assert.Equal(cut.Find("button").Id, JSInterop.VerifyInvoke("popoverClose").Arguments[0]);
+    }
 }
