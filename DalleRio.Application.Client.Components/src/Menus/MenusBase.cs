@@ -512,7 +512,8 @@ public class MenusBase : Mud.MudComponentBase
         StateHasChanged();
 
         // Search starts again from FlatProductGroups and leaves out the products of the selected
-        // allergens and labels, so it keeps their narrowing instead of replacing it.
+        // allergens and labels, so it keeps their narrowing instead of replacing it. Like theirs,
+        // its result is not materialised, so a later change of allergens or labels reaches it.
         if (AreAllFiltersEmpty)
         {
             FilteredFlatProductGroups = FlatProductGroups.ToList();
@@ -551,8 +552,7 @@ public class MenusBase : Mud.MudComponentBase
                     Image = productGroup.Image,
                     PrintIndividualKitchenReceipt = productGroup.PrintIndividualKitchenReceipt,
                 }).Where(group => group.Products?.Any() is true ||
-                                  group.SubProductGroups?.Any(subGroup => subGroup.Products?.Any() is true) is true)
-                .ToList();
+                                  group.SubProductGroups?.Any(subGroup => subGroup.Products?.Any() is true) is true);
         }
 
         ProductGroupModels = FilteredFlatProductGroups.IsNullOrEmpty()

@@ -39,7 +39,8 @@ public class ChoiceGroupsTests : ClientComponentsContext
     }
 
     /// <summary>
-    /// With gluten filtered out, a search for "a" or a cleared search still leaves out the Margherita, which has gluten.
+    /// With gluten filtered out, a search for "a" or a cleared search still leaves out the Margherita, which has gluten;
+    /// once gluten is no longer filtered out, the search for "a" shows it again.
     /// </summary>
     [Fact]
     public async Task Menus_SearchKeepsTheSelectedAllergensOut()
@@ -67,5 +68,10 @@ public class ChoiceGroupsTests : ClientComponentsContext
             cut.WaitForAssertion(() => Assert.Contains("Salami", cut.Markup));
             Assert.DoesNotContain("Margherita", cut.Markup);
         }
+
+        await cut.InvokeAsync(() => search.ValueChanged.InvokeAsync("a"));
+        await cut.InvokeAsync(() => allergens.SelectedValuesChanged.InvokeAsync(new HashSet<Allergens>()));
+        await cut.InvokeAsync(() => allergens.OnClose.InvokeAsync());
+        cut.WaitForAssertion(() => Assert.Contains("Margherita", cut.Markup));
     }
 }
