@@ -511,9 +511,10 @@ public class MenusBase : Mud.MudComponentBase
         IsFilterLoading = true;
         StateHasChanged();
 
-        // Search always starts again from FlatProductGroups, so it replaces any allergen or label
-        // narrowing instead of adding to it.
-        if (string.IsNullOrWhiteSpace(SearchTerm))
+        // Search starts again from FlatProductGroups and leaves out the products of the selected
+        // allergens and labels, so it keeps their narrowing instead of replacing it. Like theirs,
+        // its result is not materialised, so a later change of allergens or labels reaches it.
+        if (AreAllFiltersEmpty)
         {
             FilteredFlatProductGroups = FlatProductGroups.ToList();
         }
@@ -551,8 +552,7 @@ public class MenusBase : Mud.MudComponentBase
                     Image = productGroup.Image,
                     PrintIndividualKitchenReceipt = productGroup.PrintIndividualKitchenReceipt,
                 }).Where(group => group.Products?.Any() is true ||
-                                  group.SubProductGroups?.Any(subGroup => subGroup.Products?.Any() is true) is true)
-                .ToList();
+                                  group.SubProductGroups?.Any(subGroup => subGroup.Products?.Any() is true) is true);
         }
 
         ProductGroupModels = FilteredFlatProductGroups.IsNullOrEmpty()
@@ -656,8 +656,8 @@ public class MenusBase : Mud.MudComponentBase
                 products.Where(x => !SelectedLabels.Any(label =>
                     x.Labels.HasFlag(label))).ToList(),
             MenuFilterTypes.Search =>
-                products.Where(x =>
-                    x.Name.ToLower().Contains(SearchTerm.ToLower())).ToList(),
+                FilterProducts(FilterProducts(products, MenuFilterTypes.Allergens), MenuFilterTypes.Labels).Where(x =>
+                    SearchTerm.IsNullOrWhiteSpace() || x.Name.ToLower().Contains(SearchTerm.ToLower())).ToList(),
             _ => new List<FlatProduct>()
         };
     }
