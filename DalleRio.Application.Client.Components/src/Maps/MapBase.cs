@@ -196,8 +196,7 @@ namespace DalleRio.Application.Client.Components.Maps
         
         public async Task ShowOptimalRoute()
         {
-            // An empty or null list shows a toast and leaves the view unchanged. This path never
-            // rebuilds after street view.
+            // An empty or null list shows a toast and leaves the view unchanged.
             if(Coordinates == null || !Coordinates.Any())
             {
                 ToastService.ShowError("Coordinates is empty");
@@ -205,6 +204,10 @@ namespace DalleRio.Application.Client.Components.Maps
             }
             
             ViewType = MapViewType.Navigation;
+            
+            // After street view the map is rebuilt before the route is drawn on it.
+            if (PreviousViewType == MapViewType.Streetview)
+                await ReInitializedAsync();
             
             await JsRuntime.InvokeVoidAsync("window.mapBlazor.showOptimalRoute", MapId, Coordinates);
             

@@ -126,6 +126,30 @@ public class OrderMapTests : PagesContext
         Assert.Equal(["create", "drawShape", "create", "drawShape"], calls.Where(x => x is "create" or "drawShape"));
     }
 
+    /// <summary>
+    /// An optimal route asked for while street view shows is drawn on a rebuilt map, as a plain route is.
+    /// </summary>
+    [Fact]
+    public async Task AnOptimalRouteAfterStreetViewIsDrawnOnARebuiltMap()
+    {
+        var calls = new List<string>();
+        JSInterop.SetupVoid(i => { calls.Add(i.Identifier.Replace("window.mapBlazor.", "")); return false; });
+        var provider = Render(builder =>
+        {
+            builder.OpenComponent<DalleRio.Application.Client.Components.Maps.Map>(0);
+            builder.AddAttribute(1, "Point", (System.Drawing.PointF?)new System.Drawing.PointF(5.1f, 52.1f));
+            builder.AddAttribute(2, "ShowViewTypeButtons", true);
+            builder.CloseComponent();
+        });
+        var map = provider.FindComponent<DalleRio.Application.Client.Components.Maps.Map>().Instance;
+
+        provider.FindAll("button")[2].Click();
+        map.Coordinates = [[5.1m, 52.1m], [5.2m, 52.2m]];
+        await provider.InvokeAsync(map.ShowOptimalRoute);
+
+        Assert.Equal(["create", "create", "showOptimalRoute"], calls.Where(x => x is "create" or "showOptimalRoute"));
+    }
+
     private static string Order(int ticket, SalesAreaTypes salesArea, ExternalOrderStatusTypes status, string deliveryTime) =>
         $$"""{"orderId":"{{Guid.NewGuid()}}","externalOrderId":"{{Guid.NewGuid()}}","displayTicketNumber":{{ticket}},"salesAreaType":{{(int)salesArea}},"status":{{(int)status}},"deliveryTime":"2026-12-13T{{deliveryTime}}:00Z","promisedAt":"2026-12-13T{{deliveryTime}}:00Z","endTime":"2026-12-13T{{deliveryTime}}:00Z","payments":[]}""";
 
